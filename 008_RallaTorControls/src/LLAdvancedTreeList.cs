@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+
+namespace RallaTor.Controls
+{
+    public partial class LLAdvancedTreeList
+    {
+    }
+}

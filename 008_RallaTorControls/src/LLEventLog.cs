@@ -1,0 +1,4 @@
+namespace RallaTor.Controls{
+    public partial class LLEventLog{
+    }
+}

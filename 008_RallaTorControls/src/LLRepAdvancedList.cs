@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+
+namespace RallaTor.Controls
+{
+    public partial class LLRepAdvancedList
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using RallaTor.Utils;
+
+namespace RallaTor.Controls
+{
+    public partial class dlgSaveFilter
+    {      
+ 
+    }
+}
