@@ -1619,7 +1619,7 @@ namespace RallaTor.BLL
 		/// <returns>Dataset tipado encontrado</returns>
 		public DataSet getTypedDataSet(Type dsType, string tableName, Model.FilterTypes rankType, Model.IntRange range, string rankField, Model.IntRange records, string rankFilter, string rankSort)
 		{
-			return getConnTypedDataSet(dsType, tableName, DefaultConnName, rankType, range, rankField, records, rankFilter, rankSort);
+			return getConnTypedDataSet(dsType, tableName, DefaultConnName, rankType, range, rankField, records, rankFilter, rankSort, (Utils.QueryParams)null);
 		}
 
 		/// <summary>
@@ -1635,7 +1635,7 @@ namespace RallaTor.BLL
 		/// <returns>Dataset tipado encontrado</returns>
 		public DataSet getTypedDataSet(Type dsType, string tableName, Model.FilterTypes rankType, Model.IntRange range, string rankField, Model.IntRange records, Utils.QueryParams pList)
 		{
-			return getConnTypedDataSet(dsType, tableName, DefaultConnName, rankType, range, rankField, records, pList);
+			return getConnTypedDataSet(dsType, tableName, DefaultConnName, rankType, range, rankField, records, pList, (string)null);
 		}
 
 		/// <summary>
@@ -3077,7 +3077,7 @@ namespace RallaTor.BLL
 		/// <returns>Un dataset</returns>
         public DataSet getTotals(string[] fields, Model.TotalOperation operation, Type dsType, string tableName, Model.FilterTypes rankType, Model.IntRange range, string rankField, Model.IntRange records, Utils.QueryParams pList)
 		{
-            return getConnTotals(fields, operation, dsType, tableName, defaultConnName, rankType, range, rankField, records, pList);
+            return getConnTotals(fields, operation, dsType, tableName, defaultConnName, rankType, range, rankField, records, string.Empty, pList);
 		}
 		/// <summary>
         /// Ejecuta el metodo Fill de la clase QueryAdapterBase una vez optenido el Adapter especificado en la tabla

@@ -1,4 +1,4 @@
-namespace RallaTor.DAL {
+namespace RallaTor.DAL.Oracle {
     using System;
     using System.Data;
     using System.Data.SqlClient;

@@ -3,8 +3,6 @@ using System.Data;
 using RallaTor.Utils;
 using RallaTor.Model.PDV;
 using RallaTor.Model;
-using RallaTor.Model.Admin;
-using RallaTor.Model.Base;
 
 namespace RallaTor.BLL.PDV
 {

@@ -1,5 +1,3 @@
-using DAL.Base;
-using ForwardsEvents;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,7 +4,7 @@ using System.Data.OracleClient;
 
 namespace RallaTor.DAL.Oracle.Idioma
 {
-    public class Idiomas : OracleDAL
+    public class Idioma : OracleDAL
     {
 
         private System.Data.OracleClient.OracleCommand oracleSelectCommand1;
@@ -30,7 +30,7 @@ namespace RallaTor.DAL.Oracle.Idioma
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Idiomas));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Idioma));
             this.oracleSelectCommand1 = new System.Data.OracleClient.OracleCommand();
             this.oracleInsertCommand1 = new System.Data.OracleClient.OracleCommand();
             this.oracleUpdateCommand1 = new System.Data.OracleClient.OracleCommand();
@@ -78,7 +78,7 @@ namespace RallaTor.DAL.Oracle.Idioma
 
         #endregion
 
-        public Idiomas()
+        public Idioma()
         {
             InitializeComponent();
             base.OnLoadQueries += new OnLoadQueriesEventHandler(LoadQueries);

@@ -2,7 +2,7 @@ namespace RallaTor.DAL.Oracle.PDV {
 
     using System;
 
-    public partial class PDV : RallaTor.DAL.DALBase.OracleDAL {
+    public partial class PDV {
 
         private void InitializeComponentPart2() {
                System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PDV));

@@ -1,7 +1,6 @@
 using System.Data.OracleClient;
 using System.Windows.Forms;
 
-using Utils;
 
 namespace RallaTor.DAL.Oracle.PDV
 {

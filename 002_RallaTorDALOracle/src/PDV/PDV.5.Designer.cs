@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Data;
 using System.Resources;
 using System.Windows.Forms;
-using DALBase;
 
 namespace RallaTor.DAL.Oracle.PDV
 {

@@ -1,7 +1,4 @@
 using System.ComponentModel;
-using DAL.Enums;
-using DAL.Info;
-using Utils;
 
 namespace RallaTor.DAL.Oracle.PDV
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.Common;
 using RallaTor.Utils;
-using RallaTor.DAL.Base;
 using System.Data.OracleClient;
 
 namespace RallaTor.DAL.Oracle.Reports {
