@@ -194,8 +194,8 @@ namespace System.Data.OracleClient
         public override void Prepare() { }
         protected override DbParameter CreateDbParameter() { return new OracleParameter(); }
         public override int ExecuteNonQuery() { using (var c = ToMySql()) return c.ExecuteNonQuery(); }
-        public override object ExecuteScalar() { using (var c = ToMySql()) return c.ExecuteScalar(); }
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return ToMySql().ExecuteReader(behavior); }
+        public override object ExecuteScalar() { using (var c = ToMySql()) return OracleDataReader.Num(c.ExecuteScalar()); }
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return new OracleDataReader(ToMySql().ExecuteReader(behavior), CommandText); }
 
         // The connection's current transaction is used (IgnoreCommandTransaction), as the DAL enlists through .Transaction.
         MySqlCommand ToMySql()
@@ -232,6 +232,70 @@ namespace System.Data.OracleClient
             }
             return sb.ToString();
         }
+    }
+
+    // Makes MariaDB results look like Oracle's: unquoted column names in upper case, integers as decimal (NUMBER).
+    sealed class OracleDataReader : DbDataReader
+    {
+        readonly DbDataReader r;
+        readonly string sql;
+        internal OracleDataReader(DbDataReader reader, string commandText) { r = reader; sql = commandText ?? ""; }
+
+        static bool IsInt(Type t) { var c = Type.GetTypeCode(t); return c >= TypeCode.SByte && c <= TypeCode.UInt64; }
+        internal static object Num(object v) { return v != null && IsInt(v.GetType()) ? (object)Convert.ToDecimal(v) : v; }
+
+        public override string GetName(int i) { string n = r.GetName(i); return sql.Contains("\"" + n + "\"") ? n : n.ToUpperInvariant(); }
+        public override Type GetFieldType(int i) { Type t = r.GetFieldType(i); return IsInt(t) ? typeof(decimal) : t; }
+        public override object GetValue(int i) { return Num(r.GetValue(i)); }
+        public override int GetValues(object[] values)
+        {
+            int n = r.GetValues(values);
+            for (int i = 0; i < n; i++) values[i] = Num(values[i]);
+            return n;
+        }
+        public override DataTable GetSchemaTable()
+        {
+            DataTable t = r.GetSchemaTable();
+            if (t == null) return null;
+            t = t.Copy();
+            foreach (DataRow row in t.Rows)
+            {
+                int i = Convert.ToInt32(row["ColumnOrdinal"]);
+                row["ColumnName"] = GetName(i);
+                row["DataType"] = GetFieldType(i);
+            }
+            return t;
+        }
+        public override decimal GetDecimal(int i) { return Convert.ToDecimal(r.GetValue(i)); }
+
+        public override object this[int i] { get { return GetValue(i); } }
+        public override object this[string name] { get { return GetValue(GetOrdinal(name)); } }
+        public override int GetOrdinal(string name) { return r.GetOrdinal(name); }
+        public override int Depth { get { return r.Depth; } }
+        public override int FieldCount { get { return r.FieldCount; } }
+        public override bool HasRows { get { return r.HasRows; } }
+        public override bool IsClosed { get { return r.IsClosed; } }
+        public override int RecordsAffected { get { return r.RecordsAffected; } }
+        public override bool Read() { return r.Read(); }
+        public override bool NextResult() { return r.NextResult(); }
+        public override void Close() { r.Close(); }
+        protected override void Dispose(bool disposing) { if (disposing) r.Dispose(); base.Dispose(disposing); }
+        public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
+        public override bool IsDBNull(int i) { return r.IsDBNull(i); }
+        public override string GetDataTypeName(int i) { return r.GetDataTypeName(i); }
+        public override bool GetBoolean(int i) { return r.GetBoolean(i); }
+        public override byte GetByte(int i) { return r.GetByte(i); }
+        public override long GetBytes(int i, long o, byte[] b, int bo, int n) { return r.GetBytes(i, o, b, bo, n); }
+        public override char GetChar(int i) { return r.GetChar(i); }
+        public override long GetChars(int i, long o, char[] b, int bo, int n) { return r.GetChars(i, o, b, bo, n); }
+        public override DateTime GetDateTime(int i) { return r.GetDateTime(i); }
+        public override double GetDouble(int i) { return r.GetDouble(i); }
+        public override float GetFloat(int i) { return r.GetFloat(i); }
+        public override Guid GetGuid(int i) { return r.GetGuid(i); }
+        public override short GetInt16(int i) { return r.GetInt16(i); }
+        public override int GetInt32(int i) { return r.GetInt32(i); }
+        public override long GetInt64(int i) { return r.GetInt64(i); }
+        public override string GetString(int i) { return r.GetString(i); }
     }
 
     public delegate void OracleRowUpdatingEventHandler(object sender, OracleRowUpdatingEventArgs e);

@@ -1,0 +1,6 @@
+-- Settings rows the program reads to start, loaded after db/schema.sql (db/start does both).
+-- None are required yet: the DAL and General start path read CG_PARAMETERS through GetParam (a missing
+-- parameter gives NULL and the callers fall back to their defaults) and CG_REF_CODES domains such as
+-- 'EXPRESIONES REGULARES' (an empty domain keeps the built-in patterns). Users, roles (CG_USER_ROLES,
+-- CG_MODULE_ROLES) and currencies (domain 'MONEDA', parameters MOBA/MOAL, PAR_EQUIVALENCIAS) are store
+-- data: the sample store in stubs/db and the tests add their own. More settings come with later issues.
