@@ -7,7 +7,6 @@ using RallaTor.Controls;
 using RallaTor.Utils;
 using RallaTor.GUI.FormBases;
 using RallaTor.GUI.Dialogs.MessageBoxes;
-using RallaTor.GUI.UserControlBases;
 using RallaTor.BLL;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -306,6 +305,8 @@ namespace RallaTor.GUI
 		}
 
 		
+		public static void ShowMessage(string Message, string Title) { ShowMessage(Message, Title, false); }
+
 		//muestra un mensaje en pantalla
 		public static void ShowMessage(string Message, string Title, bool traducir)
 		{

@@ -9,6 +9,10 @@ namespace Impresion
 
         Comanda = 2,
 
-        Vales = 3
+        Vales = 3,
+
+        // Names the store program uses for the same three kinds of job.
+        TXT = Documentos, NotaCredito = Documentos, TicketCliente = Documentos, CertGarant = Documentos,
+        PickingList = Documentos, VALE = Vales
     }
 }

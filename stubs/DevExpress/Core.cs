@@ -72,6 +72,17 @@ namespace DevExpress.Utils
         }
     }
 
+    public class ImageCollectionStreamer { }
+    public class ImageCollection : Component, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { container?.Add(this); }
+        public ImageCollectionStreamer ImageStream { get; set; }
+        public List<Image> Images { get; } = new List<Image>();
+    }
+
     public class KeyShortcut
     {
         public KeyShortcut(Keys key) { Key = key; }
@@ -82,6 +93,14 @@ namespace DevExpress.Utils
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
+    public class SelectionChangedEventArgs : EventArgs
+    {
+        public SelectionChangedEventArgs() { }
+        public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
+        public CollectionChangeAction Action { get; }
+        public int ControllerRow { get; }
+    }
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Mask
@@ -173,7 +192,8 @@ namespace DevExpress.XtraEditors.Repository
         public string NullText { get { return nullText; } set { nullText = value ?? ""; OnChanged(); } }
         public override BaseEdit CreateEditor() { return Attach(new TextEdit()); }
 
-        bool Numeric { get { return Mask.MaskType == MaskType.Numeric && !string.IsNullOrEmpty(Mask.EditMask); } }
+        protected internal virtual bool NumericValue { get { return Mask.MaskType == MaskType.Numeric; } }
+        bool Numeric { get { return NumericValue; } }
 
         public override string GetDisplayText(object v)
         {
@@ -192,8 +212,10 @@ namespace DevExpress.XtraEditors.Repository
         string FormatNumber(object v)
         {
             decimal d;
-            if (v is IConvertible && decimal.TryParse(Convert.ToString(v, CultureInfo.CurrentCulture), NumberStyles.Any, CultureInfo.CurrentCulture, out d))
-                return d.ToString(Mask.EditMask, CultureInfo.CurrentCulture);
+            if (!(v is IConvertible && decimal.TryParse(Convert.ToString(v, CultureInfo.CurrentCulture), NumberStyles.Any, CultureInfo.CurrentCulture, out d)))
+                return Convert.ToString(v);
+            if (Mask.MaskType == MaskType.Numeric && !string.IsNullOrEmpty(Mask.EditMask)) return d.ToString(Mask.EditMask, CultureInfo.CurrentCulture);
+            if (DisplayFormat.FormatType != FormatType.None) return DisplayFormat.GetDisplayText(d);
             return Convert.ToString(v);
         }
         // text typed by the user -> EditValue (numeric masks give decimal, of the old value's type when numeric)
@@ -254,6 +276,10 @@ namespace DevExpress.XtraEditors
         protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
         public RepositoryItem Properties { get { return props; } }
         public bool InplaceMode { get { return !ownProps; } }
+        bool hostReadOnly;
+        internal bool HostReadOnly { get { return hostReadOnly; } set { if (hostReadOnly != value) { hostReadOnly = value; ApplyProperties(); } } }
+        internal bool IsReadOnly { get { return props.ReadOnly || hostReadOnly; } }
+        internal void SetValueSilent(object v) { editValue = v; UpdateDisplay(); }
 
         internal void SetProperties(RepositoryItem item)
         {
@@ -292,6 +318,7 @@ namespace DevExpress.XtraEditors
             props.RaiseEditValueChanging(this, e);
             if (e.Cancel) { UpdateDisplay(); return false; }
             editValue = e.NewValue;
+            UpdateDisplay();
             OnEditValueChanged();
             return true;
         }
@@ -347,6 +374,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
         protected virtual bool TextEditable { get { return true; } }
+        protected virtual bool LiveParse { get { return true; } }
 
         public override string Text
         {
@@ -359,13 +387,19 @@ namespace DevExpress.XtraEditors
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); MaskBox.Focus(); }
         protected override void OnTabStopChanged(EventArgs e) { base.OnTabStopChanged(e); MaskBox.TabStop = TabStop; }
         protected override void OnEnter(EventArgs e) { UpdateDisplay(); base.OnEnter(e); }
-        protected override void OnLeave(EventArgs e) { base.OnLeave(e); UpdateDisplay(); }
+        protected override void OnLeave(EventArgs e) { if (!LiveParse) CommitText(); base.OnLeave(e); UpdateDisplay(); }
+        void CommitText()
+        {
+            updating = true;
+            try { ChangeValueByUser(ParseEditText(MaskBox.Text)); } finally { updating = false; }
+        }
 
         protected override void ApplyProperties()
         {
             var p = base.Properties as RepositoryItemTextEdit;
             if (MaskBox == null || p == null) return;
-            MaskBox.ReadOnly = p.ReadOnly || !TextEditable;
+            MaskBox.ReadOnly = IsReadOnly || !TextEditable;
+            AppearanceHelper.Apply(p.Appearance, this, true);
             MaskBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             MaskBox.UseSystemPasswordChar = false;
             MaskBox.PasswordChar = p.PasswordChar;
@@ -394,6 +428,7 @@ namespace DevExpress.XtraEditors
         void BoxTextChanged(object s, EventArgs e)
         {
             if (updating) return;
+            if (!LiveParse) { OnTextChanged(EventArgs.Empty); return; }
             updating = true;
             try { ChangeValueByUser(ParseEditText(MaskBox.Text)); }
             finally { updating = false; }
@@ -408,6 +443,7 @@ namespace DevExpress.XtraEditors
         protected override void OnValidating(CancelEventArgs e)
         {
             if (!Properties.IsValidText(MaskBox.Text)) e.Cancel = true;
+            else if (!LiveParse) CommitText();
             base.OnValidating(e);
         }
     }
