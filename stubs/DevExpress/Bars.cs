@@ -148,9 +148,9 @@ namespace DevExpress.XtraBars.Docking
         public void BeginInit() { }
         public void EndInit() { }
     }
-    public class DockPanel : Panel { }
-    public class ControlContainer : Panel { }
-    public class AutoHideContainer : Panel { }
+    public class DockPanel : ContainerControl { }
+    public class ControlContainer : ContainerControl { }
+    public class AutoHideContainer : ContainerControl { }
 }
 
 // XtraGrid.Design / XtraTreeList.Design XAppearances live in XtraGrid.cs / XtraTreeList.cs.

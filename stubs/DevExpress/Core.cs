@@ -10,6 +10,8 @@
 //   close:  host.Controls.Remove(ed); ed.Dispose();      // disposing never disposes the shared item
 //   text of a cell not being edited: item.GetDisplayText(value)  (format / lookup display / combo description)
 //   a null item means the default: new RepositoryItemTextEdit().
+//   same-assembly helpers: ed.SetValueSilent(v) (show a value without raising events), ed.HostReadOnly = true
+//   (read-only cell over a shared item), ed.InplaceMode (true for editors made by CreateEditor).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -227,13 +227,9 @@ namespace DevExpress.XtraLayout
         readonly LayoutControl owner;
         internal LayoutFocusHelper(LayoutControl owner) { this.owner = owner; }
         internal LayoutControlItem Last;
-        public object SelectedComponent
+        public BaseLayoutItem SelectedComponent
         {
-            get
-            {
-                var it = owner.AllItems().FirstOrDefault(i => i.Control != null && i.Control.ContainsFocus);
-                return (object)it ?? (object)Last ?? owner.Root;
-            }
+            get { return owner.AllItems().FirstOrDefault(i => i.Control != null && i.Control.ContainsFocus) ?? Last ?? (BaseLayoutItem)owner.Root; }
         }
         public void FocusFirst()
         {
@@ -243,7 +239,7 @@ namespace DevExpress.XtraLayout
     }
 
     // The items' controls keep their designer bounds; each visible caption becomes a label next to (or above) its control.
-    public class LayoutControl : Panel, ISupportInitialize
+    public class LayoutControl : ContainerControl, ISupportInitialize
     {
         readonly Dictionary<LayoutControlItem, Label> labels = new Dictionary<LayoutControlItem, Label>();
         LayoutControlGroup root;

@@ -279,7 +279,7 @@ namespace DevExpress.XtraVerticalGrid
         // ---- focus / editing
         public BaseRow FocusedRow
         {
-            get { return focusedRow; }
+            get { return focusedRow ?? Rows.FirstOrDefault(r => r.Visible); }
             set
             {
                 if (value == null) return;

@@ -54,7 +54,7 @@ namespace RallaTor.Tests.GUI
             Assert.Equal("Quantity", cantidad.Properties.Caption);
         }
 
-        [Fact(Skip = "The DevExpress stand-in's LayoutControl derives from Panel, so Idioma's Panel branch takes it before its LayoutControl branch")]
+        [Fact]
         public void Traducir_TranslatesTheCaptionsOfLayoutsAndTheirNestedGroups()
         {
             Form form = new Form();
