@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
-using RallaTor.Objects;
-using debug = RallaTor.Controls.Warning;
-using msg = RallaTor.Controls.ShowMessage;
 using GUIApp = RallaTor.GUI.CApp;
 
 namespace RallaTor.Tienda

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Telbefen.GUI.Controls;
-using RallaTor.GUI.BLL;
 using RallaTor.GUI;
 using RallaTor.Tienda;
 using RallaTor.Utils;

@@ -296,7 +296,7 @@ namespace DevExpress.XtraGrid
             var ed = editor;
             if (ed == null) return;
             editor = null;
-            if (post && ed.DoValidate() && !Equals(View.GetRowCellValue(editorRow, editorColumn), ed.EditValue))
+            if (post && ed.DoValidate() && !Equals(View.GetRowCellValue(editorRow, editorColumn), ed.EditValue) && View.ValidateEditor(ed))
                 try { View.SetRowCellValue(editorRow, editorColumn, ed.EditValue); } catch (Exception x) when (x is ArgumentException || x is FormatException || x is InvalidCastException) { }
             Grid.Controls.Remove(ed);
             ed.Dispose();
@@ -512,6 +512,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event SelectionChangedEventHandler SelectionChanged;
         public event CellValueChangedEventHandler CellValueChanged;
+        public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+        internal bool ValidateEditor(DevExpress.XtraEditors.BaseEdit ed)
+        {
+            var args = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(ed.EditValue);
+            if (ValidatingEditor != null) ValidatingEditor(this, args);
+            if (!args.Valid) MessageBox.Show(GridControl.FindForm(), string.IsNullOrEmpty(args.ErrorText) ? "Valor inválido" : args.ErrorText);
+            else ed.EditValue = args.Value;
+            return args.Valid;
+        }
         public event KeyEventHandler KeyDown;
 
         public int FocusedRowHandle

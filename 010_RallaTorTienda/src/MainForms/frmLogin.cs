@@ -8,12 +8,10 @@ using RallaTor.Controls;
 using RallaTor.GUI;
 using RallaTor.GUI.FormBases;
 using RallaTor.Model.General;
-using RallaTor.Tienda.Business;
 using RallaTor.Tienda.Dialogs.ChangeRate;
 using RallaTor.Tienda.MainForms.Forms;
 using RallaTor.Tienda.MainForms.Forms.MisPuntos;
 using RallaTor.Tienda.MainForms.Marcas___Jalmenex;
-using RallaTor.Tienda.Model;
 using RallaTor.Utils;
 using Microsoft.Win32;
 

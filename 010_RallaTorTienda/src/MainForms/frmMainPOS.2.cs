@@ -10,16 +10,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using RallaTor.Utils;
 using RallaTor.Model.PDV;
-using EVERTECEPS;
 using System.Data.OleDb;
-using RallaTor.Tienda.BLL;
-using RallaTor.Tienda.Dialogs.Tutoriales;
 using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Forms;
-using RallaTor.Tienda.MainForms.Forms.EditForms;
 using RallaTor.Tienda.MainForms.Forms.GiftCard;
 using RallaTor.Tienda.Dialogs.Discounts;
-using RallaTor.Tienda.MainForms.Forms.Reserved;
 using RallaTor.Tienda.Dialogs.Refunds;
 
 namespace RallaTor.Tienda.MainForms

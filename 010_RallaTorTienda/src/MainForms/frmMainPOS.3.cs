@@ -10,7 +10,6 @@ namespace RallaTor.Tienda.MainForms
     using RallaTor.GUI;
     using RallaTor.GUI.FormBases;
     using RallaTor.Reports.BaseReports;
-    using RallaTor.Tienda.Dialogs.ListaPrecios;
     using RallaTor.Tienda.Dialogs.Observations;
     using RallaTor.Tienda.MainForms.Finders;
     using RallaTor.Tienda.MainForms.Forms;

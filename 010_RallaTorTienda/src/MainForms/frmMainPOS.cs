@@ -10,9 +10,7 @@ using DevExpress.XtraGrid;
 
 using RallaTor.GUI;
 using RallaTor.GUI.FormBases;
-using RallaTor.Interfaces;
 using RallaTor.Utils;
-using RallaTor.Model.Controls;
 using RallaTor.Tienda.MainForms.Forms;
 using RallaTor.Tienda.Dialogs.Refunds;
 

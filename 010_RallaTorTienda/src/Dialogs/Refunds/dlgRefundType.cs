@@ -15,10 +15,8 @@ using RallaTor.GUI;
 using RallaTor.Model;
 using RallaTor.Model.PDV;
 using RallaTor.Utils;
-using RallaTor.Tienda.Dialogs.Selections;
 
 using RallaTor.Tienda.MainForms.Forms;
-using RallaTor.Tienda.MainForms.NavBarOptions;
 
 using RallaTor.Reports.BaseReports;
 using Impresion;

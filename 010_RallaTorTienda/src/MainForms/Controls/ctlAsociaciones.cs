@@ -12,7 +12,6 @@ using RallaTor.GUI;
 using RallaTor.Utils;
 using RallaTor.Model.PDV;
 using RallaTor.Tienda.MainForms.Forms;
-using RallaTor.Tienda.Utilidades;
 
 using DevExpress.Utils;
 

@@ -12,7 +12,6 @@ using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraVerticalGrid.Events;
 using RallaTor.Model.PDV;
 using RallaTor.Utils;
-using RallaTor.Utils.Client;
 using RallaTor.GUI;
 namespace RallaTor.Tienda.MainForms.Controls
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RallaTor.GUI;
-using RallaTor.Interface;
 using RallaTor.Model.PDV;
 using RallaTor.Utils;
 using RallaTor.Tienda.MainForms.Forms.Credix;

@@ -8,13 +8,9 @@ using System.Windows.Forms;
 using RallaTor;
 using RallaTor.GUI;
 using RallaTor.Model;
-using RallaTor.Model.Database;
-using RallaTor.Logistika;
 using RallaTor.Utils;
-using RallaTor.Exceptions;
 using RallaTor.Tienda.MainForms.Forms;
 using RallaTor.Model.PDV;
-using RallaTor.METrace;
 
 namespace RallaTor.Tienda.MainForms.Controls
 {

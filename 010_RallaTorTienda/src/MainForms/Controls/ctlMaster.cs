@@ -1,7 +1,6 @@
 using DevExpress.XtraVerticalGrid;
 using RallaTor.GUI;
 using DevExpress.Utils;
-using RallaTor.Tienda.MainForms.Bases;
 using System.Windows.Forms;
 using DevExpress.XtraVerticalGrid.Rows;
 

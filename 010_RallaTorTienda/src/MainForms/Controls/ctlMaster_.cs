@@ -1,9 +1,7 @@
 using System.Windows.Forms;
-using RallaTor.Model.Common;
 using RallaTor.GUI.ControlBases;
 using RallaTor.GUI;
 using RallaTor.Model.PDV;
-using RallaTor.BLL.Tienda;
 
 namespace RallaTor.Tienda.MainForms.Controls
 {

@@ -6,11 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using RallaTor.GUI;
-using RallaTor.Model;
-using RallaTor.Model.Administrative;
-using RallaTor.Model.Bank;
 using RallaTor.Model.General;
-using RallaTor.Model.Inventory;
 using RallaTor.Utils;
 
 

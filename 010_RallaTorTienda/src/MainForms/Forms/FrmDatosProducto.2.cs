@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RallaTor.GUI;
 using RallaTor.Model.PDV;
-using Telbefen.GUI.Controls;
 using RallaTor.Utils;
-using RallaTor.Permissions;
 
 namespace RallaTor.Tienda.MainForms.Forms 
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using RallaTor.GUI.FormBases;
-using RallaTor.Tienda.Classes;
 using RallaTor.Tienda.MainForms.Finders;
 using RallaTor.GUI;
 using RallaTor.Utils;
@@ -15,8 +14,6 @@ namespace RallaTor.Tienda.MainForms.Forms
 {
     public partial class FrmDatosProducto : RallaTor.GUI.FormBases.frmBase
     {
-        private System.ComponentModel.IContainer components = null;
-
         public FrmDatosProducto()
         {
             InitializeComponent();
@@ -171,12 +168,12 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.dsPDV1.Clasificacion4.Clear();
             this.dsPDV1.Clasificacion5.Clear();
 
-            Helpers.Merge(CApp.bll.getTypedDataSet(dsPDV1.GetType(),
+            Helpers.Merge(CApp.bll.getTypedDataSet(dsPDV1.GetType(), new string[] {
                                                                     dsPDV1.Clasificacion1.TableName,
                                                                     dsPDV1.Clasificacion2.TableName,
                                                                     dsPDV1.Clasificacion3.TableName,
                                                                     dsPDV1.Clasificacion4.TableName,
-                                                                    dsPDV1.Clasificacion5.TableName),
+                                                                    dsPDV1.Clasificacion5.TableName }),
                                                                     dsPDV1);
             //Clasificacion
             this.lueClas1.Properties.DataSource = dsPDV1.Clasificacion1;

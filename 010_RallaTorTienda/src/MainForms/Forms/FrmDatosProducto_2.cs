@@ -3,7 +3,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using RallaTor.GUI.Controls;
 using RallaTor.GUI.FormBases;
 
 using DevExpress.XtraBars;
@@ -20,10 +19,8 @@ using RallaTor.Model.PDV;
 using RallaTor.BLL.PDV;
 using DevExpress.XtraLayout.Utils;
 
-using LLClases.FacturacionElectronicaSV;
 using DevExpress.XtraLayout;
 
-using RallaTor.Logistika.BLL.FacturacionElectronica;
 #endregion
 
 namespace RallaTor.Tienda.MainForms.Forms
@@ -206,16 +203,8 @@ namespace RallaTor.Tienda.MainForms.Forms
         #region Campos
 
         /// <summary>
-        /// Document data edited by this dialog; the form keeps this reference for as long as the
-        /// dialog is open.
+        /// Per-instance state for the open dialog (doc, oldNit and oldVendor are in FrmDatosProducto.2.cs).
         /// </summary>
-        private cDatosDocumento doc;
-        /// <summary>
-        /// Together with oldNit and verificaCliente, this field holds per-instance state for the
-        /// open dialog and starts as null each time a new form is constructed.
-        /// </summary>
-        string oldVendor;
-        string oldNit;
         bool verificaCliente;
         
         /// <summary>

@@ -1,17 +1,9 @@
 using System;
-using RallaTor.GUI.Forms;
 using RallaTor.GUI.FormBases;
-using Tienda.Model.Garantias;
-using RallaTor.Model.Inventarios;
-using PAQ;
-using Envios;
-using Crediecuotas;
-using FileHelpers;
 using RallaTor.Model.PDV;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using RallaTor.Reports;
-using RallaTor.Data;
 using System.Data;
 using RallaTor.GUI;
 using RallaTor.Utils;
@@ -22,24 +14,15 @@ using System.Web.Services.Protocols;
 //Fidelidad
 using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Controls;
-using Tienda.MainForms;
-using Reports.Produccion;
-using RallaTor.Tienda.BLL;
 using DevExpress.XtraEditors;
-using Reports.Facturacion;
 using System.Xml.Linq;
-using TCPOSNET;
 using DevExpress.XtraVerticalGrid.Rows;
-using Reports.Despachos;
 using RallaTor.Tienda.MainForms.Forms.MisPuntos;
 
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
-using EVERTECEPS;
 using System.Timers;
 
-using Logistika.Controls.Forms;
-using Logistika.Controls.Base;
 
 using System.Linq;
 
@@ -478,8 +461,8 @@ namespace RallaTor.Tienda.MainForms.Forms
                     {
                         // The invoice number and subtype are stored on the form as well as
                         // locally, for the printing that follows.
-                        long documentoPreimpreso = this.documentoPreimpreso = (long)(DsFactura.WMS_DOCUMENTOS[0].DOCUMENTO);
-                        string subTipoDocumentoPreimpreso = this.subTipoDocumentoPreimpreso = ((DataRow)DsFactura.WMS_DOCUMENTOS[0])["SUBTIPO_DOCUMENTO"].ToString();
+                        long documentoPreimpreso = frmPayments.documentoPreimpreso = (long)(DsFactura.WMS_DOCUMENTOS[0].DOCUMENTO);
+                        string subTipoDocumentoPreimpreso = frmPayments.subTipoDocumentoPreimpreso = ((DataRow)DsFactura.WMS_DOCUMENTOS[0])["SUBTIPO_DOCUMENTO"].ToString();
 
                         #region Comsumo redencion tarjeta giftCard PTS
 
@@ -826,7 +809,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                         {
                             CApp.bll.ExecuteSql("AsignaRifa", ac, "PDV");
                             CApp.ShowMessage("FELICIDADES ESTA COMPRA ES GANADORA", "Ganador", true);
-                            if (CAppP.ValidateAccess("EntregarRifa", "IMPRIMIR BONIFICACION"))
+                            if (CApp.ValidateAccess("EntregarRifa", "IMPRIMIR BONIFICACION"))
                             {
                                 string nextVale = CApp.bll.GetSingleValue("NextVale", ac, "PDV").ToString();
                                 ac.AddReplaceParam("NUMVALE", nextVale);

@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 using System.Data;
-using MODEL;
-using Utils;
-using MODEL.DSSecurity;
-using ValvoVan;
+using RallaTor.GUI;
+using RallaTor.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid.Events;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList.Nodes;
 using RallaTor.GUI;
 using RallaTor.Utils; 
-using RallaTor.POSPrinter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
@@ -15,7 +14,6 @@ using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraPrinting;
 using RallaTor.Model.PDV;
-using RallaTor.Tienda.Impresion;
 
 namespace RallaTor.Tienda.MainForms.Forms
 {
@@ -89,7 +87,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         private SimpleButton btnNuevoArq;
         private SimpleButton btnReporte;
         private PanelControl panelControl5;
-        private dsArqueos dsArqueos1;
+        private RallaTor.Model.Reports.dsArqueos dsArqueos1;
         private DsGeneral dsGeneral1;
         private RepositoryItemLookUpEdit repDenominacion;
         private DsGeneral dsGeneral2;

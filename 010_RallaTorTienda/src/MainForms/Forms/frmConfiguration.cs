@@ -5,7 +5,6 @@ using RallaTor.GUI.FormBases;
 using DevExpress.XtraVerticalGrid;
 using RallaTor.GUI;
 using RallaTor.BLL;
-using RallaTor.MODEL;
 using RallaTor.Utils;
 
 namespace RallaTor.Tienda.MainForms.Forms

@@ -7,18 +7,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using RallaTor.GUI;
 using RallaTor.GUI.FormBases;
-using RallaTor.GUI.UserControls;
-using Logistika.DAL;
-using Logistika.DAL.Items;
-using Logistika.DAL.Methods.Concant;
-using Logistika.GUI.UserControls;
-using Logistika.GUI.UserControls.FormBases.ReportFormsUtils;
 using RallaTor.Tienda.cr.fi.bncr.wservices;
-using EVERTECEPS;
 using RallaTor.Utils;
-using RallaTor.DB;
 using System.Data.OleDb;
-using RallaTor.Tienda.MainForms.Reportes;
 
 namespace RallaTor.Tienda.MainForms.Forms
 {
@@ -29,11 +20,12 @@ namespace RallaTor.Tienda.MainForms.Forms
         ArrayList Lconvenios = new ArrayList();
         ArrayList LLlaves = new ArrayList();
         ConsultarRecibosPendientesRes CRecRes = new ConsultarRecibosPendientesRes();
-        String host = "172.24.0.2";
-        String port = "7001";
+        // Address of the Polinet ISO channel (CanalTCP).
+        String host = Properties.Settings.Default.PolinetHost;
+        String port = Properties.Settings.Default.PolinetPort;
         String timeout = "30000";
         public int contSald = 3;
-        private enum emAccion { N =0, I =1, M =2, E =3 } // Nuevo, Insertar, Modificar, Eliminar
+        private enum emAccion { N =0, I =1, M =2, E =3, C, R, RR } // Nuevo, Insertar, Modificar, Eliminar, Consultar, Reversar, Reversar incompletos
 
         public frmPagoServicios()
         {

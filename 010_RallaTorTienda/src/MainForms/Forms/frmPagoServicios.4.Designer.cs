@@ -1,7 +1,6 @@
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Card;
-using RallaTor.GUI.Controls;
 
 namespace RallaTor.Tienda.MainForms.Forms {
     public partial class frmPagoServicios : RallaTor.GUI.FormBases.frmBase {

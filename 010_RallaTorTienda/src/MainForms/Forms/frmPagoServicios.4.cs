@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using RallaTor.Utils;
 using RallaTor.GUI;
-using RallaTor.Tienda.Common;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using RallaTor.Tienda.Reportes;

@@ -8,7 +8,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using DevExpress.XtraEditors;
 using System.Security.AccessControl;
 using RallaTor.GUI.FormBases;
-using Tcp360;
 using RallaTor.GUI;
 using RallaTor.Tienda.cr.fi.bncr.wservices;
 using RallaTor.Tienda.HablaMas;
@@ -468,7 +467,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             pnlControlReimpWU.Visible = false;
             sbtnImprimir.Visible = false;
 
-            Uri URL = new Uri("http://www.google.co.cr");
+            Uri URL = new Uri(Properties.Settings.Default.WesternUnionUrl);
             webBrwsr.Url = URL;
             webBrwsr.Navigate(URL);
         }

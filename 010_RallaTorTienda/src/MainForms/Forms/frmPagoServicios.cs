@@ -7,20 +7,10 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using RallaTor.GUI.FormBases;
-using RallaTor.MainForms.Forms;
-using RallaTor.Reports.Impresion;
-using RallaTor.Tienda.Reports.Impresion;
-using RallaTor.MessageControl;
-using BcoNacionalCR.WebServicesConsultaIP;
 using System.Collections;
-using BLL.clsRepCierreCaja;
 using System.Web.Services;
-using RallaTor.Tienda.Reports;
-using BcoNacionalCR.WebServicesPagoServicios;
 using CrystalDecisions.CrystalReports.Engine;
-using BLL.Utils.GuiControls;
 using System.Data.OleDb;
-using htmlparser.net;
 
 namespace RallaTor.Tienda.MainForms.Forms
 {

@@ -7,9 +7,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 using RallaTor.Utils;
 using RallaTor.Model.PDV;
 using DevExpress.Utils;
-using RallaTor.GUI.Controls;
 using System.Data.SqlTypes;
-using RallaTor.Model.Conf;
 using RallaTor.GUI;
 using Microsoft.Win32;
 using System.Data.Common;
@@ -19,9 +17,6 @@ using System.Collections;
 using RallaTor.Model.General;
 using System.Data;
 using System.Threading;
-using RallaTor.Model.PDV.DsPDVTableAdapters;
-using EVERTECEPS;
-using EVERTECEPS.DC4000ENet;
 
 namespace RallaTor.Tienda.MainForms.Forms
 {
@@ -30,74 +25,6 @@ namespace RallaTor.Tienda.MainForms.Forms
     /// </summary>
     public partial class frmPayments : frmBase
     {
-        #region Controles
-        private DevExpress.XtraEditors.PanelControl panelControl3;
-        private RallaTor.Tienda.MainForms.Controls.ctlMaster ctlMaster1;
-        /// <summary>
-        /// Contenedor para los datos de retorno
-        /// </summary>
-        public DsPDV DsRecibo;
-        private DevExpress.XtraGrid.GridControl gridControl1;
-        /// <summary>
-        /// Boton de cancelar
-        /// </summary>
-        public DevExpress.XtraEditors.SimpleButton btnCancelar;
-        /// <summary>
-        /// Monto que el cliente debe pagar
-        /// </summary>
-        public DevExpress.XtraVerticalGrid.Rows.EditorRow rowTotal;
-        /// <summary>
-        /// Monto Abonado a la compra actual
-        /// </summary>
-        public DevExpress.XtraVerticalGrid.Rows.EditorRow rowAbonado;
-        /// <summary>
-        /// Vuelto a entregar al cliente
-        /// </summary>
-        public DevExpress.XtraVerticalGrid.Rows.EditorRow rowVuelto;
-
-        /// <summary>
-        /// Carga los datos del Detalle de un Pedido actual
-        /// </summary>
-        public DsPDV DsPedido;
-
-        private DevExpress.XtraEditors.SimpleButton btnObservacion;
-        public DevExpress.XtraEditors.SimpleButton btnPoints;
-        #endregion
-
-        #region Variables
-        /// <summary>
-        /// Codigo del cliente seleccionado para el pago
-        /// </summary>
-        public decimal cliente;
-        /// <summary>
-        /// Monto a pagar
-        /// </summary>
-        private decimal montoTotal;
-        /// <summary>
-        /// RV_LOW_VALUE de la moneda base del sistema
-        /// </summary>
-        private decimal monedaBase;
-        /// <summary>
-        /// Indica si el pago es de anticipos
-        /// </summary>
-        private bool esPagoAnticipado;
-        /// <summary>
-        /// Indica si el pago es de efectuado a una cuenta
-        /// </summary>
-        private bool esPagoCredito;
-        /// <summary>
-        /// Session actual
-        /// </summary>
-        private decimal sesion;
-
-        private string observacion;
-        private static long documentoPreimpreso;
-        private static string subTipoDocumentoPreimpreso;
-        #endregion 
-
-        #region Miembros
-        private System.ComponentModel.IContainer components = null;
-        #endregion
 
         #region Constructor
         /// <summary>

@@ -5,16 +5,12 @@ using System.Data;
 using System.Windows.Forms;
 using RallaTor.GUI;
 using RallaTor.Utils;
-using RallaTor.GUI.CustomControl;
 using RallaTor.Tienda.MainForms.Controls;
 using System.Data.OracleClient;
-using RallaTor.Model.Enumeradores;
 using RallaTor.Model.PDV;
 using RallaTor.Reports.BaseReports;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using CrystalDecisions.Shared;
-using MODEL;
 
 namespace RallaTor.Tienda.MainForms.Forms
 {
@@ -436,8 +432,8 @@ namespace RallaTor.Tienda.MainForms.Forms
                                     // retry prints the same document that billing returned.
                                     doc = (long)DsFactura.WMS_DOCUMENTOS[0].DOCUMENTO;
                                     sub = DsFactura.WMS_DOCUMENTOS[0]["SUBTIPO_DOCUMENTO"].ToString();
-                                    this.documentoPreimpreso = doc;
-                                    this.subTipoDocumentoPreimpreso = sub;
+                                    frmPayments.documentoPreimpreso = doc;
+                                    frmPayments.subTipoDocumentoPreimpreso = sub;
                                     try
                                     {
                                         printInvoice(doc, sub);

@@ -12,9 +12,7 @@ using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using RallaTor.Utils;
 using System.Data.OracleClient;
-using ErrorLoggingManager;
 using Microsoft.Win32;
-using EVERTECEPS;
 
 namespace RallaTor.Tienda.MainForms.Forms
 {

@@ -1,20 +1,15 @@
 using System;
 using System.Windows.Forms;
 
+using RallaTor.GUI;
 using RallaTor.GUI.FormBases;
-using RallaTor.GUI.Utils;
-using RallaTor.GUI.Controls;
-using RallaTor.GUI.Attributes;
 using RallaTor.Tienda.MainForms.Forms;
 using System.Collections;
-using RallaTor.Enumerators;
 using RallaTor.Utils;
 using DevExpress.XtraVerticalGrid.Rows;
 using RallaTor.Tienda.Dialogs.Observations;
 using RallaTor.Tienda.MainForms.Controls;
 using RallaTor.Model.PDV;
-using BNCRGL;
-using RallaTor.Tienda.Impresion;
 using RallaTor.Tienda.MainForms.Forms.GiftCard;
 
 
@@ -25,7 +20,6 @@ namespace RallaTor.Tienda.MainForms.Forms
         public static int mostrar = 0;
         private static bool error = false;
         private static string factura = "";
-        private static ArrayList lId_tr_tarj = new ArrayList();
 
         #region Methods
 

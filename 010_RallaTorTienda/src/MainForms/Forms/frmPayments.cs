@@ -10,28 +10,16 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid.Rows;
 using RallaTor.Utils;
 using RallaTor.Model;
-using RallaTor.Tienda.Core;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using RallaTor.Model.PDV;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using RallaTor.Impresion;
-using RallaTor.BLL.POS;
 using RallaTor.Tienda.MainForms.Controls;
 using System.IO.Ports;
 
 using System.Data.OracleClient;
-using CrystalDecisions.Windows.Forms;
 using RallaTor.Controls;
 
-using EVERTECEPS.Core;
-using ws_CETTrae.PruebaConTransferencias;
-using Utils;
-using RallaTor.CORE;
-using BEBancoplus;
 using RallaTor.GUI.FormBases;
-using EVERTECEPS.ConexionEPS;
 
 namespace RallaTor.Tienda.MainForms.Forms
 {

@@ -9,7 +9,6 @@ using DevExpress;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 
-using RallaTor;
 using RallaTor.GUI;
 using RallaTor.Utils;
 using DevExpress.XtraEditors.Repository;

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using BLL;
-using Utils;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using CrystalDecisions.Shared;
 

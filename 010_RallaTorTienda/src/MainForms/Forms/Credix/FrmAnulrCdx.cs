@@ -7,11 +7,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BLL;
 using DevExpress.XtraEditors;
 using System.Diagnostics;
 using System.Threading;
-using EVERTECEPS;
 using RallaTor.Model.General;
 
 

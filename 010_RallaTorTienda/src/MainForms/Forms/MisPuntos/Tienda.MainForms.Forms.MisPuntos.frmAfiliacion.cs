@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using EVERTECEPS;
 using System.Windows.Forms;
 using System.IO;
 using System.Net;
@@ -450,8 +449,6 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
 
 
         #endregion
-
-        private System.ComponentModel.IContainer components = null;
 
         public frmAfiliacion()
         {

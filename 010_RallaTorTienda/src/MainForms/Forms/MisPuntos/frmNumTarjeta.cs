@@ -5,14 +5,9 @@ using System.IO;
 using System.Net;
 using RallaTor.Utils;
 using RallaTor.GUI;
-using RallaTor.Connections;
-using RallaTor.Classes;
 using RallaTor.Tienda.Properties;
-using RallaTor.Reports;
 using RallaTor.BLL;
-using Logistika;
 using DevExpress.XtraEditors;
-using MsrPOSLib;
 
 namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
 {

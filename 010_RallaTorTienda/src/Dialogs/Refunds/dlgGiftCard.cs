@@ -1,0 +1,73 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using RallaTor.GUI;
+using RallaTor.GUI.FormBases;
+using RallaTor.Utils;
+using RallaTor.Model.PDV;
+
+namespace RallaTor.Tienda.Dialogs.Refunds
+{
+    /// <summary>
+    /// Issues a new voucher for the balance left on a redeemed voucher: on Aceptar a DOC_VALES row
+    /// (next number from "NextVale", same type, parent = redeemed voucher) is added to the main
+    /// screen's vouchers, which billing saves and prints.
+    /// </summary>
+    public class dlgGiftCard : frmBase
+    {
+        /// <summary>Number of the voucher issued, set on OK.</summary>
+        public decimal? ValeGenerado;
+        private Label lbInfo;
+        private decimal saldo;
+        private string vale, tipoVale;
+
+        public dlgGiftCard()
+        {
+            lbInfo = new Label { Location = new Point(12, 12), Size = new Size(360, 50), Font = new Font("Arial", 12F) };
+            SimpleButton btnAceptar = new SimpleButton { Text = "Aceptar", Location = new Point(186, 70), Size = new Size(90, 30) };
+            SimpleButton btnCancelar = new SimpleButton { Text = "Cancelar", Location = new Point(282, 70), Size = new Size(90, 30), DialogResult = DialogResult.Cancel };
+            btnAceptar.Click += btnAceptar_Click;
+            Controls.AddRange(new Control[] { lbInfo, btnAceptar, btnCancelar });
+            AcceptButton = btnAceptar;
+            CancelButton = btnCancelar;
+            Name = "dlgGiftCard";
+            Text = "Vale por el saldo";
+            ClientSize = new Size(386, 112);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            CApp.TraducirForm(this);
+        }
+
+        /// <param name="pSaldo">Balance left on the voucher.</param>
+        /// <param name="pVale">Redeemed voucher.</param>
+        /// <param name="pTipoVale">Its type (DOC_VALES.TIPO), kept by the new voucher.</param>
+        public void Init(decimal? pSaldo, string pVale, string pTipoVale)
+        {
+            saldo = pSaldo ?? 0;
+            vale = pVale;
+            tipoVale = pTipoVale;
+            ValeGenerado = null;
+            lbInfo.Text = CApp.TraducirPalabra("El vale") + " " + pVale + " " + CApp.TraducirPalabra("tiene un saldo de") + " "
+                + saldo.ToString("n2") + ". " + CApp.TraducirPalabra("Se emitirá un vale nuevo por el saldo.");
+        }
+
+        private void btnAceptar_Click(object sender, EventArgs e)
+        {
+            DsPDV.DOC_VALESDataTable vales = Program.FrmMainPos.DsVale.DOC_VALES;
+            DsPDV.DOC_VALESRow row = vales.NewDOC_VALESRow();
+            row.VALE = Convert.ToDecimal(CApp.bll.GetSingleValue("NextVale", new QueryParams(), "PDV"));
+            row.TIPO = tipoVale;
+            row.ESTADO = "E";
+            row.MONTO = saldo;
+            decimal padre;
+            if (decimal.TryParse(vale, out padre)) row.VALE_PADRE = padre;
+            row.JORNADA = Program.Jornada.Value;
+            row.CREADO_POR = CApp.usuario;
+            row.CREADO_EL = DateTime.Now;
+            vales.AddDOC_VALESRow(row);
+            ValeGenerado = row.VALE;
+            DialogResult = DialogResult.OK;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace RallaTor.Tienda.MainForms.Finders
+{
+    /// <summary>Finds a geographic region (General query Clasificaciones.Regiones).</summary>
+    public class frmRegionGeografica : frmBuscar
+    {
+        public frmRegionGeografica() : base("Región Geográfica", "General", "Clasificaciones.Regiones", "DESCRIPCION") { }
+
+        /// <summary>Classification of the region chosen.</summary>
+        public decimal? Clasificacion { get { return Fila == null ? (decimal?)null : Convert.ToDecimal(Fila["CLASIFICACION"]); } }
+
+        /// <summary>Description of the region chosen.</summary>
+        public string DescRegion { get { return Fila == null ? null : Convert.ToString(Fila["DISPLAY"]); } }
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using RallaTor.GUI;
+using RallaTor.Utils;
+
+namespace RallaTor.Tienda.MainForms.Forms
+{
+    /// <summary>Handlers of frmCierreJornada that its key map and designer call.</summary>
+    public partial class frmCierreJornada
+    {
+        /// <summary>Adds the manual document typed in the entry grid to the cashier register (AgregarDocManual).</summary>
+        private void sbtnAgregar_Click(object sender, EventArgs e)
+        {
+            vGridControl1.PostEditor();
+            string tipo = Helpers.ObjToStr(rowTipo.Properties.Value), factura = Helpers.ObjToStr(rowFactura.Properties.Value), monto = Helpers.ObjToStr(rowMonto.Properties.Value);
+            decimal valor;
+            if (tipo == "" || factura == "" || !decimal.TryParse(monto, out valor))
+            {
+                CApp.ShowMessage("Digite el tipo, la factura y el monto del documento", "Registro Por Cajero", true);
+                return;
+            }
+            QueryParams qp = new QueryParams();
+            qp.AddReplaceParam("JORNADA", Program.Jornada.ToString());
+            qp.AddReplaceParam("USUARIO", CApp.usuario);
+            qp.AddReplaceParam("TIPO", tipo);
+            qp.AddReplaceParam("SERIE", Helpers.ObjToStr(rowSerie.Properties.Value));
+            qp.AddReplaceParam("FACTURA", factura);
+            qp.AddReplaceParam("MONTO", valor.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            CApp.bll.ExecuteSql("AgregarDocManual", qp, "PDV");
+            rowTipo.Properties.Value = rowSerie.Properties.Value = rowFactura.Properties.Value = rowMonto.Properties.Value = null;
+            DatosDocsManuales();
+        }
+
+        /// <summary>Removes the focused manual document from the cashier register (QuitarDocManual).</summary>
+        private void sbtnQuitar_Click(object sender, EventArgs e)
+        {
+            if (gvDocumentos.FocusedRowHandle < 0) return;
+            QueryParams qp = new QueryParams();
+            qp.AddReplaceParam("JORNADA", Program.Jornada.ToString());
+            qp.AddReplaceParam("TIPO", Helpers.ObjToStr(gvDocumentos.GetFocusedRowCellValue(colTIPO)));
+            qp.AddReplaceParam("FACTURA", Helpers.ObjToStr(gvDocumentos.GetFocusedRowCellValue(colFACTURA)));
+            CApp.bll.ExecuteSql("QuitarDocManual", qp, "PDV");
+            DatosDocsManuales();
+        }
+
+        /// <summary>
+        /// Closes the cashier register of the day (CerrarRegCajero); after that RegistCCerrado gives "0" and the
+        /// register is read-only, as it is made here at once.
+        /// </summary>
+        private void sbtnCerrarRC_Click(object sender, EventArgs e)
+        {
+            if (!CApp.ValidateAccess("AlmRegxCajero", "Registro Por Cajero")) return;
+            if (CApp.ShowMessage("¿Desea cerrar el registro por cajero?", "Registro Por Cajero", true, true) != System.Windows.Forms.DialogResult.OK) return;
+            QueryParams qp = new QueryParams();
+            qp.AddReplaceParam("JORNADA", Program.Jornada.ToString());
+            qp.AddReplaceParam("USUARIO", CApp.usuario);
+            CApp.bll.ExecuteSql("CerrarRegCajero", qp, "PDV");
+            sbtnAgregar.Enabled = sbtnGuardarRC.Enabled = sbtnCerrarRC.Enabled = sbtnQuitar.Enabled = false;
+            gcRubros.Enabled = vGridControl1.Enabled = false;
+        }
+
+        private void sbtnReporteRC_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("Reporte de registro por cajero");
+        }
+
+        private void btnCredCuotsEk_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("Credi Cuotas en cierre de jornada");
+        }
+
+        // The consolidated close (page "Cierre Consolidado") is a job of its own.
+        private void DatosCierreConsolidado()
+        {
+            throw new NotImplementedException("Cierre consolidado");
+        }
+
+        private void sbtnGuardarCC_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("Cierre consolidado");
+        }
+
+        private void sbtnReporteCC_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("Cierre consolidado");
+        }
+
+        private void sbtnCierreTienda_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("Cierre consolidado");
+        }
+    }
+}

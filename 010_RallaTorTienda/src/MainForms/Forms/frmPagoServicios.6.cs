@@ -1,0 +1,195 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.Windows.Forms;
+using RallaTor.GUI;
+using RallaTor.Utils;
+
+namespace RallaTor.Tienda.MainForms.Forms
+{
+    /// <summary>Members of frmPagoServicios that its other parts call or its designer wires.</summary>
+    public partial class frmPagoServicios
+    {
+        /// <summary>Empties the entry fields of every panel.</summary>
+        private void Limpiar2()
+        {
+            Limpiar();
+            LimpiartxtNic();
+            txtmonto.Text = string.Empty;
+            txtICEMES.Text = string.Empty;
+            gridCtrlAguaPend.DataSource = null;
+        }
+
+        // The sale requests of these providers are not known from the code yet.
+        private void RecargarAlo(string cod, string usuario, string sucursal, string compania, string telefono, string monto, string canton, string provincia, string distrito)
+        {
+            throw new NotImplementedException("Recarga Alo Prepago (servicio aloprepago.www)");
+        }
+
+        private void RecargarQCarga(string cod, string usuario, string sucursal, string compania, string telefono, string monto, string canton, string provincia, string distrito)
+        {
+            throw new NotImplementedException("Recarga QCarga (servicio WSQCARGA)");
+        }
+
+        private void RecargarPagool(string cod, string usuario, string sucursal, string compania, string telefono, string monto, string canton, string provincia, string distrito)
+        {
+            throw new NotImplementedException("Recarga pago local (servicio WSPAGOOL)");
+        }
+
+        private void RecargarPN(string cod, string usuario, string sucursal, string compania, string telefono, string monto)
+        {
+            throw new NotImplementedException("Recarga Polinet (canal ISO TCP)");
+        }
+
+        /// <summary>Prints the receipt of a document in the store's default format.</summary>
+        private void printInvoice(long documento)
+        {
+            frmPayments.printInvoice(documento, null);
+        }
+
+        /// <summary>Left-pads a number with zeros to the given length: Formato("42", 6) is "000042".</summary>
+        private static string Formato(string valor, int largo)
+        {
+            return valor.PadLeft(largo, '0');
+        }
+
+        /// <summary>Prints the receipt of a BN bill payment.</summary>
+        private void CargarReporteBN(string doc)
+        {
+            printInvoice(long.Parse(doc));
+        }
+
+        /// <summary>Shows the period (month) of the focused bill.</summary>
+        private void mesICE(string descripcion)
+        {
+            txtICEMES.Text = descripcion;
+        }
+
+        /// <summary>
+        /// Writes the print text of a document (GENERAR_IMPRESION_POS) and runs imprimir.bat of the program
+        /// folder on it; the file is named after the user when parameter TTXT is "U", else after the document.
+        /// </summary>
+        private static void imprimirDocumentoDOS(long documento, string impresora, long formato)
+        {
+            QueryParams qp = new QueryParams();
+            qp.AddReplaceParam("DOCUMENTO", documento.ToString());
+            qp.AddReplaceParam("FORMATO", formato.ToString());
+            qp.AddReplaceParam("USUARIO", CApp.usuario);
+            CApp.bll.ExecuteSql("GENERAR_IMPRESION_POS", qp, "PDV");
+            string archivo = (Helpers.ObjToStr(CApp.GetParam("TTXT")) == "U" ? CApp.usuario : documento.ToString()) + ".txt";
+            ProcessStartInfo bat = new ProcessStartInfo(System.IO.Path.Combine(Application.StartupPath, "imprimir.bat"), archivo);
+            bat.WindowStyle = ProcessWindowStyle.Hidden;
+            Process.Start(bat);
+        }
+
+        private void ArqJornadaWU()
+        {
+            throw new NotImplementedException("Arqueo Western Union");
+        }
+
+        /// <summary>Switches to the BN bill-payment ("Servicios") panel.</summary>
+        private void btnAgua_Click(object sender, EventArgs e)
+        {
+            pnlAgua.Visible = true;
+            pnlTelefonia.Visible = false;
+            pnlClaroNic.Visible = false;
+            pnlWesternUnion.Visible = false;
+            pnArea.Visible = false;
+            pnCReportes.Visible = false;
+            sbtnImprimir.Visible = false;
+            sbtnPagar.Visible = true;
+            btnRecargar.Visible = false;
+            btnRecargar.Enabled = false;
+            sBtnRecNic.Visible = false;
+            sBtnRecNic.Enabled = false;
+            AccionBNServ = emAccion.N;
+        }
+
+        // Consulting and paying BN bills (institutions, agreements, pending bills) is not written yet.
+        private void iCBoxAgua_Inst_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("Pago de servicios BNCR");
+        }
+
+        private void iCBoxAgua_Conv_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("Pago de servicios BNCR");
+        }
+
+        private void btnConsAgua_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("Pago de servicios BNCR");
+        }
+
+        private void sbtnPagar_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("Pago de servicios BNCR");
+        }
+
+        private void gridCtrlAguaPend_Click(object sender, EventArgs e)
+        {
+            MostrarReciboSel();
+        }
+
+        private void gridView3_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
+        {
+            MostrarReciboSel();
+        }
+
+        /// <summary>Shows the amount (column 3) and period (column 2) of the last selected pending bill.</summary>
+        private void MostrarReciboSel()
+        {
+            int[] sel = gridView3.GetSelectedRows();
+            if (sel.Length == 0 || gridView3.Columns.Count < 4) return;
+            int fila = sel[sel.Length - 1];
+            txtmonto.Text = Convert.ToString(gridView3.GetRowCellValue(fila, gridView3.Columns[3]));
+            mesICE(Convert.ToString(gridView3.GetRowCellValue(fila, gridView3.Columns[2])));
+        }
+
+        /// <summary>Reprint is possible once a receipt of the report is selected.</summary>
+        private void gridView1_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
+        {
+            sbtnImprimir.Enabled = gridView1.GetSelectedRows().Length > 0;
+        }
+
+        /// <summary>Reprints the receipts selected in the shift report (column DOCUMENTO).</summary>
+        private void sbtnImprimir_Click(object sender, EventArgs e)
+        {
+            foreach (int fila in gridView1.GetSelectedRows())
+                CargarReporte2(Convert.ToString(gridView1.GetRowCellValue(fila, "DOCUMENTO")));
+        }
+
+        // Change for a Claro Nicaragua top-up, in colones, at the HablaMas dollar rate.
+        private void txtPagaCnCol_EditValueChanged(object sender, EventArgs e)
+        {
+            txtvueltoColNic.Text = Vuelto(txtPagaCnCol.Text, txtMontRecDolNic.Text, true);
+        }
+
+        private void txtMontRecDolNic_EditValueChanged(object sender, EventArgs e)
+        {
+            txtvueltoColNic.Text = Vuelto(txtPagaCnCol.Text, txtMontRecDolNic.Text, true);
+        }
+
+        private void txtpagDolNic_EditValueChanged(object sender, EventArgs e)
+        {
+            txtVueltColDolNic.Text = Vuelto(txtpagDolNic.Text, txtrecDolDolNic.Text, false);
+        }
+
+        private void txtrecDolDolNic_EditValueChanged(object sender, EventArgs e)
+        {
+            txtVueltColDolNic.Text = Vuelto(txtpagDolNic.Text, txtrecDolDolNic.Text, false);
+        }
+
+        /// <summary>
+        /// Change in colones: paid in colones minus the dollars at the rate, or (paid minus top-up) in dollars
+        /// at the rate. Empty while an amount is not a number.
+        /// </summary>
+        private string Vuelto(string paga, string dolares, bool pagaEnColones)
+        {
+            decimal p, d, tasa;
+            if (!decimal.TryParse(paga, out p) || !decimal.TryParse(dolares, out d) || !decimal.TryParse(varHMasDolarCompra, out tasa))
+                return string.Empty;
+            return (pagaEnColones ? p - d * tasa : (p - d) * tasa).ToString("0.00", CultureInfo.CurrentCulture);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Client of the QCarga web service (airtime sales) and its sale reply.
+namespace RallaTor.Tienda.WSQCARGA {
+    [System.Web.Services.WebServiceBinding(Name="ws_consultasocketBinding", Namespace="urn:QCarga")]
+    [System.ComponentModel.DesignerCategory("code")]
+    public class ws_consultasocket : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        public ws_consultasocket() { this.Url = global::RallaTor.Tienda.Properties.Settings.Default.Tienda_WSQCARGA_ws_consultasocket; }
+    }
+
+    /// <summary>Reply to an airtime sale: idTrans is null when nothing was sold.</summary>
+    public class RespuestaVentaTiempoAire { public string idTrans; public string comision; }
+}
