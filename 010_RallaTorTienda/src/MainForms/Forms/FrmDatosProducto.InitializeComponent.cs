@@ -1,4 +1,5 @@
 // Designer code of FrmDatosProducto: creates the controls declared in FrmDatosProducto_2.cs; the editors are bound to cDatosDocumento.
+using static RallaTor.Tienda.MainForms.Forms.DesignerLayout;
 namespace RallaTor.Tienda.MainForms.Forms
 {
     public partial class FrmDatosProducto
@@ -347,17 +348,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmDatosProducto_KeyDown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmDatosProducto_FormClosed);
             this.ResumeLayout(false);
-        }
-
-        /// <summary>Names c, sets its text (if any) and bounds, and adds it last to parent.</summary>
-        private static T Add<T>(System.Windows.Forms.Control parent, T c, string name, string text, int x, int y, int w, int h) where T : System.Windows.Forms.Control
-        {
-            c.Name = name;
-            if (text != null) c.Text = text;
-            c.SetBounds(x, y, w, h);
-            c.TabIndex = parent.Controls.Count;
-            parent.Controls.Add(c);
-            return c;
         }
 
         /// <summary>Item i of group g shows control c (named name) with caption text, the control at (x, y) sized w x h.</summary>

@@ -10,6 +10,7 @@ using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using RallaTor.Model.PDV;
 
+using static RallaTor.Tienda.MainForms.Forms.DesignerLayout;
 namespace RallaTor.Tienda.MainForms.Forms
 {
     public partial class frmCierreJornada
@@ -462,28 +463,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.Load += new System.EventHandler(this.frmCierreJornada_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCierreJornada_KeyDown);
             this.ResumeLayout(false);
-        }
-
-        /// <summary>Names c, sets its text (if any) and bounds, and adds it last to parent.</summary>
-        private static T Add<T>(System.Windows.Forms.Control parent, T c, string name, string text, int x, int y, int w, int h) where T : System.Windows.Forms.Control
-        {
-            c.Name = name;
-            if (text != null) c.Text = text;
-            c.SetBounds(x, y, w, h);
-            c.TabIndex = parent.Controls.Count;
-            parent.Controls.Add(c);
-            return c;
-        }
-
-        /// <summary>Names column c, binds it to field and shows it last in view v.</summary>
-        private static void Col(DevExpress.XtraGrid.Views.Grid.GridView v, DevExpress.XtraGrid.Columns.GridColumn c, string name, string caption, string field)
-        {
-            c.Name = name;
-            c.Caption = caption;
-            c.FieldName = field;
-            c.Visible = true;
-            c.VisibleIndex = v.Columns.Count;
-            v.Columns.Add(c);
         }
 
         /// <summary>Names row r and sets its caption, bound field (if any), editor (if any) and read-only state.</summary>

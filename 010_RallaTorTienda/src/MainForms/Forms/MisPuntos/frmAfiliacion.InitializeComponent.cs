@@ -1,4 +1,5 @@
 // Designer code of frmAfiliacion: creates the controls declared in frmAfiliacion.Designer.cs.
+using static RallaTor.Tienda.MainForms.Forms.DesignerLayout;
 namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
 {
     public partial class frmAfiliacion
@@ -383,17 +384,6 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
             this.Load += new System.EventHandler(this.frmAfiliacion_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmAfiliacion_KeyDown);
             this.ResumeLayout(false);
-        }
-
-        /// <summary>Names c, sets its text (if any) and bounds, and adds it last to parent.</summary>
-        private static T Add<T>(System.Windows.Forms.Control parent, T c, string name, string text, int x, int y, int w, int h) where T : System.Windows.Forms.Control
-        {
-            c.Name = name;
-            if (text != null) c.Text = text;
-            c.SetBounds(x, y, w, h);
-            c.TabIndex = parent.Controls.Count;
-            parent.Controls.Add(c);
-            return c;
         }
     }
 }
