@@ -33,6 +33,22 @@ namespace System.Data.OracleClient
             catch (MySqlException e) when (e.ErrorCode == MySqlErrorCode.AccessDenied) { throw new Exception("ORA-01017: invalid username/password; logon denied (" + e.Message + ")", e); }
             catch (MySqlException e) when (e.ErrorCode == MySqlErrorCode.UnableToConnectToHost) { throw new Exception("ORA-12154: could not connect (" + e.Message + ")", e); }
             using (var c = new MySqlCommand("SET SESSION sql_mode='ORACLE,EMPTY_STRING_IS_NULL'", Inner)) c.ExecuteNonQuery();
+            if (!NoArgFunctions.ContainsKey(cs)) NoArgFunctions[cs] = ReadNoArgFunctions();
+        }
+
+        // Oracle calls a function without arguments with or without "()"; MariaDB needs them, so the
+        // names of the schema's functions without parameters are kept per connection string.
+        internal static readonly Dictionary<string, HashSet<string>> NoArgFunctions = new Dictionary<string, HashSet<string>>();
+        internal HashSet<string> Functions { get { HashSet<string> f; return NoArgFunctions.TryGetValue(cs, out f) ? f : null; } }
+
+        HashSet<string> ReadNoArgFunctions()
+        {
+            var names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            using (var c = new MySqlCommand("SELECT r.ROUTINE_NAME FROM information_schema.ROUTINES r WHERE r.ROUTINE_SCHEMA = DATABASE() AND r.ROUTINE_TYPE = 'FUNCTION'"
+                + " AND NOT EXISTS (SELECT 1 FROM information_schema.PARAMETERS p WHERE p.SPECIFIC_SCHEMA = r.ROUTINE_SCHEMA AND p.SPECIFIC_NAME = r.ROUTINE_NAME AND p.ORDINAL_POSITION > 0)", Inner))
+            using (var r = c.ExecuteReader())
+                while (r.Read()) names.Add(r.GetString(0));
+            return names;
         }
 
         public override void Close() { if (Inner != null) Inner.Close(); }
@@ -201,7 +217,7 @@ namespace System.Data.OracleClient
         MySqlCommand ToMySql()
         {
             if (Connection == null || Connection.State != ConnectionState.Open) throw new InvalidOperationException("The connection is not open.");
-            var c = new MySqlCommand(Binds(CommandText), Connection.Inner) { CommandTimeout = CommandTimeout };
+            var c = new MySqlCommand(Binds(CommandText, Connection.Functions), Connection.Inner) { CommandTimeout = CommandTimeout };
             foreach (OracleParameter p in parameters)
             {
                 string name = "@" + p.BareName;
@@ -213,10 +229,11 @@ namespace System.Data.OracleClient
             return c;
         }
 
-        // :NAME bind variables become @NAME; string literals, quoted names and comments are left alone, as is ':='.
-        internal static string Binds(string sql)
+        // :NAME bind variables become @NAME and calls of functions without arguments get their "()";
+        // string literals, quoted names and comments are left alone, as is ':='.
+        internal static string Binds(string sql, HashSet<string> noArgFunctions = null)
         {
-            if (sql == null || sql.IndexOf(':') < 0) return sql;
+            if (sql == null) return sql;
             var sb = new StringBuilder(sql.Length + 8);
             for (int i = 0; i < sql.Length; i++)
             {
@@ -225,6 +242,18 @@ namespace System.Data.OracleClient
                 if (ch == '\'' || ch == '"') end = sql.IndexOf(ch, i + 1);
                 else if (ch == '-' && next == '-') end = sql.IndexOf('\n', i);
                 else if (ch == '/' && next == '*') { end = sql.IndexOf("*/", i + 2); if (end >= 0) end++; }
+                else if (noArgFunctions != null && (char.IsLetter(ch) || ch == '_') && (i == 0 || !IsWordChar(sql[i - 1])))
+                {
+                    int j = i;
+                    while (j < sql.Length && IsWordChar(sql[j])) j++;
+                    string word = sql.Substring(i, j - i);
+                    sb.Append(word);
+                    int k = j;
+                    while (k < sql.Length && char.IsWhiteSpace(sql[k])) k++;
+                    if (noArgFunctions.Contains(word) && (k == sql.Length || sql[k] != '(') && sql.LastIndexOf('.', i) != i - 1) sb.Append("()");
+                    i = j - 1;
+                    continue;
+                }
                 else { sb.Append(ch == ':' && (char.IsLetter(next) || next == '_') ? '@' : ch); continue; }
                 if (end < 0) end = sql.Length - 1;
                 sb.Append(sql, i, end - i + 1);
@@ -232,6 +261,8 @@ namespace System.Data.OracleClient
             }
             return sb.ToString();
         }
+
+        static bool IsWordChar(char c) { return char.IsLetterOrDigit(c) || c == '_' || c == '$' || c == '#'; }
     }
 
     // Makes MariaDB results look like Oracle's: unquoted column names in upper case, integers as decimal (NUMBER).

@@ -25,7 +25,7 @@ namespace RallaTor.Tienda.MainForms
             DsVale = new RallaTor.Model.PDV.DsPDV { DataSetName = "DsPDV" };
             dockPanel1 = new DockPanel { Name = "dockPanel1", Text = "Opciones", Dock = DockStyle.Right, Width = 160 };
             dockPanel2 = new DockPanel { Name = "dockPanel2", Dock = DockStyle.Top, Height = 32 };
-            dockPanel3 = new DockPanel { Name = "dockPanel3", Text = "Más Opciones", Dock = DockStyle.Bottom, Height = 114 };
+            dockPanel3 = new DockPanel { Name = "dockPanel3", Text = "Más Opciones", Dock = DockStyle.Bottom, Height = 138 };
             dockPanel4 = new DockPanel { Name = "dockPanel4", Text = "Servicios", Dock = DockStyle.Left, Width = 160 };
             dockPanel1_Container = new ControlContainer { Dock = DockStyle.Fill, AutoScroll = true };
             dockPanel2_Container = new ControlContainer { Dock = DockStyle.Fill };
@@ -145,7 +145,8 @@ namespace RallaTor.Tienda.MainForms
 
         private static SimpleButton Boton(string texto, System.EventHandler click)
         {
-            SimpleButton b = new SimpleButton { Text = texto, TabStop = false };
+            // The key goes on a second line: "Cobrar\n[F12]".
+            SimpleButton b = new SimpleButton { Text = texto.Replace(" [", "\n["), TabStop = false };
             b.Click += click;
             return b;
         }
@@ -155,7 +156,7 @@ namespace RallaTor.Tienda.MainForms
         {
             for (int i = 0; i < botones.Length; i++)
             {
-                botones[i].Bounds = new Rectangle(4 + (i % columnas) * 150, 4 + (i / columnas) * 36, 146, 32);
+                botones[i].Bounds = new Rectangle(4 + (i % columnas) * 150, 4 + (i / columnas) * 44, 146, 40);
                 contenedor.Controls.Add(botones[i]);
             }
         }

@@ -55,11 +55,16 @@ namespace RallaTor.Tienda.MainForms.Controls
         /// <summary>Document of the invoice a returned line comes from (loyalty points of the refund).</summary>
         public decimal DocumentoPTS { get; set; }
 
-        /// <summary>Total of the order, as shown.</summary>
+        /// <summary>Total of the order, shown with two decimals when it is a number.</summary>
         public string Total
         {
             get { return lblTotal.Text; }
-            set { lblTotal.Text = value; lblTotal.Left = Width - lblTotal.Width - 12; }
+            set
+            {
+                decimal total;
+                lblTotal.Text = decimal.TryParse(value, out total) ? total.ToString("n2") : value;
+                lblTotal.Left = Width - lblTotal.Width - 12;
+            }
         }
 
         public ctlAddSkus()

@@ -1,0 +1,61 @@
+-- Sample data: a small store to try the program with (loaded by db/start --sample, which ./start uses).
+-- Users: CAJERO (password 1234; the cashier's modules) and SUPERVISOR (password 9999; also Configuración,
+-- Consolidación and the supervisor's grants). The till is the registry value Caja (1).
+SET NAMES utf8mb4;
+
+INSERT INTO WMS_EMPRESAS (EMPRESA, NOMBRE, DIRECCION, TELEFONOS, NIT) VALUES
+  (1, 'Comercial de Ejemplo S.A.', 'Avenida Central 100', '2222-0000', '3-101-000000');
+INSERT INTO WMS_BODEGAS (BODEGA, NOMBRE, TIPO, DIRECCION) VALUES (1, 'Tienda Central', 'T', 'Avenida Central 100');
+
+INSERT INTO WMS_SOCIOS (SOCIO, SOCIO_ALTERNO, NIT, NOMBRE, CLIENTE, EMPLEADO, USUARIO, ACTIVO, EMPRESA, MONEDA) VALUES
+  (1, 'CF', 'CF', 'Consumidor Final', 'X', NULL, NULL, 'X', 1, 1),
+  (2, 'C0002', '1-0234-0567', 'María López', 'X', NULL, NULL, 'X', 1, 1),
+  (3, 'E0003', '1-0987-0654', 'Ana Pérez', NULL, 'X', 'CAJERO', 'X', 1, 1),
+  (4, 'E0004', '1-0555-0444', 'Luis Gómez', NULL, 'X', 'SUPERVISOR', 'X', 1, 1);
+
+INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, SOCIO, VENDEDOR) VALUES
+  ('CAJERO', 'Ana', 'Pérez', '1234', 3, 'X'),
+  ('SUPERVISOR', 'Luis', 'Gómez', '9999', 4, 'X');
+INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('CAJERO', 'CAJA'), ('SUPERVISOR', 'CAJA'), ('SUPERVISOR', 'SUPERVISOR');
+
+-- Modules (TDA_ + the name the code checks): the login's and the sale screen's ones for the till role,
+-- configuration, consolidation and the grants for the supervisor. TDA_Payments is left out for now: with it
+-- the login asks for the open shift (PDV query GetOpenPos), whose text the program does not have yet.
+INSERT INTO CG_MODULE_ROLES (MODULE, ROLE)
+SELECT CONCAT('TDA_', m), 'CAJA' FROM (
+  SELECT 'MainPOS' m UNION ALL SELECT 'CobroFacturas' UNION ALL SELECT 'ChangeRage'
+  UNION ALL SELECT 'Afiliacion' UNION ALL SELECT 'PricesConsole' UNION ALL SELECT 'CancelInvoice'
+  UNION ALL SELECT 'PagosAnticipados' UNION ALL SELECT 'Consultas' UNION ALL SELECT 'ClosePOS'
+  UNION ALL SELECT 'ReImpresiones' UNION ALL SELECT 'NotasdeCredito' UNION ALL SELECT 'Customer'
+  UNION ALL SELECT 'DocumentDiscount' UNION ALL SELECT 'DeleteLine' UNION ALL SELECT 'OfferOptions'
+  UNION ALL SELECT 'RefundInvoice' UNION ALL SELECT 'Coupon' UNION ALL SELECT 'GiftCard' UNION ALL SELECT 'SaveOrder'
+  UNION ALL SELECT 'SavedOrders' UNION ALL SELECT 'CreditCardCharges' UNION ALL SELECT 'NoTaxes'
+  UNION ALL SELECT 'LineProperties' UNION ALL SELECT 'Series' UNION ALL SELECT 'Cotizaciones'
+  UNION ALL SELECT 'ConsultaFacturas' UNION ALL SELECT 'ListaPrecio' UNION ALL SELECT 'FindInvoice'
+  UNION ALL SELECT 'DEV_EFECTIVO' UNION ALL SELECT 'DEV_VALE') t
+UNION ALL
+SELECT CONCAT('TDA_', m), 'SUPERVISOR' FROM (
+  SELECT 'Advanced' m UNION ALL SELECT 'Consolidacion' UNION ALL SELECT 'LineDiscount'
+  UNION ALL SELECT 'HabilitarPrecioCosto' UNION ALL SELECT 'DevolEfectivo' UNION ALL SELECT 'DevolucionSinFactura'
+  UNION ALL SELECT 'PrecioDevolucion' UNION ALL SELECT 'EliminarOfertas' UNION ALL SELECT 'ExonerarFactura'
+  UNION ALL SELECT 'DEV_ACREDITAR' UNION ALL SELECT 'DEV_CHEQUE') t;
+
+-- Currencies: colones (base) and dollars, with the exchange rate both ways.
+INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
+  ('MOBA', '1', 'Moneda base'), ('MOAL', '2', 'Moneda alterna');
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_ABBREVIATION, RV_MEANING) VALUES
+  ('MONEDA', '1', '₡', 'Colones'), ('MONEDA', '2', '$', 'Dólares'),
+  ('TIPO PAGO', '1', NULL, 'Efectivo'), ('TIPO PAGO', '2', NULL, 'Tarjeta'), ('TIPO PAGO', '3', NULL, 'Cheque');
+INSERT INTO PAR_EQUIVALENCIAS (TIPO_UNIDAD, UNIDAD_ORIGEN, UNIDAD_DESTINO, FACTOR) VALUES
+  ('M', '2', '1', 510), ('M', '1', '2', 0.002);
+
+-- Products with their prices (colones) and stock in the store.
+INSERT INTO WMS_CLASIFICACIONES (CLASIFICACION, PADRE, DESCRIPCION, SKUS) VALUES
+  (1, NULL, 'Productos', 'X'), (2, 1, 'Ferretería', 'X'), (3, 1, 'Hogar', 'X');
+INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, CODIGO_BARRAS, UNIDAD_INVENTARIO, LLEVA_INVENTARIO,
+                      MESES_GARANTIA, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES
+  (1001, 'MART16', 'Martillo de acero 16 oz', '7440000010010', 'UN', 'X', 12, 1, 4500),
+  (1002, 'DEST6', 'Juego de 6 destornilladores', '7440000010027', 'UN', 'X', 6, 1, 6900),
+  (1003, 'FOCO60', 'Bombillo LED 9 W', '7440000010034', 'UN', 'X', 0, 1, 1250),
+  (1004, 'SART24', 'Sartén antiadherente 24 cm', '7440000010041', 'UN', 'X', 3, 1, 12500);
+INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 1001, 20), (1, 1002, 15), (1, 1003, 120), (1, 1004, 8);
