@@ -45,13 +45,14 @@ namespace RallaTor.Tienda.Dialogs.Discounts
         {
             base.OnLoad(e);
             var detalle = Program.FrmMainPos.pos.ctlDetail1.bgvDetail;
-            if (Program.FrmMainPos.DsPedido.TDA_DETALLE_PEDIDO.Count == 0)
+            object focusedLinea = detalle.GetFocusedRowCellValue("LINEA");
+            if (Program.FrmMainPos.DsPedido.TDA_DETALLE_PEDIDO.Count == 0 || focusedLinea == null || focusedLinea == DBNull.Value)
             {
                 CApp.ShowMessage("No ha ingresado ningún producto al pedido", "Descuentos", true);
                 Close();
                 return;
             }
-            linea = Convert.ToDecimal(detalle.GetFocusedRowCellValue("LINEA"));
+            linea = Convert.ToDecimal(focusedLinea);
             object total = detalle.GetFocusedRowCellValue("TOTAL_LINEA");
             totalLinea = total == null || total == DBNull.Value
                 ? Convert.ToDecimal(detalle.GetFocusedRowCellValue("PRECIO_UNITARIO")) * Convert.ToDecimal(detalle.GetFocusedRowCellValue("CANTIDAD"))
