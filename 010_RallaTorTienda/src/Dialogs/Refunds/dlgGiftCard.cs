@@ -24,17 +24,10 @@ namespace RallaTor.Tienda.Dialogs.Refunds
 
         public dlgGiftCard()
         {
-            lbInfo = new Label { Location = new Point(12, 12), Size = new Size(360, 50), Font = new Font("Arial", 12F) };
-            SimpleButton btnAceptar = new SimpleButton { Text = "Aceptar", Location = new Point(186, 70), Size = new Size(90, 30) };
-            SimpleButton btnCancelar = new SimpleButton { Text = "Cancelar", Location = new Point(282, 70), Size = new Size(90, 30), DialogResult = DialogResult.Cancel };
-            btnAceptar.Click += btnAceptar_Click;
-            Controls.AddRange(new Control[] { lbInfo, btnAceptar, btnCancelar });
-            AcceptButton = btnAceptar;
-            CancelButton = btnCancelar;
             Name = "dlgGiftCard";
-            Text = "Vale por el saldo";
-            ClientSize = new Size(386, 112);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
+            lbInfo = new Label { Location = new Point(12, 12), Size = new Size(360, 50), Font = new Font("Arial", 12F) };
+            Controls.Add(lbInfo);
+            Dialogos.Preparar(this, "Vale por el saldo", 386, 72, Aceptar);
             StartPosition = FormStartPosition.CenterParent;
             CApp.TraducirForm(this);
         }
@@ -52,7 +45,7 @@ namespace RallaTor.Tienda.Dialogs.Refunds
                 + saldo.ToString("n2") + ". " + CApp.TraducirPalabra("Se emitirá un vale nuevo por el saldo.");
         }
 
-        private void btnAceptar_Click(object sender, EventArgs e)
+        private bool Aceptar()
         {
             DsPDV.DOC_VALESDataTable vales = Program.FrmMainPos.DsVale.DOC_VALES;
             DsPDV.DOC_VALESRow row = vales.NewDOC_VALESRow();
@@ -67,7 +60,7 @@ namespace RallaTor.Tienda.Dialogs.Refunds
             row.CREADO_EL = DateTime.Now;
             vales.AddDOC_VALESRow(row);
             ValeGenerado = row.VALE;
-            DialogResult = DialogResult.OK;
+            return true;
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RallaTor.GUI;
@@ -23,28 +22,19 @@ namespace RallaTor.Tienda.MainForms.Forms
 
         public dlgDonaciones()
         {
-            Label lb = new Label { Text = "Beneficiario", Location = new Point(12, 16), AutoSize = true, Font = new Font("Arial", 12F) };
-            lueBeneficiario = new LookUpEdit { Name = "lueBeneficiario", Location = new Point(120, 12), Width = 260 };
+            Name = "dlgDonaciones";
+            lueBeneficiario = new LookUpEdit { Name = "lueBeneficiario" };
             lueBeneficiario.Properties.DataSource = dsGeneral1.CG_REF_CODES;
             lueBeneficiario.Properties.DisplayMember = "RV_MEANING";
             lueBeneficiario.Properties.ValueMember = "RV_LOW_VALUE";
             lueBeneficiario.Properties.NullText = "";
-            SimpleButton btnAceptar = new SimpleButton { Text = "Aceptar", Location = new Point(196, 52), Size = new Size(90, 30) };
-            SimpleButton btnCancelar = new SimpleButton { Text = "Cancelar", Location = new Point(290, 52), Size = new Size(90, 30), DialogResult = DialogResult.Cancel };
-            btnAceptar.Click += (s, e) =>
+            Dialogos.Campo(this, "Beneficiario", lueBeneficiario, 12, 254);
+            Dialogos.Preparar(this, "Donación del vuelto", 396, 54, delegate
             {
-                if (lueBeneficiario.EditValue == null || lueBeneficiario.EditValue == DBNull.Value)
-                    CApp.ShowMessage(CApp.TraducirPalabra("Debe seleccionar el beneficiario de la donación"), Text, false);
-                else
-                    DialogResult = DialogResult.OK;
-            };
-            Controls.AddRange(new Control[] { lb, lueBeneficiario, btnAceptar, btnCancelar });
-            AcceptButton = btnAceptar;
-            CancelButton = btnCancelar;
-            Name = "dlgDonaciones";
-            Text = "Donación del vuelto";
-            ClientSize = new Size(396, 94);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
+                if (lueBeneficiario.EditValue != null && lueBeneficiario.EditValue != DBNull.Value) return true;
+                CApp.ShowMessage(CApp.TraducirPalabra("Debe seleccionar el beneficiario de la donación"), Text, false);
+                return false;
+            });
             StartPosition = FormStartPosition.CenterParent;
             if (!DesignMode)
             {

@@ -20,21 +20,14 @@ namespace RallaTor.Tienda.MainForms.Forms
 
         public frmCambiarTasa()
         {
+            Name = "frmCambiarTasa";
             lbTasa = new Label { Location = new Point(12, 12), AutoSize = true, Font = new Font("Arial", 14F) };
-            Label lbNueva = new Label { Text = "Nueva tasa", Location = new Point(12, 50), AutoSize = true, Font = new Font("Arial", 14F) };
-            txtTasa = new TextEdit { Name = "txtTasa", Location = new Point(130, 46), Width = 180 };
+            Controls.Add(lbTasa);
+            txtTasa = new TextEdit { Name = "txtTasa" };
             txtTasa.Properties.Mask.EditMask = "n4";
             txtTasa.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            SimpleButton btnAceptar = new SimpleButton { Text = "Aceptar", Location = new Point(130, 90), Size = new Size(86, 30) };
-            SimpleButton btnCancelar = new SimpleButton { Text = "Cancelar", Location = new Point(224, 90), Size = new Size(86, 30), DialogResult = DialogResult.Cancel };
-            btnAceptar.Click += btnAceptar_Click;
-            Controls.AddRange(new Control[] { lbTasa, lbNueva, txtTasa, btnAceptar, btnCancelar });
-            AcceptButton = btnAceptar;
-            CancelButton = btnCancelar;
-            Name = "frmCambiarTasa";
-            Text = "Cambiar Tasa de Cambio";
-            ClientSize = new Size(330, 132);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
+            Dialogos.Campo(this, "Nueva tasa", txtTasa, 46, 180);
+            Dialogos.Preparar(this, "Cambiar Tasa de Cambio", 330, 92, Aceptar);
             StartPosition = FormStartPosition.CenterParent;
             CApp.TraducirForm(this);
         }
@@ -47,16 +40,16 @@ namespace RallaTor.Tienda.MainForms.Forms
             NuevaTasa = null;
         }
 
-        private void btnAceptar_Click(object sender, EventArgs e)
+        private bool Aceptar()
         {
             decimal tasa = Convert.ToDecimal(Helpers.Nvl(txtTasa.EditValue, 0));
             if (tasa <= 0)
             {
                 CApp.ShowMessage(CApp.TraducirPalabra("La tasa de cambio debe ser mayor a cero"), Text, false);
-                return;
+                return false;
             }
             NuevaTasa = tasa;
-            DialogResult = DialogResult.OK;
+            return true;
         }
     }
 }

@@ -20,21 +20,14 @@ namespace RallaTor.Tienda.MainForms.Forms
 
         public frmEnganche()
         {
+            Name = "frmEnganche";
             lbTotal = new Label { Location = new Point(12, 12), AutoSize = true, Font = new Font("Arial", 14F) };
-            Label lbEnganche = new Label { Text = "Enganche", Location = new Point(12, 50), AutoSize = true, Font = new Font("Arial", 14F) };
-            txtEnganche = new TextEdit { Name = "txtEnganche", Location = new Point(130, 46), Width = 180 };
+            Controls.Add(lbTotal);
+            txtEnganche = new TextEdit { Name = "txtEnganche" };
             txtEnganche.Properties.Mask.EditMask = "n2";
             txtEnganche.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            SimpleButton btnAceptar = new SimpleButton { Text = "Aceptar", Location = new Point(130, 90), Size = new Size(86, 30) };
-            SimpleButton btnCancelar = new SimpleButton { Text = "Cancelar", Location = new Point(224, 90), Size = new Size(86, 30), DialogResult = DialogResult.Cancel };
-            btnAceptar.Click += btnAceptar_Click;
-            Controls.AddRange(new Control[] { lbTotal, lbEnganche, txtEnganche, btnAceptar, btnCancelar });
-            AcceptButton = btnAceptar;
-            CancelButton = btnCancelar;
-            Name = "frmEnganche";
-            Text = "Enganche";
-            ClientSize = new Size(330, 132);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
+            Dialogos.Campo(this, "Enganche", txtEnganche, 46, 180);
+            Dialogos.Preparar(this, "Enganche", 330, 92, Aceptar);
             StartPosition = FormStartPosition.CenterParent;
             CApp.TraducirForm(this);
         }
@@ -47,15 +40,12 @@ namespace RallaTor.Tienda.MainForms.Forms
             txtEnganche.EditValue = null;
         }
 
-        private void btnAceptar_Click(object sender, EventArgs e)
+        private bool Aceptar()
         {
             decimal enganche = Convert.ToDecimal(Helpers.Nvl(txtEnganche.EditValue, 0));
-            if (enganche <= 0 || enganche > total)
-            {
-                CApp.ShowMessage(CApp.TraducirPalabra("El enganche debe ser mayor a cero y no mayor al total"), Text, false);
-                return;
-            }
-            DialogResult = DialogResult.OK;
+            if (enganche > 0 && enganche <= total) return true;
+            CApp.ShowMessage(CApp.TraducirPalabra("El enganche debe ser mayor a cero y no mayor al total"), Text, false);
+            return false;
         }
     }
 }

@@ -22,22 +22,15 @@ namespace RallaTor.Tienda.MainForms.Forms
 
         public frmGarantias()
         {
-            GridControl grid = new GridControl { Dock = DockStyle.Fill, DataSource = dsGarantias1.WMS_GARANTIAS };
+            Name = "frmGarantias";
+            GridControl grid = new GridControl { Bounds = new Rectangle(12, 12, 576, 226), DataSource = dsGarantias1.WMS_GARANTIAS };
             ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).OptionsBehavior.Editable = false;
-            Panel pie = new Panel { Dock = DockStyle.Bottom, Height = 48 };
-            Label lbFormato = new Label { Text = "Formato", Location = new Point(12, 14), AutoSize = true };
-            comboBoxEdit1 = new ComboBoxEdit { Name = "comboBoxEdit1", Location = new Point(80, 10), Width = 200 };
+            Controls.Add(grid);
+            comboBoxEdit1 = new ComboBoxEdit { Name = "comboBoxEdit1" };
             comboBoxEdit1.Properties.Items.AddRange(new object[] { "Garantía Impresa", "Garantía en Formulario" });
             comboBoxEdit1.SelectedIndex = 0;
-            SimpleButton btnAceptar = new SimpleButton { Text = "Aceptar", Location = new Point(300, 8), Size = new Size(90, 30), DialogResult = DialogResult.OK };
-            SimpleButton btnCancelar = new SimpleButton { Text = "Cancelar", Location = new Point(398, 8), Size = new Size(90, 30), DialogResult = DialogResult.Cancel };
-            pie.Controls.AddRange(new Control[] { lbFormato, comboBoxEdit1, btnAceptar, btnCancelar });
-            Controls.AddRange(new Control[] { grid, pie });
-            AcceptButton = btnAceptar;
-            CancelButton = btnCancelar;
-            Name = "frmGarantias";
-            Text = "Garantías";
-            ClientSize = new Size(600, 320);
+            Dialogos.Campo(this, "Formato", comboBoxEdit1, 248, 200);
+            Dialogos.Preparar(this, "Garantías", 600, 280, null);
             StartPosition = FormStartPosition.CenterParent;
             CApp.TraducirForm(this);
         }
