@@ -185,7 +185,9 @@ namespace DevExpress.XtraTreeList
             grid.RowTemplate.Height = Font.Height + 6;
             grid.ColumnHeadersHeight = Font.Height + 8;
             foreach (var col in VisibleColumns())
-                grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = col.Caption, Name = col.Name, Width = Math.Max(col.Width, 5), Tag = col, SortMode = DataGridViewColumnSortMode.NotSortable });
+                grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = col.Caption, Name = col.Name, Width = Math.Max(col.Width, 5), FillWeight = Math.Max(col.Width, 5), Tag = col, SortMode = DataGridViewColumnSortMode.NotSortable });
+            // Like the tree's default column auto-width, the columns share the tree's width in proportion to their widths.
+            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             if (grid.Columns.Count == 0) return;
             AddRows(nodes, 0);
         }

@@ -195,7 +195,7 @@ namespace RallaTor.Tienda.MainForms
                 // tree.
                 treeList2.MoveFirst();
 
-                string strRutaImagen = RallaTor.Utils.Helpers.Nvl( dsPDV1.WMS_SKUS[0].URL,"").ToString();
+                string strRutaImagen = RallaTor.Utils.Helpers.Nvl( dsPDV1.WMS_SKUS[0]["URL"],"").ToString();
 
 
                 string strOpcionImagen = RallaTor.Utils.Helpers.Nvl(GUI.CApp.GetParam("MOIM"), "BL").ToString();
@@ -360,6 +360,7 @@ namespace RallaTor.Tienda.MainForms
                     case 1:
                         // FillSkuTree receives the whole dataset and fills TMP_ARBOL_SKU.
                         // AcceptChanges then marks those rows as unchanged.
+                        dsPDV1.TMP_ARBOL_SKU.Clear();
                         object[] pargumentos = { dsPDV1, dsPDV1.WMS_SKUS[0].SKU.ToString()};
                         GUI.CApp.bll.RemoteExecute("PDV", "FillSkuTree", pargumentos);
                         dsPDV1.TMP_ARBOL_SKU.AcceptChanges();
@@ -389,7 +390,7 @@ namespace RallaTor.Tienda.MainForms
                       }
                         // The current order number is sent when there is one. Otherwise the
                         // literal "NULL" is sent, the same value FindSku uses.
-                        if (Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS.Count > 0)
+                        if (Program.FrmMainPos != null && Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS.Count > 0)
                             pars.AddReplaceParam("DOCUMENTO", Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
                         else
                             pars.AddReplaceParam("DOCUMENTO", "NULL");
