@@ -135,8 +135,8 @@ namespace DevExpress.XtraGrid
             try
             {
                 Grid.DataSource = null;
-                Grid.DataMember = dataMember;
-                try { Grid.DataSource = dataSource; } catch (ArgumentException) { }
+                // Member after source (Mono's DataGridView clears DataMember when DataSource changes on a shown grid), and only one the source has.
+                try { Grid.DataSource = dataSource; Grid.DataMember = RowData.Fields(dataSource, dataMember) != null ? dataMember : ""; } catch (ArgumentException) { }
             }
             finally { syncing = false; }
             SyncColumns();
