@@ -583,3 +583,26 @@ BEGIN
 END;
 //
 DELIMITER ;
+
+-- Venta (frmMainPOS): cash shifts, opened with the starting cash (frmOpenPOS) and closed by setting FECHA_CIERRE;
+-- the order's kits (BLL PDV.InsertKits). The POS's order views are queries over TDA_V_REP_DET_DOCUMENTOS.
+CREATE TABLE WMS_JORNADAS (
+  JORNADA NUMBER(10) NOT NULL, CAJA NUMBER(10), USUARIO VARCHAR2(30), FECHA_APERTURA DATE, MONTO_APERTURA NUMBER(14,2),
+  FECHA_CIERRE DATE, PRIMARY KEY (JORNADA)
+);
+CREATE SEQUENCE WMS_S_JORNADA START WITH 1;
+DELIMITER //
+-- TMP_ARBOL_SKU for an order line of p_cantidad units of p_sku: the SKU (level 0) and, one row per product,
+-- the products without contents it is made of at every level (level 1), TOTAL the quantity for p_cantidad units.
+CREATE PROCEDURE WMS_P_ARMAR_ARBOL_PEDIDO(p_sku NUMBER, p_cantidad NUMBER) AS
+BEGIN
+  WMS_P_ARMAR_ARBOL(p_sku);
+  INSERT INTO TMP_ARBOL_SKU (SKU, SKU_PADRE, NIVEL, ATOMICO, CANTIDAD, TOTAL, SKU_ALTERNO, DESCRIPCION)
+  SELECT SKU, p_sku, -1, 'X', SUM(TOTAL), SUM(TOTAL) * p_cantidad, MIN(SKU_ALTERNO), MIN(DESCRIPCION)
+  FROM TMP_ARBOL_SKU WHERE NIVEL > 0 AND ATOMICO = 'X' GROUP BY SKU ORDER BY SKU;
+  DELETE FROM TMP_ARBOL_SKU WHERE NIVEL > 0;
+  UPDATE TMP_ARBOL_SKU SET NIVEL = 1 WHERE NIVEL = -1;
+  UPDATE TMP_ARBOL_SKU SET TOTAL = p_cantidad WHERE NIVEL = 0;
+END;
+//
+DELIMITER ;

@@ -19,11 +19,11 @@ INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, SOCIO, VENDEDOR
 INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('CAJERO', 'CAJA'), ('SUPERVISOR', 'CAJA'), ('SUPERVISOR', 'SUPERVISOR');
 
 -- Modules (TDA_ + the name the code checks): the login's and the sale screen's ones for the till role,
--- configuration, consolidation and the grants for the supervisor. TDA_Payments is left out for now: with it
--- the login asks for the open shift (PDV query GetOpenPos), whose text the program does not have yet.
+-- configuration, consolidation and the grants for the supervisor. With TDA_Payments the sale screen asks for the
+-- open shift (PDV GetOpenPos) and opens one with the starting cash.
 INSERT INTO CG_MODULE_ROLES (MODULE, ROLE)
 SELECT CONCAT('TDA_', m), 'CAJA' FROM (
-  SELECT 'MainPOS' m UNION ALL SELECT 'CobroFacturas' UNION ALL SELECT 'ChangeRage'
+  SELECT 'MainPOS' m UNION ALL SELECT 'Payments' UNION ALL SELECT 'CobroFacturas' UNION ALL SELECT 'ChangeRage'
   UNION ALL SELECT 'Afiliacion' UNION ALL SELECT 'PricesConsole' UNION ALL SELECT 'CancelInvoice'
   UNION ALL SELECT 'PagosAnticipados' UNION ALL SELECT 'Consultas' UNION ALL SELECT 'ClosePOS'
   UNION ALL SELECT 'ReImpresiones' UNION ALL SELECT 'NotasdeCredito' UNION ALL SELECT 'Customer'
@@ -78,3 +78,7 @@ INSERT INTO WMS_SKUS_EQUIVALENTES (SKU, SKU_EQUIVALENTE, TIPO, PORCENTAJE_EQUIVA
 INSERT INTO WMS_SKUS_COMPLEMENTARIOS (SKU, SKU_COMPLEMENTARIO, TIPO) VALUES (1005, 1008, 'Accesorio');
 INSERT INTO WMS_SKUS_X_CLASIFICACION (SKU, CLASIFICACION)
 SELECT SKU, CASE WHEN SKU = 1004 THEN 3 ELSE 2 END FROM WMS_SKUS;
+
+-- Venta: order lines are delivered in the store (parameter TDDF, domain SITUACION SKU).
+INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES ('TDDF', '1', 'Tipo de despacho de las lineas');
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('SITUACION SKU', '1', 'Entrega en tienda');

@@ -179,8 +179,8 @@ namespace RallaTor.BLL.PDV
                 decimal Linea =Convert.ToDecimal( bllInstance.GetSingleValue("SigDetalleDocumento", qp, "PDV"));
                 foreach (DsPDV.TMP_ARBOL_SKURow r in O_Ds.TMP_ARBOL_SKU)
                 {
-                    // Only tree rows whose SKU equals the kit SKU become document lines.
-                    if (Documento == r.SKU)
+                    // The kit's components (tree rows other than the kit SKU) become document lines.
+                    if (Documento != r.SKU)
                     {
                         DsPDV.WMS_SKUS_X_DOCUMENTORow R = O_Ds.WMS_SKUS_X_DOCUMENTO.NewWMS_SKUS_X_DOCUMENTORow();
                         R.DOCUMENTO = DocumentoSer;

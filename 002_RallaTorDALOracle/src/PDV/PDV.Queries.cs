@@ -7,6 +7,7 @@ namespace RallaTor.DAL.Oracle.PDV
         /// </summary>
         private void PDV_OnLoadQueries()
         {
+            LoadVentaQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
