@@ -606,3 +606,182 @@ BEGIN
 END;
 //
 DELIMITER ;
+
+-- Descuentos (dlgDocumentDiscount F5, dlgLineDiscount Alt+F5): the percentage each user may give without a
+-- supervisor; the products' average cost and minimum price (in the price's currency), below which no discount
+-- may take a line; who authorized the discount of a line.
+ALTER TABLE WMS_USUARIOS ADD DESCUENTO_AUTORIZADO NUMBER(5,2);
+ALTER TABLE WMS_SKUS ADD (COSTO_PROMEDIO NUMBER(14,2), PRECIO_MINIMO NUMBER(14,4));
+ALTER TABLE WMS_SKUS_X_DOCUMENTO ADD AUTORIZO_DESCUENTO VARCHAR2(30);
+-- the order's sale lines a discount applies to (not voided, sold at a price): price, discount, and the least the
+-- line may come to (its quantity at the line's or the product's cost, or at the minimum price when higher)
+CREATE VIEW TDA_V_LINEAS_DESCUENTO AS
+SELECT l.DOCUMENTO, l.LINEA, k.SKU_ALTERNO, l.CANTIDAD * l.PRECIO_UNITARIO BRUTO, NVL(l.DESCUENTO, 0) DESCUENTO,
+       l.CANTIDAD * GREATEST(NVL(l.COSTO_PROMEDIO, NVL(k.COSTO_PROMEDIO, 0)),
+                             NVL(WMS_F_PRECIO_MONEDA_BASE(k.PRECIO_MINIMO, k.MONEDA_PRECIO_BASE), 0)) MINIMO
+FROM WMS_SKUS_X_DOCUMENTO l JOIN WMS_SKUS k ON k.SKU = l.SKU
+WHERE l.FECHA_ANULACION IS NULL AND l.CANTIDAD > 0 AND l.PRECIO_UNITARIO > 0;
+DELIMITER //
+-- Discount of the order (p_linea NULL) or of one line: p_tipo P p_descuento percent of each line, otherwise an
+-- amount shared among the lines by their weight. The base of a line is its price, or what its discount left
+-- of it when the discount accumulates (p_acumula 1) on the one it has; the cents an amount loses to rounding
+-- go to the last line.
+CREATE PROCEDURE WMS_P_CREAR_DESCUENTO(p_documento NUMBER, p_linea NUMBER, p_tipo VARCHAR2, p_descuento NUMBER,
+                                       p_acumula NUMBER) AS
+  v_base NUMBER; v_previo NUMBER; v_ultima NUMBER;
+BEGIN
+  SELECT SUM(BRUTO - CASE WHEN p_acumula = 1 THEN DESCUENTO ELSE 0 END),
+         SUM(CASE WHEN p_acumula = 1 THEN DESCUENTO ELSE 0 END), MAX(LINEA)
+    INTO v_base, v_previo, v_ultima
+    FROM TDA_V_LINEAS_DESCUENTO WHERE DOCUMENTO = p_documento AND LINEA = NVL(p_linea, LINEA);
+  IF NVL(v_base, 0) <= 0 THEN RETURN; END IF;
+  UPDATE WMS_SKUS_X_DOCUMENTO
+     SET DESCUENTO = CASE WHEN p_acumula = 1 THEN NVL(DESCUENTO, 0) ELSE 0 END
+                   + ROUND((CANTIDAD * PRECIO_UNITARIO - CASE WHEN p_acumula = 1 THEN NVL(DESCUENTO, 0) ELSE 0 END)
+                           * CASE WHEN p_tipo = 'P' THEN p_descuento / 100 ELSE p_descuento / v_base END, 2)
+   WHERE DOCUMENTO = p_documento AND LINEA = NVL(p_linea, LINEA)
+     AND FECHA_ANULACION IS NULL AND CANTIDAD > 0 AND PRECIO_UNITARIO > 0;
+  IF p_tipo <> 'P' THEN
+    UPDATE WMS_SKUS_X_DOCUMENTO
+       SET DESCUENTO = DESCUENTO + v_previo + p_descuento
+                     - (SELECT SUM(DESCUENTO) FROM TDA_V_LINEAS_DESCUENTO
+                        WHERE DOCUMENTO = p_documento AND LINEA = NVL(p_linea, LINEA))
+     WHERE DOCUMENTO = p_documento AND LINEA = v_ultima;
+  END IF;
+END;
+//
+-- The product codes of the order's lines (or line p_linea) that a discount (as WMS_P_CREAR_DESCUENTO, not
+-- accumulated) would take below their least, comma-separated; NULL when none.
+CREATE FUNCTION WMS_F_SKUS_BAJO_MINIMO(p_documento NUMBER, p_linea NUMBER, p_tipo VARCHAR2, p_descuento NUMBER)
+RETURN VARCHAR2 AS
+  r VARCHAR2(4000);
+BEGIN
+  FOR c IN (SELECT v.SKU_ALTERNO FROM TDA_V_LINEAS_DESCUENTO v,
+                   (SELECT SUM(BRUTO) TOTAL FROM TDA_V_LINEAS_DESCUENTO
+                    WHERE DOCUMENTO = p_documento AND LINEA = NVL(p_linea, LINEA)) t
+            WHERE v.DOCUMENTO = p_documento AND v.LINEA = NVL(p_linea, v.LINEA)
+              AND v.BRUTO - v.BRUTO * CASE WHEN p_tipo = 'P' THEN p_descuento / 100 ELSE p_descuento / t.TOTAL END < v.MINIMO
+            ORDER BY v.LINEA) LOOP
+    r := CASE WHEN r IS NULL THEN c.SKU_ALTERNO ELSE r || ', ' || c.SKU_ALTERNO END;
+  END LOOP;
+  RETURN r;
+END;
+//
+DELIMITER ;
+
+-- Cierre (frmCierreJornada): the shift's close. WMS_PAGOS_X_JORNADA gets one row per payment type with what the
+-- system took (SISTEMA) beside what the cashier counts (MONTO); cash counts by denomination (WMS_ARQUEOS: ESTADO
+-- A abierto, C cerrado); the cashier register by item (RUBRO REGISTRO CAJERO) and its manual documents; the shift
+-- closed with its state and closing user. Payment type 3 is cash (1 card, as the payment screen writes them); the
+-- card types are the TIPO PAGO CIERRE codes with RV_HIGH_VALUE 1 (RV_MPNC01 their position: Tarjeta1..3).
+ALTER TABLE WMS_JORNADAS ADD (ESTADO VARCHAR2(1), CERRADA_POR VARCHAR2(30));
+CREATE TABLE WMS_REGISTRO_CAJERO (
+  JORNADA NUMBER(10) NOT NULL, RUBRO VARCHAR2(20) NOT NULL, USUARIO VARCHAR2(30), MONTO NUMBER(14,2), CERRADO_EL DATE,
+  PRIMARY KEY (JORNADA, RUBRO)
+);
+CREATE TABLE WMS_DOCS_MANUALES (
+  JORNADA NUMBER(10) NOT NULL, TIPO VARCHAR2(20) NOT NULL, SERIE VARCHAR2(5), FACTURA VARCHAR2(20) NOT NULL,
+  MONTO NUMBER(14,2), USUARIO VARCHAR2(30), PRIMARY KEY (JORNADA, TIPO, FACTURA)
+);
+-- payments of the shift's documents that are not voided (SITUACION 11), by till
+CREATE VIEW WMS_V_PAGOS_JORNADA AS
+SELECT d.JORNADA, d.CAJA, p.TIPO_PAGO, p.VALOR
+FROM WMS_PAGO_DOCUMENTOS p, WMS_DOCUMENTOS d WHERE d.DOCUMENTO = p.DOCUMENTO AND NVL(d.SITUACION, 1) <> 11;
+CREATE VIEW WMS_V_EFECTIVO_CAJA AS
+SELECT JORNADA, CAJA, SUM(VALOR) EFECTIVO FROM WMS_V_PAGOS_JORNADA WHERE TIPO_PAGO = 3 GROUP BY JORNADA, CAJA;
+DELIMITER //
+-- one row per payment type (domain TIPO PAGO) for the shift, SISTEMA what its documents were paid with
+CREATE PROCEDURE WMS_P_ACTUALIZAR_JORNADA(p_jornada NUMBER) AS
+BEGIN
+  INSERT INTO WMS_PAGOS_X_JORNADA (JORNADA, TIPO_PAGO, TASA_CAMBIO, EDITABLE)
+  SELECT p_jornada, TO_NUMBER(RV_LOW_VALUE), 1, 'S' FROM CG_REF_CODES c
+  WHERE RV_DOMAIN = 'TIPO PAGO'
+    AND NOT EXISTS (SELECT 1 FROM WMS_PAGOS_X_JORNADA j WHERE j.JORNADA = p_jornada AND j.TIPO_PAGO = TO_NUMBER(c.RV_LOW_VALUE));
+  UPDATE WMS_PAGOS_X_JORNADA j
+  SET SISTEMA = (SELECT NVL(SUM(VALOR), 0) FROM WMS_V_PAGOS_JORNADA v WHERE v.JORNADA = j.JORNADA AND v.TIPO_PAGO = j.TIPO_PAGO)
+  WHERE JORNADA = p_jornada;
+END;
+//
+-- a new open count of the shift with a line per denomination (DENOMINACIONES ARQUEO: RV_MPNC01 currency,
+-- RV_MPNC02 face value), the currency's rate to the base currency
+CREATE PROCEDURE WMS_P_NUEVO_ARQUEO(p_arqueo NUMBER, p_jornada NUMBER, p_usuario VARCHAR2) AS
+BEGIN
+  INSERT INTO WMS_ARQUEOS (ARQUEO, JORNADA, ESTADO, CREADO_EL, CREADO_POR) VALUES (p_arqueo, p_jornada, 'A', SYSDATE, p_usuario);
+  INSERT INTO WMS_DETALLE_ARQUEOS (ARQUEO, SUBTIPO_PAGO, MONEDA, TASA_CAMBIO, CANTIDAD, FACTOR, CREADO_POR, CREADO_EL)
+  SELECT p_arqueo, TO_NUMBER(RV_LOW_VALUE), RV_MPNC01, NVL(WMS_F_EQUIVALENCIA('M', RV_MPNC01, WMS_F_MONEDA_BASE(), 1), 1), 0,
+         RV_MPNC02, p_usuario, SYSDATE
+  FROM CG_REF_CODES WHERE RV_DOMAIN = 'DENOMINACIONES ARQUEO';
+END;
+//
+-- the shift's register: a row per item of RUBRO REGISTRO CAJERO it does not have yet
+CREATE PROCEDURE WMS_P_REGISTRO_CAJERO(p_jornada NUMBER, p_usuario VARCHAR2) AS
+BEGIN
+  INSERT INTO WMS_REGISTRO_CAJERO (JORNADA, RUBRO, USUARIO)
+  SELECT p_jornada, RV_LOW_VALUE, p_usuario FROM CG_REF_CODES c
+  WHERE RV_DOMAIN = 'RUBRO REGISTRO CAJERO'
+    AND NOT EXISTS (SELECT 1 FROM WMS_REGISTRO_CAJERO r WHERE r.JORNADA = p_jornada AND r.RUBRO = c.RV_LOW_VALUE);
+END;
+//
+DELIMITER ;
+
+-- Pago (frmPayments, BLL PDV.Facturacion): the time an order spends at the till; the tills' invoice books (the
+-- invoice takes the book's next number; AVISO: numbers left below which the till is warned); warranties' keys.
+-- Documents' SITUACION: 3 vigente (orders being sold, invoices), 4 facturado (orders invoiced), 11 anulado.
+CREATE TABLE WMS_TIEMPOS_DOCUMENTO (
+  DOCUMENTO NUMBER(10) NOT NULL, TIPO VARCHAR2(1), INICIO DATE, FIN DATE
+);
+CREATE TABLE WMS_TALONARIOS (
+  CAJA NUMBER(10) NOT NULL, SERIE VARCHAR2(5), NUMERO_DESDE NUMBER(10), NUMERO_HASTA NUMBER(10), ULTIMO_NUMERO NUMBER(10),
+  AVISO NUMBER(10), PRIMARY KEY (CAJA)
+);
+CREATE SEQUENCE WMS_S_GARANTIA START WITH 1;
+-- a document number is used once per type and series (frmPayments reports DOCU_UK01 as a sequence problem)
+ALTER TABLE WMS_DOCUMENTOS ADD CONSTRAINT DOCU_UK01 UNIQUE (TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO);
+DELIMITER //
+-- The invoice's lines' weighted prices: per unit, the price less its share of the line's discount, the discount
+-- and the tax.
+CREATE PROCEDURE WMS_P_PONDERAR_PRECIO(p_documento NUMBER) AS
+BEGIN
+  UPDATE WMS_SKUS_X_DOCUMENTO
+     SET PRECIO_UNITARIO_PONDERADO = ROUND(PRECIO_UNITARIO - NVL(DESCUENTO, 0) / CANTIDAD, 2),
+         DESCUENTO_PONDERADO = ROUND(NVL(DESCUENTO, 0) / CANTIDAD, 2), IMPUESTO_PONDERADO = ROUND(NVL(IMPUESTO, 0) / CANTIDAD, 2)
+   WHERE DOCUMENTO = p_documento AND CANTIDAD <> 0;
+END;
+//
+CREATE PACKAGE WMS_P_DOCUMENTOS AS
+  PROCEDURE PROCESAR_FACTURAS_IN(p_documento NUMBER);
+END;
+//
+-- Processing an invoice: the next number of its till's book (unless entered by hand), its balance (total less
+-- its receipts) and date of payment; its order's lines invoiced and the order invoiced (SITUACION 4); the stock
+-- of its products out of each line's warehouse (the order line's when the invoice's has none).
+CREATE PACKAGE BODY WMS_P_DOCUMENTOS AS
+  PROCEDURE PROCESAR_FACTURAS_IN(p_documento NUMBER) AS
+    v_caja NUMBER; v_pedido NUMBER;
+  BEGIN
+    SELECT MIN(CAJA), MIN(DOCUMENTO_PADRE) INTO v_caja, v_pedido FROM WMS_DOCUMENTOS WHERE DOCUMENTO = p_documento;
+    UPDATE WMS_TALONARIOS SET ULTIMO_NUMERO = ULTIMO_NUMERO + 1
+     WHERE CAJA = v_caja AND EXISTS (SELECT 1 FROM WMS_DOCUMENTOS WHERE DOCUMENTO = p_documento AND NO_DOCUMENTO IS NULL);
+    UPDATE WMS_DOCUMENTOS d
+       SET SERIE = NVL(SERIE, (SELECT t.SERIE FROM WMS_TALONARIOS t WHERE t.CAJA = v_caja)),
+           NO_DOCUMENTO = NVL(NO_DOCUMENTO, (SELECT t.ULTIMO_NUMERO FROM WMS_TALONARIOS t WHERE t.CAJA = v_caja)),
+           SALDO = TOTAL - (SELECT NVL(SUM(a.VALOR), 0) FROM DOC_ABONO_DOCUMENTOS a WHERE a.DOCUMENTO = p_documento),
+           FECHA_COBRO = SYSDATE, FECHA_EMISION = NVL(FECHA_EMISION, SYSDATE)
+     WHERE DOCUMENTO = p_documento;
+    UPDATE WMS_SKUS_X_DOCUMENTO o
+       SET FACTURADO = (SELECT SUM(f.CANTIDAD) FROM WMS_SKUS_X_DOCUMENTO f WHERE f.DOCUMENTO = p_documento AND f.LINEA = o.LINEA)
+     WHERE DOCUMENTO = v_pedido AND LINEA IN (SELECT LINEA FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = p_documento);
+    UPDATE WMS_DOCUMENTOS SET SITUACION = 4 WHERE DOCUMENTO = v_pedido;
+    FOR l IN (SELECT f.SKU, f.CANTIDAD, NVL(f.BODEGA, o.BODEGA) BODEGA
+                FROM WMS_SKUS_X_DOCUMENTO f JOIN WMS_SKUS k ON k.SKU = f.SKU AND k.LLEVA_INVENTARIO = 'X'
+                LEFT JOIN WMS_SKUS_X_DOCUMENTO o ON o.DOCUMENTO = v_pedido AND o.LINEA = f.LINEA
+               WHERE f.DOCUMENTO = p_documento AND NVL(f.BODEGA, o.BODEGA) IS NOT NULL) LOOP
+      UPDATE WMS_INVENTARIOS SET EXISTENCIA = EXISTENCIA - l.CANTIDAD WHERE SKU = l.SKU AND BODEGA = l.BODEGA;
+      IF SQL%ROWCOUNT = 0 THEN
+        INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (l.BODEGA, l.SKU, -l.CANTIDAD);
+      END IF;
+    END LOOP;
+  END;
+END;
+//
+DELIMITER ;

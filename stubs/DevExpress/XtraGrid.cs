@@ -155,7 +155,7 @@ namespace DevExpress.XtraGrid
         void PositionChanged(object sender, EventArgs e)
         {
             int row = FocusedRow;
-            if (row == lastRow) return;
+            if (row == lastRow || row == -1) return;  // no focused row while the list resets with rows: DevExpress keeps the focus
             int prev = lastRow;
             lastRow = row;
             if (View != null) View.RaiseFocusedRowChanged(prev, row);

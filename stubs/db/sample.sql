@@ -82,3 +82,33 @@ SELECT SKU, CASE WHEN SKU = 1004 THEN 3 ELSE 2 END FROM WMS_SKUS;
 -- Venta: order lines are delivered in the store (parameter TDDF, domain SITUACION SKU).
 INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES ('TDDF', '1', 'Tipo de despacho de las lineas');
 INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('SITUACION SKU', '1', 'Entrega en tienda');
+
+-- Descuentos: the cashier may give up to 10 % without a supervisor, the supervisor up to 50 %; the products'
+-- average cost, and a minimum price for the frying pan.
+UPDATE WMS_USUARIOS SET DESCUENTO_AUTORIZADO = CASE USUARIO WHEN 'CAJERO' THEN 10 ELSE 50 END;
+UPDATE WMS_SKUS SET COSTO_PROMEDIO = ROUND(PRECIO_BASE * 0.6, -1);
+UPDATE WMS_SKUS SET PRECIO_MINIMO = 11000 WHERE SKU = 1004;
+
+-- Cierre: the card type of the close (TIPO PAGO CIERRE: position RV_MPNC01, RV_HIGH_VALUE 1 = card), the
+-- denominations of a cash count (currency RV_MPNC01, face value RV_MPNC02), the states of a count, the cashier
+-- register's items and the manual documents' types; the supervisor sees what the system took (DatosSistema).
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_HIGH_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02) VALUES
+  ('TIPO PAGO CIERRE', '1', '1', 'Tarjeta', 1, NULL),
+  ('DENOMINACIONES ARQUEO', '1', NULL, 'Billete ₡10.000', 1, 10000), ('DENOMINACIONES ARQUEO', '2', NULL, 'Billete ₡5.000', 1, 5000),
+  ('DENOMINACIONES ARQUEO', '3', NULL, 'Billete ₡1.000', 1, 1000), ('DENOMINACIONES ARQUEO', '4', NULL, 'Moneda ₡500', 1, 500),
+  ('DENOMINACIONES ARQUEO', '5', NULL, 'Moneda ₡100', 1, 100), ('DENOMINACIONES ARQUEO', '6', NULL, 'Billete $20', 2, 20),
+  ('ESTADO ARQUEO', 'A', NULL, 'Abierto', NULL, NULL), ('ESTADO ARQUEO', 'C', NULL, 'Cerrado', NULL, NULL),
+  ('RUBRO REGISTRO CAJERO', 'DEP', NULL, 'Depósitos', NULL, NULL), ('RUBRO REGISTRO CAJERO', 'GAS', NULL, 'Gastos', NULL, NULL),
+  ('TIPO DOCUMENTO MANUAL', 'F', NULL, 'Factura manual', NULL, NULL);
+INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_DatosSistema', 'SUPERVISOR');
+
+-- Pago: the payment types as the payment controls write them (1 card, 3 cash); the till's invoice book (series A,
+-- warned from 20 numbers left); the invoice printed as a ticket (copies RV_MPNC02, format RV_MPCC02, printer
+-- RV_MPCC00); no tax mark on invoices (MDSE), warranties printed by their classification (UMDG).
+UPDATE CG_REF_CODES SET RV_MEANING = CASE RV_LOW_VALUE WHEN '1' THEN 'Tarjeta' ELSE 'Efectivo' END
+ WHERE RV_DOMAIN = 'TIPO PAGO' AND RV_LOW_VALUE IN ('1', '3');
+INSERT INTO WMS_TALONARIOS (CAJA, SERIE, NUMERO_DESDE, NUMERO_HASTA, ULTIMO_NUMERO, AVISO) VALUES (1, 'A', 1, 5000, 0, 20);
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES
+  ('DOCUMENTOS TIENDA', 'FA', 'Factura', 1, 2, 'Ticket', '1');
+INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
+  ('MDSE', 'NO', 'SI: marcar las facturas de clientes no exentos'), ('UMDG', 'X', 'X: garantias por clasificacion');

@@ -8,6 +8,9 @@ namespace RallaTor.DAL.Oracle.PDV
         private void PDV_OnLoadQueries()
         {
             LoadVentaQueries();
+            LoadCierreQueries();
+            LoadDescuentosQueries();
+            LoadPagoQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"

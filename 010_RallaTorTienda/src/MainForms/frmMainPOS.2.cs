@@ -25,7 +25,7 @@ namespace RallaTor.Tienda.MainForms
         {
             if (CApp.ValidateAccess("LineDiscount", "Descuento Línea")==true)
             {
-                dlgLineDiscount dlgDL = (dlgLineDiscount)CApp.CreateForm(typeof(dlgLineDiscount), "Descuento por Linea", true);
+                dlgLineDiscount dlgDL = (dlgLineDiscount)CApp.CreateForm(typeof(dlgLineDiscount), "Descuento por Linea", true, null, true);
             }
             // Focus goes back to SKU entry whether or not access was granted.
             pos.ActiveControl = pos.ctlAddSkus1;
@@ -36,7 +36,8 @@ namespace RallaTor.Tienda.MainForms
         {
             if (CApp.ValidateAccess("DocumentDiscount", "Descuento Pedido") == true)
             {
-                dlgDocumentDiscount dlgDD = (dlgDocumentDiscount)CApp.CreateForm(typeof(dlgDocumentDiscount), "Descuento por Pedido", true);
+                // Modal (so is the line discount): the dialog's keys (F4, F12, Esc) are not the POS's, and its DialogResult closes it.
+                dlgDocumentDiscount dlgDD = (dlgDocumentDiscount)CApp.CreateForm(typeof(dlgDocumentDiscount), "Descuento por Pedido", true, null, true);
             }
             pos.ActiveControl = pos.ctlAddSkus1;
             pos.ctlAddSkus1.txtSku.Focus();

@@ -41,7 +41,6 @@ namespace RallaTor.Tienda.Dialogs.Discounts
             {
                 CApp.ShowMessage("No puede aplicar descuento si no ha ingresado productos", "Descuentos", true);
                 Close();
-                Dispose();
             }
             else 
             {

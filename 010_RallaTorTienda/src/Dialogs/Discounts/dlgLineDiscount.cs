@@ -62,7 +62,7 @@ namespace RallaTor.Tienda.Dialogs.Discounts
             Modo(true);
         }
 
-        // The POS reads its keys too (KeyPreview), so this dialog's keys are taken here first.
+        // Its keys are taken here, before any control of it sees them.
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             switch (keyData)

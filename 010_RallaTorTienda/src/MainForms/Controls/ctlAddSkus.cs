@@ -190,7 +190,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             DsPDV.WMS_DOCUMENTOSRow d = p.WMS_DOCUMENTOS.NewWMS_DOCUMENTOSRow();
             d.DOCUMENTO = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO"));
             d.TIPO_DOCUMENTO = "P";
-            d.SITUACION = 1;
+            d.SITUACION = 3;
             d.SOCIO = socio;
             d.USUARIO1 = string.IsNullOrEmpty(vendedor) ? CApp.usuario : vendedor;
             d.CREADO_POR = CApp.usuario;

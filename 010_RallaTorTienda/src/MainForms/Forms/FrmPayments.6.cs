@@ -266,6 +266,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                                 //Venta Producción(A)
                                 case "A":
+                                    queryParams1.AddReplaceParam("DOCUMENTO", DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
                                     //Valida existencia de insumos en la bodega donde se factura
                                     resultExist = CApp.bll.GetSingleValue("ValidarExistInsumos", queryParams1, "PDV").ToString();
                                     if (resultExist != "")
