@@ -77,7 +77,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.btnNuevoArq = new SimpleButton();
             this.btnReporte = new SimpleButton();
             this.panelControl5 = new PanelControl();
-            this.dsArqueos1 = new RallaTor.Model.Reports.dsArqueos();
+            this.dsArqueos1 = new dsArqueos();
             this.dsGeneral1 = new DsGeneral();
             this.repDenominacion = new RepositoryItemLookUpEdit();
             this.dsGeneral2 = new DsGeneral();
@@ -256,10 +256,10 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.Vgc.RepositoryItems.Add(this.repTarjeta3);
             this.Vgc.RepositoryItems.Add(this.repCredix);
             Row(this.catCash, "catCash", "Efectivo", null, null, false);
-            this.catCash.ChildRows.Add(Row(this.rowEfectivoMB, "rowEfectivoMB", "Efectivo", null, null, true));
-            this.catCash.ChildRows.Add(Row(this.rowEfectivoMA, "rowEfectivoMA", "Efectivo", null, null, true));
+            this.catCash.ChildRows.Add(Row(this.rowEfectivoMB, "rowEfectivoMB", "Efectivo", "EFECTIVOMB", null, true));
+            this.catCash.ChildRows.Add(Row(this.rowEfectivoMA, "rowEfectivoMA", "Efectivo", "EFECTIVOMA", null, true));
             this.catCash.ChildRows.Add(Row(this.rowRetirosMB, "rowRetirosMB", "Retiros", "TOTAL_RETIROS", null, true));
-            this.catCash.ChildRows.Add(Row(this.rowRetirosMA, "rowRetirosMA", "Retiros", null, null, true));
+            this.catCash.ChildRows.Add(Row(this.rowRetirosMA, "rowRetirosMA", "Retiros", "RETIROSMA", null, true));
             Row(this.categoryRow1, "categoryRow1", "Tarjetas y otros", null, null, false);
             this.categoryRow1.ChildRows.Add(Row(this.rowTarjeta1, "rowTarjeta1", "Tarjeta 1", "TARJETA1", this.repTarjeta1, false));
             this.categoryRow1.ChildRows.Add(Row(this.rowTarjeta2, "rowTarjeta2", "Tarjeta 2", "TARJETA2", this.repTarjeta2, false));

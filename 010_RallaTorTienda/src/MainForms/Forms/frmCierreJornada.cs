@@ -87,7 +87,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         private SimpleButton btnNuevoArq;
         private SimpleButton btnReporte;
         private PanelControl panelControl5;
-        private RallaTor.Model.Reports.dsArqueos dsArqueos1;
+        private dsArqueos dsArqueos1;
         private DsGeneral dsGeneral1;
         private RepositoryItemLookUpEdit repDenominacion;
         private DsGeneral dsGeneral2;
