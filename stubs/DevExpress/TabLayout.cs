@@ -101,7 +101,7 @@ namespace DevExpress.XtraTab
         }
         internal void PagesChanged()
         {
-            if (selected != null && !TabPages.Contains(selected)) selected = null;
+            if (selected != null && (!TabPages.Contains(selected) || !selected.PageVisible)) selected = null;  // a hidden page gives up the selection
             if (selected == null && TabPages.Count > 0) SelectedTabPage = TabPages.FirstOrDefault(p => p.PageVisible) ?? TabPages[0];
             foreach (var p in TabPages) p.Visible = p == selected;
             strip.Invalidate();

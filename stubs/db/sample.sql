@@ -89,11 +89,13 @@ UPDATE WMS_USUARIOS SET DESCUENTO_AUTORIZADO = CASE USUARIO WHEN 'CAJERO' THEN 1
 UPDATE WMS_SKUS SET COSTO_PROMEDIO = ROUND(PRECIO_BASE * 0.6, -1);
 UPDATE WMS_SKUS SET PRECIO_MINIMO = 11000 WHERE SKU = 1004;
 
--- Cierre: the card type of the close (TIPO PAGO CIERRE: position RV_MPNC01, RV_HIGH_VALUE 1 = card), the
--- denominations of a cash count (currency RV_MPNC01, face value RV_MPNC02), the states of a count, the cashier
--- register's items and the manual documents' types; the supervisor sees what the system took (DatosSistema).
+-- Cierre: the payment types of the close (TIPO PAGO CIERRE: position RV_MPNC01; RV_HIGH_VALUE 1 card, 32 Credix,
+-- 34 CrediCuotas), the denominations of a cash count (currency RV_MPNC01, face value RV_MPNC02), the states of a
+-- count, the cashier register's items and the manual documents' types; the supervisor sees what the system took.
 INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_HIGH_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02) VALUES
-  ('TIPO PAGO CIERRE', '1', '1', 'Tarjeta', 1, NULL),
+  ('TIPO PAGO CIERRE', '1', '1', 'Tarjeta', 1, NULL), ('TIPO PAGO CIERRE', '2', '1', 'Tarjeta 2', 2, NULL),
+  ('TIPO PAGO CIERRE', '35', '1', 'Tarjeta 3', 3, NULL), ('TIPO PAGO CIERRE', '32', '32', 'Credix', 4, NULL),
+  ('TIPO PAGO CIERRE', '34', '34', 'Credi Cuotas', 4, NULL),
   ('DENOMINACIONES ARQUEO', '1', NULL, 'Billete ₡10.000', 1, 10000), ('DENOMINACIONES ARQUEO', '2', NULL, 'Billete ₡5.000', 1, 5000),
   ('DENOMINACIONES ARQUEO', '3', NULL, 'Billete ₡1.000', 1, 1000), ('DENOMINACIONES ARQUEO', '4', NULL, 'Moneda ₡500', 1, 500),
   ('DENOMINACIONES ARQUEO', '5', NULL, 'Moneda ₡100', 1, 100), ('DENOMINACIONES ARQUEO', '6', NULL, 'Billete $20', 2, 20),

@@ -48,9 +48,9 @@ namespace RallaTor.DAL.Oracle.PDV
             // Credix (32) and CrediCuotas (34) of TIPO PAGO CIERRE. The screen works out the totals and the difference.
             // (Reports' dsArqueos.JORNADASE, for the printed count, needs the till too and has a (+) join.)
             base.QueryMap.Add("dsArqueos.JORNADASE", @"
-			SELECT (SELECT NVL(SUM(d.CANTIDAD * d.FACTOR), 0) FROM WMS_DETALLE_ARQUEOS d
+			SELECT (SELECT ROUND(NVL(SUM(d.CANTIDAD * d.FACTOR), 0), 2) FROM WMS_DETALLE_ARQUEOS d
 			        WHERE d.ARQUEO = a.ARQUEO AND d.MONEDA = wms_f_moneda_base) EFECTIVOMB,
-			       (SELECT NVL(SUM(d.CANTIDAD * d.FACTOR), 0) FROM WMS_DETALLE_ARQUEOS d
+			       (SELECT ROUND(NVL(SUM(d.CANTIDAD * d.FACTOR), 0), 2) FROM WMS_DETALLE_ARQUEOS d
 			        WHERE d.ARQUEO = a.ARQUEO AND d.MONEDA = wms_f_moneda_alterna) EFECTIVOMA,
 			       r.RETIROSMB, r.RETIROSMA, r.TOTAL_RETIROS,
 			       (SELECT SUM(MONTO) FROM WMS_PAGOS_X_JORNADA j, CG_REF_CODES c WHERE j.JORNADA = &&JORNADA&& AND c.RV_DOMAIN = 'TIPO PAGO CIERRE'
