@@ -87,7 +87,10 @@ namespace RallaTor.Tests.Tienda
             CApp.ModulePrefix = "TDA_";
             CApp.messageBoxForm = box;
             using (RegistryKey k = Registry.CurrentUser.CreateSubKey(Key))
+            {
+                k.SetValue("Conexion", Database.Conn);
                 if (k.GetValue("Caja") == null) k.SetValue("Caja", "1");
+            }
             Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'V1CAJERO'");
         }
 
