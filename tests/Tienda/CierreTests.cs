@@ -20,25 +20,8 @@ namespace RallaTor.Tests.Tienda
     // The close of the shift (frmCierreJornada, login F10) through its own code: the payments of the shift by type
     // with what the system took, the cashier's count saved, a cash count by denomination, the summary's totals and
     // difference, and the shift closed. Its own cashier, and a sale paid in cash and by card.
-    public class CierreTests : IDisposable
+    public class CierreTests : ScreenTest
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        const string Key = @"Software\Telbefen\POS Retail 8.0.0";
-
-        class AutoBox : dlgMessageBox
-        {
-            public readonly List<string> Shown = new List<string>();
-            protected override void OnShown(EventArgs e)
-            {
-                base.OnShown(e);
-                Shown.Add(Message.Text);
-                BeginInvoke((Action)(() => DialogResult = DialogResult.OK));
-            }
-        }
-
-        readonly AutoBox box = new AutoBox();
-        readonly object[] saved;
-
         static CierreTests()
         {
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'C1CAJERO'",
@@ -56,41 +39,9 @@ namespace RallaTor.Tests.Tienda
                  "INSERT IGNORE INTO PAR_EQUIVALENCIAS (TIPO_UNIDAD, UNIDAD_ORIGEN, UNIDAD_DESTINO, FACTOR) VALUES ('M', '2', '1', 510)");
         }
 
-        static void Exec(params string[] sqls)
+        public CierreTests() : base("C1CAJERO")
         {
-            using (OracleConnection cn = new OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
-            {
-                cn.Open();
-                foreach (string sql in sqls) new OracleCommand(sql, cn).ExecuteNonQuery();
-            }
-        }
-
-        static object Scalar(string sql)
-        {
-            using (OracleConnection cn = new OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
-            {
-                cn.Open();
-                return new OracleCommand(sql, cn).ExecuteScalar();
-            }
-        }
-
-        public CierreTests()
-        {
-            saved = new object[] { CApp.bll, CApp.usuario, CApp.ExeDir, CApp.ModulePrefix, CApp.messageBoxForm };
-            CApp.bll = new Database.Server();
-            CApp.usuario = "C1CAJERO";
-            CApp.ExeDir = Database.Dir;
-            CApp.ModulePrefix = "TDA_";
-            CApp.messageBoxForm = box;
-            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(Key))
-                if (k.GetValue("Caja") == null) k.SetValue("Caja", "1");
             Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'C1CAJERO'");
-        }
-
-        public void Dispose()
-        {
-            CApp.bll = (RallaTor.BLL.BLLServer)saved[0]; CApp.usuario = (string)saved[1]; CApp.ExeDir = (string)saved[2];
-            CApp.ModulePrefix = (string)saved[3]; CApp.messageBoxForm = (dlgMessageBox)saved[4];
         }
 
         // An open shift of the cashier on the till with a sale of 24,250 paid 19,250 in cash and 5,000 by card, and a voided one.
@@ -208,11 +159,5 @@ namespace RallaTor.Tests.Tienda
             Assert.Null(Program.Jornada);
         }
 
-        static QueryParams Params(params string[] kv)
-        {
-            QueryParams qp = new QueryParams();
-            for (int i = 0; i < kv.Length; i += 2) qp.AddReplaceParam(kv[i], kv[i + 1]);
-            return qp;
-        }
     }
 }

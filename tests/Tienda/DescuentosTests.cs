@@ -19,24 +19,8 @@ namespace RallaTor.Tests.Tienda
     // Discounts of the sale screen: the whole order (F5, dlgDocumentDiscount) and a line (Alt+F5, dlgLineDiscount)
     // through the POS's own code, then the PDV queries they rest on. Its own cashier (may give 10 %), supervisor
     // (50 %) and products with cost and minimum price.
-    public class DescuentosTests : IDisposable
+    public class DescuentosTests : ScreenTest
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        class AutoBox : dlgMessageBox
-        {
-            public readonly List<string> Shown = new List<string>();
-            protected override void OnShown(EventArgs e)
-            {
-                base.OnShown(e);
-                Shown.Add(Message.Text);
-                BeginInvoke((Action)(() => DialogResult = DialogResult.OK));
-            }
-        }
-
-        readonly AutoBox box = new AutoBox();
-        readonly object[] saved;
-
         static DescuentosTests()
         {
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID IN ('D1CAJERO', 'D1SUPER')",
@@ -54,51 +38,11 @@ namespace RallaTor.Tests.Tienda
                  "(98303, 'D1FOCO', 'Foco D1', 1, 1250, 100, NULL), (98304, 'D1CAJA', 'Caja D1', 97, 10, NULL, 2)");
         }
 
-        static void Exec(params string[] sqls)
+        public DescuentosTests() : base("D1CAJERO")
         {
-            using (var cn = new System.Data.OracleClient.OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
-            {
-                cn.Open();
-                foreach (string sql in sqls) new System.Data.OracleClient.OracleCommand(sql, cn).ExecuteNonQuery();
-            }
-        }
-
-        static object Scalar(string sql)
-        {
-            using (var cn = new System.Data.OracleClient.OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
-            {
-                cn.Open();
-                return new System.Data.OracleClient.OracleCommand(sql, cn).ExecuteScalar();
-            }
-        }
-
-        public DescuentosTests()
-        {
-            saved = new object[] { CApp.bll, CApp.usuario, CApp.ExeDir, CApp.ModulePrefix, CApp.messageBoxForm, CApp.MainForm, Program.FrmMainPos };
-            CApp.bll = new Database.Server();
-            CApp.usuario = "D1CAJERO";
-            CApp.ExeDir = Database.Dir;
-            CApp.ModulePrefix = "TDA_";
-            CApp.messageBoxForm = box;
-            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(@"Software\Telbefen\POS Retail 8.0.0"))
-                if (k.GetValue("Caja") == null) k.SetValue("Caja", "1");
             // an open shift, so the sale screen asks for none
             Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'D1CAJERO'");
             CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "D1CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
-        }
-
-        public void Dispose()
-        {
-            CApp.bll = (RallaTor.BLL.BLLServer)saved[0]; CApp.usuario = (string)saved[1]; CApp.ExeDir = (string)saved[2];
-            CApp.ModulePrefix = (string)saved[3]; CApp.messageBoxForm = (dlgMessageBox)saved[4]; CApp.MainForm = (Form)saved[5];
-            Program.FrmMainPos = (frmMainPOS)saved[6];
-        }
-
-        static QueryParams Params(params string[] kv)
-        {
-            QueryParams qp = new QueryParams();
-            for (int i = 0; i < kv.Length; i += 2) qp.AddReplaceParam(kv[i], kv[i + 1]);
-            return qp;
         }
 
         static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }

@@ -22,25 +22,9 @@ namespace RallaTor.Tests.Tienda
     // Checkout (F12 in the POS → frmPayments): a sale paid in cash with change and invoiced through the program's
     // own code, and BLL PDV.Facturacion with the datasets frmPayments builds: the invoice, its receipt and payment
     // saved, the order invoiced, the stock out, in one transaction. Its own cashier, products, till and book.
-    public class PagoTests : IDisposable
+    public class PagoTests : ScreenTest
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
         // Answers every message with OK, except the print retry prompts (Cancel: there is no printer).
-        class AutoBox : dlgMessageBox
-        {
-            public readonly List<string> Shown = new List<string>();
-            protected override void OnShown(EventArgs e)
-            {
-                base.OnShown(e);
-                Shown.Add(Message.Text);
-                BeginInvoke((Action)(() => DialogResult = Message.Text.Contains("intentar de nuevo") ? DialogResult.Cancel : DialogResult.OK));
-            }
-        }
-
-        readonly AutoBox box = new AutoBox();
-        readonly object[] saved;
-
         static PagoTests()
         {
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'P1CAJERO'",
@@ -64,24 +48,6 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_TALONARIOS (CAJA, SERIE, NUMERO_DESDE, NUMERO_HASTA, ULTIMO_NUMERO, AVISO) VALUES (96, 'P1', 1, 100, 97, 1)");
         }
 
-        static void Exec(params string[] sqls)
-        {
-            using (OracleConnection cn = new OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
-            {
-                cn.Open();
-                foreach (string sql in sqls) new OracleCommand(sql, cn).ExecuteNonQuery();
-            }
-        }
-
-        static object Scalar(string sql)
-        {
-            using (OracleConnection cn = new OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
-            {
-                cn.Open();
-                return new OracleCommand(sql, cn).ExecuteScalar();
-            }
-        }
-
         static string Row(string sql)
         {
             using (OracleConnection cn = new OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
@@ -101,24 +67,10 @@ namespace RallaTor.Tests.Tienda
             return Convert.ToDecimal(Scalar("SELECT EXISTENCIA FROM WMS_INVENTARIOS WHERE BODEGA = " + bodega + " AND SKU = " + sku));
         }
 
-        public PagoTests()
+        public PagoTests() : base("P1CAJERO")
         {
-            saved = new object[] { CApp.bll, CApp.usuario, CApp.ExeDir, CApp.ModulePrefix, CApp.messageBoxForm, CApp.MainForm, Program.FrmMainPos, Program.FrmLogin };
-            CApp.bll = new Database.Server();
-            CApp.usuario = "P1CAJERO";
-            CApp.ExeDir = Database.Dir;
-            CApp.ModulePrefix = "TDA_";
-            CApp.messageBoxForm = box;
-            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(@"Software\Telbefen\POS Retail 8.0.0"))
-                if (k.GetValue("Caja") == null) k.SetValue("Caja", "1");
+            box.Answer = text => text.Contains("intentar de nuevo") ? DialogResult.Cancel : DialogResult.OK;
             Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'P1CAJERO'");
-        }
-
-        public void Dispose()
-        {
-            CApp.bll = (RallaTor.BLL.BLLServer)saved[0]; CApp.usuario = (string)saved[1]; CApp.ExeDir = (string)saved[2];
-            CApp.ModulePrefix = (string)saved[3]; CApp.messageBoxForm = (dlgMessageBox)saved[4]; CApp.MainForm = (Form)saved[5];
-            Program.FrmMainPos = (frmMainPOS)saved[6]; Program.FrmLogin = (frmLogin)saved[7];
         }
 
         // Runs a step once on the payments form as soon as it is shown modally.
@@ -295,11 +247,5 @@ namespace RallaTor.Tests.Tienda
             Assert.Equal(0, Convert.ToInt32(CApp.bll.GetSingleValue("DocumentoProcesado", qp, "PDV")));
         }
 
-        static QueryParams Params(params string[] kv)
-        {
-            QueryParams qp = new QueryParams();
-            for (int i = 0; i < kv.Length; i += 2) qp.AddReplaceParam(kv[i], kv[i + 1]);
-            return qp;
-        }
     }
 }

@@ -22,25 +22,8 @@ namespace RallaTor.Tests.Tienda
     // opened with its starting cash (frmOpenPOS), products typed in ctlAddSkus (a kit expands into its
     // components through BLL PDV.InsertKits), a line deleted (F4) and the order voided (Esc). Its own
     // cashier (with Payments, so a shift is asked for), products and kit.
-    public class VentaTests : IDisposable
+    public class VentaTests : ScreenTest
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        const string Key = @"Software\Telbefen\POS Retail 8.0.0";
-
-        class AutoBox : dlgMessageBox
-        {
-            public readonly List<string> Shown = new List<string>();
-            protected override void OnShown(EventArgs e)
-            {
-                base.OnShown(e);
-                Shown.Add(Message.Text);
-                BeginInvoke((Action)(() => DialogResult = DialogResult.OK));
-            }
-        }
-
-        readonly AutoBox box = new AutoBox();
-        readonly object[] saved;
-
         static VentaTests()
         {
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'V1CAJERO'",
@@ -60,45 +43,9 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_SKUS_CONTENIDO (SKU, SKU_CONTENIDO, CANTIDAD) VALUES (98203, 98201, 1), (98203, 98202, 2), (98204, 98203, 1), (98204, 98202, 1)");
         }
 
-        static void Exec(params string[] sqls)
+        public VentaTests() : base("V1CAJERO")
         {
-            using (OracleConnection cn = new OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
-            {
-                cn.Open();
-                foreach (string sql in sqls) new OracleCommand(sql, cn).ExecuteNonQuery();
-            }
-        }
-
-        static object Scalar(string sql)
-        {
-            using (OracleConnection cn = new OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
-            {
-                cn.Open();
-                return new OracleCommand(sql, cn).ExecuteScalar();
-            }
-        }
-
-        public VentaTests()
-        {
-            saved = new object[] { CApp.bll, CApp.usuario, CApp.ExeDir, CApp.ModulePrefix, CApp.messageBoxForm, CApp.MainForm, Program.FrmMainPos, Program.FrmLogin };
-            CApp.bll = new Database.Server();
-            CApp.usuario = "V1CAJERO";
-            CApp.ExeDir = Database.Dir;
-            CApp.ModulePrefix = "TDA_";
-            CApp.messageBoxForm = box;
-            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(Key))
-            {
-                k.SetValue("Conexion", Database.Conn);
-                if (k.GetValue("Caja") == null) k.SetValue("Caja", "1");
-            }
             Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'V1CAJERO'");
-        }
-
-        public void Dispose()
-        {
-            CApp.bll = (RallaTor.BLL.BLLServer)saved[0]; CApp.usuario = (string)saved[1]; CApp.ExeDir = (string)saved[2];
-            CApp.ModulePrefix = (string)saved[3]; CApp.messageBoxForm = (dlgMessageBox)saved[4]; CApp.MainForm = (Form)saved[5];
-            Program.FrmMainPos = (frmMainPOS)saved[6]; Program.FrmLogin = (frmLogin)saved[7];
         }
 
         // Answers frmOpenPOS with the starting cash while the code under test waits on it.
@@ -236,11 +183,5 @@ namespace RallaTor.Tests.Tienda
             Assert.True(Scalar("SELECT ESTADO_SKU FROM WMS_SKUS_X_DOCUMENTO WHERE LINEA = 3 AND DOCUMENTO = " + documento) is DBNull);
         }
 
-        static QueryParams Params(params string[] kv)
-        {
-            QueryParams qp = new QueryParams();
-            for (int i = 0; i < kv.Length; i += 2) qp.AddReplaceParam(kv[i], kv[i + 1]);
-            return qp;
-        }
     }
 }
