@@ -24,20 +24,15 @@ namespace RallaTor.Tests.GUI
 
         static CAppTests()
         {
-            using (OracleConnection cn = new OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
-            {
-                cn.Open();
-                foreach (string sql in new[] {
-                    "DELETE FROM CG_USER_ROLES WHERE USER_ID IN ('B6CAJERO', 'B6SUPER')", "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'B6ROL'",
-                    "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'B6SUPER'", "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'B6PARAM'",
-                    "DELETE FROM CG_MODULES WHERE MODULE = 'TDA_B6VENTAS'",
-                    "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('B6CAJERO', 'B6ROL')",
-                    "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('B6SUPER', 'B6ROL')",
-                    "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_B6VENTAS', 'B6ROL')",
-                    "INSERT INTO WMS_USUARIOS (USUARIO, PASSWORD) VALUES ('B6SUPER', 'clave6')",
-                    "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('B6PARAM', '42')" })
-                    new OracleCommand(sql, cn).ExecuteNonQuery();
-            }
+            Database.Exec(
+                "DELETE FROM CG_USER_ROLES WHERE USER_ID IN ('B6CAJERO', 'B6SUPER')", "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'B6ROL'",
+                "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'B6SUPER'", "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'B6PARAM'",
+                "DELETE FROM CG_MODULES WHERE MODULE = 'TDA_B6VENTAS'",
+                "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('B6CAJERO', 'B6ROL')",
+                "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('B6SUPER', 'B6ROL')",
+                "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_B6VENTAS', 'B6ROL')",
+                "INSERT INTO WMS_USUARIOS (USUARIO, PASSWORD) VALUES ('B6SUPER', 'clave6')",
+                "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('B6PARAM', '42')");
             CApp.bll = new Database.Server();
             CApp.ModulePrefix = "TDA_";
             CApp.SolutionModule = "RALLATOR_TIENDA";

@@ -1,20 +1,20 @@
 using System;
 using System.Data.OracleClient;
 using Impresion;
+using RallaTor.Tests.Data;
 using Xunit;
 
 namespace RallaTor.Tests.Impresion
 {
     public class ImpresionTests
     {
-        internal static string Db = "user id=rallator;password=rallator;data source=127.0.0.1:" + (Environment.GetEnvironmentVariable("DB_PORT") ?? "3307") + "/rallator";
 
         static void Sql(OracleConnection cn, string sql) { new OracleCommand(sql, cn).ExecuteNonQuery(); }
 
         [Fact]
         public void ImprimirDocumento_LaysOutTheFormatLinesWithTheirColumnsAndChildLines()
         {
-            using (OracleConnection cn = new OracleConnection(Db))
+            using (OracleConnection cn = new OracleConnection(Database.Db))
             {
                 cn.Open();
                 Sql(cn, "DELETE FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 901");
@@ -25,7 +25,7 @@ namespace RallaTor.Tests.Impresion
                     "(901, 2, 2, 3, 20, 'Precio', 1, 8, 'Arial'), (901, 2, 1, 1, 40, 'Producto', 2, 8, 'Arial')");
                 try
                 {
-                    var imp = new global::Impresion.Impresion { Conexion = Db };
+                    var imp = new global::Impresion.Impresion { Conexion = Database.Db };
                     imp.SetMensajeImpresion(new MensajeImpresion { TipoFormato = TipoFormato.VALE, Impresora = "IMPRESORA-INEXISTENTE", Formato = 901, Copias = 1 });
                     // The format is laid out before the printer is looked for; no such printer stops the job.
                     Exception e = Assert.ThrowsAny<Exception>(() => imp.ImprimirDocumento());

@@ -66,17 +66,12 @@ namespace RallaTor.Tests.Reports
             [Fact]
         public void SetInfo_ReadsTheReportConfiguredForADocumentCode()
         {
-            using (OracleConnection cn = new OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
-            {
-                cn.Open();
-                foreach (string sql in new[] {
-                    "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS POS' AND RV_LOW_VALUE = 'B6VALE'",
-                    "DELETE FROM REP_BASEDOCTOS WHERE IDREPORTE = 906",
-                    "INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE) VALUES (906, 'VALE01', 'XRVale')",
-                    "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_HIGH_VALUE, RV_MPNC01, RV_MPNC02, RV_MPCC00, RV_MPCC01, RV_MPCC02) " +
-                    "VALUES ('DOCUMENTOS POS', 'B6VALE', '1', 2, 906, 'X', 'Caja', 'T')" })
-                    new OracleCommand(sql, cn).ExecuteNonQuery();
-            }
+            Database.Exec(
+                "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS POS' AND RV_LOW_VALUE = 'B6VALE'",
+                "DELETE FROM REP_BASEDOCTOS WHERE IDREPORTE = 906",
+                "INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE) VALUES (906, 'VALE01', 'XRVale')",
+                "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_HIGH_VALUE, RV_MPNC01, RV_MPNC02, RV_MPCC00, RV_MPCC01, RV_MPCC02) " +
+                "VALUES ('DOCUMENTOS POS', 'B6VALE', '1', 2, 906, 'X', 'Caja', 'T')");
             CApp.bll = new Database.Server();
 
             XRInfo info = XRBase.SetInfo("B6VALE");

@@ -8,6 +8,7 @@ using RallaTor.GUI;
 using RallaTor.GUI.Dialogs.MessageBoxes;
 using RallaTor.Model.PDV;
 using RallaTor.Tests.Data;
+using static RallaTor.Tests.Data.Database;
 using RallaTor.Tienda;
 using RallaTor.Tienda.Dialogs.Discounts;
 using RallaTor.Tienda.MainForms;

@@ -60,22 +60,17 @@ namespace RallaTor.Tests.Tienda
 
         static LoginTests()
         {
-            using (OracleConnection cn = new OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
-            {
-                cn.Open();
-                foreach (string sql in new[] {
-                    "DELETE FROM CG_USER_ROLES WHERE USER_ID IN ('B8CAJERO', 'B8SUPER')",
-                    "DELETE FROM CG_MODULE_ROLES WHERE ROLE IN ('B8CAJA', 'B8SUP')",
-                    "DELETE FROM WMS_USUARIOS WHERE USUARIO IN ('B8CAJERO', 'B8SUPER', 'B8NADIE')",
-                    "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD) VALUES ('B8CAJERO', 'Cajero', 'b8uno')",
-                    "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD) VALUES ('B8SUPER', 'Supervisor', 'b8dos')",
-                    "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD) VALUES ('B8NADIE', 'Sin modulos', 'b8tres')",
-                    "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('B8CAJERO', 'B8CAJA')",
-                    "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('B8SUPER', 'B8SUP')",
-                    "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'B8CAJA')",
-                    "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Advanced', 'B8SUP')" })
-                    new OracleCommand(sql, cn).ExecuteNonQuery();
-            }
+            Database.Exec(
+                "DELETE FROM CG_USER_ROLES WHERE USER_ID IN ('B8CAJERO', 'B8SUPER')",
+                "DELETE FROM CG_MODULE_ROLES WHERE ROLE IN ('B8CAJA', 'B8SUP')",
+                "DELETE FROM WMS_USUARIOS WHERE USUARIO IN ('B8CAJERO', 'B8SUPER', 'B8NADIE')",
+                "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD) VALUES ('B8CAJERO', 'Cajero', 'b8uno')",
+                "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD) VALUES ('B8SUPER', 'Supervisor', 'b8dos')",
+                "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD) VALUES ('B8NADIE', 'Sin modulos', 'b8tres')",
+                "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('B8CAJERO', 'B8CAJA')",
+                "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('B8SUPER', 'B8SUP')",
+                "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'B8CAJA')",
+                "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Advanced', 'B8SUP')");
             File.WriteAllText(Database.Dir + "Conexiones.xml", "<Conexiones><Conexion><Nombre>" + Database.Conn
                 + "</Nombre><Descripcion>Pruebas</Descripcion></Conexion><ConexionDefault><Default>" + Database.Conn
                 + "</Default></ConexionDefault><DefaultSkin><Skin>Default</Skin></DefaultSkin></Conexiones>");

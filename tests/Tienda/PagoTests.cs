@@ -10,6 +10,7 @@ using RallaTor.GUI;
 using RallaTor.GUI.Dialogs.MessageBoxes;
 using RallaTor.Model.PDV;
 using RallaTor.Tests.Data;
+using static RallaTor.Tests.Data.Database;
 using RallaTor.Tienda;
 using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Controls;
@@ -50,7 +51,7 @@ namespace RallaTor.Tests.Tienda
 
         static string Row(string sql)
         {
-            using (OracleConnection cn = new OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
+            using (OracleConnection cn = new OracleConnection(Database.Db))
             {
                 cn.Open();
                 using (IDataReader r = new OracleCommand(sql, cn).ExecuteReader())

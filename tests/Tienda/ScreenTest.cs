@@ -58,23 +58,6 @@ namespace RallaTor.Tests.Tienda
             Program.FrmMainPos = (frmMainPOS)saved[6]; Program.FrmLogin = (frmLogin)saved[7];
         }
 
-        protected static void Exec(params string[] sqls)
-        {
-            using (OracleConnection cn = new OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
-            {
-                cn.Open();
-                foreach (string sql in sqls) new OracleCommand(sql, cn).ExecuteNonQuery();
-            }
-        }
-
-        protected static object Scalar(string sql)
-        {
-            using (OracleConnection cn = new OracleConnection(RallaTor.Tests.Impresion.ImpresionTests.Db))
-            {
-                cn.Open();
-                return new OracleCommand(sql, cn).ExecuteScalar();
-            }
-        }
 
         protected static QueryParams Params(params string[] kv)
         {

@@ -10,6 +10,7 @@ using RallaTor.GUI;
 using RallaTor.GUI.Dialogs.MessageBoxes;
 using RallaTor.Model.PDV;
 using RallaTor.Tests.Data;
+using static RallaTor.Tests.Data.Database;
 using RallaTor.Tienda;
 using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Forms;
