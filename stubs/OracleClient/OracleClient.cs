@@ -231,7 +231,7 @@ namespace System.Data.OracleClient
 
         // :NAME bind variables become @NAME and calls of functions without arguments get their "()";
         // string literals, quoted names and comments are left alone, as is ':='.
-        internal static string Binds(string sql, HashSet<string> noArgFunctions = null)
+        internal static string Binds(string sql, HashSet<string> noArgFunctions)
         {
             if (sql == null) return sql;
             var sb = new StringBuilder(sql.Length + 8);
@@ -250,7 +250,7 @@ namespace System.Data.OracleClient
                     sb.Append(word);
                     int k = j;
                     while (k < sql.Length && char.IsWhiteSpace(sql[k])) k++;
-                    if (noArgFunctions.Contains(word) && (k == sql.Length || sql[k] != '(') && sql.LastIndexOf('.', i) != i - 1) sb.Append("()");
+                    if (noArgFunctions.Contains(word) && (k == sql.Length || sql[k] != '(') && (i == 0 || sql[i - 1] != '.')) sb.Append("()");
                     i = j - 1;
                     continue;
                 }
