@@ -206,8 +206,10 @@ namespace RallaTor.Tienda
         public static void CloseWindow(Form wdw)
         {
             // The window is hidden rather than closed, so its htDesktops entry stays valid for
-            // GetOrder to reuse.
-            wdw.Hide();
+            // GetOrder to reuse. One shown as a dialog ends its dialog (also hidden, not closed):
+            // hidden from its own key handler, Mono leaves the login disabled.
+            if (wdw.Modal) wdw.DialogResult = DialogResult.Cancel;
+            else wdw.Hide();
             FrmLogin.ShowInTaskbar = true;
             FrmLogin.Show();
         }

@@ -54,10 +54,10 @@ INSERT INTO WMS_CLASIFICACIONES (CLASIFICACION, PADRE, DESCRIPCION, SKUS) VALUES
   (1, NULL, 'Productos', 'X'), (2, 1, 'Ferretería', 'X'), (3, 1, 'Hogar', 'X');
 INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, CODIGO_BARRAS, UNIDAD_INVENTARIO, LLEVA_INVENTARIO,
                       MESES_GARANTIA, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES
-  (1001, 'MART16', 'Martillo de acero 16 oz', '7440000010010', 'UN', 'X', 12, 1, 4500),
-  (1002, 'DEST6', 'Juego de 6 destornilladores', '7440000010027', 'UN', 'X', 6, 1, 6900),
-  (1003, 'FOCO60', 'Bombillo LED 9 W', '7440000010034', 'UN', 'X', 0, 1, 1250),
-  (1004, 'SART24', 'Sartén antiadherente 24 cm', '7440000010041', 'UN', 'X', 3, 1, 12500);
+  (1001, 'MART16', 'Martillo de acero 16 oz', '7440000010010', 'UN', 'S', 12, 1, 4500),
+  (1002, 'DEST6', 'Juego de 6 destornilladores', '7440000010027', 'UN', 'S', 6, 1, 6900),
+  (1003, 'FOCO60', 'Bombillo LED 9 W', '7440000010034', 'UN', 'S', 0, 1, 1250),
+  (1004, 'SART24', 'Sartén antiadherente 24 cm', '7440000010041', 'UN', 'S', 3, 1, 12500);
 INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 1001, 20), (1, 1002, 15), (1, 1003, 120), (1, 1004, 8);
 
 -- Precios: a second store; a tool kit (KITHER) with its contents, stock in both stores, an equivalent and a
@@ -65,10 +65,10 @@ INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 1001, 20), (1, 
 INSERT INTO WMS_BODEGAS (BODEGA, NOMBRE, TIPO, DIRECCION) VALUES (2, 'Tienda Norte', 'T', 'Calle Norte 25');
 INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, CODIGO_BARRAS, UNIDAD_INVENTARIO, LLEVA_INVENTARIO,
                       MESES_GARANTIA, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES
-  (1005, 'KITHER', 'Kit de herramientas básico', '7440000010058', 'UN', 'X', 6, 1, 14900),
-  (1006, 'CINTA5', 'Cinta métrica 5 m', '7440000010065', 'UN', 'X', 0, 1, 2300),
-  (1007, 'KITPRO', 'Kit de herramientas profesional', '7440000010072', 'UN', 'X', 12, 1, 29900),
-  (1008, 'GUANTE', 'Guantes de trabajo', '7440000010089', 'UN', 'X', 0, 1, 2500);
+  (1005, 'KITHER', 'Kit de herramientas básico', '7440000010058', 'UN', 'S', 6, 1, 14900),
+  (1006, 'CINTA5', 'Cinta métrica 5 m', '7440000010065', 'UN', 'S', 0, 1, 2300),
+  (1007, 'KITPRO', 'Kit de herramientas profesional', '7440000010072', 'UN', 'S', 12, 1, 29900),
+  (1008, 'GUANTE', 'Guantes de trabajo', '7440000010089', 'UN', 'S', 0, 1, 2500);
 UPDATE WMS_SKUS SET DESCRIPCION_LARGA = 'Martillo de 16 oz, juego de 6 destornilladores y cinta métrica de 5 m en estuche'
  WHERE SKU = 1005;
 INSERT INTO WMS_SKUS_CONTENIDO (SKU, SKU_CONTENIDO, CANTIDAD) VALUES (1005, 1001, 1), (1005, 1002, 1), (1005, 1006, 1);

@@ -43,7 +43,7 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) SELECT 1, 'CF', 'Consumidor Final', 'X' FROM DUAL " +
                  "WHERE NOT EXISTS (SELECT 1 FROM WMS_SOCIOS WHERE SOCIO = 1)",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
-                 "(98301, 'P1MART', 'Martillo P1', 'X', 1, 4500), (98302, 'P1FOCO', 'Foco P1', 'X', 1, 1250)",
+                 "(98301, 'P1MART', 'Martillo P1', 'S', 1, 4500), (98302, 'P1FOCO', 'Foco P1', 'S', 1, 1250)",
                  // the hammer is in store 2 too, with less stock: the sale takes it from store 1
                  "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 98301, 20), (2, 98301, 5), (1, 98302, 50)",
                  "INSERT INTO WMS_TALONARIOS (CAJA, SERIE, NUMERO_DESDE, NUMERO_HASTA, ULTIMO_NUMERO, AVISO) VALUES (96, 'P1', 1, 100, 97, 1)");

@@ -27,7 +27,7 @@ namespace RallaTor.DAL.Oracle.PDV
             base.QueryMap.Add("ValidarExistenciaFacturar", @"
 			SELECT MIN(k.SKU_ALTERNO || ' ' || k.DESCRIPCION)
 			FROM   WMS_SKUS_X_DOCUMENTO l, WMS_SKUS k
-			WHERE  l.DOCUMENTO = &&DOCUMENTO&& AND l.FECHA_ANULACION IS NULL AND k.SKU = l.SKU AND k.LLEVA_INVENTARIO = 'X'
+			WHERE  l.DOCUMENTO = &&DOCUMENTO&& AND l.FECHA_ANULACION IS NULL AND k.SKU = l.SKU AND NVL(k.LLEVA_INVENTARIO, 'S') = 'S'
 			AND    l.CANTIDAD > (SELECT NVL(SUM(i.EXISTENCIA), 0) FROM WMS_INVENTARIOS i WHERE i.SKU = l.SKU AND i.BODEGA = l.BODEGA)");
 
             // The first input (content of a product of the order) short of stock in the line's warehouse.
@@ -35,7 +35,7 @@ namespace RallaTor.DAL.Oracle.PDV
 			SELECT MIN(k.SKU_ALTERNO || ' ' || k.DESCRIPCION)
 			FROM   WMS_SKUS_X_DOCUMENTO l, WMS_SKUS_CONTENIDO c, WMS_SKUS k
 			WHERE  l.DOCUMENTO = &&DOCUMENTO&& AND l.FECHA_ANULACION IS NULL AND c.SKU = l.SKU AND k.SKU = c.SKU_CONTENIDO
-			AND    k.LLEVA_INVENTARIO = 'X'
+			AND    NVL(k.LLEVA_INVENTARIO, 'S') = 'S'
 			AND    l.CANTIDAD * c.CANTIDAD > (SELECT NVL(SUM(i.EXISTENCIA), 0) FROM WMS_INVENTARIOS i
 			                                  WHERE i.SKU = c.SKU_CONTENIDO AND i.BODEGA = l.BODEGA)");
 

@@ -693,7 +693,6 @@ namespace RallaTor.Tienda.MainForms
 			resources.ApplyResources(this, "$this");
 			this.BackColor = System.Drawing.Color.White;
 			this.Controls.Add(this.panelControl1);
-			this.IsMdiContainer = true;
 			this.KeyPreview = true;
 			this.Name = "frmLogin";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
