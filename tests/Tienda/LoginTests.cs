@@ -71,6 +71,12 @@ namespace RallaTor.Tests.Tienda
                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('B8SUPER', 'B8SUP')",
                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'B8CAJA')",
                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Advanced', 'B8SUP')");
+            WriteLoginFiles();
+        }
+
+        // The files the login reads at Load: the connections (the test's one) and the languages.
+        internal static void WriteLoginFiles()
+        {
             File.WriteAllText(Database.Dir + "Conexiones.xml", "<Conexiones><Conexion><Nombre>" + Database.Conn
                 + "</Nombre><Descripcion>Pruebas</Descripcion></Conexion><ConexionDefault><Default>" + Database.Conn
                 + "</Default></ConexionDefault><DefaultSkin><Skin>Default</Skin></DefaultSkin></Conexiones>");
