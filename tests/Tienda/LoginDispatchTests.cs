@@ -29,7 +29,6 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'L1CAJA'), ('TDA_PricesConsole', 'L1CAJA'), ('TDA_ClosePOS', 'L1CAJA')",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, PRECIO_BASE) VALUES " +
                  "(98401, 'L1KITA', 'Kit L1 basico', 'S', 1000), (98402, 'L1KITB', 'Kit L1 pro', 'S', 2000)");
-            LoginTests.WriteLoginFiles();
         }
 
         public LoginDispatchTests() : base("L1CAJERO") { }

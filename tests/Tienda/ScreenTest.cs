@@ -36,6 +36,9 @@ namespace RallaTor.Tests.Tienda
         protected readonly AutoBox box = new AutoBox();
         readonly object[] saved;
 
+        // the screens go back to the login (Program.CloseWindow), whose Load reads these files
+        static ScreenTest() { LoginTests.WriteLoginFiles(); }
+
         protected ScreenTest(string usuario)
         {
             saved = new object[] { CApp.bll, CApp.usuario, CApp.ExeDir, CApp.ModulePrefix, CApp.messageBoxForm, CApp.MainForm, Program.FrmMainPos, Program.FrmLogin };
