@@ -213,11 +213,12 @@ namespace System.Data.OracleClient
         public override object ExecuteScalar() { using (var c = ToMySql()) return OracleDataReader.Num(c.ExecuteScalar()); }
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return new OracleDataReader(ToMySql().ExecuteReader(behavior), CommandText); }
 
-        // The connection's current transaction is used (IgnoreCommandTransaction), as the DAL enlists through .Transaction.
+        // The connection's current transaction is used (IgnoreCommandTransaction), as the DAL enlists through .Transaction;
+        // Oracle's (+) joins and CONNECT BY are rewritten first (OracleSyntax).
         MySqlCommand ToMySql()
         {
             if (Connection == null || Connection.State != ConnectionState.Open) throw new InvalidOperationException("The connection is not open.");
-            var c = new MySqlCommand(Binds(CommandText, Connection.Functions), Connection.Inner) { CommandTimeout = CommandTimeout };
+            var c = new MySqlCommand(Binds(OracleSyntax.Rewrite(CommandText), Connection.Functions), Connection.Inner) { CommandTimeout = CommandTimeout };
             foreach (OracleParameter p in parameters)
             {
                 string name = "@" + p.BareName;
