@@ -114,3 +114,48 @@ INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPN
   ('DOCUMENTOS TIENDA', 'FA', 'Factura', 1, 2, 'Ticket', '1');
 INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('MDSE', 'NO', 'SI: marcar las facturas de clientes no exentos'), ('UMDG', 'X', 'X: garantias por clasificacion');
+
+-- Impresion: the print formats of the ticket printer (lines PAR_FORMATO_IMPRESIONES: VARIABLE what it prints,
+-- ALINEACION 1 label and value side by side, 2 a table under its headers (ATRIBUTOS Ch), 3 label and value in one
+-- column; each line's columns PAR_COLUMNAS_FORMATO: alignment 1 left 2 centre 3 right, widths in the unit Mono's
+-- System.Drawing lays the page out in (points: libgdiplus leaves out the code's millimetre page unit); a line with
+-- LINEA_PADRE prints under each row of that line): 1 the invoice ticket, 2 the voucher, 3 the credit note given
+-- to the customer. The voucher (CPN) and the credit note (NC) print as tickets on the printer Ticket; the till's
+-- invoice book carries its authorization.
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, ALINEACION, ATRIBUTOS, LINEA_PADRE) VALUES
+  (1, 10, 1, 'Ferretería La Tuerca', 3, NULL, NULL), (1, 20, 1, 'Calle Central 10, San José - Tel. 2222-0000', 3, NULL, NULL),
+  (1, 30, 801, NULL, 3, NULL, NULL), (1, 40, 811, NULL, 3, NULL, NULL), (1, 50, 847, NULL, 3, NULL, NULL),
+  (1, 60, 813, NULL, 3, NULL, NULL), (1, 70, 802, NULL, 3, NULL, NULL), (1, 80, 819, NULL, 3, NULL, NULL),
+  (1, 90, 804, NULL, 3, NULL, NULL), (1, 100, 803, NULL, 3, NULL, NULL), (1, 110, 9, NULL, 3, NULL, NULL),
+  (1, 120, 810, NULL, 2, 'Ch', NULL), (1, 125, 817, NULL, 3, NULL, 120), (1, 130, 9, NULL, 3, NULL, NULL),
+  (1, 140, 807, NULL, 3, NULL, NULL), (1, 150, 808, NULL, 3, NULL, NULL), (1, 160, 809, NULL, 3, NULL, NULL),
+  (1, 170, 814, NULL, 2, NULL, NULL), (1, 180, 2, NULL, 3, NULL, NULL), (1, 190, 10, NULL, 3, NULL, NULL),
+  (1, 200, 1, '¡Gracias por su compra!', 3, NULL, NULL),
+  (2, 10, 1, 'Ferretería La Tuerca', 3, NULL, NULL), (2, 20, 1, 'VALE', 3, NULL, NULL), (2, 30, 30, NULL, 3, NULL, NULL),
+  (2, 40, 33, NULL, 3, NULL, NULL), (2, 50, 31, NULL, 3, NULL, NULL), (2, 60, 34, NULL, 3, NULL, NULL),
+  (2, 70, 35, NULL, 3, NULL, NULL), (2, 80, 32, NULL, 3, NULL, NULL),
+  (3, 10, 1, 'Ferretería La Tuerca', 3, NULL, NULL), (3, 20, 1, 'NOTA DE CRÉDITO', 3, NULL, NULL), (3, 30, 813, NULL, 3, NULL, NULL),
+  (3, 40, 829, NULL, 3, NULL, NULL), (3, 50, 802, NULL, 3, NULL, NULL), (3, 60, 804, NULL, 3, NULL, NULL),
+  (3, 70, 824, NULL, 3, NULL, NULL), (3, 80, 9, NULL, 3, NULL, NULL), (3, 90, 810, NULL, 2, 'Ch', NULL),
+  (3, 100, 9, NULL, 3, NULL, NULL), (3, 110, 809, NULL, 3, NULL, NULL), (3, 120, 846, NULL, 3, NULL, NULL);
+-- One column 200 points wide (70 mm; the label in ENCABEZADO), then the tables' columns: quantity, product, price, amount;
+-- payment type and amount.
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO)
+SELECT IMPRESION, SECUENCIA, 1, CASE WHEN VARIABLE IN (1, 801, 847) THEN 2 WHEN VARIABLE IN (2, 807, 808, 809, 811) THEN 3 ELSE 1 END, 200,
+       CASE VARIABLE WHEN 801 THEN 'Autorización: ' WHEN 811 THEN 'Del ' WHEN 813 THEN CASE IMPRESION WHEN 3 THEN 'Nota de crédito: ' ELSE 'Factura: ' END
+         WHEN 802 THEN 'Fecha: ' WHEN 819 THEN 'Cajero: ' WHEN 804 THEN 'Cliente: ' WHEN 803 THEN 'Cédula: '
+         WHEN 817 THEN '      Descuento: -' WHEN 807 THEN 'Subtotal: ' WHEN 808 THEN 'Descuentos: ' WHEN 809 THEN 'TOTAL: '
+         WHEN 2 THEN 'Vuelto: ' WHEN 30 THEN 'Vale No. ' WHEN 33 THEN 'Emitido: ' WHEN 31 THEN 'A nombre de: ' WHEN 34 THEN 'Monto: '
+         WHEN 32 THEN 'Vence: ' WHEN 829 THEN 'Factura: ' WHEN 824 THEN 'Motivo: ' END
+  FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION IN (1, 2, 3) AND VARIABLE NOT IN (810, 814);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO) VALUES
+  (1, 40, 2, 1, 100, ' al '), (1, 120, 1, 1, 28, 'Cant'), (1, 120, 2, 1, 76, 'Producto'), (1, 120, 3, 3, 48, 'Precio'),
+  (1, 120, 4, 3, 48, 'Importe'), (1, 170, 1, 1, 110, NULL), (1, 170, 2, 3, 90, NULL),
+  (3, 90, 1, 1, 28, 'Cant'), (3, 90, 2, 1, 76, 'Producto'), (3, 90, 3, 3, 48, 'Precio'), (3, 90, 4, 3, 48, 'Importe');
+UPDATE PAR_COLUMNAS_FORMATO SET ANCHO = 100 WHERE IMPRESION = 1 AND SECUENCIA = 40 AND COLUMNA = 1;
+UPDATE PAR_FORMATO_IMPRESIONES SET TIPO_LETRA = 'Courier New', TAMAÑO = 8 WHERE IMPRESION IN (1, 2, 3);
+UPDATE PAR_COLUMNAS_FORMATO SET ALINEACIONE = ALINEACION, ANCHOE = ANCHO, TIPO_LETRA = 'Courier New', TAMAÑO = 8,
+       TIPO_LETRAE = 'Courier New', TAMAÑOE = 8 WHERE IMPRESION IN (1, 2, 3);
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES
+  ('DOCUMENTOS TIENDA', 'CPN', 'Vale', 1, 2, 'Ticket', '2'), ('DOCUMENTOS TIENDA', 'NC', 'Nota de crédito', 1, 2, 'Ticket', '3');
+UPDATE WMS_TALONARIOS SET RESOLUCION = 'DGT-R-033-2019', FECHA_RESOLUCION = TO_DATE('01/07/2019', 'DD/MM/YYYY') WHERE CAJA = 1;
