@@ -60,6 +60,14 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FA'");
         }
 
+        // The shift ends with the test and the invoice's printing is left unset, as the other tests find them.
+        public override void Dispose()
+        {
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'T1CAJERO'",
+                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FA'");
+            base.Dispose();
+        }
+
         static string PrintedDir { get { return Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER"))), "out"); } }
 
         // Sells the hammer and two bulbs, pays 25,000 in cash and invoices, with the invoice printed on the printer
