@@ -120,10 +120,11 @@ INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
 -- column; each line's columns PAR_COLUMNAS_FORMATO: alignment 1 left 2 centre 3 right, widths in the unit Mono's
 -- System.Drawing lays the page out in (points: libgdiplus leaves out the code's millimetre page unit); a line with
 -- LINEA_PADRE prints under each row of that line): 1 the invoice ticket, 2 the voucher, 3 the credit note given
--- to the customer. The voucher (CPN) and the credit note (NC) print as tickets on the printer Ticket; the till's
--- invoice book carries its authorization.
+-- to the customer. The voucher (CPN) prints as a ticket on the printer Ticket; the till's invoice book carries its
+-- authorization.
 INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, ALINEACION, ATRIBUTOS, LINEA_PADRE) VALUES
-  (1, 10, 1, 'Ferretería La Tuerca', 3, NULL, NULL), (1, 20, 1, 'Calle Central 10, San José - Tel. 2222-0000', 3, NULL, NULL),
+  (1, 10, 1, 'Comercial de Ejemplo S.A.', 3, NULL, NULL), (1, 20, 1, 'Avenida Central 100', 3, NULL, NULL),
+  (1, 25, 1, 'Tel. 2222-0000', 3, NULL, NULL),
   (1, 30, 801, NULL, 3, NULL, NULL), (1, 40, 811, NULL, 3, NULL, NULL), (1, 50, 847, NULL, 3, NULL, NULL),
   (1, 60, 813, NULL, 3, NULL, NULL), (1, 70, 802, NULL, 3, NULL, NULL), (1, 80, 819, NULL, 3, NULL, NULL),
   (1, 90, 804, NULL, 3, NULL, NULL), (1, 100, 803, NULL, 3, NULL, NULL), (1, 110, 9, NULL, 3, NULL, NULL),
@@ -131,10 +132,10 @@ INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALO
   (1, 140, 807, NULL, 3, NULL, NULL), (1, 150, 808, NULL, 3, NULL, NULL), (1, 160, 809, NULL, 3, NULL, NULL),
   (1, 170, 814, NULL, 2, NULL, NULL), (1, 180, 2, NULL, 3, NULL, NULL), (1, 190, 10, NULL, 3, NULL, NULL),
   (1, 200, 1, '¡Gracias por su compra!', 3, NULL, NULL),
-  (2, 10, 1, 'Ferretería La Tuerca', 3, NULL, NULL), (2, 20, 1, 'VALE', 3, NULL, NULL), (2, 30, 30, NULL, 3, NULL, NULL),
+  (2, 10, 1, 'Comercial de Ejemplo S.A.', 3, NULL, NULL), (2, 20, 1, 'VALE', 3, NULL, NULL), (2, 30, 30, NULL, 3, NULL, NULL),
   (2, 40, 33, NULL, 3, NULL, NULL), (2, 50, 31, NULL, 3, NULL, NULL), (2, 60, 34, NULL, 3, NULL, NULL),
   (2, 70, 35, NULL, 3, NULL, NULL), (2, 80, 32, NULL, 3, NULL, NULL),
-  (3, 10, 1, 'Ferretería La Tuerca', 3, NULL, NULL), (3, 20, 1, 'NOTA DE CRÉDITO', 3, NULL, NULL), (3, 30, 813, NULL, 3, NULL, NULL),
+  (3, 10, 1, 'Comercial de Ejemplo S.A.', 3, NULL, NULL), (3, 20, 1, 'NOTA DE CRÉDITO', 3, NULL, NULL), (3, 30, 813, NULL, 3, NULL, NULL),
   (3, 40, 829, NULL, 3, NULL, NULL), (3, 50, 802, NULL, 3, NULL, NULL), (3, 60, 804, NULL, 3, NULL, NULL),
   (3, 70, 824, NULL, 3, NULL, NULL), (3, 80, 9, NULL, 3, NULL, NULL), (3, 90, 810, NULL, 2, 'Ch', NULL),
   (3, 100, 9, NULL, 3, NULL, NULL), (3, 110, 809, NULL, 3, NULL, NULL), (3, 120, 846, NULL, 3, NULL, NULL);
@@ -149,13 +150,17 @@ SELECT IMPRESION, SECUENCIA, 1, CASE WHEN VARIABLE IN (1, 801, 847) THEN 2 WHEN 
          WHEN 32 THEN 'Vence: ' WHEN 829 THEN 'Factura: ' WHEN 824 THEN 'Motivo: ' END
   FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION IN (1, 2, 3) AND VARIABLE NOT IN (810, 814);
 INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO) VALUES
-  (1, 40, 2, 1, 100, ' al '), (1, 120, 1, 1, 28, 'Cant'), (1, 120, 2, 1, 76, 'Producto'), (1, 120, 3, 3, 48, 'Precio'),
-  (1, 120, 4, 3, 48, 'Importe'), (1, 170, 1, 1, 110, NULL), (1, 170, 2, 3, 90, NULL),
-  (3, 90, 1, 1, 28, 'Cant'), (3, 90, 2, 1, 76, 'Producto'), (3, 90, 3, 3, 48, 'Precio'), (3, 90, 4, 3, 48, 'Importe');
+  (1, 40, 2, 1, 100, ' al '), (1, 120, 1, 1, 32, 'Cant'), (1, 120, 2, 1, 64, 'Producto'), (1, 120, 3, 3, 52, 'Precio'),
+  (1, 120, 4, 3, 52, 'Importe'), (1, 170, 1, 1, 110, NULL), (1, 170, 2, 3, 90, NULL),
+  (3, 90, 1, 1, 32, 'Cant'), (3, 90, 2, 1, 64, 'Producto'), (3, 90, 3, 3, 52, 'Precio'), (3, 90, 4, 3, 52, 'Importe');
 UPDATE PAR_COLUMNAS_FORMATO SET ANCHO = 100 WHERE IMPRESION = 1 AND SECUENCIA = 40 AND COLUMNA = 1;
 UPDATE PAR_FORMATO_IMPRESIONES SET TIPO_LETRA = 'Courier New', TAMAÑO = 8 WHERE IMPRESION IN (1, 2, 3);
 UPDATE PAR_COLUMNAS_FORMATO SET ALINEACIONE = ALINEACION, ANCHOE = ANCHO, TIPO_LETRA = 'Courier New', TAMAÑO = 8,
        TIPO_LETRAE = 'Courier New', TAMAÑOE = 8 WHERE IMPRESION IN (1, 2, 3);
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES
-  ('DOCUMENTOS TIENDA', 'CPN', 'Vale', 1, 2, 'Ticket', '2'), ('DOCUMENTOS TIENDA', 'NC', 'Nota de crédito', 1, 2, 'Ticket', '3');
+  ('DOCUMENTOS TIENDA', 'CPN', 'Vale', 1, 2, 'Ticket', '2');
 UPDATE WMS_TALONARIOS SET RESOLUCION = 'DGT-R-033-2019', FECHA_RESOLUCION = TO_DATE('01/07/2019', 'DD/MM/YYYY') WHERE CAJA = 1;
+-- The printed cash count (document ARQU of the till's documents): report XRArqueo on the printer ARQUEOS.
+INSERT IGNORE INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, NOMBRE) VALUES (120, 'ARQU', 'XRArqueo', 'Arqueo de caja');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC01) VALUES
+  ('DOCUMENTOS POS', 'ARQU', 'Arqueo de caja', 1, 120, 'ARQUEOS');

@@ -348,6 +348,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             Add(this.panelControl4, this.btnCerrarArq, "btnCerrarArq", "[F11] Cerrar Arqueo", 326, 8, 150, 50);
             this.btnCerrarArq.Click += new System.EventHandler(this.btnCerrarArq_Click);
             Add(this.panelControl4, this.btnReporte, "btnReporte", "Reporte", 484, 8, 150, 50);
+            this.btnReporte.Click += new System.EventHandler(this.btnImprimirJ_Click);
             Add(this.tpRegCajero, this.panelControl9, "panelControl9", null, 0, 0, 0, 0).Dock = System.Windows.Forms.DockStyle.Fill;
             Add(this.tpRegCajero, this.panelControl7, "panelControl7", null, 0, 0, 0, 0).Dock = System.Windows.Forms.DockStyle.Left;
             this.panelControl7.Width = 380;
