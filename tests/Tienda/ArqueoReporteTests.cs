@@ -1,0 +1,87 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using RallaTor.GUI;
+using RallaTor.Model.PDV;
+using static RallaTor.Tests.Data.Database;
+using RallaTor.Tienda;
+using RallaTor.Tienda.MainForms.Forms;
+using Xunit;
+
+namespace RallaTor.Tests.Tienda
+{
+    // The printed cash count: the Arqueos tab's Reporte in the close of the shift (frmCierreJornada) prints the
+    // report of document ARQU (XRArqueo, Reports' dsArqueos) on its printer. Its own cashier and report row.
+    public class ArqueoReporteTests : ScreenTest
+    {
+        static ArqueoReporteTests()
+        {
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'A1CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'A1CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'A1CAJERO'",
+                 "DELETE FROM REP_BASEDOCTOS WHERE IDREPORTE = 981",
+                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS POS' AND RV_LOW_VALUE = 'ARQU'",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD) VALUES ('A1CAJERO', 'Cajero', 'A1', 'a1')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('A1CAJERO', 'A1CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Payments', 'A1CAJA'), ('TDA_ClosePOS', 'A1CAJA')",
+                 "INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('MOBA', '1'), ('MOAL', '2')",
+                 "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_HIGH_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02) VALUES " +
+                 "('TIPO PAGO', '3', NULL, 'Efectivo', NULL, NULL), ('MONEDA', '1', NULL, 'Colones', NULL, NULL), " +
+                 "('DENOMINACIONES ARQUEO', '1', NULL, '10000', 1, 10000), ('DENOMINACIONES ARQUEO', '3', NULL, '1000', 1, 1000)",
+                 "INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE) VALUES (981, 'ARQU', 'XRArqueo')",
+                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC01) VALUES ('DOCUMENTOS POS', 'ARQU', 'Arqueo', 1, 981, 'ARQUEOS')");
+        }
+
+        public ArqueoReporteTests() : base("A1CAJERO")
+        {
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'A1CAJERO'");
+        }
+
+        public override void Dispose()
+        {
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'A1CAJERO'");
+            base.Dispose();
+        }
+
+        static void Call(frmCierreJornada f, string handler)
+        {
+            typeof(frmCierreJornada).GetMethod(handler, Any).Invoke(f, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void ArqueosTab_Reporte_PrintsTheClosedCountWithItsDenominations()
+        {
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "A1CAJERO", "MONTO", "10000", "CAJA", Program.Caja.ToString()), "PDV");
+            string dir = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER"))), "out");
+            string[] antes = Directory.GetFiles(dir, "ARQUEOS-*.txt");
+            frmCierreJornada f = new frmCierreJornada();  // as the login's F10
+            f.Init(null);
+            f.Show();
+            try
+            {
+                T Field<T>(string name) { return (T)typeof(frmCierreJornada).GetField(name, Any).GetValue(f); }
+                Field<DevExpress.XtraTab.XtraTabControl>("tabJornadas").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>("tpArqueos");
+                Call(f, "btnNuevoArq_Click");
+                dsArqueos arq = Field<dsArqueos>("dsArqueos1");
+                foreach (DataRow r in arq.WMS_DETALLE_ARQUEOS.Rows)
+                    r["CANTIDAD"] = Convert.ToDecimal(r["SUBTIPO_PAGO"]) == 1m ? 3m : 0m;
+                Call(f, "btnGuardarArq_Click");
+                Call(f, "btnCerrarArq_Click");
+
+                Field<DevExpress.XtraEditors.SimpleButton>("btnReporte").PerformClick();
+
+                string reporte = null;
+                for (int i = 0; i < 100 && reporte == null; i++, System.Threading.Thread.Sleep(100))
+                    reporte = Directory.GetFiles(dir, "ARQUEOS-*.txt").Except(antes).Select(File.ReadAllText).FirstOrDefault(x => x.Trim() != "");
+                Assert.NotNull(reporte);
+                Assert.Contains("A1CAJERO", reporte);
+                Assert.Contains("30000", reporte);
+            }
+            finally
+            {
+                f.Dispose();
+            }
+        }
+    }
+}
