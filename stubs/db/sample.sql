@@ -160,7 +160,8 @@ UPDATE PAR_COLUMNAS_FORMATO SET ALINEACIONE = ALINEACION, ANCHOE = ANCHO, TIPO_L
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES
   ('DOCUMENTOS TIENDA', 'CPN', 'Vale', 1, 2, 'Ticket', '2');
 UPDATE WMS_TALONARIOS SET RESOLUCION = 'DGT-R-033-2019', FECHA_RESOLUCION = TO_DATE('01/07/2019', 'DD/MM/YYYY') WHERE CAJA = 1;
--- The printed cash count (document ARQU of the till's documents): report XRArqueo on the printer ARQUEOS.
+-- The printed cash count (document ARQU of the till's documents): report XRArqueo on the printer ARQUEOS; the third
+-- card type of the close (TIPO PAGO CIERRE 35) is a payment type, so that the shift has its row.
 INSERT IGNORE INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, NOMBRE) VALUES (120, 'ARQU', 'XRArqueo', 'Arqueo de caja');
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC01) VALUES
-  ('DOCUMENTOS POS', 'ARQU', 'Arqueo de caja', 1, 120, 'ARQUEOS');
+  ('DOCUMENTOS POS', 'ARQU', 'Arqueo de caja', 1, 120, 'ARQUEOS'), ('TIPO PAGO', '35', 'Tarjeta 3', NULL, NULL, NULL);
