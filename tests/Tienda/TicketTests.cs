@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using RallaTor.GUI;
 using static RallaTor.Tests.Data.Database;
 using RallaTor.Tienda;
@@ -125,13 +126,23 @@ namespace RallaTor.Tests.Tienda
                 "2.00 Foco T1 1250.00 2500.00", "TOTAL: 7000.00", "Efectivo 25000.00", "Vuelto: 18000.00" }, lineas);
         }
 
+        // The invoice printer chosen in the configuration (Impresoras\Ticket, Factura) is one no queue has.
         [Fact]
-        public void F12_Facturar_APrinterNoQueueHas_SaysSoAfterTheInvoiceIsSaved()
+        public void F12_Facturar_TheConfiguredPrinterNoQueueHas_SaysSoAfterTheInvoiceIsSaved()
         {
-            string factura = Facturar("Matricial");
+            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(RegistryKeyPath + @"\Impresoras\Ticket"))
+                k.SetValue("Factura", "Matricial");
+            try
+            {
+                string factura = Facturar("Ticket");
 
-            Assert.NotEqual("", factura);
-            Assert.Equal(new[] { "No se encontro la impresora Matricial" }, box.Shown);
+                Assert.NotEqual("", factura);
+                Assert.Equal(new[] { "No se encontro la impresora Matricial" }, box.Shown);
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(RegistryKeyPath + @"\Impresoras");
+            }
         }
     }
 }

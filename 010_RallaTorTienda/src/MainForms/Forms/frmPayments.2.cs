@@ -322,7 +322,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                         {
 
                             RegistryKey regPrefConfig = Registry.CurrentUser;
-                            regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Logistika\POS Retail 8.0.0\Impresoras\Preimpresos", true);
+                            regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Telbefen\POS Retail 8.0.0\Impresoras\Preimpresos", true);
                             string rutaimpresora = "";
                             if (regPrefConfig != null)
                                 rutaimpresora = Helpers.ObjToStr(regPrefConfig.GetValue("Factura", ""));
@@ -358,7 +358,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             impresion.Conexion = CApp.bll.ConnectionString;
             Impresion.MensajeImpresion mensaje = new Impresion.MensajeImpresion();
             RegistryKey regPrefConfig = Registry.CurrentUser;
-            regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Logistika\POS Retail 8.0.0\Impresoras\Ticket", true);
+            regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Telbefen\POS Retail 8.0.0\Impresoras\Ticket", true);
             string rutaimpresora = "";
             if (regPrefConfig != null)
                 rutaimpresora = Helpers.ObjToStr(regPrefConfig.GetValue("Recibo", ""));
@@ -397,7 +397,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             XRInfo parametros = XRBase.SetInfo(codigoReporte);
 
             RegistryKey regPrefConfig = Registry.CurrentUser;
-            regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Logistika\POS Retail 8.0.0\Impresoras\Preimpresos", true);
+            regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Telbefen\POS Retail 8.0.0\Impresoras\Preimpresos", true);
             string rutaimpresora = "";
             if (regPrefConfig != null)
                 rutaimpresora = Helpers.ObjToStr(regPrefConfig.GetValue("Recibo", ""));
@@ -460,7 +460,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
 
             RegistryKey regPrefConfig00 = Registry.CurrentUser;
-            regPrefConfig00 = regPrefConfig00.OpenSubKey(@"Software" + @"\Logistika\POS Retail 8.0.0", true);
+            regPrefConfig00 = regPrefConfig00.OpenSubKey(@"Software" + @"\Telbefen\POS Retail 8.0.0", true);
 
             if (regPrefConfig00 != null)
             {
@@ -475,7 +475,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
 
             RegistryKey regPrefConfig01 = Registry.CurrentUser;
-            regPrefConfig01 = regPrefConfig01.OpenSubKey(@"Software" + @"\Logistika\POS Retail 8.0.0", true);
+            regPrefConfig01 = regPrefConfig01.OpenSubKey(@"Software" + @"\Telbefen\POS Retail 8.0.0", true);
             if (regPrefConfig01 != null )
             {
                 String existeclave = Convert.ToString(regPrefConfig01.GetValue("FormatoTipoImpresion", null));
@@ -518,7 +518,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                     case 3:
                         {
                             RegistryKey regPrefConfig = Registry.CurrentUser;
-                            regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Logistika\POS Retail 8.0.0\Impresoras\Preimpresos", true);
+                            regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Telbefen\POS Retail 8.0.0\Impresoras\Preimpresos", true);
                             string rutaimpresora = "";
                             if (regPrefConfig != null) rutaimpresora =
                             Helpers.ObjToStr(regPrefConfig.GetValue("Factura", ""));
@@ -565,7 +565,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             impresion.Conexion = CApp.bll.ConnectionString;
             Impresion.MensajeImpresion mensaje = new Impresion.MensajeImpresion();
             RegistryKey regPrefConfig = Registry.CurrentUser;
-            regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Logistika\POS Retail 8.0.0\Impresoras\Preimpresos", true);
+            regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Telbefen\POS Retail 8.0.0\Impresoras\Preimpresos", true);
             string rutaimpresora = "";
             if (regPrefConfig != null) rutaimpresora =
             Helpers.ObjToStr(regPrefConfig.GetValue("Factura", ""));
@@ -595,7 +595,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             impresion.Conexion = CApp.bll.ConnectionString;
             Impresion.MensajeImpresion mensaje = new Impresion.MensajeImpresion();
             RegistryKey regPrefConfig = Registry.CurrentUser;
-            regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Logistika\POS Retail 8.0.0\Impresoras\Ticket", true);
+            regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Telbefen\POS Retail 8.0.0\Impresoras\Ticket", true);
             string rutaimpresora = "";
             if (regPrefConfig != null)
                 rutaimpresora = Helpers.ObjToStr(regPrefConfig.GetValue("Factura", ""));
@@ -635,7 +635,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 XRInfo parametros = XRBase.SetInfo(codigoReporte);
 
                 RegistryKey regPrefConfig = Registry.CurrentUser;
-                regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Logistika\POS Retail 8.0.0\Impresoras\Preimpresos", true);
+                regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Telbefen\POS Retail 8.0.0\Impresoras\Preimpresos", true);
                 string rutaimpresora = "";
                 if (regPrefConfig != null) rutaimpresora =
                 Helpers.ObjToStr(regPrefConfig.GetValue("Factura", ""));
@@ -727,7 +727,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 XRInfo parametros = XRBase.SetInfo(codigoReporte);
 
                 RegistryKey regPrefConfig = Registry.CurrentUser;
-                regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Logistika\POS Retail 8.0.0\Impresoras\Preimpresos", true);
+                regPrefConfig = regPrefConfig.OpenSubKey(@"Software" + @"\Telbefen\POS Retail 8.0.0\Impresoras\Preimpresos", true);
                 string rutaimpresora = "";
                 if (regPrefConfig != null)
                     rutaimpresora = Helpers.ObjToStr(regPrefConfig.GetValue("Factura", ""));
