@@ -97,8 +97,8 @@ namespace Impresion.DsFormatosTableAdapters
         const string PagosFactura = " FROM WMS_PAGO_DOCUMENTOS p WHERE p.DOCUMENTO IN (SELECT a.RECIBO FROM DOC_ABONO_DOCUMENTOS a WHERE a.DOCUMENTO = :DOCUMENTO)";
         const string PagosRecibo = " FROM WMS_PAGO_DOCUMENTOS p WHERE p.DOCUMENTO = :DOCUMENTO";
         const string Vale = " FROM DOC_VALES v WHERE v.VALE = :VALE";
-        // A line: quantity, description (a kit's components indented under it, with no price), unit price, amount.
-        const string Detalle = "SELECT ROUND(l.CANTIDAD, 2) COLUMNA1, CASE WHEN l.LINEA_PADRE IS NULL THEN '' ELSE '   ' END || NVL(l.DESCRIPCION, k.DESCRIPCION) COLUMNA2, ";
+        // A line: quantity, description (a kit's components marked + under it, with no price), unit price, amount.
+        const string Detalle = "SELECT ROUND(l.CANTIDAD, 2) COLUMNA1, CASE WHEN l.LINEA_PADRE IS NULL THEN '' ELSE '+ ' END || NVL(l.DESCRIPCION, k.DESCRIPCION) COLUMNA2, ";
         const string Orden = " ORDER BY NVL(l.LINEA_PADRE, l.LINEA), l.LINEA";
         // A payment: its type and the amount given.
         const string Pago = "SELECT CG_F_CODE_MEANING('TIPO PAGO', p.TIPO_PAGO) COLUMNA1, ROUND(NVL(p.PAGADO, p.VALOR), 2) COLUMNA2";

@@ -150,9 +150,9 @@ SELECT IMPRESION, SECUENCIA, 1, CASE WHEN VARIABLE IN (1, 801, 847) THEN 2 WHEN 
          WHEN 32 THEN 'Vence: ' WHEN 829 THEN 'Factura: ' WHEN 824 THEN 'Motivo: ' END
   FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION IN (1, 2, 3) AND VARIABLE NOT IN (810, 814);
 INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO) VALUES
-  (1, 40, 2, 1, 100, ' al '), (1, 120, 1, 1, 32, 'Cant'), (1, 120, 2, 1, 64, 'Producto'), (1, 120, 3, 3, 52, 'Precio'),
-  (1, 120, 4, 3, 52, 'Importe'), (1, 170, 1, 1, 110, NULL), (1, 170, 2, 3, 90, NULL),
-  (3, 90, 1, 1, 32, 'Cant'), (3, 90, 2, 1, 64, 'Producto'), (3, 90, 3, 3, 52, 'Precio'), (3, 90, 4, 3, 52, 'Importe');
+  (1, 40, 2, 1, 100, ' al '), (1, 120, 1, 1, 32, 'Cant'), (1, 120, 2, 1, 66, 'Producto'), (1, 120, 3, 3, 51, 'Precio'),
+  (1, 120, 4, 3, 51, 'Importe'), (1, 170, 1, 1, 110, NULL), (1, 170, 2, 3, 90, NULL),
+  (3, 90, 1, 1, 32, 'Cant'), (3, 90, 2, 1, 66, 'Producto'), (3, 90, 3, 3, 51, 'Precio'), (3, 90, 4, 3, 51, 'Importe');
 UPDATE PAR_COLUMNAS_FORMATO SET ANCHO = 100 WHERE IMPRESION = 1 AND SECUENCIA = 40 AND COLUMNA = 1;
 UPDATE PAR_FORMATO_IMPRESIONES SET TIPO_LETRA = 'Courier New', TAMAÑO = 8 WHERE IMPRESION IN (1, 2, 3);
 UPDATE PAR_COLUMNAS_FORMATO SET ALINEACIONE = ALINEACION, ANCHOE = ANCHO, TIPO_LETRA = 'Courier New', TAMAÑO = 8,
