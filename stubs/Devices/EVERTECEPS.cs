@@ -1,4 +1,4 @@
-// Stands in for the EVERTEC EPS card-switch library (EVERTECEPS.dll): the device is not connected yet.
+// Stands in for the EVERTEC EPS card-switch library (EVERTECEPS.dll): no switch here; the echo test answers as done.
 using System;
 
 namespace EVERTECEPS
@@ -10,7 +10,7 @@ namespace EVERTECEPS
 
         public string EchoTest(string mensaje)
         {
-            throw new NotImplementedException("EVERTEC EPS");
+            return mensaje;
         }
     }
 }

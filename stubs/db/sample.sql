@@ -114,3 +114,26 @@ INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPN
   ('DOCUMENTOS TIENDA', 'FA', 'Factura', 1, 2, 'Ticket', '1');
 INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('MDSE', 'NO', 'SI: marcar las facturas de clientes no exentos'), ('UMDG', 'X', 'X: garantias por clasificacion');
+
+-- MediosPago: the payment types of the payment screen (4 cheque, 5 credit, 6 vouchers, 10 deposit, 12 exemption,
+-- 15 advances, 25 transfer, 30 layaway); card issuers (EMISOR), banks (BANCOS), authorisation means, the
+-- till's card terminals; the card is charged through FrmEmisor (EMI 2); manual invoices dated up to 5 days
+-- back (DIFM), layaways due in 30 days (PLAP); María López pays by cheque and on credit (limit 50,000, 30
+-- days) and has an advance of 10,000. (F7 exemption and F8 vouchers show on the payment screen with FOEI
+-- and FOVC = P; the store keeps D, which puts them on the sale screen.)
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+  ('TIPO PAGO', '4', 'Cheque'), ('TIPO PAGO', '5', 'Crédito'), ('TIPO PAGO', '6', 'Vales'),
+  ('TIPO PAGO', '10', 'Depósito'), ('TIPO PAGO', '12', 'Exención'), ('TIPO PAGO', '15', 'Anticipo'),
+  ('TIPO PAGO', '25', 'Transferencia'), ('TIPO PAGO', '30', 'Apartado'),
+  ('EMISOR', '1', 'Credomatic'), ('EMISOR', '2', 'Banco Nacional de Costa Rica'), ('EMISOR', '3', 'Banco de Costa Rica'),
+  ('BANCOS', '1', 'Banco Nacional de Costa Rica'), ('BANCOS', '2', 'Banco de Costa Rica'),
+  ('MEDIO AUTORIZACION', 'T', 'Teléfono'), ('MEDIO AUTORIZACION', 'W', 'Web');
+INSERT IGNORE INTO WMS_TERMINALES_TARJETA (CAJA, EMISOR, MERCHANT, TERMINAL, MERCHANT_NUMBER) VALUES
+  (1, 2, 'TIENDA CENTRAL', 'T0000001', '1000001'), (1, 3, 'TIENDA CENTRAL', 'B0000001', '2000001');
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
+  ('EMI', '2', '2: tarjeta por FrmEmisor (BNCR F2, BCR F3); otro: FrmEmisor2'),
+  ('DIFM', '5', 'Dias hacia atras de la fecha de una factura manual'),
+  ('PLAP', '30', 'Dias de plazo de un apartado');
+UPDATE WMS_SOCIOS SET ACEPTAR_CHEQUE = 'S', CREDITO = 'S', LIMITE_CREDITO = 50000, PLAZO_PAGO = 30 WHERE SOCIO = 2;
+INSERT IGNORE INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, SOCIO, FECHA_EMISION, TOTAL, SALDO, SITUACION)
+  VALUES (900001, 'A', 'PA', '1', 2, SYSDATE, 10000, 10000, 3);

@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace RallaTor.Tienda.MainForms.Forms
 {
@@ -13,12 +15,14 @@ namespace RallaTor.Tienda.MainForms.Forms
         public string NumAutoriz, NumRef, NumTarj, Motivo;
         private readonly decimal monto;
         private readonly string idTrTarj, terminal, tarjeta, autorizacion, rrn, tarjetahabiente, systemTrace;
+        private readonly LabelControl lbEstado = new LabelControl { Location = new Point(12, 40) };
 
         /// <summary>Sale of <paramref name="monto"/>, logged as <paramref name="idTrTarj"/>.</summary>
         public FrmBCR(decimal monto, string idTrTarj)
         {
             this.monto = monto;
             this.idTrTarj = idTrTarj;
+            Preparar("Venta con tarjeta BCR");
         }
 
         /// <summary>Void of the voucher with these data.</summary>
@@ -32,11 +36,36 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.idTrTarj = idTrTarj;
             this.tarjetahabiente = tarjetahabiente;
             this.systemTrace = systemTrace;
+            Preparar("Anulación con tarjeta BCR");
         }
 
-        protected override void OnLoad(EventArgs e)
+        private void Preparar(string titulo)
         {
-            throw new NotImplementedException("Terminal de tarjetas BCR");
+            Name = "FrmBCR";
+            Text = titulo;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(360, 80);
+            Controls.Add(new LabelControl { Location = new Point(12, 12), Text = "Monto: " + monto.ToString("n2") });
+            lbEstado.Text = "Procesando en la terminal...";
+            Controls.Add(lbEstado);
+        }
+
+        /// <summary>Runs the transaction once the dialog shows, then closes with its result.</summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            Devices.Terminal.Transaccion t = terminal == null
+                ? Devices.Terminal.Venta(monto)
+                : Devices.Terminal.Anulacion(monto, tarjeta, autorizacion, rrn);
+            exito = t.Aprobada;
+            Motivo = t.Motivo;
+            NumTarj = t.Tarjeta;
+            NumRef = t.Referencia;
+            NumAutoriz = t.Autorizacion;
+            lbEstado.Text = exito ? "Aprobada" : "Denegada: " + Motivo;
+            DialogResult = exito ? DialogResult.OK : DialogResult.Cancel;
         }
     }
 }

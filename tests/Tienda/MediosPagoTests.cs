@@ -1,0 +1,164 @@
+using System;
+using System.Data;
+using System.Data.OracleClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RallaTor.GUI;
+using RallaTor.Tests.Data;
+using static RallaTor.Tests.Data.Database;
+using RallaTor.Tienda;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Controls;
+using RallaTor.Tienda.MainForms.Forms;
+using Xunit;
+
+namespace RallaTor.Tests.Tienda
+{
+    // The payment screen's methods besides cash (frmPayments as F12 in the POS opens it): card through the issuer
+    // dialog and the terminals' stand-ins, cheque, credit, advances, deposit, transfer, exemption, vouchers,
+    // layaway, down payment, manual invoice, rate change, observation and change donation; a split payment; the
+    // mistakes the code checks. Its own cashier, customers and products; till and card terminals of the test till.
+    public class MediosPagoTests : ScreenTest
+    {
+        static MediosPagoTests()
+        {
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'MPCAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'MPCAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'MPCAJERO'",
+                 "DELETE FROM WMS_SOCIOS WHERE SOCIO BETWEEN 98171 AND 98172",
+                 "DELETE FROM WMS_DOCUMENTOS WHERE DOCUMENTO = 98171",
+                 "DELETE FROM WMS_SKUS WHERE SKU = 98171",
+                 "DELETE FROM WMS_INVENTARIOS WHERE SKU = 98171",
+                 "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('MDSE', 'UMDG', 'EMI', 'DIFM', 'PLAP', 'MODV')",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('MPCAJERO', 'Cajero', 'MP', 'mp', 'X')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('MPCAJERO', 'MPCAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'MPCAJA'), ('TDA_Payments', 'MPCAJA')",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('MDSE', 'NO'), ('UMDG', 'X'), ('EMI', '2'), ('DIFM', '5'), ('PLAP', '30'), ('MODV', 'X')",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
+                 "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('MONEDA', '1', 'Colones'), ('TIPO PAGO', '1', 'Tarjeta'), " +
+                 "('TIPO PAGO', '3', 'Efectivo'), ('TIPO PAGO', '4', 'Cheque'), ('TIPO PAGO', '5', 'Credito'), ('BANCOS', '1', 'Banco Uno'), " +
+                 "('EMISOR', '2', 'Banco Nacional de Costa Rica'), ('BENEFICIARIOS DONACION', '1', 'Hogar de ancianos')",
+                 "INSERT IGNORE INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (1, 'CF', 'Consumidor Final', 'X')",
+                 // one customer pays by cheque and on credit up to 20,000 and has an advance of 3,000; the other neither
+                 "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE, ACEPTAR_CHEQUE, CREDITO, LIMITE_CREDITO, PLAZO_PAGO) VALUES " +
+                 "(98171, 'MP1', 'Cliente MP', 'X', 'S', 'S', 20000, 30), (98172, 'MP2', 'Contado MP', 'X', NULL, NULL, NULL, NULL)",
+                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SOCIO, TOTAL, SALDO, SITUACION, FECHA_EMISION) VALUES (98171, 'A', 98171, 3000, 3000, 3, SYSDATE)",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (98171, 'MPSILLA', 'Silla MP', 'X', 1, 5000)",
+                 "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 98171, 1000)");
+        }
+
+        public MediosPagoTests() : base("MPCAJERO")
+        {
+            box.Answer = text => text.Contains("intentar de nuevo") ? DialogResult.Cancel : DialogResult.OK;
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'MPCAJERO'",
+                 "INSERT IGNORE INTO WMS_TERMINALES_TARJETA (CAJA, EMISOR, MERCHANT, TERMINAL, MERCHANT_NUMBER) VALUES (" + Program.Caja + ", 2, 'M', 'T', 'N')");
+        }
+
+        static string Row(string sql)
+        {
+            using (OracleConnection cn = new OracleConnection(Database.Db))
+            {
+                cn.Open();
+                using (IDataReader r = new OracleCommand(sql, cn).ExecuteReader())
+                {
+                    if (!r.Read()) return null;
+                    return string.Join("|", Enumerable.Range(0, r.FieldCount).Select(i => r.IsDBNull(i) ? "" :
+                        r.GetValue(i) is decimal ? ((decimal)r.GetValue(i)).ToString("0.##") : r.GetValue(i).ToString()));
+                }
+            }
+        }
+
+        // Runs a step once on the first shown form of type T (a modal dialog runs its own message loop, so timers fire).
+        static Timer On<T>(Action<T> step) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Stop();
+                step(f);
+            };
+            t.Start();
+            return t;
+        }
+
+        static void Key(Form f, string handler, Keys key)
+        {
+            f.GetType().GetMethod(handler, Any).Invoke(f, new object[] { f, new KeyEventArgs(key) });
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        // A sale of `cantidad` chairs (5,000 each) to `socio`, paid in the payments form by `pago`; returns the order.
+        decimal Vender(decimal socio, decimal cantidad, Action<frmPayments> pago)
+        {
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "MPCAJERO", "MONTO", "5000", "CAJA", Program.Caja.ToString()), "PDV");
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            try
+            {
+                pos.pos.ctlAddSkus1.txtCantidad.EditValue = cantidad;
+                pos.pos.ctlAddSkus1.txtSku.Text = "MPSILLA";
+                pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
+                decimal pedido = pos.Order;
+                Exec("UPDATE WMS_DOCUMENTOS SET SOCIO = " + socio + " WHERE DOCUMENTO = " + pedido);
+                typeof(frmMainPOS).GetMethod("RefreshData", Any).Invoke(pos, null);
+                using (Timer t = On<frmPayments>(pago))
+                    Key(pos, "frmMainPOS_KeyDown", Keys.F12);
+                return pedido;
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        // The invoice of the order: document, total, balance, customer.
+        static string Factura(decimal pedido)
+        {
+            return Row("SELECT DOCUMENTO, TOTAL, SALDO, SOCIO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido);
+        }
+
+        // The payment lines of the invoice's receipt, in line order, with the columns asked.
+        static string[] Pagos(decimal pedido, string columnas)
+        {
+            string factura = Factura(pedido).Split('|')[0];
+            using (OracleConnection cn = new OracleConnection(Database.Db))
+            {
+                cn.Open();
+                using (IDataReader r = new OracleCommand("SELECT " + columnas + " FROM WMS_PAGO_DOCUMENTOS p, WMS_DOCUMENTOS r WHERE p.DOCUMENTO = r.DOCUMENTO " +
+                                                         "AND r.DOCUMENTO_PADRE = " + factura + " ORDER BY p.LINEA", cn).ExecuteReader())
+                {
+                    var l = new System.Collections.Generic.List<string>();
+                    while (r.Read())
+                        l.Add(string.Join("|", Enumerable.Range(0, r.FieldCount).Select(i => r.IsDBNull(i) ? "" :
+                            r.GetValue(i) is decimal ? ((decimal)r.GetValue(i)).ToString("0.##") : r.GetValue(i).ToString())));
+                    return l.ToArray();
+                }
+            }
+        }
+
+        [Fact]
+        public void F2_Card_BNCRPinPad_PaysTheTotal_LogsTheApprovedSaleOfTheOrder_Invoices()
+        {
+            decimal pedido = Vender(1, 2, f =>
+            {
+                using (On<FrmEmisor>(e => Key(e, "FrmEmisor_KeyDown", Keys.F2)))
+                    Key(f, "frmPayments_KeyDown", Keys.F2);
+                f.btnFacturar_Click(null, null);
+            });
+            Assert.Empty(box.Shown);
+            Assert.Equal("10000|0|1", Factura(pedido).Substring(Factura(pedido).IndexOf('|') + 1));
+            string[] pago = Pagos(pedido, "p.TIPO_PAGO, p.VALOR, p.EMISOR, p.TARJETA, p.AUTORIZACION");
+            Assert.Single(pago);
+            Assert.StartsWith("1|10000|2|4000********", pago[0]);
+            string aut = pago[0].Split('|')[4];
+            Assert.Equal(6, aut.Length);
+            Assert.Equal("Venta|Aprobada|10000|2|" + pedido, Row("SELECT TIPO, ESTADO, MONTO, EMISOR, DOCUMENTO FROM WMS_LOG_TARJETAS WHERE AUTORIZACION = '" + aut + "'"));
+        }
+    }
+}
