@@ -160,5 +160,112 @@ namespace RallaTor.Tests.Tienda
             Assert.Equal(6, aut.Length);
             Assert.Equal("Venta|Aprobada|10000|2|" + pedido, Row("SELECT TIPO, ESTADO, MONTO, EMISOR, DOCUMENTO FROM WMS_LOG_TARJETAS WHERE AUTORIZACION = '" + aut + "'"));
         }
+        [Fact]
+        public void Split_PartByBCRCard_TheIssuerDialogReopensForTheRest_CashWithChange_AddUp()
+        {
+            string[] totales = null;
+            decimal pedido = Vender(1, 2, f =>
+            {
+                Timer resto = null;
+                using (On<FrmEmisor>(e =>
+                {
+                    Field<TextBox>(e, "txtMonto").Text = "3000";
+                    resto = On<FrmEmisor>(r => Key(r, "FrmEmisor_KeyDown", Keys.Escape));
+                    Key(e, "FrmEmisor_KeyDown", Keys.F3);
+                }))
+                    Key(f, "frmPayments_KeyDown", Keys.F2);
+                resto.Dispose();
+                ctlCash csh = Field<ctlCash>(f, "csh");
+                Assert.Equal(7000m, Convert.ToDecimal(csh.rowMONTO.Properties.Value));
+                csh.AgregarPago(null, 10000m);
+                totales = new[] { f.rowTotal, f.rowAbonado, f.rowVuelto }.Select(x => Convert.ToDecimal(x.Properties.Value).ToString("0")).ToArray();
+                f.btnFacturar_Click(null, null);
+            });
+            Assert.Equal(new[] { "10000", "13000", "3000" }, totales);
+            Assert.EndsWith("|10000|0|1", Factura(pedido));
+            string[] pagos = Pagos(pedido, "p.TIPO_PAGO, p.VALOR, p.PAGADO, p.EMISOR");
+            Assert.Equal(new[] { "1|3000|3000|3", "3|7000|10000|" }, pagos);
+            Assert.Equal("Aprobada|3000", Row("SELECT ESTADO, MONTO FROM WMS_LOG_TARJETAS WHERE EMISOR = 3 AND DOCUMENTO = " + pedido));
+        }
+
+        [Fact]
+        public void F2_Card_AnAmountOfZero_TheCodesMessage_NothingIsCharged()
+        {
+            decimal pedido = Vender(1, 1, f =>
+            {
+                using (On<FrmEmisor>(e =>
+                {
+                    Field<TextBox>(e, "txtMonto").Text = "0";
+                    Key(e, "FrmEmisor_KeyDown", Keys.F2);
+                    Assert.Equal(DialogResult.None, e.DialogResult);
+                    Key(e, "FrmEmisor_KeyDown", Keys.Escape);
+                }))
+                    Key(f, "frmPayments_KeyDown", Keys.F2);
+                Assert.Equal(0, f.DsRecibo.WMS_PAGO_DOCUMENTOS.Count);
+                Key(f, "frmPayments_KeyDown", Keys.Escape);
+            });
+            Assert.Equal(new[] { "El monto debe ser mayor a cero" }, box.Shown);
+            Assert.Null(Factura(pedido));
+            Assert.Equal("0", Row("SELECT COUNT(1) FROM WMS_LOG_TARJETAS WHERE DOCUMENTO = " + pedido));
+        }
+
+        [Fact]
+        public void F6_Cheque_ForACustomerWhoPaysByCheque_WritesTheChequeLine_Invoices()
+        {
+            decimal pedido = Vender(98171, 1, f =>
+            {
+                Key(f, "frmPayments_KeyDown", Keys.F6);
+                ctlCheck chk = Field<ctlCheck>(f, "chk");
+                Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(chk, "rowBANCO").Properties.Value = "1";
+                Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(chk, "rowCHEQUE").Properties.Value = "123456";
+                chk.AgregarPago("");
+                f.btnFacturar_Click(null, null);
+            });
+            Assert.Empty(box.Shown);
+            Assert.EndsWith("|5000|0|98171", Factura(pedido));
+            Assert.Equal(new[] { "4|5000|1|123456" }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR, p.BANCO, p.CHEQUE"));
+        }
+
+        [Fact]
+        public void F6_Cheque_ACustomerWhoMayNotPayByCheque_HasNoChequeButton_NorCredit()
+        {
+            Vender(98172, 1, f =>
+            {
+                Assert.False(f.btnCheck.Visible);
+                Assert.False(f.btnCredit.Visible);
+                Key(f, "frmPayments_KeyDown", Keys.F6);
+                Key(f, "frmPayments_KeyDown", Keys.F5);
+                Assert.Null(Field<ctlCheck>(f, "chk"));
+                Assert.Equal(0, f.DsFactura.WMS_DOCUMENTOS.Count);
+                Key(f, "frmPayments_KeyDown", Keys.Escape);
+            });
+            Assert.Empty(box.Shown);
+        }
+
+        [Fact]
+        public void F5_Credit_LeavesTheInvoiceOwed_DueInTheCustomersTerm()
+        {
+            decimal pedido = Vender(98171, 2, f => Key(f, "frmPayments_KeyDown", Keys.F5));
+            Assert.Equal(new[] { "Esta seguro de dejar la factura a crédito?" }, box.Shown);
+            Assert.EndsWith("|10000|10000|98171", Factura(pedido));
+            Assert.Equal("30", Row("SELECT DATEDIFF(FECHA_VENCIMIENTO, TRUNC(SYSDATE)) FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido));
+            // what is owed now counts against the limit: 10,000 of 20,000 left
+            Assert.Equal(10000m, Convert.ToDecimal(CApp.bll.GetSingleValue("AvailableCredit", Params("SOCIO", "98171"), "PDV")));
+        }
+
+        [Fact]
+        public void F5_Credit_MoreThanTheLimitAllows_TheCodesMessage_NoInvoiceWithoutTheSupervisor()
+        {
+            Exec("INSERT IGNORE INTO CG_MODULES (MODULE) VALUES ('TDA_AutFacSLimite')");
+            decimal pedido = Vender(98171, 5, f =>
+            {
+                using (On<RallaTor.GUI.Dialogs.MessageBoxes.frmPassword>(p => p.DialogResult = DialogResult.Cancel))
+                    Key(f, "frmPayments_KeyDown", Keys.F5);
+                Key(f, "frmPayments_KeyDown", Keys.Escape);
+            });
+            Assert.Equal(new[] { "El total de la factura excede al crédito disponible para el cliente" }, box.Shown);
+            Assert.Null(Factura(pedido));
+        }
     }
 }
+
