@@ -119,8 +119,7 @@ INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
 -- 15 advances, 25 transfer, 30 layaway); card issuers (EMISOR), banks (BANCOS), authorisation means, the
 -- till's card terminals; the card is charged through FrmEmisor (EMI 2); manual invoices dated up to 5 days
 -- back (DIFM), layaways due in 30 days (PLAP); María López pays by cheque and on credit (limit 50,000, 30
--- days) and has an advance of 10,000. (F7 exemption and F8 vouchers show on the payment screen with FOEI
--- and FOVC = P; the store keeps D, which puts them on the sale screen.)
+-- days) and has an advance of 10,000.
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
   ('TIPO PAGO', '4', 'Cheque'), ('TIPO PAGO', '5', 'Crédito'), ('TIPO PAGO', '6', 'Vales'),
   ('TIPO PAGO', '10', 'Depósito'), ('TIPO PAGO', '12', 'Exención'), ('TIPO PAGO', '15', 'Anticipo'),
@@ -137,3 +136,10 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
 UPDATE WMS_SOCIOS SET ACEPTAR_CHEQUE = 'S', CREDITO = 'S', LIMITE_CREDITO = 50000, PLAZO_PAGO = 30 WHERE SOCIO = 2;
 INSERT IGNORE INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, SOCIO, FECHA_EMISION, TOTAL, SALDO, SITUACION)
   VALUES (900001, 'A', 'PA', '1', 2, SYSDATE, 10000, 10000, 3);
+-- what the cashier may not do alone asks for the supervisor: manual card data, a new exchange rate, credit over
+-- the limit, a customer with overdue invoices, reversing card payments
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES
+  ('TDA_IngresoMTrans', 'SUPERVISOR'), ('TDA_CambiarTasaCambio', 'SUPERVISOR'), ('TDA_AutFacSLimite', 'SUPERVISOR'),
+  ('TDA_AutFactCliente', 'SUPERVISOR'), ('TDA_AnulacionTrans', 'SUPERVISOR');
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
+  ('DACL', '5', 'Descuento de apartado de cliente (%)'), ('DAEM', '10', 'Descuento de apartado de empleado (%)');

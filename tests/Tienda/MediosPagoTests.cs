@@ -11,6 +11,7 @@ using RallaTor.Tienda;
 using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Controls;
 using RallaTor.Tienda.MainForms.Forms;
+using DevExpress.XtraVerticalGrid.Rows;
 using Xunit;
 
 namespace RallaTor.Tests.Tienda
@@ -33,7 +34,7 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('MDSE', 'UMDG', 'EMI', 'DIFM', 'PLAP', 'MODV')",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('MPCAJERO', 'Cajero', 'MP', 'mp', 'X')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('MPCAJERO', 'MPCAJA')",
-                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'MPCAJA'), ('TDA_Payments', 'MPCAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'MPCAJA'), ('TDA_Payments', 'MPCAJA'), ('TDA_CambiarTasaCambio', 'MPCAJA')",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('MDSE', 'NO'), ('UMDG', 'X'), ('EMI', '2'), ('DIFM', '5'), ('PLAP', '30'), ('MODV', 'X')",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
                  "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('MONEDA', '1', 'Colones'), ('TIPO PAGO', '1', 'Tarjeta'), " +
@@ -48,11 +49,21 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 98171, 1000)");
         }
 
+        readonly bool crearModulos = CApp.CreateModules;
+
         public MediosPagoTests() : base("MPCAJERO")
         {
+            // as the program runs: an access not granted asks for a supervisor
+            CApp.CreateModules = true;
             box.Answer = text => text.Contains("intentar de nuevo") ? DialogResult.Cancel : DialogResult.OK;
             Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'MPCAJERO'",
                  "INSERT IGNORE INTO WMS_TERMINALES_TARJETA (CAJA, EMISOR, MERCHANT, TERMINAL, MERCHANT_NUMBER) VALUES (" + Program.Caja + ", 2, 'M', 'T', 'N')");
+        }
+
+        public override void Dispose()
+        {
+            CApp.CreateModules = crearModulos;
+            base.Dispose();
         }
 
         static string Row(string sql)
@@ -89,13 +100,29 @@ namespace RallaTor.Tests.Tienda
             f.GetType().GetMethod(handler, Any).Invoke(f, new object[] { f, new KeyEventArgs(key) });
         }
 
+        static void Cobrar(frmPayments f, decimal monto)
+        {
+            Key(f, "frmPayments_KeyDown", Keys.F3);
+            Field<ctlCash>(f, "csh").AgregarPago(null, monto);
+        }
+
+        static void Aceptar(Form d)
+        {
+            ((IButtonControl)d.AcceptButton).PerformClick();
+        }
+
+        static EditorRow Fila(object control, string name)
+        {
+            return Field<EditorRow>(control, name);
+        }
+
         static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, Any).GetValue(o);
         }
 
         // A sale of `cantidad` chairs (5,000 each) to `socio`, paid in the payments form by `pago`; returns the order.
-        decimal Vender(decimal socio, decimal cantidad, Action<frmPayments> pago)
+        decimal Vender(decimal socio, decimal cantidad, Action<frmPayments> pago, string antes = null)
         {
             CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "MPCAJERO", "MONTO", "5000", "CAJA", Program.Caja.ToString()), "PDV");
             frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
@@ -106,6 +133,7 @@ namespace RallaTor.Tests.Tienda
                 pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
                 decimal pedido = pos.Order;
                 Exec("UPDATE WMS_DOCUMENTOS SET SOCIO = " + socio + " WHERE DOCUMENTO = " + pedido);
+                if (antes != null) Exec(string.Format(antes, pedido));
                 typeof(frmMainPOS).GetMethod("RefreshData", Any).Invoke(pos, null);
                 using (Timer t = On<frmPayments>(pago))
                     Key(pos, "frmMainPOS_KeyDown", Keys.F12);
@@ -245,18 +273,19 @@ namespace RallaTor.Tests.Tienda
         [Fact]
         public void F5_Credit_LeavesTheInvoiceOwed_DueInTheCustomersTerm()
         {
+            Func<decimal> disponible = () => Convert.ToDecimal(CApp.bll.GetSingleValue("AvailableCredit", Params("SOCIO", "98171"), "PDV"));
+            decimal antes = disponible();
             decimal pedido = Vender(98171, 2, f => Key(f, "frmPayments_KeyDown", Keys.F5));
             Assert.Equal(new[] { "Esta seguro de dejar la factura a crédito?" }, box.Shown);
             Assert.EndsWith("|10000|10000|98171", Factura(pedido));
             Assert.Equal("30", Row("SELECT DATEDIFF(FECHA_VENCIMIENTO, TRUNC(SYSDATE)) FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido));
-            // what is owed now counts against the limit: 10,000 of 20,000 left
-            Assert.Equal(10000m, Convert.ToDecimal(CApp.bll.GetSingleValue("AvailableCredit", Params("SOCIO", "98171"), "PDV")));
+            // what is owed now counts against the limit
+            Assert.Equal(antes - 10000m, disponible());
         }
 
         [Fact]
         public void F5_Credit_MoreThanTheLimitAllows_TheCodesMessage_NoInvoiceWithoutTheSupervisor()
         {
-            Exec("INSERT IGNORE INTO CG_MODULES (MODULE) VALUES ('TDA_AutFacSLimite')");
             decimal pedido = Vender(98171, 5, f =>
             {
                 using (On<RallaTor.GUI.Dialogs.MessageBoxes.frmPassword>(p => p.DialogResult = DialogResult.Cancel))
@@ -266,6 +295,218 @@ namespace RallaTor.Tests.Tienda
             Assert.Equal(new[] { "El total de la factura excede al crédito disponible para el cliente" }, box.Shown);
             Assert.Null(Factura(pedido));
         }
+        [Fact]
+        public void F10_ManualInvoice_TakesTheSeriesNumberAndDateTyped_NotTheTillsBook()
+        {
+            string numero = null;
+            decimal pedido = Vender(1, 1, f =>
+            {
+                Key(f, "frmPayments_KeyDown", Keys.F10);
+                ctlDatosFactura df = Field<ctlDatosFactura>(f, "df");
+                Assert.Same(df, Field<Control>(f, "panelControl3").Controls["ctlDatosFactura"]);
+                numero = "9" + DateTime.Now.ToString("HHmmssfff");
+                df.rowSerie.Properties.Value = "MAN";
+                df.rowFactura.Properties.Value = numero;
+                df.rowEmision.Properties.Value = DateTime.Today.AddDays(-5);
+                Cobrar(f, 5000m);
+                f.btnFacturar_Click(null, null);
+            });
+            Assert.Empty(box.Shown);
+            Assert.Equal("MAN|" + numero + "|" + DateTime.Today.AddDays(-5).ToString("yyyyMMdd") + "|0",
+                Row("SELECT SERIE, NO_DOCUMENTO, TO_CHAR(FECHA_EMISION, 'YYYYMMDD'), SALDO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido));
+        }
+
+        [Fact]
+        public void F10_ManualInvoice_DatedBeforeDIFMDaysOrAfterToday_TheCodesMessage()
+        {
+            Vender(1, 1, f =>
+            {
+                Key(f, "frmPayments_KeyDown", Keys.F10);
+                ctlDatosFactura df = Field<ctlDatosFactura>(f, "df");
+                df.Vgc.FocusedRow = df.rowEmision;
+                MethodInfo validar = typeof(ctlDatosFactura).GetMethod("Vgc_ValidatingEditor", Any);
+                foreach (int dias in new[] { -6, 1, -5 })
+                {
+                    var e = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(DateTime.Today.AddDays(dias));
+                    validar.Invoke(df, new object[] { df.Vgc, e });
+                    Assert.Equal(dias == -5, e.Valid);
+                }
+                Key(f, "frmPayments_KeyDown", Keys.Escape);
+            });
+            Assert.Equal(2, box.Shown.Count(m => m == "La fecha de emisión de la factura no es vàlida"));
+        }
+
+        [Fact]
+        public void F4_Advance_PaysPartOfTheInvoice_TheRestInCash_TheAdvanceIsSpent()
+        {
+            decimal pedido = Vender(98171, 1, f =>
+            {
+                Key(f, "frmPayments_KeyDown", Keys.F4);
+                ctlPagosAnticipados pga = Field<ctlPagosAnticipados>(f, "pga");
+                pga.AgregarPago(null, 3000m);
+                Assert.Equal(3000m, Convert.ToDecimal(f.rowAbonado.Properties.Value));
+                Cobrar(f, 2000m);
+                f.btnFacturar_Click(null, null);
+            });
+            Assert.Empty(box.Shown);
+            Assert.EndsWith("|5000|0|98171", Factura(pedido));
+            Assert.Equal(new[] { "3|2000" }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR"));
+            Assert.Equal("0", Row("SELECT SALDO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = 98171"));
+        }
+
+        [Fact]
+        public void AltF6_Deposit_AndAltF9_Transfer_WriteTheirLines()
+        {
+            decimal pedido = Vender(1, 2, f =>
+            {
+                Key(f, "frmPayments_KeyDown", Keys.Alt | Keys.F6);
+                ctlDeposito dep = Field<ctlDeposito>(f, "dep");
+                dep.rowMONTO.Properties.Value = 4000m;
+                Fila(dep, "rowBANCO").Properties.Value = "1";
+                Fila(dep, "rowCHEQUE").Properties.Value = "D-77";
+                dep.AgregarPago("A1");
+                Key(f, "frmPayments_KeyDown", Keys.Alt | Keys.F9);
+                ctlBankTransfer trs = Field<ctlBankTransfer>(f, "cBanktranfer");
+                Assert.Equal(6000m, Convert.ToDecimal(trs.rowMONTO.Properties.Value));
+                Fila(trs, "rowBANCO").Properties.Value = "1";
+                Fila(trs, "rowCUENTA").Properties.Value = "CR-100";
+                trs.AgregarPago("A2");
+                f.btnFacturar_Click(null, null);
+            });
+            Assert.Empty(box.Shown);
+            Assert.EndsWith("|10000|0|1", Factura(pedido));
+            Assert.Equal(new[] { "10|4000|1||A1", "25|6000|1|CR-100|A2" }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR, p.BANCO, p.CUENTA_BANCARIA, p.AUTORIZACION"));
+        }
+
+        [Fact]
+        public void F7_Exemption_PaysTheOrdersTax_WithTheCertificate_Once()
+        {
+            decimal pedido = Vender(1, 1, f =>
+            {
+                Key(f, "frmPayments_KeyDown", Keys.F7);
+                ctlExencionImpuesto ex = Field<ctlExencionImpuesto>(f, "exImp");
+                Assert.Equal(650m, Convert.ToDecimal(ex.rowMONTO.Properties.Value));
+                ex.rowConstancia.Properties.Value = "C-17";
+                ex.AgregarPago("C-17");
+                // offered again, the tax already exempted is zero
+                Assert.Equal(0m, Convert.ToDecimal(ex.rowMONTO.Properties.Value));
+                Cobrar(f, 4350m);
+                f.btnFacturar_Click(null, null);
+            }, "UPDATE WMS_SKUS_X_DOCUMENTO SET IMPUESTO = 650 WHERE DOCUMENTO = {0}");
+            Assert.Empty(box.Shown);
+            Assert.Equal(new[] { "12|650|C-17", "3|4350|" }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR, p.CONSTANCIA_EXENCION"));
+        }
+
+        [Fact]
+        public void F8_Voucher_PaysTheOrder_ItsBalanceBecomesANewVoucher()
+        {
+            decimal vale = 981700 + DateTime.Now.Second;
+            Exec("DELETE FROM DOC_VALES WHERE VALE = " + vale + " OR VALE_PADRE = " + vale,
+                 "INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, MONTO, VENCE_EL) VALUES (" + vale + ", 'E', 'V', 8000, ADDDATE(SYSDATE, 30))");
+            decimal pedido = Vender(1, 1, f =>
+            {
+                Key(f, "frmPayments_KeyDown", Keys.F8);
+                ctlValesyCR vtr = Field<ctlValesyCR>(f, "vtr");
+                typeof(ctlValesyCR).GetMethod("buscarVale", Any).Invoke(vtr, new object[] { vale.ToString() });
+                Assert.Equal(5000m, Convert.ToDecimal(vtr.rowMONTO.Properties.Value));
+                using (On<RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard>(Aceptar))
+                    vtr.AgregarPago(vtr.rowMONTO.Properties.Value);
+                f.btnFacturar_Click(null, null);
+            });
+            Assert.Empty(box.Shown);
+            string factura = Factura(pedido).Split('|')[0];
+            Assert.Equal(new[] { "6|5000|" + vale }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR, p.VALE"));
+            Assert.Equal("C|" + factura + "|" + factura, Row("SELECT ESTADO, FACTURA_COBRO, FACTURA_PAGO FROM DOC_VALES WHERE VALE = " + vale));
+            Assert.Equal("E|V|3000", Row("SELECT ESTADO, TIPO, MONTO FROM DOC_VALES WHERE VALE_PADRE = " + vale));
+        }
+
+        [Fact]
+        public void AltP_Layaway_TheInvoiceIsMarked_OwesWhatIsNotPaid_DueInPLAPDays()
+        {
+            decimal pedido = Vender(1, 1, f =>
+            {
+                Cobrar(f, 1000m);
+                using (On<frmDesc_Apartados>(d => d.DialogResult = DialogResult.OK))
+                    Key(f, "frmPayments_KeyDown", Keys.Alt | Keys.P);
+            });
+            Assert.Equal(new[] { "Esta seguro que desea Generar un Apartado?" }, box.Shown);
+            Assert.Equal("S|4000|30", Row("SELECT APARTADO, SALDO, DATEDIFF(FECHA_VENCIMIENTO, TRUNC(SYSDATE)) FROM WMS_DOCUMENTOS " +
+                                          "WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido));
+            Assert.Equal(new[] { "3|1000" }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR"));
+        }
+
+        [Fact]
+        public void AltF7_DownPayment_ByCard_TheRestOnCredit()
+        {
+            decimal pedido = Vender(98171, 2, f =>
+            {
+                Timer tarjeta = null, resto = null;
+                using (On<frmEnganche>(fe =>
+                {
+                    fe.txtEnganche.EditValue = 2000m;
+                    tarjeta = On<FrmEmisor>(e =>
+                    {
+                        Assert.Equal("2000", Field<TextBox>(e, "txtMonto").Text.Split('.')[0]);
+                        resto = On<FrmEmisor>(r => Key(r, "FrmEmisor_KeyDown", Keys.Escape));
+                        Key(e, "FrmEmisor_KeyDown", Keys.F2);
+                    });
+                    Aceptar(fe);
+                }))
+                    Key(f, "frmPayments_KeyDown", Keys.Alt | Keys.F7);
+                tarjeta.Dispose();
+                resto.Dispose();
+                Key(f, "frmPayments_KeyDown", Keys.F5);
+            });
+            Assert.Equal("2000|10000|8000", Row("SELECT ENGANCHE, TOTAL, SALDO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido));
+            Assert.Equal(new[] { "1|2000" }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR"));
+        }
+
+        [Fact]
+        public void F9_RateChange_OfAForeignCashPayment_RecalculatesTheAmount()
+        {
+            Exec("INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('MONEDA', '2', 'Dolares')");
+            decimal pedido = Vender(1, 1, f =>
+            {
+                Key(f, "frmPayments_KeyDown", Keys.F3);
+                ctlCash csh = Field<ctlCash>(f, "csh");
+                csh.Currency = 2;
+                csh.Rate = 500;
+                using (On<frmCambiarTasa>(t =>
+                {
+                    Field<DevExpress.XtraEditors.TextEdit>(t, "txtTasa").EditValue = 250m;
+                    Aceptar(t);
+                }))
+                    Key(f, "frmPayments_KeyDown", Keys.F9);
+                Assert.Equal(20m, Convert.ToDecimal(csh.rowMONTO.Properties.Value));
+                csh.AgregarPago(null, 20m);
+                f.btnFacturar_Click(null, null);
+            });
+            Assert.Empty(box.Shown);
+            Assert.Equal(new[] { "3|5000|250|2|20" }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR, p.TASA_CAMBIO, p.MONEDA, p.VALOR_MONEDA"));
+        }
+
+        [Fact]
+        public void AltF10_Observation_GoesOnTheInvoice_AndAltV_DonatesTheChange()
+        {
+            decimal pedido = Vender(1, 1, f =>
+            {
+                using (On<dlgEfectivoEmpresa>(d =>
+                {
+                    Field<DevExpress.XtraEditors.MemoEdit>(d, "txtObservacion").Text = "Entregar por la tarde";
+                    d.DialogResult = DialogResult.OK;
+                }))
+                    Key(f, "frmPayments_KeyDown", Keys.Alt | Keys.F10);
+                Key(f, "frmPayments_KeyDown", Keys.Alt | Keys.V);
+                Cobrar(f, 6000m);
+                using (On<dlgDonaciones>(d =>
+                {
+                    Field<DevExpress.XtraEditors.LookUpEdit>(d, "lueBeneficiario").EditValue = "1";
+                    Aceptar(d);
+                }))
+                    f.btnFacturar_Click(null, null);
+            });
+            Assert.Equal("Entregar por la tarde", Row("SELECT OBSERVACIONES FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido));
+            Assert.Equal(new[] { "3|5000|6000|1000|1" }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR, p.PAGADO, p.DONADO, p.BENEFICIARIO_DONACION"));
+        }
     }
 }
-

@@ -50,6 +50,38 @@ namespace RallaTor.DAL.Oracle.PDV
             base.QueryMap.Add("PagosAnticipados", @"
 			SELECT SOCIO, DOCUMENTO, SERIE, NO_DOCUMENTO, FECHA_EMISION, SALDO FROM TDA_V_PAGOS_ANTICIPADOS
 			WHERE  SOCIO = &&SOCIO&& ORDER BY FECHA_EMISION");
+            //******* Exención de impuestos (ctlExencionImpuesto): the tax of the order, or of the documents paid ***********
+            base.QueryMap.Add("TotalImpuesto", @"
+			SELECT NVL(SUM(IMPUESTO), 0) FROM WMS_SKUS_X_DOCUMENTO
+			WHERE  (DOCUMENTO = &&DOCUMENTO&& OR DOCUMENTO IN (&&DOCUMENTOS&&)) AND FECHA_ANULACION IS NULL");
+
+            //******* Vales y certificados de regalo (ctlValesyCR) ***********
+            // The voucher, issued and not sold on this same order.
+            base.QueryMap.Add("FillByValeExceptOrder", @"
+			SELECT * FROM DOC_VALES
+			WHERE  VALE = TO_NUMBER('&&VALE&&') AND ESTADO = 'E'
+			AND    VALE NOT IN (SELECT VALE FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = &&DOCUMENTO&& AND VALE IS NOT NULL)");
+            base.QueryMap.Add("ExisteSkuEnDocumento", @"
+			SELECT COUNT(1) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = &&DOCUMENTO&& AND SKU = &&SKU&& AND FECHA_ANULACION IS NULL");
+            base.QueryMap.Add("PrecioSkuEnDocumento", @"
+			SELECT MAX(PRECIO_UNITARIO - NVL(DESCUENTO, 0) / CANTIDAD) FROM WMS_SKUS_X_DOCUMENTO
+			WHERE  DOCUMENTO = &&DOCUMENTO&& AND SKU = &&SKU&& AND FECHA_ANULACION IS NULL AND CANTIDAD <> 0");
+
+            //******* Apartado: offers and discounts taken off the order, the layaway discount ***********
+            base.QueryMap.Add("DeleteOfferToDocument", @"
+			UPDATE WMS_SKUS_X_DOCUMENTO SET TIPO_BONIFICACION = NULL, FECHA_BONIFICACION = NULL
+			WHERE  DOCUMENTO = &&DOCUMENTO&& AND TIPO_BONIFICACION IS NOT NULL");
+            base.QueryMap.Add("DeleteDiscountToDocument", @"
+			UPDATE WMS_SKUS_X_DOCUMENTO SET DESCUENTO = NULL WHERE DOCUMENTO = &&DOCUMENTO&& AND DESCUENTO IS NOT NULL");
+            // Customer (C) or employee (E) layaway discount: the percent of parameter DACL or DAEM on each line.
+            base.QueryMap.Add("DescuentosApartados", @"
+			UPDATE WMS_SKUS_X_DOCUMENTO
+			SET    DESCUENTO = ROUND(CANTIDAD * PRECIO_UNITARIO * NVL(TO_NUMBER(CG_F_PARAMETER_VALUE(
+			                   CASE '&&tipo_descuento&&' WHEN 'E' THEN 'DAEM' ELSE 'DACL' END)), 0) / 100, 2)
+			WHERE  DOCUMENTO = &&DOCUMENTO&& AND FECHA_ANULACION IS NULL");
+
+            //******* Observación (Alt+F10) ***********
+            base.QueryMap.Add("GetComments", "SELECT OBSERVACIONES FROM WMS_DOCUMENTOS WHERE DOCUMENTO = &&DOCUMENTO&&");
         }
     }
 }

@@ -114,6 +114,8 @@ namespace RallaTor.Tienda.MainForms.Controls
                 return;
             }
             if (OriginalValue.HasValue && pMonto > OriginalValue.Value) pMonto = OriginalValue.Value;
+            // The receipt credits the invoice with what the advance pays, as every payment does.
+            if (frm.beforePay(pMonto) == -1) return;
             frm.DsRecibo.PAGO_ANTICIPADO.AddPAGO_ANTICIPADORow(Convert.ToDecimal(rowANTICIPO.Properties.Value), pMonto);
 
             if (PayWithPrepaid != null) PayWithPrepaid(sender, EventArgs.Empty);

@@ -187,6 +187,10 @@ namespace RallaTor.Tienda.MainForms.Forms
                         if (btnProntoPago.Visible)
                             btnProntoPago_Click(null, null);
                         break;
+                    case Keys.F9:
+                        if (btnTransferencia.Visible)
+                            btnTransferencia_Click(null, null);
+                        break;
                     case Keys.F10:
                         if (btnObservacion.Visible)
                             if (btnObservacion.Enabled)
