@@ -143,3 +143,5 @@ INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES
   ('TDA_AutFactCliente', 'SUPERVISOR'), ('TDA_AnulacionTrans', 'SUPERVISOR');
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('DACL', '5', 'Descuento de apartado de cliente (%)'), ('DAEM', '10', 'Descuento de apartado de empleado (%)');
+-- the frying pan's classification (Hogar) issues a warranty when invoiced (frmGarantias)
+INSERT IGNORE INTO WMS_GARANTIAS_X_CLASIFICACION (CLASIFICACION, TIPO_IMPRESION, IMPRESION, FORMATO) VALUES (3, '1', 1, 'GAR');

@@ -29,8 +29,10 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'MPCAJERO'",
                  "DELETE FROM WMS_SOCIOS WHERE SOCIO BETWEEN 98171 AND 98172",
                  "DELETE FROM WMS_DOCUMENTOS WHERE DOCUMENTO = 98171",
-                 "DELETE FROM WMS_SKUS WHERE SKU = 98171",
-                 "DELETE FROM WMS_INVENTARIOS WHERE SKU = 98171",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98171 AND 98172",
+                 "DELETE FROM WMS_INVENTARIOS WHERE SKU BETWEEN 98171 AND 98172",
+                 "DELETE FROM WMS_SKUS_X_CLASIFICACION WHERE SKU = 98172",
+                 "DELETE FROM WMS_GARANTIAS_X_CLASIFICACION WHERE CLASIFICACION = 98171",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('MDSE', 'UMDG', 'EMI', 'DIFM', 'PLAP', 'MODV')",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('MPCAJERO', 'Cajero', 'MP', 'mp', 'X')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('MPCAJERO', 'MPCAJA')",
@@ -46,7 +48,11 @@ namespace RallaTor.Tests.Tienda
                  "(98171, 'MP1', 'Cliente MP', 'X', 'S', 'S', 20000, 30), (98172, 'MP2', 'Contado MP', 'X', NULL, NULL, NULL, NULL)",
                  "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SOCIO, TOTAL, SALDO, SITUACION, FECHA_EMISION) VALUES (98171, 'A', 98171, 3000, 3000, 3, SYSDATE)",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (98171, 'MPSILLA', 'Silla MP', 'X', 1, 5000)",
-                 "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 98171, 1000)");
+                 "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 98171, 1000), (1, 98172, 1000)",
+                 // a lamp whose classification issues a warranty, printed on the preprinted form
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (98172, 'MPLAMPARA', 'Lampara MP', 'X', 1, 5000)",
+                 "INSERT INTO WMS_SKUS_X_CLASIFICACION (SKU, CLASIFICACION) VALUES (98172, 98171)",
+                 "INSERT INTO WMS_GARANTIAS_X_CLASIFICACION (CLASIFICACION, TIPO_IMPRESION, IMPRESION, FORMATO) VALUES (98171, '1', 1, 'GAR')");
         }
 
         readonly bool crearModulos = CApp.CreateModules;
@@ -122,14 +128,14 @@ namespace RallaTor.Tests.Tienda
         }
 
         // A sale of `cantidad` chairs (5,000 each) to `socio`, paid in the payments form by `pago`; returns the order.
-        decimal Vender(decimal socio, decimal cantidad, Action<frmPayments> pago, string antes = null)
+        decimal Vender(decimal socio, decimal cantidad, Action<frmPayments> pago, string antes = null, string sku = "MPSILLA")
         {
             CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "MPCAJERO", "MONTO", "5000", "CAJA", Program.Caja.ToString()), "PDV");
             frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
             try
             {
                 pos.pos.ctlAddSkus1.txtCantidad.EditValue = cantidad;
-                pos.pos.ctlAddSkus1.txtSku.Text = "MPSILLA";
+                pos.pos.ctlAddSkus1.txtSku.Text = sku;
                 pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
                 decimal pedido = pos.Order;
                 Exec("UPDATE WMS_DOCUMENTOS SET SOCIO = " + socio + " WHERE DOCUMENTO = " + pedido);
@@ -507,6 +513,28 @@ namespace RallaTor.Tests.Tienda
             });
             Assert.Equal("Entregar por la tarde", Row("SELECT OBSERVACIONES FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido));
             Assert.Equal(new[] { "3|5000|6000|1000|1" }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR, p.PAGADO, p.DONADO, p.BENEFICIARIO_DONACION"));
+        }
+        [Fact]
+        public void Facturar_AProductWithWarranty_frmGarantiasShowsIt_Cancelled_NoInvoice_Accepted_Invoices()
+        {
+            int mostradas = -1;
+            decimal pedido = Vender(1, 1, f =>
+            {
+                Cobrar(f, 5000m);
+                using (On<frmGarantias>(g => g.DialogResult = DialogResult.Cancel))
+                    f.btnFacturar_Click(null, null);
+                Assert.Equal(0, Convert.ToInt32(CApp.bll.GetSingleValue("DocumentoProcesado", Params("DOCUMENTO", f.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString()), "PDV")));
+                using (On<frmGarantias>(g =>
+                {
+                    mostradas = Field<RallaTor.Model.PDV.DsGarantias>(g, "dsGarantias1").WMS_GARANTIAS.Count;
+                    Aceptar(g);
+                }))
+                    f.btnFacturar_Click(null, null);
+            }, null, "MPLAMPARA");
+            Assert.Equal(new[] { "No es posible facturar sin tener los datos de garantías a generar" }, box.Shown);
+            Assert.Equal(1, mostradas);
+            Assert.EndsWith("|5000|0|1", Factura(pedido));
+            Assert.Equal("98172|98171|E", Row("SELECT SKU, CLASIFICACION, ESTADO FROM WMS_GARANTIAS WHERE DOCUMENTO = " + pedido));
         }
     }
 }
