@@ -1,6 +1,4 @@
 using System;
-using System.Data;
-using System.Data.OracleClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -74,16 +72,7 @@ namespace RallaTor.Tests.Tienda
 
         static string Row(string sql)
         {
-            using (OracleConnection cn = new OracleConnection(Database.Db))
-            {
-                cn.Open();
-                using (IDataReader r = new OracleCommand(sql, cn).ExecuteReader())
-                {
-                    if (!r.Read()) return null;
-                    return string.Join("|", Enumerable.Range(0, r.FieldCount).Select(i => r.IsDBNull(i) ? "" :
-                        r.GetValue(i) is decimal ? ((decimal)r.GetValue(i)).ToString("0.##") : r.GetValue(i).ToString()));
-                }
-            }
+            return PagoTests.Row(sql);
         }
 
         // Runs a step once on the first shown form of type T (a modal dialog runs its own message loop, so timers fire).
@@ -160,20 +149,9 @@ namespace RallaTor.Tests.Tienda
         // The payment lines of the invoice's receipt, in line order, with the columns asked.
         static string[] Pagos(decimal pedido, string columnas)
         {
-            string factura = Factura(pedido).Split('|')[0];
-            using (OracleConnection cn = new OracleConnection(Database.Db))
-            {
-                cn.Open();
-                using (IDataReader r = new OracleCommand("SELECT " + columnas + " FROM WMS_PAGO_DOCUMENTOS p, WMS_DOCUMENTOS r WHERE p.DOCUMENTO = r.DOCUMENTO " +
-                                                         "AND r.DOCUMENTO_PADRE = " + factura + " ORDER BY p.LINEA", cn).ExecuteReader())
-                {
-                    var l = new System.Collections.Generic.List<string>();
-                    while (r.Read())
-                        l.Add(string.Join("|", Enumerable.Range(0, r.FieldCount).Select(i => r.IsDBNull(i) ? "" :
-                            r.GetValue(i) is decimal ? ((decimal)r.GetValue(i)).ToString("0.##") : r.GetValue(i).ToString())));
-                    return l.ToArray();
-                }
-            }
+            string desde = " FROM WMS_PAGO_DOCUMENTOS p, WMS_DOCUMENTOS r WHERE p.DOCUMENTO = r.DOCUMENTO AND r.DOCUMENTO_PADRE = " + Factura(pedido).Split('|')[0];
+            int lineas = Convert.ToInt32(Row("SELECT COUNT(1)" + desde));
+            return Enumerable.Range(1, lineas).Select(l => Row("SELECT " + columnas + desde + " AND p.LINEA = " + l)).ToArray();
         }
 
         [Fact]

@@ -49,7 +49,7 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_TALONARIOS (CAJA, SERIE, NUMERO_DESDE, NUMERO_HASTA, ULTIMO_NUMERO, AVISO) VALUES (96, 'P1', 1, 100, 97, 1)");
         }
 
-        static string Row(string sql)
+        internal static string Row(string sql)
         {
             using (OracleConnection cn = new OracleConnection(Database.Db))
             {
