@@ -657,7 +657,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         /// Prints one credit note as a ticket. The registry "Nota de Credito" printer takes
         /// precedence over the one passed in.
         /// </summary>
-        private static void imprimirNCTicket(Int64 documento, String impresora, int copias, Int64 formato)
+        internal static void imprimirNCTicket(Int64 documento, String impresora, int copias, Int64 formato)
         {
             Impresion.Impresion imp = new Impresion.Impresion();
             imp.Conexion = CApp.bll.ConnectionString;

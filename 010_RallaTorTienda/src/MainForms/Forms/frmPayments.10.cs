@@ -169,7 +169,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         /// 1 report RV_MPCC03, else ticket on RV_MPCC00 with RV_MPNC02 copies and format
         /// RV_MPCC02); without that row, the voucher report "VALE".
         /// </summary>
-        private void printCoupon(decimal vale)
+        internal static void printCoupon(decimal vale)
         {
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("RV_DOMAIN", "DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'CPN");
