@@ -38,7 +38,11 @@ namespace RallaTor.Tienda.Dialogs.ChangeRate
             Col(gvTasas, new GridColumn(), "colTasa", "Tasa actual", "TASA");
             Col(gvTasas, new GridColumn(), "colFecha", "Fecha", "FECHA");
             Col(gvTasas, new GridColumn(), "colNuevaTasa", "Nueva tasa", "NUEVA_TASA");
-            foreach (GridColumn c in gvTasas.Columns) c.OptionsColumn.AllowEdit = c.FieldName == "NUEVA_TASA";
+            foreach (GridColumn c in gvTasas.Columns)
+            {
+                c.OptionsColumn.AllowEdit = c.FieldName == "NUEVA_TASA";
+                if (c.FieldName.EndsWith("TASA")) { c.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric; c.DisplayFormat.FormatString = "n4"; }
+            }
             Add(this, gcHistorial, "gcHistorial", null, 12, 172, 496, 150);
             gcHistorial.MainView = gvHistorial;
             gvHistorial.GridControl = gcHistorial;

@@ -64,7 +64,11 @@ namespace RallaTor.Tienda.MainForms.Forms
                 new[] { "MONTO", "Monto" }, new[] { "USADO", "Usado" }, new[] { "SALDO", "Saldo" }, new[] { "VENCE_EL", "Vence" },
                 new[] { "FACTURA_COBRO", "Factura de venta" }, new[] { "FACTURA_PAGO", "Factura de canje" }, new[] { "TIENDA", "Tienda" } })
                 Col(gvVales, new GridColumn(), "col" + c[0], c[1], c[0]);
+            foreach (GridColumn c in gvVales.Columns)
+                if (c.FieldName == "MONTO" || c.FieldName == "USADO" || c.FieldName == "SALDO")
+                { c.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric; c.DisplayFormat.FormatString = "n2"; }
             CApp.TraducirForm(this);
+            Buscar();
         }
 
         /// <summary>The vouchers of the number, the customer (code or part of the name) and the state given.</summary>

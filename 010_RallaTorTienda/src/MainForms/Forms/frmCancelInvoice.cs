@@ -46,6 +46,9 @@ namespace RallaTor.Tienda.MainForms.Forms
             Col(gvFacturas, new GridColumn(), "colTotal", "Total", "TOTAL");
             Col(gvFacturas, new GridColumn(), "colAnulada", "Anulada el", "ANULADA_EL");
             Col(gvFacturas, new GridColumn(), "colMotivo", "Motivo", "MOTIVO");
+            foreach (GridColumn c in gvFacturas.Columns)
+                if (c.FieldName == "TOTAL")
+                { c.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric; c.DisplayFormat.FormatString = "n2"; }
             Controls.Add(new LabelControl { Text = "Motivo:", Location = new System.Drawing.Point(12, 415) });
             Add(this, cmbMotivo, "cmbMotivo", null, 70, 412, 250, 20);
             cmbMotivo.Properties.DisplayMember = "RV_MEANING";

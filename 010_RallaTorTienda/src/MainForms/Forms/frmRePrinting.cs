@@ -34,11 +34,11 @@ namespace RallaTor.Tienda.MainForms.Forms
             ClientSize = new System.Drawing.Size(760, 480);
             StartPosition = FormStartPosition.CenterScreen;
             KeyPreview = true;
-            Add(this, rgTipo, "rgTipo", null, 12, 8, 420, 30);
             rgTipo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("F", "Factura"));
             rgTipo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("N", "Nota de crédito"));
             rgTipo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("V", "Vale"));
             rgTipo.EditValue = "F";
+            Add(this, rgTipo, "rgTipo", null, 12, 8, 420, 30);
             rgTipo.EditValueChanged += delegate { Buscar(); };
             Controls.Add(new LabelControl { Text = "Número:", Location = new System.Drawing.Point(445, 15) });
             Add(this, txtNumero, "txtNumero", null, 500, 12, 120, 20);
@@ -55,6 +55,9 @@ namespace RallaTor.Tienda.MainForms.Forms
             Col(gvDocumentos, new GridColumn(), "colCliente", "Cliente", "NOMBRE");
             Col(gvDocumentos, new GridColumn(), "colTotal", "Total", "TOTAL");
             Col(gvDocumentos, new GridColumn(), "colImpresiones", "Impresiones", "IMPRESIONES");
+            foreach (GridColumn c in gvDocumentos.Columns)
+                if (c.FieldName == "TOTAL")
+                { c.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric; c.DisplayFormat.FormatString = "n2"; }
             SimpleButton btnImprimir = Add(this, new SimpleButton(), "btnImprimir", "[F12] Reimprimir", 520, 440, 110, 28);
             btnImprimir.Click += delegate { Reimprimir(); };
             SimpleButton btnSalir = Add(this, new SimpleButton(), "btnSalir", "[Esc] Salir", 638, 440, 110, 28);

@@ -51,6 +51,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             Add(this, gcFacturas, "gcFacturas", null, 0, 244, 760, 276).Dock = DockStyle.Fill;
             Add(this, gcVendedores, "gcVendedores", null, 0, 44, 760, 200).Dock = DockStyle.Top;
             gcFacturas.BringToFront();
+            top.SendToBack();
             gcVendedores.MainView = gvVendedores;
             gvVendedores.GridControl = gcVendedores;
             gvVendedores.OptionsBehavior.Editable = false;
@@ -67,6 +68,12 @@ namespace RallaTor.Tienda.MainForms.Forms
             Col(gvFacturas, new GridColumn(), "colFecha", "Fecha", "FECHA_EMISION");
             Col(gvFacturas, new GridColumn(), "colCliente", "Cliente", "NOMBRE");
             Col(gvFacturas, new GridColumn(), "colMonto", "Monto", "MONTO");
+            foreach (GridColumn c in gvVendedores.Columns)
+                if (c.FieldName == "TOTAL")
+                { c.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric; c.DisplayFormat.FormatString = "n2"; }
+            foreach (GridColumn c in gvFacturas.Columns)
+                if (c.FieldName == "MONTO")
+                { c.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric; c.DisplayFormat.FormatString = "n2"; }
             CApp.TraducirForm(this);
         }
 
