@@ -14,7 +14,7 @@ namespace RallaTor.Tienda.Dialogs.ChangeRate
     /// <summary>
     /// Tasas de Cambio (login F11, and frmMainPOS once a day when TCID is "X"): the day's rate of each currency
     /// of domain MONEDA other than the base one (MOBA), in units of the base currency. Aceptar saves each rate
-    /// typed (PAR_EQUIVALENCIAS both ways, with the date in the rates' history); the payment screen's
+    /// changed (PAR_EQUIVALENCIAS both ways, with the date in the rates' history); the payment screen's
     /// other-currency cash takes its rate from there.
     /// </summary>
     public class dlgChangeRage : frmBase
@@ -67,13 +67,14 @@ namespace RallaTor.Tienda.Dialogs.ChangeRate
         {
             gvTasas.PostEditor();
             foreach (DataRow r in Tasas.Rows)
-                if (Convert.ToDecimal(Helpers.Nvl(r["NUEVA_TASA"], 0)) <= 0)
+                if (!Equals(r["NUEVA_TASA"], r["TASA"]) && Convert.ToDecimal(Helpers.Nvl(r["NUEVA_TASA"], 0)) <= 0)
                 {
                     CApp.ShowMessage(CApp.TraducirPalabra("La tasa de cambio debe ser mayor a cero") + ": " + r["DESCRIPCION"], Text, false);
                     return false;
                 }
             foreach (DataRow r in Tasas.Rows)
             {
+                if (Equals(r["NUEVA_TASA"], r["TASA"])) continue;
                 QueryParams qp = new QueryParams();
                 qp.AddReplaceParam("MONEDA", r["MONEDA"].ToString());
                 qp.AddReplaceParam("FACTOR", Convert.ToDecimal(r["NUEVA_TASA"]).ToString(System.Globalization.CultureInfo.InvariantCulture));
