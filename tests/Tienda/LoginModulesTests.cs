@@ -66,9 +66,8 @@ namespace RallaTor.Tests.Tienda
             jornada = Program.Jornada.Value;
         }
 
-        // The module picked on the login and the password typed; each modal form the module opens goes to work
-        // (message boxes answer themselves) and is closed afterwards.
-        static List<string> Open(string module, Action<Form> work)
+        // Runs run while each modal form it opens goes to work (message boxes answer themselves) and is closed afterwards.
+        static List<string> Modal(Action run, Action<Form> work)
         {
             var opened = new List<string>();
             var seen = new HashSet<Form>();
@@ -84,6 +83,16 @@ namespace RallaTor.Tests.Tienda
                         }
                 };
                 t.Start();
+                run();
+            }
+            return opened;
+        }
+
+        // The module picked on the login and the password typed.
+        static List<string> Open(string module, Action<Form> work)
+        {
+            return Modal(() =>
+            {
                 using (frmLogin login = new frmLogin())
                 {
                     login.Show();
@@ -92,8 +101,7 @@ namespace RallaTor.Tests.Tienda
                     Field<DevExpress.XtraEditors.TextEdit>(login, "txtPassword").EditValue = "l20";
                     typeof(frmLogin).GetMethod("checkSecurity", Any, null, Type.EmptyTypes, null).Invoke(login, null);
                 }
-            }
-            return opened;
+            }, work);
         }
 
         static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
@@ -218,6 +226,24 @@ namespace RallaTor.Tests.Tienda
             {
                 DsPDV ds = Field<DsPDV>(cash, "dsPDV1");
                 Assert.Equal(75.5m, ds.TDA_V_MONEDAS.Cast<DsPDV.TDA_V_MONEDASRow>().Single(r => r.MONEDA == 20).FACTOR);
+            }
+        }
+
+        [Fact]
+        public void F11_OpensByItselfOnEnteringFacturacion_WhenTCIDAsks_OnceADay()
+        {
+            Exec("UPDATE CG_PARAMETERS SET VALUE = 'X' WHERE PARAMETER = 'TCID'", "UPDATE CG_PARAMETERS SET VALUE = NULL WHERE PARAMETER = 'UFTC'");
+            try
+            {
+                var opened = new List<string>();
+                for (int i = 0; i < 2; i++)
+                    opened.AddRange(Modal(() => { var p = new frmMainPOS(); p.Init(null); p.Dispose(); }, f => { }));
+                Assert.Equal(new[] { "dlgChangeRage" }, opened);
+                Assert.Equal(DateTime.Today.ToShortDateString(), CApp.GetParam("UFTC"));
+            }
+            finally
+            {
+                Exec("UPDATE CG_PARAMETERS SET VALUE = 'N' WHERE PARAMETER = 'TCID'");
             }
         }
 
