@@ -117,7 +117,7 @@ INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
 
 -- Login modules (F3 Anulaciones, F4 Ventas por Vendedor, F11 Tasas de Cambio, Alt+F2 ReImpresiones, Alt+F5 Consulta
 -- de Vales): the reasons of a void, the vouchers' states and types, a second salesperson (no login) and two invoices
--- of today with their lines by salesperson, two vouchers (one used on a receipt), the dollar's rate history, and the
+-- of today with their lines by salesperson (their stock taken), two vouchers (one used on a receipt), the dollar's rate history, and the
 -- print row of vouchers (ticket, as the invoice's).
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
   ('TIPO ANULACION', '1', 'Error en la factura'), ('TIPO ANULACION', '2', 'El cliente desiste de la compra'),
@@ -136,6 +136,8 @@ INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITAR
   (920001, 1, 1001, 2, 4500, 0, 'CAJERO', 1), (920001, 2, 1003, 2, 1250, 0, 'VENDEDOR2', 1), (920001, 3, 1006, 2, 2750, 0, 'VENDEDOR2', 1),
   (920002, 1, 1004, 1, 12500, 0, 'VENDEDOR2', 1);
 INSERT INTO DOC_ABONO_DOCUMENTOS (RECIBO, TIPO_DOCUMENTO, DOCUMENTO, VALOR, CREADO_EL) VALUES (920003, 'F', 920002, 12500, SYSDATE);
+UPDATE WMS_INVENTARIOS SET EXISTENCIA = EXISTENCIA - CASE SKU WHEN 1004 THEN 1 ELSE 2 END
+ WHERE BODEGA = 1 AND SKU IN (1001, 1003, 1004, 1006);
 INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, SOCIO, MONTO, VENCE_EL, CREADO_POR, CREADO_EL, FACTURA_PAGO, BODEGA) VALUES
   (920001, 'E', 'R', 2, 10000, SYSDATE + INTERVAL '90' DAY, 'CAJERO', SYSDATE, NULL, 1),
   (920002, 'C', 'D', 1, 5000, SYSDATE + INTERVAL '60' DAY, 'CAJERO', SYSDATE, 920002, 1);

@@ -59,7 +59,8 @@ namespace RallaTor.Tienda.MainForms.Forms
             SimpleButton btnAnular = Add(this, new SimpleButton(), "btnAnular", "[F12] Anular", 520, 440, 110, 28);
             btnAnular.Click += delegate { Anular(); };
             SimpleButton btnSalir = Add(this, new SimpleButton(), "btnSalir", "[Esc] Salir", 638, 440, 110, 28);
-            btnSalir.Click += delegate { Close(); };
+            btnSalir.DialogResult = DialogResult.Cancel;
+            btnSalir.Click += delegate { if (!Modal) Hide(); };  // the login shows the cached screen again without a dialog
             CancelButton = btnSalir;
             KeyDown += (s, e) => { if (e.KeyCode == Keys.F12) Anular(); };
             CApp.TraducirForm(this);

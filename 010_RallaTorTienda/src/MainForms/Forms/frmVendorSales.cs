@@ -45,6 +45,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             btnBuscar.Click += delegate { Consultar(); };
             SimpleButton btnSalir = Add(top, new SimpleButton(), "btnSalir", "[Esc] Salir", 510, 10, 110, 25);
             btnSalir.DialogResult = DialogResult.Cancel;
+            btnSalir.Click += delegate { if (!Modal) Hide(); };  // the login shows the cached screen again without a dialog
             AcceptButton = btnBuscar;
             CancelButton = btnSalir;
 
