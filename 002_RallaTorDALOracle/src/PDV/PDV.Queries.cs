@@ -12,6 +12,11 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadDescuentosQueries();
             LoadPagoQueries();
             LoadMediosPagoQueries();
+            LoadValesQueries();
+            LoadTasasCambioQueries();
+            LoadVentasVendedorQueries();
+            LoadAnulacionesQueries();
+            LoadReimpresionesQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
