@@ -114,3 +114,13 @@ INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPN
   ('DOCUMENTOS TIENDA', 'FA', 'Factura', 1, 2, 'Ticket', '1');
 INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('MDSE', 'NO', 'SI: marcar las facturas de clientes no exentos'), ('UMDG', 'X', 'X: garantias por clasificacion');
+
+-- POS (3): the donation product (parameter SADO, no stock) and the Credi-E customer (parameter SCCE) an order can be
+-- linked to; the cashier's donation module.
+INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, UNIDAD_INVENTARIO, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE)
+VALUES (1090, 'DONA', 'Donación', 'UN', 'N', 1, 0);
+INSERT IGNORE INTO WMS_SOCIOS (SOCIO, SOCIO_ALTERNO, NIT, NOMBRE, CLIENTE, ACTIVO, EMPRESA, MONEDA)
+VALUES (90, 'CREDIE', '3-101-999999', 'Cliente Credi-E', 'X', 'X', 1, 1);
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
+  ('SADO', 'DONA', 'Producto de las donaciones'), ('SCCE', '90', 'Socio Credi-E');
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Donacion', 'CAJA');

@@ -1,0 +1,111 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using RallaTor.GUI;
+using RallaTor.Model.PDV;
+using RallaTor.Tienda;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Forms;
+using Xunit;
+using static RallaTor.Tests.Data.Database;
+
+namespace RallaTor.Tests.Tienda
+{
+    // The sale screen's other options (frmMainPOS.3.cs) through its own code, opened as the login's Facturación
+    // does: the donation (Alt+O) and the order's Credi-E customer (Alt+W). Its own cashier (without Payments, so
+    // no shift is asked for), products, donation product (SADO) and Credi-E customer (SCCE).
+    public class PosOpcionesTests : ScreenTest
+    {
+        static PosOpcionesTests()
+        {
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'O1CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'O1CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'O1CAJERO'",
+                 "DELETE FROM WMS_SKUS WHERE SKU IN (98501, 98502)",
+                 "DELETE FROM WMS_SOCIOS WHERE SOCIO = 98501",
+                 "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('SADO', 'SCCE')",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD, VENDEDOR) VALUES ('O1CAJERO', 'Cajero O1', 'o1', 'X')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('O1CAJERO', 'O1CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'O1CAJA'), ('TDA_Donacion', 'O1CAJA')",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
+                 "(98501, 'O1MART', 'Martillo O1', 'S', 1, 4500), (98502, 'O1DONA', 'Donacion O1', 'N', 1, 0)",
+                 "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (98501, 'O1', 'Credi-E O1', 'X')",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('SADO', 'O1DONA'), ('SCCE', '98501')");
+        }
+
+        public PosOpcionesTests() : base("O1CAJERO") { }
+
+        static Timer OnModal<T>(Action<T> answer) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                foreach (T f in Application.OpenForms.OfType<T>().ToList())
+                    if (f.Modal && f.Visible && f.Tag == null) { f.Tag = "answered"; answer(f); }
+            };
+            t.Start();
+            return t;
+        }
+
+        static frmMainPOS OpenPos()
+        {
+            Program.FrmLogin = new frmLogin();
+            return (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);  // as the login's Facturación
+        }
+
+        static void Type(frmMainPOS pos, string codigo)
+        {
+            pos.pos.ctlAddSkus1.txtCantidad.EditValue = 1m;
+            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
+            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
+        }
+
+        static void Key(frmMainPOS pos, Keys k)
+        {
+            typeof(frmMainPOS).GetMethod("frmMainPOS_KeyDown", Any).Invoke(pos, new object[] { pos, new KeyEventArgs(k) });
+        }
+
+        static string[] Lines(frmMainPOS pos)
+        {
+            return pos.DsPedido.TDA_DETALLE_PEDIDO.Cast<DsPDV.TDA_DETALLE_PEDIDORow>()
+                .Select(r => r.SKU_ALTERNO + ":" + r.CANTIDAD.ToString("0") + ":" + r.TOTAL_LINEA.ToString("0")).ToArray();
+        }
+
+        [Fact]
+        public void AltO_Donation_AddsTheDonationProductAtTheAmountGiven_ZeroAddsNothing()
+        {
+            using (frmMainPOS pos = OpenPos())
+            {
+                Type(pos, "O1MART");
+                using (Timer t = OnModal<FrmDonacion>(d => { d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single().EditValue = 0m; d.AcceptButton.PerformClick(); d.DialogResult = DialogResult.Cancel; }))
+                    Key(pos, Keys.Alt | Keys.O);
+                Assert.Equal(new[] { "O1MART:1:4500" }, Lines(pos));
+                using (Timer t = OnModal<FrmDonacion>(d => { d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single().EditValue = 750m; d.AcceptButton.PerformClick(); }))
+                    Key(pos, Keys.Alt | Keys.O);
+                Assert.Equal(new[] { "O1MART:1:4500", "O1DONA:1:750" }, Lines(pos));
+                Assert.Equal(5250m, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL);
+                Assert.Empty(box.Shown);
+            }
+        }
+
+        [Fact]
+        public void AltW_CrediE_LinksTheOrderToTheCrediECustomer_AgainUnlinks_AnEmptyOrderIsRefused()
+        {
+            using (frmMainPOS pos = OpenPos())
+            {
+                Key(pos, Keys.Alt | Keys.W);
+                Assert.Equal(new[] { "No puedes asociar el cliente si no tienes productos" }, box.Shown);
+
+                Type(pos, "O1MART");
+                decimal documento = pos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO;
+                Key(pos, Keys.Alt | Keys.W);
+                Assert.Equal(98501m, Convert.ToDecimal(Scalar("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
+                Assert.Equal(98501m, pos.DsPedido.WMS_DOCUMENTOS[0].SOCIO);
+
+                Key(pos, Keys.Alt | Keys.W);
+                Assert.Equal(1m, Convert.ToDecimal(Scalar("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
+                Assert.Single(box.Shown);
+            }
+        }
+    }
+}
