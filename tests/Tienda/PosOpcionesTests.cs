@@ -35,6 +35,12 @@ namespace RallaTor.Tests.Tienda
 
         public PosOpcionesTests() : base("O1CAJERO") { }
 
+        public override void Dispose()
+        {
+            Program.FrmLogin.Dispose();
+            base.Dispose();
+        }
+
         static Timer OnModal<T>(Action<T> answer) where T : Form
         {
             Timer t = new Timer { Interval = 100 };
