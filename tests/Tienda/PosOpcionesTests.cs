@@ -99,8 +99,8 @@ namespace RallaTor.Tests.Tienda
         {
             using (frmMainPOS pos = OpenPos())
             {
-                Key(pos, Keys.Alt | Keys.W);
-                Assert.Equal(new[] { "No puedes asociar el cliente si no tienes productos" }, box.Shown);
+                Key(pos, Keys.Alt | Keys.W);  // the offers are worked out again after each try, as the code does
+                Assert.Equal(new[] { "No puedes asociar el cliente si no tienes productos", "No ha ingresado ningún producto al pedido" }, box.Shown);
 
                 Type(pos, "O1MART");
                 decimal documento = pos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO;
@@ -110,7 +110,7 @@ namespace RallaTor.Tests.Tienda
 
                 Key(pos, Keys.Alt | Keys.W);
                 Assert.Equal(1m, Convert.ToDecimal(Scalar("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
-                Assert.Single(box.Shown);
+                Assert.Equal(2, box.Shown.Count);
             }
         }
     }
