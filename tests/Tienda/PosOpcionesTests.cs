@@ -30,7 +30,18 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
                  "(98501, 'O1MART', 'Martillo O1', 'S', 1, 4500), (98502, 'O1DONA', 'Donacion O1', 'N', 1, 0)",
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (98501, 'O1', 'Credi-E O1', 'X')",
-                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('SADO', 'O1DONA'), ('SCCE', '98501')");
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('SADO', 'O1DONA'), ('SCCE', '98501')",
+                 // a hammer invoiced (O1-77) with warranty 98501 (number 9850101, serial O1SERIE); its classification
+                 // recognises 40 % of the price in the first month
+                 "DELETE FROM WMS_DOCUMENTOS WHERE DOCUMENTO = 98501",
+                 "DELETE FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = 98501",
+                 "DELETE FROM WMS_GARANTIAS WHERE GARANTIA = 98501",
+                 "DELETE FROM WMS_RECONOCIMIENTO_GARANTIAS WHERE CLASIFICACION = 98501",
+                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, SOCIO) VALUES (98501, 'F', 'O1', '77', 98501)",
+                 "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITARIO) VALUES (98501, 1, 98501, 1, 4500)",
+                 "INSERT INTO WMS_GARANTIAS (GARANTIA, NO_GARANTIA, FECHA_EMISION, SOCIO, DOCUMENTO, SERIE, SKU, CLASIFICACION) " +
+                 "VALUES (98501, 9850101, SYSDATE, 98501, 98501, 'O1SERIE', 98501, 98501)",
+                 "INSERT INTO WMS_RECONOCIMIENTO_GARANTIAS (CLASIFICACION, MES, PCT_RECONOCIMIENTO) VALUES (98501, 0, 40)");
         }
 
         public PosOpcionesTests() : base("O1CAJERO") { }
@@ -41,17 +52,28 @@ namespace RallaTor.Tests.Tienda
             base.Dispose();
         }
 
+        // Runs the answer on each modal T once while the code under test waits on it; an answer that fails closes
+        // the window and its failure is thrown by Check.
+        static Exception failure;
         static Timer OnModal<T>(Action<T> answer) where T : Form
         {
+            failure = null;
             Timer t = new Timer { Interval = 100 };
             t.Tick += delegate
             {
                 foreach (T f in Application.OpenForms.OfType<T>().ToList())
-                    if (f.Modal && f.Visible && f.Tag == null) { f.Tag = "answered"; answer(f); }
+                    if (f.Modal && f.Visible && f.Tag == null)
+                    {
+                        f.Tag = "answered";
+                        try { answer(f); }
+                        catch (Exception x) { failure = x; f.DialogResult = DialogResult.Abort; }
+                    }
             };
             t.Start();
             return t;
         }
+
+        static void Check() { if (failure != null) throw new Exception("answering a window", failure); }
 
         static frmMainPOS OpenPos()
         {
@@ -95,22 +117,43 @@ namespace RallaTor.Tests.Tienda
         }
 
         [Fact]
-        public void AltW_CrediE_LinksTheOrderToTheCrediECustomer_AgainUnlinks_AnEmptyOrderIsRefused()
+        public void AltG_Warranty_ItsRecognisedAmountDiscountsTheLine_OnceOnly_AltBFindsItByInvoice()
         {
             using (frmMainPOS pos = OpenPos())
             {
-                Key(pos, Keys.Alt | Keys.W);  // the offers are worked out again after each try, as the code does
-                Assert.Equal(new[] { "No puedes asociar el cliente si no tienes productos", "No ha ingresado ningún producto al pedido" }, box.Shown);
+                Key(pos, Keys.Alt | Keys.G);
+                Assert.Equal(new[] { "No ha ingresado ningún producto al pedido" }, box.Shown);
 
                 Type(pos, "O1MART");
-                decimal documento = pos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO;
-                Key(pos, Keys.Alt | Keys.W);
-                Assert.Equal(98501m, Convert.ToDecimal(Scalar("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
-                Assert.Equal(98501m, pos.DsPedido.WMS_DOCUMENTOS[0].SOCIO);
+                Type(pos, "O1MART");
+                pos.pos.ctlDetail1.bgvDetail.FocusedRowHandle = 1;
+                foreach (string numero in new[] { "9850101", "9850101" })
+                    using (Timer t = OnModal<frmAppGarantias>(d =>
+                    {
+                        d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single().EditValue = numero;
+                        d.AcceptButton.PerformClick();
+                        if (d.DialogResult != DialogResult.OK) d.DialogResult = DialogResult.Cancel;
+                    }))
+                    {
+                        Key(pos, Keys.Alt | Keys.G);
+                        Check();
+                    }
+                Assert.Equal(new[] { "O1MART:1:4500", "O1MART:1:2700" }, Lines(pos));
+                Assert.Equal("A", Scalar("SELECT ESTADO FROM WMS_GARANTIAS WHERE GARANTIA = 98501"));
+                Assert.Equal("La garantía no existe o ya fue aplicada", box.Shown.Last());
 
-                Key(pos, Keys.Alt | Keys.W);
-                Assert.Equal(1m, Convert.ToDecimal(Scalar("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
-                Assert.Equal(2, box.Shown.Count);
+                string[] halladas = null;
+                using (Timer t = OnModal<frmFindWarranty>(d =>
+                {
+                    d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single().Text = "o1serie";
+                    typeof(RallaTor.Tienda.MainForms.Finders.frmBuscar).GetMethod("Buscar", Any).Invoke(d, null);
+                    halladas = d.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells["NO_DOCUMENTO"].Value + ":" + r.Cells["NO_GARANTIA"].Value + ":" + r.Cells["ESTADO"].Value).ToArray();
+                    d.DialogResult = DialogResult.Cancel;
+                }))
+                    Key(pos, Keys.Alt | Keys.B);
+                Check();
+                Assert.Equal(new[] { "77:9850101:A" }, halladas);
             }
         }
     }

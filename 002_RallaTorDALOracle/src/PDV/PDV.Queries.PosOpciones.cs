@@ -3,10 +3,32 @@ namespace RallaTor.DAL.Oracle.PDV
     public partial class PDV
     {
         /// <summary>
-        /// The sale screen's other options (frmMainPOS.3.cs): the order's Credi-E customer (Alt+W).
+        /// The sale screen's other options (frmMainPOS.3.cs): warranties (Alt+G, Alt+B), the order's Credi-E
+        /// customer (Alt+W).
         /// </summary>
         private void LoadPosOpcionesQueries()
         {
+            //******* Garantías (frmAppGarantias, frmFindWarranty) ***********
+            // A warranty not applied yet, by its number, with what it recognises by now.
+            base.QueryMap.Add("GarantiaPorAplicar", @"
+			SELECT GARANTIA, SKU, NVL(MONTO_RECONOCIMIENTO, 0) MONTO_RECONOCIMIENTO FROM TDA_V_CONSULTA_GARANTIAS
+			WHERE  NO_GARANTIA || '' = '&&NO_GARANTIA&&' AND NVL(ESTADO, ' ') <> 'A'");
+            // The line's discount becomes what the warranty recognises (up to the line's amount); the warranty is
+            // applied (ESTADO A) to that line's product.
+            base.QueryMap.Add("AplicarGarantia", @"
+			BEGIN
+			  UPDATE WMS_SKUS_X_DOCUMENTO l
+			  SET    SKU_GARANTIA = (SELECT SKU FROM WMS_GARANTIAS WHERE GARANTIA = &&GARANTIA&&),
+			         DESCUENTO = LEAST(l.CANTIDAD * l.PRECIO_UNITARIO,
+			                           (SELECT NVL(MONTO_RECONOCIMIENTO, 0) FROM TDA_V_CONSULTA_GARANTIAS WHERE GARANTIA = &&GARANTIA&&))
+			  WHERE  DOCUMENTO = &&DOCUMENTO&& AND LINEA = &&LINEA&&;
+			  UPDATE WMS_GARANTIAS SET ESTADO = 'A' WHERE GARANTIA = &&GARANTIA&&;
+			END;");
+            base.QueryMap.Add("ConsultaGarantias", @"
+			SELECT NO_GARANTIA, FECHA_EMISION, SERIE_DOCUMENTO, NO_DOCUMENTO, NIT, NOMBRE, SKU_ALTERNO, DESCRIPCION, SERIE, PLACA,
+			       MESES, ESTADO, MONTO_RECONOCIMIENTO
+			FROM   TDA_V_CONSULTA_GARANTIAS WHERE 1 = 1 " + RallaTor.Utils.QueryParams.PredefinedTags.AllToolbarsTag);
+
             //******* Cliente CrediE (btnCliCredie_Click) ***********
             // The customer that stands for Credi-E (parameter SCCE); the order linked to it, and back to the
             // walk-in customer (NSCF) when unlinked.

@@ -1,8 +1,10 @@
+using RallaTor.Tienda.MainForms.Finders;
+
 namespace RallaTor.Tienda.MainForms.Forms
 {
-    /// <summary>Screen "Consulta de Garantías": its job is not written yet (see frmPendiente).</summary>
-    public class frmFindWarranty : RallaTor.Tienda.frmPendiente
+    /// <summary>Consulta de Garantías (POS Alt+B): the warranties whose invoice number, customer or serial has the text typed.</summary>
+    public class frmFindWarranty : frmBuscar
     {
-        public frmFindWarranty() : base("Consulta de Garantías") { }
+        public frmFindWarranty() : base("Consulta de Garantías", "PDV", "ConsultaGarantias", "NO_DOCUMENTO", "NIT", "NOMBRE", "SERIE") { }
     }
 }
