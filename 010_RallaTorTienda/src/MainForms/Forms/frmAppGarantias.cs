@@ -22,6 +22,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             Name = "frmAppGarantias";
             Dialogos.Preparar(this, "Aplicar Garantía", 320, 40, Aplicar);
             Dialogos.Campo(this, "Número de garantía:", txtGarantia, 12, 178);
+            ActiveControl = txtGarantia;
         }
 
         public override void Init(object[] pArgs)
