@@ -55,7 +55,7 @@ namespace RallaTor.Tests.Tienda
         // Runs the answer on each modal T once while the code under test waits on it; an answer that fails closes
         // the window and its failure is thrown by Check.
         static Exception failure;
-        static Timer OnModal<T>(Action<T> answer) where T : Form
+        internal static Timer OnModal<T>(Action<T> answer) where T : Form
         {
             failure = null;
             Timer t = new Timer { Interval = 100 };
@@ -73,22 +73,22 @@ namespace RallaTor.Tests.Tienda
             return t;
         }
 
-        static void Check() { if (failure != null) throw new Exception("answering a window", failure); }
+        internal static void Check() { if (failure != null) throw new Exception("answering a window", failure); }
 
-        static frmMainPOS OpenPos()
+        internal static frmMainPOS OpenPos()
         {
             Program.FrmLogin = new frmLogin();
             return (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);  // as the login's Facturación
         }
 
-        static void Type(frmMainPOS pos, string codigo)
+        internal static void Type(frmMainPOS pos, string codigo)
         {
             pos.pos.ctlAddSkus1.txtCantidad.EditValue = 1m;
             pos.pos.ctlAddSkus1.txtSku.Text = codigo;
             pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
         }
 
-        static void Key(frmMainPOS pos, Keys k)
+        internal static void Key(frmMainPOS pos, Keys k)
         {
             typeof(frmMainPOS).GetMethod("frmMainPOS_KeyDown", Any).Invoke(pos, new object[] { pos, new KeyEventArgs(k) });
         }
@@ -154,6 +154,73 @@ namespace RallaTor.Tests.Tienda
                     Key(pos, Keys.Alt | Keys.B);
                 Check();
                 Assert.Equal(new[] { "77:9850101:A" }, halladas);
+            }
+        }
+    }
+
+    // The instalments of outside credits (Alt+Q Crédito Ekono, Alt+I Instacredit, Alt+M Multicréditos) paid in
+    // cash on the cashier's shift. Its own cashier with Payments (the shift is opened with no starting cash).
+    public class PagoCuotasTests : ScreenTest
+    {
+        static PagoCuotasTests()
+        {
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'O2CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'O2CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'O2CAJERO'",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD) VALUES ('O2CAJERO', 'Cajero O2', 'o2')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('O2CAJERO', 'O2CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'O2CAJA'), ('TDA_Payments', 'O2CAJA'), " +
+                 "('TDA_CuotsCreditoEKO', 'O2CAJA'), ('TDA_CuotsInstacredit', 'O2CAJA'), ('TDA_CuotsMULTICRED', 'O2CAJA')");
+        }
+
+        public PagoCuotasTests() : base("O2CAJERO")
+        {
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'O2CAJERO'");
+        }
+
+        public override void Dispose()
+        {
+            Program.FrmLogin.Dispose();
+            base.Dispose();
+        }
+
+        static void Pay(frmMainPOS pos, Keys key, string identificacion, string operacion, decimal monto)
+        {
+            using (Timer t = PosOpcionesTests.OnModal<FrmPagoCuots>(d =>
+            {
+                var edits = d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().ToArray();
+                edits[0].EditValue = identificacion; edits[1].EditValue = operacion; edits[2].EditValue = monto;
+                d.AcceptButton.PerformClick();
+                if (d.DialogResult != DialogResult.OK) d.DialogResult = DialogResult.Cancel;
+            }))
+            {
+                PosOpcionesTests.Key(pos, key);
+                PosOpcionesTests.Check();
+            }
+        }
+
+        [Fact]
+        public void Instalments_EachCreditsReceiptIsPaidInCashOnTheShift_ANilAmountIsRefused()
+        {
+            frmMainPOS pos;
+            using (Timer t = PosOpcionesTests.OnModal<frmOpenPOS>(d => d.DialogResult = DialogResult.OK))
+                pos = PosOpcionesTests.OpenPos();
+            using (pos)
+            {
+                decimal jornada = Program.Jornada.Value;
+                Pay(pos, Keys.Alt | Keys.Q, "1-0234-0567", "EK-100", 0m);
+                Assert.Equal(new[] { "Digite el monto de la cuota" }, box.Shown);
+                Pay(pos, Keys.Alt | Keys.Q, "1-0234-0567", "EK-100", 15000m);
+                Pay(pos, Keys.Alt | Keys.I, "1-0987-0654", "IC-7", 8000.5m);
+                Pay(pos, Keys.Alt | Keys.M, "1-0555-0444", "MC-3", 2500m);
+                foreach (string recibo in new[] { "EK:EK-100:1-0234-0567:15000", "IC:IC-7:1-0987-0654:8000.5", "MC:MC-3:1-0555-0444:2500" })
+                {
+                    string[] r = recibo.Split(':');
+                    Assert.Equal(decimal.Parse(r[3], System.Globalization.CultureInfo.InvariantCulture), Convert.ToDecimal(Scalar(
+                        "SELECT TOTAL FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'R' AND JORNADA = " + jornada + " AND SUBTIPO_DOCUMENTO = '" + r[0] +
+                        "' AND NO_DOCUMENTO = '" + r[1] + "' AND OBSERVACIONES = '" + r[2] + "'")));
+                }
+                Assert.Equal(25500.5m, Convert.ToDecimal(Scalar("SELECT EFECTIVO FROM WMS_V_EFECTIVO_CAJA WHERE JORNADA = " + jornada)));
             }
         }
     }

@@ -3,8 +3,8 @@ namespace RallaTor.DAL.Oracle.PDV
     public partial class PDV
     {
         /// <summary>
-        /// The sale screen's other options (frmMainPOS.3.cs): warranties (Alt+G, Alt+B), the order's Credi-E
-        /// customer (Alt+W).
+        /// The sale screen's other options (frmMainPOS.3.cs): warranties (Alt+G, Alt+B), instalments of outside
+        /// credits (Alt+Q, Alt+I, Alt+M), the order's Credi-E customer (Alt+W).
         /// </summary>
         private void LoadPosOpcionesQueries()
         {
@@ -28,6 +28,10 @@ namespace RallaTor.DAL.Oracle.PDV
 			SELECT NO_GARANTIA, FECHA_EMISION, SERIE_DOCUMENTO, NO_DOCUMENTO, NIT, NOMBRE, SKU_ALTERNO, DESCRIPCION, SERIE, PLACA,
 			       MESES, ESTADO, MONTO_RECONOCIMIENTO
 			FROM   TDA_V_CONSULTA_GARANTIAS WHERE 1 = 1 " + RallaTor.Utils.QueryParams.PredefinedTags.AllToolbarsTag);
+
+            //******* Cuotas (FrmPagoCuots, FrmPagoCuotsI, FrmPagoCuotsM) ***********
+            base.QueryMap.Add("PagoCuotas", @"
+			BEGIN WMS_P_PAGO_CUOTAS('&&EMPRESA&&', '&&IDENTIFICACION&&', '&&OPERACION&&', &&MONTO&&, &&JORNADA&&, &&CAJA&&, '&&USUARIO&&'); END;");
 
             //******* Cliente CrediE (btnCliCredie_Click) ***********
             // The customer that stands for Credi-E (parameter SCCE); the order linked to it, and back to the

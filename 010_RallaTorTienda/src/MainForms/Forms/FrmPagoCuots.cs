@@ -1,8 +1,58 @@
+using System;
+using System.Globalization;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Mask;
+using RallaTor.GUI;
+using RallaTor.GUI.FormBases;
+using RallaTor.Utils;
+
 namespace RallaTor.Tienda.MainForms.Forms
 {
-    /// <summary>Screen "Pago Cuotas Credito Ekono": its job is not written yet (see frmPendiente).</summary>
-    public class FrmPagoCuots : RallaTor.Tienda.frmPendiente
+    /// <summary>
+    /// Pago Cuotas Credito Ekono (POS Alt+Q), and the base of the other outside credits' instalments (Instacredit,
+    /// Multicréditos): the customer's identification, the credit's operation and the amount paid in cash, recorded
+    /// in the shift as a receipt (PDV PagoCuotas).
+    /// </summary>
+    public class FrmPagoCuots : frmBase
     {
-        public FrmPagoCuots() : base("Pago Cuotas Credito Ekono") { }
+        private readonly string empresa;
+        private readonly TextEdit txtIdentificacion = new TextEdit();
+        private readonly TextEdit txtOperacion = new TextEdit();
+        private readonly TextEdit txtMonto = new TextEdit();
+
+        public FrmPagoCuots() : this("Pago Cuotas Credito Ekono", "EK") { }
+
+        protected FrmPagoCuots(string titulo, string empresa)
+        {
+            Name = GetType().Name;
+            this.empresa = empresa;
+            txtMonto.Properties.Mask.MaskType = MaskType.Numeric;
+            txtMonto.Properties.Mask.EditMask = "n2";
+            Dialogos.Preparar(this, titulo, 320, 100, Pagar);
+            Dialogos.Campo(this, "Identificación:", txtIdentificacion, 12, 178);
+            Dialogos.Campo(this, "Operación:", txtOperacion, 42, 178);
+            Dialogos.Campo(this, "Monto:", txtMonto, 72, 178);
+            ActiveControl = txtIdentificacion;
+        }
+
+        private bool Pagar()
+        {
+            decimal monto = Convert.ToDecimal(txtMonto.EditValue);
+            if (monto <= 0)
+            {
+                CApp.ShowMessage("Digite el monto de la cuota", Text, true);
+                return false;
+            }
+            QueryParams qp = new QueryParams();
+            qp.AddReplaceParam("EMPRESA", empresa);
+            qp.AddReplaceParam("IDENTIFICACION", Helpers.ObjToStr(txtIdentificacion.EditValue));
+            qp.AddReplaceParam("OPERACION", Helpers.ObjToStr(txtOperacion.EditValue));
+            qp.AddReplaceParam("MONTO", monto.ToString(CultureInfo.InvariantCulture));
+            qp.AddReplaceParam("JORNADA", Program.Jornada.HasValue ? Program.Jornada.ToString() : "NULL");
+            qp.AddReplaceParam("CAJA", Program.Caja.ToString());
+            qp.AddReplaceParam("USUARIO", CApp.usuario);
+            CApp.bll.ExecuteSql("PagoCuotas", qp, "PDV");
+            return true;
+        }
     }
 }

@@ -1,8 +1,8 @@
 namespace RallaTor.Tienda.MainForms.Forms.Instacredit
 {
-    /// <summary>Screen "Pago Cuotas Credito Instacredit": its job is not written yet (see frmPendiente).</summary>
-    public class FrmPagoCuotsI : RallaTor.Tienda.frmPendiente
+    /// <summary>Pago Cuotas Credito Instacredit (POS Alt+I): an Instacredit instalment paid at the till.</summary>
+    public class FrmPagoCuotsI : FrmPagoCuots
     {
-        public FrmPagoCuotsI() : base("Pago Cuotas Credito Instacredit") { }
+        public FrmPagoCuotsI() : base("Pago Cuotas Credito Instacredit", "IC") { }
     }
 }

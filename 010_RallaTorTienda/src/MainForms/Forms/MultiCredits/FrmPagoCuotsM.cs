@@ -1,8 +1,8 @@
 namespace RallaTor.Tienda.MainForms.Forms.MultiCredits
 {
-    /// <summary>Screen "Pago Cuotas MULTICREDITOS": its job is not written yet (see frmPendiente).</summary>
-    public class FrmPagoCuotsM : RallaTor.Tienda.frmPendiente
+    /// <summary>Pago Cuotas MULTICREDITOS (POS Alt+M): a Multicréditos instalment paid at the till.</summary>
+    public class FrmPagoCuotsM : FrmPagoCuots
     {
-        public FrmPagoCuotsM() : base("Pago Cuotas MULTICREDITOS") { }
+        public FrmPagoCuotsM() : base("Pago Cuotas MULTICREDITOS", "MC") { }
     }
 }
