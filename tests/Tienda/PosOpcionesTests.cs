@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using RallaTor.GUI;
@@ -48,7 +49,7 @@ namespace RallaTor.Tests.Tienda
 
         public override void Dispose()
         {
-            Program.FrmLogin.Dispose();
+            Program.FrmLogin?.Dispose();
             base.Dispose();
         }
 
@@ -155,6 +156,27 @@ namespace RallaTor.Tests.Tienda
                 Check();
                 Assert.Equal(new[] { "77:9850101:A" }, halladas);
             }
+        }
+
+        [Fact]
+        public void Configuration_Garantias_SavesHowAClassificationsWarrantiesPrint()
+        {
+            Exec("DELETE FROM WMS_GARANTIAS_X_CLASIFICACION WHERE CLASIFICACION = 98601",
+                 "INSERT INTO WMS_GARANTIAS_X_CLASIFICACION (CLASIFICACION, TIPO_IMPRESION) VALUES (98601, '1')");
+            using (frmConfiguration config = new frmConfiguration())
+            using (Timer t = OnModal<frmConfigWarranty>(d =>
+            {
+                DataGridView grid = d.Controls.OfType<DataGridView>().Single();
+                DataRow row = ((DataTable)grid.DataSource).Select("CLASIFICACION = 98601").Single();
+                row["TIPO_IMPRESION"] = "0";
+                row["IMPRESORA"] = "Ticket";
+                d.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "&Aceptar").PerformClick();
+            }))
+            {
+                typeof(frmConfiguration).GetMethod("btnGarantias_Click", Any).Invoke(config, new object[] { null, null });
+                Check();
+            }
+            Assert.Equal("0:Ticket", Scalar("SELECT TIPO_IMPRESION || ':' || IMPRESORA FROM WMS_GARANTIAS_X_CLASIFICACION WHERE CLASIFICACION = 98601"));
         }
     }
 
