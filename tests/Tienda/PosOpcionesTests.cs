@@ -231,7 +231,7 @@ namespace RallaTor.Tests.Tienda
             {
                 decimal jornada = Program.Jornada.Value;
                 Pay(pos, Keys.Alt | Keys.Q, "1-0234-0567", "EK-100", 0m);
-                Assert.Equal(new[] { "Digite el monto de la cuota" }, box.Shown);
+                Assert.Equal(new[] { "Digite el monto" }, box.Shown);
                 Pay(pos, Keys.Alt | Keys.Q, "1-0234-0567", "EK-100", 15000m);
                 Pay(pos, Keys.Alt | Keys.I, "1-0987-0654", "IC-7", 8000.5m);
                 Pay(pos, Keys.Alt | Keys.M, "1-0555-0444", "MC-3", 2500m);
@@ -243,6 +243,33 @@ namespace RallaTor.Tests.Tienda
                         "' AND NO_DOCUMENTO = '" + r[1] + "' AND OBSERVACIONES = '" + r[2] + "'")));
                 }
                 Assert.Equal(25500.5m, Convert.ToDecimal(Scalar("SELECT EFECTIVO FROM WMS_V_EFECTIVO_CAJA WHERE JORNADA = " + jornada)));
+            }
+        }
+
+        [Fact]
+        public void FonabeReturn_IsCashOutThatTheCloseTakesOffTheCashExpected()
+        {
+            Exec("INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) SELECT 'TDA_DevolFONABE', 'O2CAJA' FROM DUAL WHERE NOT EXISTS " +
+                 "(SELECT 1 FROM CG_MODULE_ROLES WHERE MODULE = 'TDA_DevolFONABE' AND ROLE = 'O2CAJA')");
+            frmMainPOS pos;
+            using (Timer t = PosOpcionesTests.OnModal<frmOpenPOS>(d => d.DialogResult = DialogResult.OK))
+                pos = PosOpcionesTests.OpenPos();
+            using (pos)
+            {
+                decimal jornada = Program.Jornada.Value;
+                using (Timer t = PosOpcionesTests.OnModal<frmDevolFONABE>(d =>
+                {
+                    var edits = d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().ToArray();
+                    edits[0].EditValue = "1-1111-1111"; edits[1].EditValue = "FB-9"; edits[2].EditValue = 3200m;
+                    d.AcceptButton.PerformClick();
+                }))
+                {
+                    // the button's handler, as Alt+V runs it where BEBF shows the button
+                    typeof(frmMainPOS).GetMethod("sbtnDevolFONABE_Click", Any).Invoke(pos, new object[] { null, null });
+                    PosOpcionesTests.Check();
+                }
+                Assert.Equal(3200m, Convert.ToDecimal(CApp.bll.GetSingleValue("WMS_F_FONABE", Params("JORNADA", jornada.ToString()), "PDV")));
+                Assert.Null(Scalar("SELECT EFECTIVO FROM WMS_V_EFECTIVO_CAJA WHERE JORNADA = " + jornada));
             }
         }
     }

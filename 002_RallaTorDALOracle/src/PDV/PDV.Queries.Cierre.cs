@@ -82,9 +82,9 @@ namespace RallaTor.DAL.Oracle.PDV
             base.QueryMap.Add("ApartadosAnulados", @"
 			SELECT SUM(TOTAL) FROM WMS_DOCUMENTOS WHERE JORNADA = &&JORNADA&& AND APARTADO = 'X' AND SITUACION = 11");
 
-            // Amounts of movements this database does not record (FONABE returns, top-ups and services, petty cash,
-            // gift cards, Credix, credit payments and instalments): none, so zero.
-            foreach (string q in new[] { "WMS_F_FONABE", "TotalRecargas_ServP", "TotalCajaCH", "TotalGiftCard", "TotalPagoCredix", "Totalpagocredi", "TotalCrediCuotas" })
+            // Amounts of movements this database does not record (top-ups and services, petty cash, gift cards,
+            // Credix, credit payments and instalments): none, so zero. (FONABE returns: PDV.Queries.PosOpciones.cs.)
+            foreach (string q in new[] { "TotalRecargas_ServP", "TotalCajaCH", "TotalGiftCard", "TotalPagoCredix", "Totalpagocredi", "TotalCrediCuotas" })
                 base.QueryMap.Add(q, "SELECT 0 FROM DUAL");
 
             //******* Arqueos ***********

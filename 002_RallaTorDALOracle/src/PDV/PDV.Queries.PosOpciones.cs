@@ -4,7 +4,7 @@ namespace RallaTor.DAL.Oracle.PDV
     {
         /// <summary>
         /// The sale screen's other options (frmMainPOS.3.cs): warranties (Alt+G, Alt+B), instalments of outside
-        /// credits (Alt+Q, Alt+I, Alt+M), the order's Credi-E customer (Alt+W).
+        /// credits (Alt+Q, Alt+I, Alt+M), FONABE returns (Alt+V), the order's Credi-E customer (Alt+W).
         /// </summary>
         private void LoadPosOpcionesQueries()
         {
@@ -32,6 +32,19 @@ namespace RallaTor.DAL.Oracle.PDV
             //******* Cuotas (FrmPagoCuots, FrmPagoCuotsI, FrmPagoCuotsM) ***********
             base.QueryMap.Add("PagoCuotas", @"
 			BEGIN WMS_P_PAGO_CUOTAS('&&EMPRESA&&', '&&IDENTIFICACION&&', '&&OPERACION&&', &&MONTO&&, &&JORNADA&&, &&CAJA&&, '&&USUARIO&&'); END;");
+
+            //******* Devoluciones FONABE (frmDevolFONABE) ***********
+            // Cash paid out of the till for FONABE: a return document (D, subtype FB) of the shift with the student's
+            // identification and FONABE's reference, without lines or payments; the close takes its total off the
+            // cash expected (WMS_F_FONABE).
+            base.QueryMap.Add("DevolucionFONABE", @"
+			INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SUBTIPO_DOCUMENTO, NO_DOCUMENTO, FECHA_EMISION, SITUACION,
+			                            JORNADA, CAJA, SOCIO, TOTAL, OBSERVACIONES, CREADO_POR, CREADO_EL)
+			VALUES (WMS_S_DOCUMENTO.NEXTVAL, 'D', '&&EMPRESA&&', '&&OPERACION&&', SYSDATE, 3, &&JORNADA&&, &&CAJA&&,
+			        TO_NUMBER(CG_F_PARAMETER_VALUE('NSCF')), &&MONTO&&, '&&IDENTIFICACION&&', '&&USUARIO&&', SYSDATE)");
+            base.QueryMap.Add("WMS_F_FONABE", @"
+			SELECT NVL(SUM(TOTAL), 0) FROM WMS_DOCUMENTOS
+			WHERE  JORNADA = &&JORNADA&& AND TIPO_DOCUMENTO = 'D' AND SUBTIPO_DOCUMENTO = 'FB' AND NVL(SITUACION, 1) <> 11");
 
             //******* Cliente CrediE (btnCliCredie_Click) ***********
             // The customer that stands for Credi-E (parameter SCCE); the order linked to it, and back to the

@@ -10,22 +10,23 @@ namespace RallaTor.Tienda.MainForms.Forms
 {
     /// <summary>
     /// Pago Cuotas Credito Ekono (POS Alt+Q), and the base of the other outside credits' instalments (Instacredit,
-    /// Multicréditos): the customer's identification, the credit's operation and the amount paid in cash, recorded
-    /// in the shift as a receipt (PDV PagoCuotas).
+    /// Multicréditos) and of the FONABE returns: the customer's identification, the operation and the amount,
+    /// recorded in the shift by the PDV query given (PagoCuotas: a receipt paid in cash).
     /// </summary>
     public class FrmPagoCuots : frmBase
     {
-        private readonly string empresa;
+        private readonly string empresa, consulta;
         private readonly TextEdit txtIdentificacion = new TextEdit();
         private readonly TextEdit txtOperacion = new TextEdit();
         private readonly TextEdit txtMonto = new TextEdit();
 
         public FrmPagoCuots() : this("Pago Cuotas Credito Ekono", "EK") { }
 
-        protected FrmPagoCuots(string titulo, string empresa)
+        protected FrmPagoCuots(string titulo, string empresa, string consulta = "PagoCuotas")
         {
             Name = GetType().Name;
             this.empresa = empresa;
+            this.consulta = consulta;
             txtMonto.Properties.Mask.MaskType = MaskType.Numeric;
             txtMonto.Properties.Mask.EditMask = "n2";
             Dialogos.Preparar(this, titulo, 320, 100, Pagar);
@@ -40,7 +41,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             decimal monto = Convert.ToDecimal(txtMonto.EditValue);
             if (monto <= 0)
             {
-                CApp.ShowMessage("Digite el monto de la cuota", Text, true);
+                CApp.ShowMessage("Digite el monto", Text, true);
                 return false;
             }
             QueryParams qp = new QueryParams();
@@ -51,7 +52,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             qp.AddReplaceParam("JORNADA", Program.Jornada.HasValue ? Program.Jornada.ToString() : "NULL");
             qp.AddReplaceParam("CAJA", Program.Caja.ToString());
             qp.AddReplaceParam("USUARIO", CApp.usuario);
-            CApp.bll.ExecuteSql("PagoCuotas", qp, "PDV");
+            CApp.bll.ExecuteSql(consulta, qp, "PDV");
             return true;
         }
     }
