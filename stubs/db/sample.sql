@@ -114,3 +114,16 @@ INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPN
   ('DOCUMENTOS TIENDA', 'FA', 'Factura', 1, 2, 'Ticket', '1');
 INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('MDSE', 'NO', 'SI: marcar las facturas de clientes no exentos'), ('UMDG', 'X', 'X: garantias por clasificacion');
+
+-- DatosCliente (F3, Alt+F9): price lists are the classifications of catalog 1 (parameter CSS1): the walk-in
+-- customer buys at retail, María López at wholesale (the products' prices in WMS_SKUS_X_CLASIFICACION); the
+-- cashier may create and change customers.
+INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES ('CSS1', '10', 'Catalogo de clientes 1: listas de precios');
+INSERT INTO WMS_CLASIFICACIONES (CLASIFICACION, PADRE, DESCRIPCION) VALUES
+  (10, NULL, 'Listas de precios'), (11, 10, 'Precio detalle'), (12, 10, 'Precio mayoreo');
+INSERT INTO WMS_SOCIOS_X_CLASIFICACION (SOCIO, CLASIFICACION) VALUES (1, 11), (2, 12);
+INSERT INTO WMS_SKUS_X_CLASIFICACION (SKU, CLASIFICACION, PRECIO, MONEDA_PRECIO)
+SELECT SKU, 12, ROUND(PRECIO_BASE * 0.9, -1), 1 FROM WMS_SKUS WHERE SKU BETWEEN 1001 AND 1004;
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+  ('SEXO', 'F', 'Femenino'), ('SEXO', 'M', 'Masculino'), ('ESTADO', 'SJ', 'San José'), ('ESTADO', 'AL', 'Alajuela');
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_NewCustomer', 'CAJA'), ('TDA_AlterCustomer', 'CAJA');

@@ -240,7 +240,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             Lci(this.layoutControlGroup2, this.layoutControlItem45, "layoutControlItem45", "Vendedor Asignado:", this.vendedorAsignadoLookUpEdit, "vendedorAsignadoLookUpEdit", 135, 532, 200, 24);
             this.vendedorAsignadoLookUpEdit.DataBindings.Add("EditValue", this.cDatosDocumentoBindingSource, "VendedorAsignado", true);
             this.descRegionTextEdit.Properties.ReadOnly = true;
-            this.lueEstado.Properties.DataSource = this.dsGeneral1.SBOEstados; this.lueEstado.Properties.DisplayMember = ""; this.lueEstado.Properties.ValueMember = "";
+            this.lueEstado.Properties.DataSource = this.dsGeneral1.SBOEstados; this.lueEstado.Properties.DisplayMember = "DESCRIPCION"; this.lueEstado.Properties.ValueMember = "ESTADO";
             this.vendedorLookUpEdit.Properties.DataSource = this.dsPDV1.VENDEDORES; this.vendedorLookUpEdit.Properties.DisplayMember = "NOMBRE"; this.vendedorLookUpEdit.Properties.ValueMember = "USUARIO";
             this.vendedorAsignadoLookUpEdit.Properties.DataSource = this.dsPDV1.VENDEDORES; this.vendedorAsignadoLookUpEdit.Properties.DisplayMember = "NOMBRE"; this.vendedorAsignadoLookUpEdit.Properties.ValueMember = "USUARIO";
             Lci(this.layoutControlGroup3, this.layoutControlItem19, "layoutControlItem19", "Sexo:", this.sexoLookUpEdit, "sexoLookUpEdit", 475, 10, 200, 24);

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RallaTor.GUI;
+using RallaTor.Model.PDV;
+using static RallaTor.Tests.Data.Database;
+using RallaTor.Tienda;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Forms;
+using RallaTor.Utils;
+using Xunit;
+
+namespace RallaTor.Tests.Tienda
+{
+    public class DatosClienteTests : ScreenTest
+    {
+        static DatosClienteTests()
+        {
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'C1CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'C1CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'C1CAJERO'",
+                 "DELETE FROM WMS_SOCIOS WHERE SOCIO BETWEEN 98101 AND 98109",
+                 "DELETE FROM WMS_SOCIOS_X_CLASIFICACION WHERE SOCIO BETWEEN 98101 AND 98109 OR CLASIFICACION BETWEEN 98110 AND 98112",
+                 "DELETE FROM WMS_CLASIFICACIONES WHERE CLASIFICACION BETWEEN 98110 AND 98112",
+                 "DELETE FROM WMS_SKUS WHERE SKU = 98101",
+                 "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'CSS1'",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('CSS1', '98110')",
+                 "INSERT INTO WMS_CLASIFICACIONES (CLASIFICACION, PADRE, DESCRIPCION) VALUES (98110, NULL, 'Listas C1'), (98111, 98110, 'Detalle C1'), (98112, 98110, 'Mayoreo C1')",
+                 // the walk-in customer (NSCF) the orders start with
+                 "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) SELECT 1, 'CF', 'Consumidor Final', 'X' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM WMS_SOCIOS WHERE SOCIO = 1)",
+                 "INSERT INTO WMS_SOCIOS (SOCIO, SOCIO_ALTERNO, NIT, NOMBRE, CLIENTE) VALUES (98101, 'C1MAY', 'C1-0002', 'Cliente Mayoreo C1', 'X')",
+                 "INSERT INTO WMS_SOCIOS_X_CLASIFICACION (SOCIO, CLASIFICACION) VALUES (98101, 98112)",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (98101, 'C1MART', 'Martillo C1', 1, 4500)",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('C1CAJERO', 'Cajero', 'C1', 'c1', 'X')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('C1CAJERO', 'C1CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'C1CAJA'), ('TDA_Payments', 'C1CAJA'), ('TDA_Customer', 'C1CAJA'), ('TDA_NewCustomer', 'C1CAJA'), ('TDA_AlterCustomer', 'C1CAJA')");
+        }
+
+        public DatosClienteTests() : base("C1CAJERO")
+        {
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'C1CAJERO'");
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "C1CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
+        }
+
+        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
+
+        static void Key(frmMainPOS pos, Keys k) { Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(k)); }
+
+        static Timer Answer<T>(Action<T> act) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            List<T> done = new List<T>();
+            t.Tick += delegate
+            {
+                foreach (T f in Application.OpenForms.OfType<T>().ToList())
+                    if (f.Visible && !done.Contains(f)) { done.Add(f); act(f); return; }
+            };
+            t.Start();
+            return t;
+        }
+
+        static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+
+        static void Type(frmMainPOS pos, string codigo)
+        {
+            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
+            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
+        }
+
+        // The NIT typed in F3's box and Enter, as the cashier does.
+        static void Nit(FrmDatosProducto d, string nit)
+        {
+            DevExpress.XtraEditors.ButtonEdit be = (DevExpress.XtraEditors.ButtonEdit)Field(d, "nitButtonEdit");
+            be.Text = nit;
+            Call(d, "nitButtonEdit_KeyDown", be, new KeyEventArgs(Keys.Return));
+        }
+
+        [Fact]
+        public void F3_FindsTheCustomerByNit_SavesItOnTheOrder_TheHeaderShowsItsPriceList_AnUnknownNitAsksToCreateIt()
+        {
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            CApp.MainForm = pos;
+            try
+            {
+                Type(pos, "C1MART");
+                decimal documento = pos.Order;
+
+                // an unknown NIT: the code asks whether to create it; "no" leaves the fields empty
+                box.Answer = text => DialogResult.Cancel;
+                using (Timer t = Answer<FrmDatosProducto>(d => { Nit(d, "9-9999-9999"); Call(d, "FrmDatosProducto_KeyDown", d, new KeyEventArgs(Keys.Escape)); }))
+                    pos.btnDatosCliente_Click(null, null);
+                Assert.Equal(new[] { "Cliente no existe. ¿Desea crearlo?" }, box.Shown);
+                Assert.Equal(1m, Convert.ToDecimal(Scalar("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
+
+                box.Shown.Clear();
+                using (Timer t = Answer<FrmDatosProducto>(d => { Nit(d, "C1-0002"); Call(d, "FrmDatosProducto_KeyDown", d, new KeyEventArgs(Keys.F12)); }))
+                    Key(pos, Keys.F3);
+                Assert.Empty(box.Shown);
+                Assert.Equal(98101m, Convert.ToDecimal(Scalar("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
+                Assert.Equal("Cliente Mayoreo C1", pos.DsPedido.TDA_DATOS_DOCUMENTO[0]["NOMBRE"]);
+                Assert.EndsWith("Mayoreo C1", ((Control)Field(pos, "dockPanel2")).Text);
+            }
+            finally { pos.Dispose(); }
+        }
+    }
+}
