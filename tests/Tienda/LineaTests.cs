@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using RallaTor.GUI;
+using RallaTor.Model.PDV;
+using static RallaTor.Tests.Data.Database;
+using RallaTor.Tienda;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Forms;
+using Xunit;
+
+namespace RallaTor.Tests.Tienda
+{
+    // The order line's own data through the sale screen: its properties (Alt+F3, Enter on the line,
+    // FrmLineProperties) and its serial numbers (Alt+S, frmSeries). Its own cashier, products and warehouse.
+    public class LineaTests : ScreenTest
+    {
+        static LineaTests()
+        {
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'L1CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'L1CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'L1CAJERO'",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98401 AND 98402",
+                 "DELETE FROM WMS_BODEGAS WHERE BODEGA = 98401",
+                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'SITUACION SKU' AND RV_LOW_VALUE IN ('1', '98')",
+                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('SITUACION SKU', '1', 'En tienda L1'), ('SITUACION SKU', '98', 'A domicilio L1')",
+                 "INSERT INTO WMS_BODEGAS (BODEGA, NOMBRE) VALUES (98401, 'Bodega L1')",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('L1CAJERO', 'Cajero', 'L1', 'l1', 'X')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('L1CAJERO', 'L1CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'L1CAJA'), ('TDA_Payments', 'L1CAJA'), ('TDA_LineProperties', 'L1CAJA'), ('TDA_Series', 'L1CAJA')",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE, MANEJA_SERIES) VALUES " +
+                 "(98401, 'L1MART', 'Martillo L1', 1, 4500, NULL), (98402, 'L1TV', 'Televisor L1', 1, 250000, 'S')");
+        }
+
+        public LineaTests() : base("L1CAJERO")
+        {
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'L1CAJERO'",
+                 "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'TDDF'", "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('TDDF', '1')");
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "L1CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
+        }
+
+        static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
+        static void Key(frmMainPOS pos, Keys k) { Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(k)); }
+        static void Aceptar(Form f) { f.Controls.OfType<SimpleButton>().First(b => b.Text == "&Aceptar").PerformClick(); }
+
+        static void Type(frmMainPOS pos, string codigo, decimal cantidad = 1)
+        {
+            pos.pos.ctlAddSkus1.txtCantidad.EditValue = cantidad;
+            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
+            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
+        }
+
+        static Timer Answer<T>(Action<T> act) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            List<T> done = new List<T>();
+            t.Tick += delegate
+            {
+                foreach (T f in Application.OpenForms.OfType<T>().ToList())
+                    if (f.Visible && !done.Contains(f)) { done.Add(f); act(f); return; }
+            };
+            t.Start();
+            return t;
+        }
+
+        static frmMainPOS Pos()
+        {
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            CApp.MainForm = pos;
+            return pos;
+        }
+
+        [Fact]
+        public void EnterOnALine_ItsDispatchWarehouseDeliveryAndAddress_AreSavedOnTheLine()
+        {
+            frmMainPOS pos = Pos();
+            try
+            {
+                Type(pos, "L1MART");
+                Type(pos, "L1TV");
+                pos.pos.ctlDetail1.bgvDetail.FocusedRowHandle = 0;
+                DateTime entrega = DateTime.Today.AddDays(3);
+                using (Timer t = Answer<FrmLineProperties>(f =>
+                {
+                    ((LookUpEdit)Field(f, "lueDespacho")).EditValue = 98m;
+                    ((LookUpEdit)Field(f, "lueBodega")).EditValue = 98401m;
+                    ((DateEdit)Field(f, "datEntrega")).EditValue = entrega;
+                    ((TextEdit)Field(f, "txtDireccion")).EditValue = "Calle 5, casa 12";
+                    Aceptar(f);
+                }))
+                    Call(pos.pos.ctlDetail1, "gdDetail_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.Empty(box.Shown);
+                string where = " FROM WMS_SKUS_X_DOCUMENTO WHERE LINEA = 1 AND DOCUMENTO = " + pos.Order;
+                Assert.Equal("98:98401:Calle 5, casa 12:L1CAJERO", Scalar("SELECT SITUACION_SKU || ':' || BODEGA || ':' || DIRECCION || ':' || MODIFICADO_POR" + where));
+                Assert.Equal(entrega, Convert.ToDateTime(Scalar("SELECT FECHA_ENTREGA" + where)));
+                Assert.Equal(new[] { "A domicilio L1", "En tienda L1" }, pos.DsPedido.TDA_DETALLE_PEDIDO.Cast<DsPDV.TDA_DETALLE_PEDIDORow>().Select(r => r["TIPO_DESPACHO"]));
+            }
+            finally { pos.Dispose(); }
+        }
+    }
+}
