@@ -127,6 +127,8 @@ SELECT SKU, 12, ROUND(PRECIO_BASE * 0.9, -1), 1 FROM WMS_SKUS WHERE SKU BETWEEN 
 INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
   ('SEXO', 'F', 'Femenino'), ('SEXO', 'M', 'Masculino'), ('ESTADO', 'SJ', 'San José'), ('ESTADO', 'AL', 'Alajuela');
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_NewCustomer', 'CAJA'), ('TDA_AlterCustomer', 'CAJA');
+-- new customers are numbered after the sample's
+SELECT SETVAL(WMS_S_SOCIO, 100);
 
 -- Linea (Alt+F3): a line may also be delivered at home.
 INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('SITUACION SKU', '2', 'Entrega a domicilio');

@@ -30,6 +30,7 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_CLASIFICACIONES (CLASIFICACION, PADRE, DESCRIPCION) VALUES (98110, NULL, 'Listas C1'), (98111, 98110, 'Detalle C1'), (98112, 98110, 'Mayoreo C1')",
                  // the walk-in customer (NSCF) the orders start with
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) SELECT 1, 'CF', 'Consumidor Final', 'X' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM WMS_SOCIOS WHERE SOCIO = 1)",
+                 "SELECT SETVAL(WMS_S_SOCIO, 99000)",  // new customers numbered after the tests' own
                  "INSERT INTO WMS_SOCIOS (SOCIO, SOCIO_ALTERNO, NIT, NOMBRE, CLIENTE) VALUES (98101, 'C1MAY', 'C1-0002', 'Cliente Mayoreo C1', 'X')",
                  "INSERT INTO WMS_SOCIOS_X_CLASIFICACION (SOCIO, CLASIFICACION) VALUES (98101, 98112)",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (98101, 'C1MART', 'Martillo C1', 1, 4500)",
@@ -47,6 +48,8 @@ namespace RallaTor.Tests.Tienda
         static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
 
         static void Key(frmMainPOS pos, Keys k) { Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(k)); }
+
+        static void Aceptar(Form f) { f.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Text == "&Aceptar").PerformClick(); }
 
         static Timer Answer<T>(Action<T> act) where T : Form
         {
@@ -103,6 +106,36 @@ namespace RallaTor.Tests.Tienda
                 Assert.EndsWith("Mayoreo C1", ((Control)Field(pos, "dockPanel2")).Text);
             }
             finally { pos.Dispose(); }
+        }
+    
+        [Fact]
+        public void AltF9_RegistersACustomer_AFieldOffItsPatternIsRefused_TheSameNitUpdatesIt()
+        {
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            CApp.MainForm = pos;
+            string nit = Program.regexNit;
+            Program.regexNit = "[0-9]+-[0-9]+";
+            Exec("DELETE FROM WMS_SOCIOS WHERE NIT = '555-19'");
+            try
+            {
+                Func<string, string, Action<FrmRegCliente>> registro = (n, telefono) => f =>
+                {
+                    DevExpress.XtraEditors.TextEdit txtNit = (DevExpress.XtraEditors.TextEdit)Field(f, "txtNit");
+                    txtNit.Text = n;
+                    Call(f, "Buscar");
+                    ((DevExpress.XtraEditors.TextEdit)Field(f, "txtNombre")).Text = "Registro C1";
+                    ((DevExpress.XtraEditors.TextEdit)Field(f, "txtTelefono")).Text = telefono;
+                    Aceptar(f);
+                    if (f.DialogResult == DialogResult.None) { txtNit.Text = "555-19"; Aceptar(f); }
+                };
+                using (Timer t = Answer(registro("R1-19", "2222")))
+                    Key(pos, Keys.Alt | Keys.F9);
+                Assert.Equal(new[] { "El dato no es válido" }, box.Shown);
+                using (Timer t = Answer(registro("555-19", "8888")))
+                    Key(pos, Keys.Alt | Keys.F9);
+                Assert.Equal("Registro C1:8888:C1CAJERO:1", Scalar("SELECT NOMBRE || ':' || TELEFONOS || ':' || MODIFICADO_POR || ':' || COUNT(1) FROM WMS_SOCIOS WHERE NIT = '555-19' GROUP BY NOMBRE, TELEFONOS, MODIFICADO_POR"));
+            }
+            finally { Program.regexNit = nit; pos.Dispose(); }
         }
     }
 }

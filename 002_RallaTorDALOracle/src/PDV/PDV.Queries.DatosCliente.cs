@@ -65,6 +65,10 @@ namespace RallaTor.DAL.Oracle.PDV
             base.QueryMap.Add("ObtenerRegion", @"
 			SELECT MAX(DESCRIPCION) FROM WMS_CLASIFICACIONES WHERE CLASIFICACION = &&REGION&&");
 
+            // The invoice FrmRegCliente registered a customer for after paying is put in that customer's name.
+            base.QueryMap.Add("RegistrarClienteDocumento", @"
+			UPDATE WMS_DOCUMENTOS SET SOCIO = &&SOCIO&& WHERE DOCUMENTO = &&DOCUMENTO&&");
+
             base.QueryMap.Add("DescripcionClasificacion", @"
 			SELECT DESCRIPCION FROM WMS_CLASIFICACIONES WHERE CLASIFICACION = &&CLASIFICACION&&");
         }
