@@ -38,7 +38,15 @@ namespace RallaTor.Tienda.MainForms.Forms
             Mascara(txtTelefono, Program.regexTelefono);
             Mascara(txtCorreo, Program.regexEmail);
             Mascara(txtDireccion, Program.regexDireccion);
-            txtNit.KeyDown += delegate(object s, KeyEventArgs e) { if (e.KeyCode == Keys.Return) Buscar(); };
+            Shown += delegate { txtNit.Focus(); };
+        }
+
+        /// <summary>Enter in the NIT looks the customer up; elsewhere it accepts.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData != Keys.Enter || !txtNit.ContainsFocus) return base.ProcessCmdKey(ref msg, keyData);
+            Buscar();
+            return true;
         }
 
         private static void Mascara(TextEdit e, string regex)
