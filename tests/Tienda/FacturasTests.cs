@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using RallaTor.GUI;
+using static RallaTor.Tests.Data.Database;
+using RallaTor.Tienda;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Forms;
+using Xunit;
+
+namespace RallaTor.Tests.Tienda
+{
+    // Invoices from the sale screen: the inquiry (Alt+F7, frmConsultaFacturas) and the gift receipt (Alt+F4,
+    // frmConstanciaRegalo). Its own cashier, customer and an invoice of two lines paid by one receipt.
+    public class FacturasTests : ScreenTest
+    {
+        const string Factura = "98501";
+
+        static FacturasTests()
+        {
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'F1CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'F1CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'F1CAJERO'",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98501 AND 98502",
+                 "DELETE FROM WMS_SOCIOS WHERE SOCIO = 98501",
+                 "DELETE FROM WMS_DOCUMENTOS WHERE DOCUMENTO IN (98501, 98502)",
+                 "DELETE FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = 98501",
+                 "DELETE FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = 98502",
+                 "DELETE FROM DOC_ABONO_DOCUMENTOS WHERE RECIBO = 98502",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('F1CAJERO', 'Cajero', 'F1', 'f1', 'X')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('F1CAJERO', 'F1CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'F1CAJA'), ('TDA_Payments', 'F1CAJA'), ('TDA_ConsultaFacturas', 'F1CAJA')",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (98501, 'F1MART', 'Martillo F1', 1, 4500), (98502, 'F1FOCO', 'Foco F1', 1, 1250)",
+                 "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (98501, 'F1-0001', 'Cliente Facturas F1', 'X')",
+                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, FECHA_EMISION, SOCIO, TOTAL, SALDO) VALUES " +
+                 "(98501, 'F', 'F1', '7001', SYSDATE, 98501, 7000, 0), (98502, 'R', NULL, NULL, SYSDATE, 98501, 7000, NULL)",
+                 "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITARIO) VALUES (98501, 1, 98501, 1, 4500), (98501, 2, 98502, 2, 1250)",
+                 "INSERT INTO DOC_ABONO_DOCUMENTOS (RECIBO, TIPO_DOCUMENTO, DOCUMENTO, VALOR) VALUES (98502, 'F', 98501, 7000)",
+                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR) VALUES (98502, 1, 98, 7000)",
+                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'TIPO PAGO' AND RV_LOW_VALUE = '98'",
+                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('TIPO PAGO', '98', 'Efectivo F1')");
+        }
+
+        public FacturasTests() : base("F1CAJERO")
+        {
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'F1CAJERO'");
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "F1CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
+        }
+
+        static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
+        static void Key(frmMainPOS pos, Keys k) { Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(k)); }
+
+        static Timer Answer<T>(Action<T> act) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            List<T> done = new List<T>();
+            t.Tick += delegate
+            {
+                foreach (T f in Application.OpenForms.OfType<T>().ToList())
+                    if (f.Visible && !done.Contains(f)) { done.Add(f); act(f); return; }
+            };
+            t.Start();
+            return t;
+        }
+
+        static string[] Rows(DataGridView g, params string[] cols)
+        {
+            return g.Rows.Cast<DataGridViewRow>().Select(r => string.Join(":", cols.Select(c => Convert.ToString(((DataRowView)r.DataBoundItem)[c])))).ToArray();
+        }
+
+        static frmMainPOS Pos()
+        {
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            CApp.MainForm = pos;
+            return pos;
+        }
+
+        [Fact]
+        public void AltF7_ListsTheDaysInvoices_ByCustomerAndNumber_TheOneChosenShowsItsLinesAndPayments()
+        {
+            frmMainPOS pos = Pos();
+            try
+            {
+                string[][] seen = null;
+                using (Timer t = Answer<frmConsultaFacturas>(f =>
+                {
+                    ((TextEdit)Field(f, "txtCliente")).Text = "facturas f1";
+                    f.Buscar();
+                    string[] porCliente = Rows((DataGridView)Field(f, "gdFacturas"), "NO_DOCUMENTO", "NOMBRE", "TOTAL");
+                    ((TextEdit)Field(f, "txtCliente")).Text = "";
+                    ((TextEdit)Field(f, "txtNumero")).Text = "7001";
+                    f.Buscar();
+                    seen = new[] { porCliente, Rows((DataGridView)Field(f, "gdFacturas"), "NO_DOCUMENTO"),
+                        Rows((DataGridView)Field(f, "gdLineas"), "SKU_ALTERNO", "CANTIDAD", "TOTAL_LINEA"), Rows((DataGridView)Field(f, "gdPagos"), "TIPO_PAGO", "VALOR") };
+                    ((TextEdit)Field(f, "txtNumero")).Text = "7002";
+                    f.Buscar();
+                    seen = seen.Concat(new[] { Rows((DataGridView)Field(f, "gdFacturas"), "NO_DOCUMENTO") }).ToArray();
+                    f.DialogResult = DialogResult.Cancel;
+                }))
+                    Key(pos, Keys.Alt | Keys.F7);
+                Assert.Equal(new[] { "7001:Cliente Facturas F1:7000.0000" }, seen[0]);
+                Assert.Equal(new[] { "7001" }, seen[1]);
+                Assert.Equal(new[] { "F1MART:1.0000:4500.000000", "F1FOCO:2.0000:2500.000000" }, seen[2]);
+                Assert.Equal(new[] { "Efectivo F1:7000.00" }, seen[3]);
+                Assert.Empty(seen[4]);
+            }
+            finally { pos.Dispose(); }
+        }
+    }
+}
