@@ -100,5 +100,33 @@ namespace RallaTor.Tests.Tienda
             }
             finally { pos.Dispose(); }
         }
+
+        [Fact]
+        public void AltS_OneSerialPerUnitOfTheFocusedLine_ASerialTypedTwiceIsRefused()
+        {
+            frmMainPOS pos = Pos();
+            try
+            {
+                Type(pos, "L1MART");
+                Type(pos, "L1TV", 2);
+                pos.pos.ctlDetail1.bgvDetail.FocusedRowHandle = 1;
+                int filas = 0;
+                using (Timer t = Answer<frmSeries>(f =>
+                {
+                    DataGridView g = (DataGridView)Field(f, "grid");
+                    filas = g.Rows.Count;
+                    g.Rows[0].Cells[0].Value = "TV-001";
+                    g.Rows[1].Cells[0].Value = "TV-001";
+                    Aceptar(f);
+                    g.Rows[1].Cells[0].Value = "TV-002";
+                    Aceptar(f);
+                }))
+                    Key(pos, Keys.Alt | Keys.S);
+                Assert.Equal(2, filas);
+                Assert.Equal(new[] { "El número de serie TV-001 ya fue ingresado" }, box.Shown);
+                Assert.Equal("TV-001,TV-002", Scalar("SELECT GROUP_CONCAT(SERIE ORDER BY SERIE) FROM WMS_SERIES_X_DOCUMENTO WHERE LINEA = 2 AND DOCUMENTO = " + pos.Order));
+            }
+            finally { pos.Dispose(); }
+        }
     }
 }

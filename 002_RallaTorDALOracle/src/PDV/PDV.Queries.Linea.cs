@@ -16,6 +16,13 @@ namespace RallaTor.DAL.Oracle.PDV
 			       L.VENCIMIENTO, L.MODIFICADO_POR
 			FROM   WMS_SKUS_X_DOCUMENTO L
 			WHERE  L.DOCUMENTO = &&DOCUMENTO&& AND L.LINEA = &&LINEA&&");
+
+            base.QueryMap.Add("SeriesLinea", @"
+			SELECT SERIE FROM WMS_SERIES_X_DOCUMENTO WHERE DOCUMENTO = &&DOCUMENTO&& AND LINEA = &&LINEA&& ORDER BY SERIE");
+            base.QueryMap.Add("BorrarSeriesLinea", @"
+			DELETE FROM WMS_SERIES_X_DOCUMENTO WHERE DOCUMENTO = &&DOCUMENTO&& AND LINEA = &&LINEA&&");
+            base.QueryMap.Add("InsertarSerieLinea", @"
+			INSERT INTO WMS_SERIES_X_DOCUMENTO (DOCUMENTO, LINEA, SERIE) VALUES (&&DOCUMENTO&&, &&LINEA&&, '&&SERIE&&')");
         }
     }
 }
