@@ -1,7 +1,10 @@
 using System;
 using System.Drawing;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using RallaTor.GUI;
 using RallaTor.GUI.FormBases;
+using RallaTor.Utils;
 
 namespace RallaTor.Tienda.MainForms.Forms
 {
@@ -22,10 +25,41 @@ namespace RallaTor.Tienda.MainForms.Forms
             Controls.Add(lbCaption);
         }
 
-        /// <summary>Price list of the order documento; tieneLineas tells whether it already has lines.</summary>
+        private readonly LookUpEdit lueLista = new LookUpEdit { Bounds = new Rectangle(130, 9, 258, 20) };
+        private readonly RallaTor.Model.PDV.DsPDV dsListas = new RallaTor.Model.PDV.DsPDV();
+
+        /// <summary>
+        /// Price list of the order documento (the classifications of catalog 1); tieneLineas tells whether it
+        /// already has lines, whose prices are then re-read from the list chosen.
+        /// </summary>
         public dlgEfectivoEmpresa(string documento, bool tieneLineas) : this()
         {
-            throw new NotImplementedException("ListaPrecios");
+            Text = "Lista de Precios";
+            lbCaption.Text = "Lista de precios:";
+            ClientSize = new Size(400, 76);
+            foreach (Control c in Controls) if (c is SimpleButton) c.Top = 44;
+            Helpers.Merge(CApp.bll.getTypedDataSet(dsListas.GetType(), dsListas.Clasificacion1.TableName), dsListas);
+            lueLista.Properties.DataSource = dsListas.Clasificacion1;
+            lueLista.Properties.DisplayMember = "DESCRIPCION";
+            lueLista.Properties.ValueMember = "CLASIFICACION";
+            Controls.Add(lueLista);
+            ((SimpleButton)AcceptButton).Click += delegate
+            {
+                if (lueLista.EditValue == null) return;
+                if (tieneLineas)
+                {
+                    QueryParams qp = new QueryParams();
+                    qp.AddReplaceParam("DOCUMENTO", documento);
+                    qp.AddReplaceParam("CLASIFICACION", lueLista.EditValue.ToString());
+                    CApp.bll.ExecuteSql("PreciosListaPedido", qp, "PDV");
+                    CApp.bll.ExecuteSql("UpdateTotal", qp, "PDV");
+                    Program.FrmMainPos.RefreshData();
+                }
+                // The header shows the list chosen, which the customer's own list no longer replaces.
+                Program.FrmMainPos.listaPrecio = "";
+                Program.FrmMainPos.agregaListaPrecioAlEncabezado(lueLista.EditValue.ToString());
+                Program.FrmMainPos.listaPrecio = lueLista.Text;
+            };
         }
 
         /// <summary>Notes of the payment, starting from observacion.</summary>
@@ -41,7 +75,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         /// <summary>Receipt of company cash on the current order.</summary>
         public override void Init(object[] pArgs)
         {
-            throw new NotImplementedException("Recepcion Efectivo Empresa");
+            base.Init(pArgs);
         }
 
         public string Observacion() { return txtObservacion.Text; }

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using RallaTor.GUI;
+using RallaTor.Model.PDV;
+using static RallaTor.Tests.Data.Database;
+using RallaTor.Tienda;
+using RallaTor.Tienda.Dialogs.Observations;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Forms;
+using Xunit;
+
+namespace RallaTor.Tests.Tienda
+{
+    // What the sale screen does to the whole order: its price list (Alt+L) and notes (Observaciones), tax
+    // exemption (Alt+E), exoneration (Alt+X) and quotation (Alt+C). Its own cashier, products and price lists.
+    public class PedidoTests : ScreenTest
+    {
+        static PedidoTests()
+        {
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'P2CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'P2CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'P2CAJERO'",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98601 AND 98602",
+                 "DELETE FROM WMS_SKUS_X_CLASIFICACION WHERE CLASIFICACION BETWEEN 98601 AND 98602",
+                 "DELETE FROM WMS_CLASIFICACIONES WHERE CLASIFICACION BETWEEN 98600 AND 98602",
+                 "INSERT INTO WMS_CLASIFICACIONES (CLASIFICACION, PADRE, DESCRIPCION) VALUES (98600, NULL, 'Listas P2'), (98601, 98600, 'Detalle P2'), (98602, 98600, 'Mayoreo P2')",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('P2CAJERO', 'Cajero', 'P2', 'p2', 'X')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('P2CAJERO', 'P2CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'P2CAJA'), ('TDA_Payments', 'P2CAJA'), ('TDA_ListaPrecio', 'P2CAJA'), " +
+                 "('TDA_NoTaxes', 'P2CAJA'), ('TDA_ExonerarFactura', 'P2CAJA'), ('TDA_Cotizaciones', 'P2CAJA')",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (98601, 'P2MART', 'Martillo P2', 1, 4500), (98602, 'P2FOCO', 'Foco P2', 1, 1250)",
+                 // the wholesale list has its own price for the hammer only
+                 "INSERT INTO WMS_SKUS_X_CLASIFICACION (SKU, CLASIFICACION, PRECIO, MONEDA_PRECIO) VALUES (98601, 98602, 4000, 1)");
+        }
+
+        public PedidoTests() : base("P2CAJERO")
+        {
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'P2CAJERO'",
+                 "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'CSS1'", "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('CSS1', '98600')");
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "P2CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
+        }
+
+        static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
+        static void Key(frmMainPOS pos, Keys k) { Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(k)); }
+        static void Aceptar(Form f) { f.Controls.OfType<SimpleButton>().First(b => b.Text == "&Aceptar").PerformClick(); }
+
+        static void Type(frmMainPOS pos, string codigo, decimal cantidad = 1)
+        {
+            pos.pos.ctlAddSkus1.txtCantidad.EditValue = cantidad;
+            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
+            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
+        }
+
+        static Timer Answer<T>(Action<T> act) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            List<T> done = new List<T>();
+            t.Tick += delegate
+            {
+                foreach (T f in Application.OpenForms.OfType<T>().ToList())
+                    if (f.Visible && !done.Contains(f)) { done.Add(f); act(f); return; }
+            };
+            t.Start();
+            return t;
+        }
+
+        static frmMainPOS Pos()
+        {
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            CApp.MainForm = pos;
+            return pos;
+        }
+
+        [Fact]
+        public void AltL_TheListChosenRepricesTheLines_AndShowsInTheHeader_Observaciones_SavesTheOrdersNotes()
+        {
+            frmMainPOS pos = Pos();
+            try
+            {
+                Type(pos, "P2MART", 2);
+                Type(pos, "P2FOCO");
+                using (Timer t = Answer<dlgEfectivoEmpresa>(d => { ((LookUpEdit)Field(d, "lueLista")).EditValue = 98602m; Aceptar(d); }))
+                    Key(pos, Keys.Alt | Keys.L);
+                Assert.Equal(new[] { "P2MART:4000", "P2FOCO:1250" }, pos.DsPedido.TDA_DETALLE_PEDIDO.Cast<DsPDV.TDA_DETALLE_PEDIDORow>()
+                    .Select(r => r.SKU_ALTERNO + ":" + r.PRECIO_UNITARIO.ToString("0")));
+                Assert.Equal(9250m, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL);
+                Assert.EndsWith("Mayoreo P2", ((Control)Field(pos, "dockPanel2")).Text);
+
+                using (Timer t = Answer<dlgObservationPedido>(d => { d.txtObservaciones.Text = "Entregar por la tarde"; Aceptar(d); }))
+                    pos.GetType().GetMethod("btnObservaciones_Click", Any).Invoke(pos, new object[] { null, null });
+                Assert.Empty(box.Shown);
+                Assert.Equal("Entregar por la tarde", Scalar("SELECT OBSERVACIONES FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pos.Order));
+            }
+            finally { pos.Dispose(); }
+        }
+    }
+}
