@@ -803,3 +803,16 @@ BEGIN
 END;
 //
 DELIMITER ;
+
+-- Pedido (Alt+E, Alt+X): the order's tax exemption certificate and its exoneration flag (S / N). Exonerating an
+-- order takes the tax off its lines (IMPUESTO 0); undoing it gives them back the tax of their price (NULL).
+ALTER TABLE WMS_DOCUMENTOS ADD (CONSTANCIA_EXENCION VARCHAR2(30), EXONERA VARCHAR2(1));
+DELIMITER //
+CREATE PROCEDURE WMS_P_EXONERA_DOCTO(p_documento NUMBER, p_exonera VARCHAR2) AS
+BEGIN
+  UPDATE WMS_DOCUMENTOS SET EXONERA = p_exonera WHERE DOCUMENTO = p_documento;
+  UPDATE WMS_SKUS_X_DOCUMENTO SET IMPUESTO = CASE WHEN p_exonera = 'S' THEN 0 END
+   WHERE DOCUMENTO = p_documento AND FECHA_ANULACION IS NULL;
+END;
+//
+DELIMITER ;

@@ -97,5 +97,45 @@ namespace RallaTor.Tests.Tienda
             }
             finally { pos.Dispose(); }
         }
+
+        [Fact]
+        public void AltE_AskForTheCertificate_TakesTheTaxOutOfTheLines_AndKeepsTheCertificate()
+        {
+            string foei = Program.FOEI;
+            Program.FOEI = "D";
+            frmMainPOS pos = Pos();
+            try
+            {
+                Type(pos, "P2MART");
+                using (Timer t = Answer<DlgExentoImpuesto>(d => { Aceptar(d); d.TxtConstancia.Text = "EX-2024-19"; Aceptar(d); }))
+                    Key(pos, Keys.Alt | Keys.E);
+                Assert.Equal(new[] { "Ingrese el número de constancia" }, box.Shown);
+                string where = " FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + pos.Order;
+                Assert.Equal("4017.86:0.00", Scalar("SELECT PRECIO_UNITARIO || ':' || IMPUESTO" + where));
+                Assert.Equal(4017.86m, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL);
+                Assert.Equal("EX-2024-19", Scalar("SELECT CONSTANCIA_EXENCION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pos.Order));
+            }
+            finally { Program.FOEI = foei; pos.Dispose(); }
+        }
+
+        [Fact]
+        public void AltX_ExoneratesTheOrder_AndAgainUndoesIt()
+        {
+            frmMainPOS pos = Pos();
+            try
+            {
+                Type(pos, "P2MART");
+                Type(pos, "P2FOCO");
+                Func<object> estado = () => Scalar("SELECT d.EXONERA || ':' || COUNT(l.IMPUESTO) FROM WMS_DOCUMENTOS d JOIN WMS_SKUS_X_DOCUMENTO l ON l.DOCUMENTO = d.DOCUMENTO " +
+                                                   "WHERE d.DOCUMENTO = " + pos.Order + " GROUP BY d.EXONERA");
+                Key(pos, Keys.Alt | Keys.X);
+                Assert.Equal("S:2", estado());
+                Assert.Equal("S", Program.exonerado);
+                Key(pos, Keys.Alt | Keys.X);
+                Assert.Equal("N:0", estado());
+                Assert.Empty(box.Shown);
+            }
+            finally { pos.Dispose(); }
+        }
     }
 }

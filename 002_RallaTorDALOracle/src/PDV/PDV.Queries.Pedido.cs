@@ -24,6 +24,20 @@ namespace RallaTor.DAL.Oracle.PDV
 
             base.QueryMap.Add("ACTUALIZAOBSERVACIONES", @"
 			UPDATE WMS_DOCUMENTOS SET OBSERVACIONES = '&&OBSERVACIONES&&' WHERE DOCUMENTO = &&DOCUMENTO&&");
+
+            // Tax exemption (FOEI = D): the taxed lines lose their tax, out of their price when prices include it
+            // (parameter IMP 1, rate PIVA); then the exemption certificate is kept on the order.
+            base.QueryMap.Add("QuitarImpuesto", @"
+			UPDATE WMS_SKUS_X_DOCUMENTO
+			SET    PRECIO_UNITARIO = CASE WHEN NVL(CG_F_PARAMETER_VALUE('IMP'), '1') = '1'
+			                              THEN ROUND(PRECIO_UNITARIO / (1 + NVL(TO_NUMBER(CG_F_PARAMETER_VALUE('PIVA')), 12) / 100), 2)
+			                              ELSE PRECIO_UNITARIO END,
+			       IMPUESTO = 0
+			WHERE  DOCUMENTO = &&DOCUMENTO&& AND FECHA_ANULACION IS NULL AND NVL(IMPUESTO, 1) <> 0");
+            base.QueryMap.Add("ConstanciaExencion", @"
+			UPDATE WMS_DOCUMENTOS SET CONSTANCIA_EXENCION = '&&CONSTANCIA&&' WHERE DOCUMENTO = &&DOCUMENTO&&");
+
+            base.QueryMap.Add("WMS_P_EXONERA_DOCTO", "BEGIN wms_p_exonera_docto(&&DOCUMENTO&&, '&&EXONERA&&'); END;");
         }
     }
 }

@@ -52,7 +52,6 @@ namespace RallaTor.Tienda.MainForms.Forms
                     qp.AddReplaceParam("DOCUMENTO", documento);
                     qp.AddReplaceParam("CLASIFICACION", lueLista.EditValue.ToString());
                     CApp.bll.ExecuteSql("PreciosListaPedido", qp, "PDV");
-                    CApp.bll.ExecuteSql("UpdateTotal", qp, "PDV");
                     Program.FrmMainPos.RefreshData();
                 }
                 // The header shows the list chosen, which the customer's own list no longer replaces.
