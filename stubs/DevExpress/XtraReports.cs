@@ -27,6 +27,8 @@ namespace DevExpress.XtraReports.UI
         public XRBindingCollection DataBindings { get; private set; }
     }
 
+    public class XRLabel : XRControl { }
+
     public class Subreport : XRControl
     {
         public XtraReport ReportSource { get; set; }

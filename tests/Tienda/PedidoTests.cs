@@ -32,6 +32,12 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'P2CAJA'), ('TDA_Payments', 'P2CAJA'), ('TDA_ListaPrecio', 'P2CAJA'), " +
                  "('TDA_NoTaxes', 'P2CAJA'), ('TDA_ExonerarFactura', 'P2CAJA'), ('TDA_Cotizaciones', 'P2CAJA')",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (98601, 'P2MART', 'Martillo P2', 1, 4500), (98602, 'P2FOCO', 'Foco P2', 1, 1250)",
+                 "DELETE FROM REP_BASEDOCTOS WHERE IDREPORTE = 98601",
+                 "DELETE FROM CG_REF_CODES WHERE (RV_DOMAIN = 'DOCUMENTOS POS' AND RV_LOW_VALUE = 'COTI') OR (RV_DOMAIN = 'TIPO DOCUMENTO' AND RV_LOW_VALUE = 'C')",
+                 "INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE) VALUES (98601, 'COTI', 'XRDocumento')",
+                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02) VALUES ('DOCUMENTOS POS', 'COTI', 'Cotización', 98601), ('TIPO DOCUMENTO', 'C', 'Cotización P2', NULL)",
+                 "DELETE FROM WMS_SKUS_COMPLEMENTARIOS WHERE SKU = 98601",
+                 "INSERT INTO WMS_SKUS_COMPLEMENTARIOS (SKU, SKU_COMPLEMENTARIO) VALUES (98601, 98602)",
                  // the wholesale list has its own price for the hammer only
                  "INSERT INTO WMS_SKUS_X_CLASIFICACION (SKU, CLASIFICACION, PRECIO, MONEDA_PRECIO) VALUES (98601, 98602, 4000, 1)");
         }
@@ -134,6 +140,33 @@ namespace RallaTor.Tests.Tienda
                 Key(pos, Keys.Alt | Keys.X);
                 Assert.Equal("N:0", estado());
                 Assert.Empty(box.Shown);
+            }
+            finally { pos.Dispose(); }
+        }
+
+        // The lines the report stand-in laid out for the preview (its PrintPage handler's report).
+        static List<string> Printed(System.Drawing.Printing.PrintDocument doc)
+        {
+            Delegate d = (Delegate)typeof(System.Drawing.Printing.PrintDocument).GetField("PrintPage", Any).GetValue(doc);
+            return (List<string>)d.Target.GetType().BaseType.GetField("lines", Any).GetValue(d.Target);
+        }
+
+        [Fact]
+        public void AltC_TheOrderBecomesAQuotation_PreviewedWithItsLinesTotalsAndComplements()
+        {
+            frmMainPOS pos = Pos();
+            try
+            {
+                Type(pos, "P2MART", 2);
+                List<string> impreso = null;
+                using (Timer t = Answer<PrintPreviewDialog>(d => { impreso = Printed(d.Document); d.Close(); }))
+                    Key(pos, Keys.Alt | Keys.C);
+                Assert.Equal("C", Scalar("SELECT TIPO_DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pos.Order));
+                Assert.Equal(3, impreso.Count);
+                Assert.StartsWith("Cotización P2", impreso[0]);
+                Assert.EndsWith("9000.000000  0.00  9000.0000", impreso[0]);
+                Assert.Equal("P2MART  Martillo P2  2.0000  4500.00  9000.000000", impreso[1]);
+                Assert.Equal("P2FOCO Foco P2", impreso[2]);
             }
             finally { pos.Dispose(); }
         }

@@ -38,6 +38,9 @@ namespace RallaTor.DAL.Oracle.PDV
 			UPDATE WMS_DOCUMENTOS SET CONSTANCIA_EXENCION = '&&CONSTANCIA&&' WHERE DOCUMENTO = &&DOCUMENTO&&");
 
             base.QueryMap.Add("WMS_P_EXONERA_DOCTO", "BEGIN wms_p_exonera_docto(&&DOCUMENTO&&, '&&EXONERA&&'); END;");
+
+            // The order becomes a quotation (TIPO_DOCUMENTO C) before its printout is read.
+            base.QueryMap.Add("TipoDocCotizacion", "UPDATE WMS_DOCUMENTOS SET TIPO_DOCUMENTO = 'C' WHERE DOCUMENTO = &&DOCUMENTO&&");
         }
     }
 }
