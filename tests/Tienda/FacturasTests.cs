@@ -40,6 +40,10 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITARIO) VALUES (98501, 1, 98501, 1, 4500), (98501, 2, 98502, 2, 1250)",
                  "INSERT INTO DOC_ABONO_DOCUMENTOS (RECIBO, TIPO_DOCUMENTO, DOCUMENTO, VALOR) VALUES (98502, 'F', 98501, 7000)",
                  "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR) VALUES (98502, 1, 98, 7000)",
+                 "DELETE FROM REP_BASEDOCTOS WHERE IDREPORTE = 98501",
+                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS POS' AND RV_LOW_VALUE = 'CREG'",
+                 "INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE) VALUES (98501, 'CREG', 'XRConstanciaRegalo')",
+                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPCC00) VALUES ('DOCUMENTOS POS', 'CREG', 'Constancia de regalo', 98501, 'X')",
                  "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'TIPO PAGO' AND RV_LOW_VALUE = '98'",
                  "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('TIPO PAGO', '98', 'Efectivo F1')");
         }
@@ -107,6 +111,39 @@ namespace RallaTor.Tests.Tienda
                 Assert.Equal(new[] { "F1MART:1.0000:4500.000000", "F1FOCO:2.0000:2500.000000" }, seen[2]);
                 Assert.Equal(new[] { "Efectivo F1:7000.00" }, seen[3]);
                 Assert.Empty(seen[4]);
+            }
+            finally { pos.Dispose(); }
+        }
+
+        [Fact]
+        public void AltF4_TheGiftReceiptOfTheLinesChosen_PrintsNoPrices_AnUnknownInvoiceIsSaid()
+        {
+            frmMainPOS pos = Pos();
+            try
+            {
+                List<string> impreso = null;
+                using (Timer p = Answer<PrintPreviewDialog>(d =>
+                {
+                    Delegate h = (Delegate)typeof(System.Drawing.Printing.PrintDocument).GetField("PrintPage", Any).GetValue(d.Document);
+                    impreso = (List<string>)h.Target.GetType().BaseType.GetField("lines", Any).GetValue(h.Target);
+                    d.Close();
+                }))
+                using (Timer t = Answer<frmConstanciaRegalo>(f =>
+                {
+                    ((TextEdit)Field(f, "txtSerie")).Text = "F1";
+                    ((TextEdit)Field(f, "txtFactura")).Text = "7999";
+                    f.Buscar();
+                    ((TextEdit)Field(f, "txtFactura")).Text = "7001";
+                    f.Buscar();
+                    ((DataTable)((DataGridView)Field(f, "grid")).DataSource).Rows[1]["REGALO"] = false;
+                    f.Controls.OfType<SimpleButton>().First(b => b.Text == "&Aceptar").PerformClick();
+                }))
+                    Key(pos, Keys.Alt | Keys.F4);
+                Assert.Equal(new[] { "La factura no existe" }, box.Shown);
+                Assert.Equal(2, impreso.Count);
+                Assert.StartsWith("F1  7001  ", impreso[0]);
+                Assert.EndsWith("Cliente Facturas F1", impreso[0]);
+                Assert.Equal("F1MART  Martillo F1  1.0000", impreso[1]);
             }
             finally { pos.Dispose(); }
         }

@@ -31,6 +31,10 @@ namespace RallaTor.DAL.Oracle.PDV
 			       LEFT JOIN TDA_V_TIPOS_PAGO t ON t.TIPO = p.TIPO_PAGO
 			WHERE  a.DOCUMENTO = &&DOCUMENTO&&
 			ORDER BY p.DOCUMENTO, p.LINEA");
+
+            base.QueryMap.Add("FacturaRegalo", @"
+			SELECT MIN(DOCUMENTO) FROM WMS_DOCUMENTOS
+			WHERE  TIPO_DOCUMENTO = 'F' AND SERIE = '&&SERIE&&' AND NO_DOCUMENTO = '&&NO_DOCUMENTO&&'");
         }
     }
 }
