@@ -804,3 +804,47 @@ BEGIN
 END;
 //
 DELIMITER ;
+
+-- DatosCliente (FrmDatosProducto F3, FrmRegCliente Alt+F9): a customer's classification is filed under its
+-- catalog, the classification at the top of its tree (the value of parameter CSSn for catalog n).
+DELIMITER //
+CREATE TRIGGER WMS_T_SOCIOS_X_CLASIFICACION BEFORE INSERT ON WMS_SOCIOS_X_CLASIFICACION FOR EACH ROW
+DECLARE v_padre NUMBER;
+BEGIN
+  IF :NEW.CATALOGO IS NULL THEN
+    :NEW.CATALOGO := :NEW.CLASIFICACION;
+    SELECT PADRE INTO v_padre FROM WMS_CLASIFICACIONES WHERE CLASIFICACION = :NEW.CATALOGO;
+    WHILE v_padre IS NOT NULL LOOP
+      :NEW.CATALOGO := v_padre;
+      SELECT PADRE INTO v_padre FROM WMS_CLASIFICACIONES WHERE CLASIFICACION = :NEW.CATALOGO;
+    END LOOP;
+  END IF;
+END;
+//
+DELIMITER ;
+
+-- Pedido (Alt+E, Alt+X): the order's tax exemption certificate and its exoneration flag (S / N). Exonerating an
+-- order takes the tax off its lines (IMPUESTO 0); undoing it gives them back the tax of their price (NULL).
+ALTER TABLE WMS_DOCUMENTOS ADD (CONSTANCIA_EXENCION VARCHAR2(30), EXONERA VARCHAR2(1));
+DELIMITER //
+CREATE PROCEDURE WMS_P_EXONERA_DOCTO(p_documento NUMBER, p_exonera VARCHAR2) AS
+BEGIN
+  UPDATE WMS_DOCUMENTOS SET EXONERA = p_exonera WHERE DOCUMENTO = p_documento;
+  UPDATE WMS_SKUS_X_DOCUMENTO SET IMPUESTO = CASE WHEN p_exonera = 'S' THEN 0 END
+   WHERE DOCUMENTO = p_documento AND FECHA_ANULACION IS NULL;
+END;
+//
+DELIMITER ;
+
+-- Cotizacion (Alt+C): the products that complement those of a document, for its printout.
+DELIMITER //
+CREATE FUNCTION TDA_F_SKUS_COMPLEMENTARIOS(p_documento NUMBER, p_socio NUMBER, p_usuario VARCHAR2) RETURN VARCHAR2 AS
+  v_texto VARCHAR2(2000);
+BEGIN
+  SELECT GROUP_CONCAT(DISTINCT k.SKU_ALTERNO || ' ' || k.DESCRIPCION ORDER BY k.SKU_ALTERNO SEPARATOR ', ') INTO v_texto
+    FROM WMS_SKUS_X_DOCUMENTO l JOIN WMS_SKUS_COMPLEMENTARIOS c ON c.SKU = l.SKU JOIN WMS_SKUS k ON k.SKU = c.SKU_COMPLEMENTARIO
+   WHERE l.DOCUMENTO = p_documento AND l.FECHA_ANULACION IS NULL;
+  RETURN v_texto;
+END;
+//
+DELIMITER ;

@@ -137,3 +137,33 @@ INSERT IGNORE INTO WMS_RECONOCIMIENTO_GARANTIAS (CLASIFICACION, MES, PCT_RECONOC
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES
   ('TDA_CuotsCreditoEKO', 'CAJA'), ('TDA_CuotsInstacredit', 'CAJA'), ('TDA_CuotsMULTICRED', 'CAJA'), ('TDA_DevolFONABE', 'CAJA');
 INSERT IGNORE INTO WMS_GARANTIAS_X_CLASIFICACION (CLASIFICACION, TIPO_IMPRESION, IMPRESORA) VALUES (2, '0', 'Ticket'), (3, '0', 'Ticket');
+
+-- DatosCliente (F3, Alt+F9): price lists are the classifications of catalog 1 (parameter CSS1): the walk-in
+-- customer buys at retail, María López at wholesale (the products' prices in WMS_SKUS_X_CLASIFICACION); the
+-- cashier may create and change customers.
+INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES ('CSS1', '10', 'Catalogo de clientes 1: listas de precios');
+INSERT INTO WMS_CLASIFICACIONES (CLASIFICACION, PADRE, DESCRIPCION) VALUES
+  (10, NULL, 'Listas de precios'), (11, 10, 'Precio detalle'), (12, 10, 'Precio mayoreo');
+INSERT INTO WMS_SOCIOS_X_CLASIFICACION (SOCIO, CLASIFICACION) VALUES (1, 11), (2, 12);
+INSERT INTO WMS_SKUS_X_CLASIFICACION (SKU, CLASIFICACION, PRECIO, MONEDA_PRECIO)
+SELECT SKU, 12, ROUND(PRECIO_BASE * 0.9, -1), 1 FROM WMS_SKUS WHERE SKU BETWEEN 1001 AND 1004;
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+  ('SEXO', 'F', 'Femenino'), ('SEXO', 'M', 'Masculino'), ('ESTADO', 'SJ', 'San José'), ('ESTADO', 'AL', 'Alajuela');
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_NewCustomer', 'CAJA'), ('TDA_AlterCustomer', 'CAJA');
+-- new customers are numbered after the sample's
+SELECT SETVAL(WMS_S_SOCIO, 100);
+
+-- Linea (Alt+F3): a line may also be delivered at home.
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('SITUACION SKU', '2', 'Entrega a domicilio');
+-- Series (Alt+S): a television sold with its serial numbers.
+INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, UNIDAD_INVENTARIO, LLEVA_INVENTARIO, MANEJA_SERIES, MONEDA_PRECIO_BASE, PRECIO_BASE)
+VALUES (1009, 'TV32', 'Televisor LED 32 pulgadas', 'UN', 'X', 'S', 1, 149000);
+INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 1009, 5);
+
+-- Cotizacion (Alt+C): the quotation (COTI) prints the POS document report XRDocumento, previewed first.
+INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, DESCRIPCION, NOMBRE) VALUES (101, 'COTI', 'XRDocumento', 'Cotización', 'Cotización');
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC00) VALUES
+  ('DOCUMENTOS POS', 'COTI', 'Cotización', 1, 101, 'X'), ('TIPO DOCUMENTO', 'C', 'Cotización', NULL, NULL, NULL);
+-- Constancia de regalo (Alt+F4): the gift receipt (CREG) prints XRConstanciaRegalo, previewed first.
+INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, DESCRIPCION, NOMBRE) VALUES (102, 'CREG', 'XRConstanciaRegalo', 'Constancia de regalo', 'Constancia de regalo');
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC00) VALUES ('DOCUMENTOS POS', 'CREG', 'Constancia de regalo', 1, 102, 'X');

@@ -12,6 +12,10 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadDescuentosQueries();
             LoadPagoQueries();
             LoadPosOpcionesQueries();
+            LoadDatosClienteQueries();
+            LoadLineaQueries();
+            LoadFacturasQueries();
+            LoadPedidoQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
