@@ -167,3 +167,4 @@ INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPN
 -- Constancia de regalo (Alt+F4): the gift receipt (CREG) prints XRConstanciaRegalo, previewed first.
 INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, DESCRIPCION, NOMBRE) VALUES (102, 'CREG', 'XRConstanciaRegalo', 'Constancia de regalo', 'Constancia de regalo');
 INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC00) VALUES ('DOCUMENTOS POS', 'CREG', 'Constancia de regalo', 1, 102, 'X');
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_RecEfectivoEmpresa', 'CAJA'), ('TDA_ConsultaEfectivoEmpresa', 'CAJA');

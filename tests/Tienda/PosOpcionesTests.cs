@@ -27,7 +27,8 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('SADO', 'SCCE')",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD, VENDEDOR) VALUES ('O1CAJERO', 'Cajero O1', 'o1', 'X')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('O1CAJERO', 'O1CAJA')",
-                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'O1CAJA'), ('TDA_Donacion', 'O1CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'O1CAJA'), ('TDA_Donacion', 'O1CAJA'), " +
+                 "('TDA_RecEfectivoEmpresa', 'O1CAJA'), ('TDA_ConsultaEfectivoEmpresa', 'O1CAJA')",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
                  "(98501, 'O1MART', 'Martillo O1', 'S', 1, 4500), (98502, 'O1DONA', 'Donacion O1', 'N', 1, 0)",
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (98501, 'O1', 'Credi-E O1', 'X')",
@@ -114,6 +115,31 @@ namespace RallaTor.Tests.Tienda
                 Assert.Equal(new[] { "O1MART:1:4500", "O1DONA:1:750" }, Lines(pos));
                 Assert.Equal(5250m, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL);
                 Assert.Empty(box.Shown);
+            }
+        }
+
+        [Fact]
+        public void AltF8_CompanyCashReceivedOnTheOrder_AltF12ShowsIt_ANilAmountIsRefused()
+        {
+            using (frmMainPOS pos = OpenPos())
+            {
+                Type(pos, "O1MART");
+                foreach (decimal monto in new[] { 0m, 1500m })
+                    using (Timer t = OnModal<dlgEfectivoEmpresa>(d =>
+                    {
+                        d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single(c => !(c is DevExpress.XtraEditors.MemoEdit)).EditValue = monto;
+                        ((Button)d.AcceptButton).PerformClick();
+                        if (d.Visible && d.DialogResult == DialogResult.None) d.DialogResult = DialogResult.Cancel;
+                    }))
+                    {
+                        Key(pos, Keys.Alt | Keys.F8);
+                        Check();
+                    }
+                Assert.Equal(new[] { "Digite el monto" }, box.Shown);
+                string visto = null;
+                using (Timer t = OnModal<dlgConsultaEfectivoEmpresa>(d => { visto = d.lblEfectivo.Text; d.DialogResult = DialogResult.OK; }))
+                    Key(pos, Keys.Alt | Keys.F12);
+                Assert.Equal("Cantidad de Efectivo Empresa: 1500.00", visto);
             }
         }
 

@@ -3,11 +3,18 @@ namespace RallaTor.DAL.Oracle.PDV
     public partial class PDV
     {
         /// <summary>
-        /// The sale screen's other options (frmMainPOS.3.cs): warranties (Alt+G, Alt+B), instalments of outside
+        /// The sale screen's other options (frmMainPOS.2.cs, .3.cs): company cash (Alt+F8, Alt+F12), warranties (Alt+G, Alt+B), instalments of outside
         /// credits (Alt+Q, Alt+I, Alt+M), FONABE returns (Alt+V), the order's Credi-E customer (Alt+W).
         /// </summary>
         private void LoadPosOpcionesQueries()
         {
+            //******* Efectivo Empresa (dlgEfectivoEmpresa, dlgConsultaEfectivoEmpresa) ***********
+            // The company cash received on the order, and what it holds.
+            base.QueryMap.Add("RecibirEfectivoEmpresa", @"
+			UPDATE WMS_DOCUMENTOS SET DESCUENTO_EFECTIVO_EMPRESA = NVL(DESCUENTO_EFECTIVO_EMPRESA, 0) + &&MONTO&& WHERE DOCUMENTO = &&DOCUMENTO&&");
+            base.QueryMap.Add("EfectivoEmpresa", @"
+			SELECT DESCUENTO_EFECTIVO_EMPRESA FROM WMS_DOCUMENTOS WHERE DOCUMENTO = &&DOCUMENTO&&");
+
             //******* Garantías (frmAppGarantias, frmFindWarranty) ***********
             // A warranty not applied yet, by its number, with what it recognises by now.
             base.QueryMap.Add("GarantiaPorAplicar", @"

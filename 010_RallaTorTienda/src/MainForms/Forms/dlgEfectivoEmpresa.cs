@@ -71,10 +71,34 @@ namespace RallaTor.Tienda.MainForms.Forms
             Controls.Add(txtObservacion);
         }
 
-        /// <summary>Receipt of company cash on the current order.</summary>
+        private readonly TextEdit txtMonto = new TextEdit { Bounds = new Rectangle(130, 40, 160, 20) };
+
+        /// <summary>
+        /// Receipt of company cash on the current order: the amount received, kept on the order
+        /// (DESCUENTO_EFECTIVO_EMPRESA) as the POS's consult of it reads it.
+        /// </summary>
         public override void Init(object[] pArgs)
         {
             base.Init(pArgs);
+            txtMonto.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            txtMonto.Properties.Mask.EditMask = "n2";
+            Controls.Add(new LabelControl { Text = "Monto:", Location = new Point(12, 43) });
+            Controls.Add(txtMonto);
+            ActiveControl = txtMonto;
+            ((SimpleButton)AcceptButton).Click += delegate
+            {
+                decimal monto = Convert.ToDecimal(txtMonto.EditValue);
+                if (monto <= 0)
+                {
+                    CApp.ShowMessage("Digite el monto", lbCaption.Text, true);
+                    DialogResult = DialogResult.None;
+                    return;
+                }
+                QueryParams qp = new QueryParams();
+                qp.AddReplaceParam("DOCUMENTO", Program.FrmMainPos.Order.ToString());
+                qp.AddReplaceParam("MONTO", monto.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                CApp.bll.ExecuteSql("RecibirEfectivoEmpresa", qp, "PDV");
+            };
         }
 
         public string Observacion() { return txtObservacion.Text; }
