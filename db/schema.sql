@@ -947,3 +947,66 @@ EXCEPTION
 END;
 //
 DELIMITER ;
+
+-- ---------------------------------------------------------------- PosOpciones (frmMainPOS.3.cs)
+-- An instalment of an outside credit (p_empresa: EK Crédito Ekono, IC Instacredit, MC Multicréditos) paid in cash
+-- at the till: a receipt (R) of the shift with the customer's identification and the credit's operation, and its
+-- cash payment, which the close of the shift counts.
+DELIMITER //
+CREATE PROCEDURE WMS_P_PAGO_CUOTAS(p_empresa VARCHAR2, p_identificacion VARCHAR2, p_operacion VARCHAR2,
+                                   p_monto NUMBER, p_jornada NUMBER, p_caja NUMBER, p_usuario VARCHAR2) AS
+  v_documento NUMBER;
+BEGIN
+  v_documento := NEXTVAL(WMS_S_DOCUMENTO);
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SUBTIPO_DOCUMENTO, NO_DOCUMENTO, FECHA_EMISION, SITUACION, JORNADA,
+                              CAJA, SOCIO, TOTAL, OBSERVACIONES, CREADO_POR, CREADO_EL)
+  VALUES (v_documento, 'R', p_empresa, p_operacion, SYSDATE, 3, p_jornada, p_caja,
+          TO_NUMBER(CG_F_PARAMETER_VALUE('NSCF')), p_monto, p_identificacion, p_usuario, SYSDATE);
+  INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR, FECHA) VALUES (v_documento, 1, 3, p_monto, SYSDATE);
+END;
+//
+DELIMITER ;
+
+-- DatosCliente (FrmDatosProducto F3, FrmRegCliente Alt+F9): a customer's classification is filed under its
+-- catalog, the classification at the top of its tree (the value of parameter CSSn for catalog n).
+DELIMITER //
+CREATE TRIGGER WMS_T_SOCIOS_X_CLASIFICACION BEFORE INSERT ON WMS_SOCIOS_X_CLASIFICACION FOR EACH ROW
+DECLARE v_padre NUMBER;
+BEGIN
+  IF :NEW.CATALOGO IS NULL THEN
+    :NEW.CATALOGO := :NEW.CLASIFICACION;
+    SELECT PADRE INTO v_padre FROM WMS_CLASIFICACIONES WHERE CLASIFICACION = :NEW.CATALOGO;
+    WHILE v_padre IS NOT NULL LOOP
+      :NEW.CATALOGO := v_padre;
+      SELECT PADRE INTO v_padre FROM WMS_CLASIFICACIONES WHERE CLASIFICACION = :NEW.CATALOGO;
+    END LOOP;
+  END IF;
+END;
+//
+DELIMITER ;
+
+-- Pedido (Alt+E, Alt+X): the order's tax exemption certificate and its exoneration flag (S / N). Exonerating an
+-- order takes the tax off its lines (IMPUESTO 0); undoing it gives them back the tax of their price (NULL).
+ALTER TABLE WMS_DOCUMENTOS ADD (CONSTANCIA_EXENCION VARCHAR2(30), EXONERA VARCHAR2(1));
+DELIMITER //
+CREATE PROCEDURE WMS_P_EXONERA_DOCTO(p_documento NUMBER, p_exonera VARCHAR2) AS
+BEGIN
+  UPDATE WMS_DOCUMENTOS SET EXONERA = p_exonera WHERE DOCUMENTO = p_documento;
+  UPDATE WMS_SKUS_X_DOCUMENTO SET IMPUESTO = CASE WHEN p_exonera = 'S' THEN 0 END
+   WHERE DOCUMENTO = p_documento AND FECHA_ANULACION IS NULL;
+END;
+//
+DELIMITER ;
+
+-- Cotizacion (Alt+C): the products that complement those of a document, for its printout.
+DELIMITER //
+CREATE FUNCTION TDA_F_SKUS_COMPLEMENTARIOS(p_documento NUMBER, p_socio NUMBER, p_usuario VARCHAR2) RETURN VARCHAR2 AS
+  v_texto VARCHAR2(2000);
+BEGIN
+  SELECT GROUP_CONCAT(DISTINCT k.SKU_ALTERNO || ' ' || k.DESCRIPCION ORDER BY k.SKU_ALTERNO SEPARATOR ', ') INTO v_texto
+    FROM WMS_SKUS_X_DOCUMENTO l JOIN WMS_SKUS_COMPLEMENTARIOS c ON c.SKU = l.SKU JOIN WMS_SKUS k ON k.SKU = c.SKU_COMPLEMENTARIO
+   WHERE l.DOCUMENTO = p_documento AND l.FECHA_ANULACION IS NULL;
+  RETURN v_texto;
+END;
+//
+DELIMITER ;

@@ -17,6 +17,11 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadVentasVendedorQueries();
             LoadAnulacionesQueries();
             LoadReimpresionesQueries();
+            LoadPosOpcionesQueries();
+            LoadDatosClienteQueries();
+            LoadLineaQueries();
+            LoadFacturasQueries();
+            LoadPedidoQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"

@@ -1,7 +1,10 @@
 using System;
 using System.Drawing;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using RallaTor.GUI;
 using RallaTor.GUI.FormBases;
+using RallaTor.Utils;
 
 namespace RallaTor.Tienda.MainForms.Forms
 {
@@ -22,10 +25,40 @@ namespace RallaTor.Tienda.MainForms.Forms
             Controls.Add(lbCaption);
         }
 
-        /// <summary>Price list of the order documento; tieneLineas tells whether it already has lines.</summary>
+        private readonly LookUpEdit lueLista = new LookUpEdit { Bounds = new Rectangle(130, 9, 258, 20) };
+        private readonly RallaTor.Model.PDV.DsPDV dsListas = new RallaTor.Model.PDV.DsPDV();
+
+        /// <summary>
+        /// Price list of the order documento (the classifications of catalog 1); tieneLineas tells whether it
+        /// already has lines, whose prices are then re-read from the list chosen.
+        /// </summary>
         public dlgEfectivoEmpresa(string documento, bool tieneLineas) : this()
         {
-            throw new NotImplementedException("ListaPrecios");
+            Text = "Lista de Precios";
+            lbCaption.Text = "Lista de precios:";
+            ClientSize = new Size(400, 76);
+            foreach (Control c in Controls) if (c is SimpleButton) c.Top = 44;
+            Helpers.Merge(CApp.bll.getTypedDataSet(dsListas.GetType(), dsListas.Clasificacion1.TableName), dsListas);
+            lueLista.Properties.DataSource = dsListas.Clasificacion1;
+            lueLista.Properties.DisplayMember = "DESCRIPCION";
+            lueLista.Properties.ValueMember = "CLASIFICACION";
+            Controls.Add(lueLista);
+            ((SimpleButton)AcceptButton).Click += delegate
+            {
+                if (lueLista.EditValue == null) return;
+                if (tieneLineas)
+                {
+                    QueryParams qp = new QueryParams();
+                    qp.AddReplaceParam("DOCUMENTO", documento);
+                    qp.AddReplaceParam("CLASIFICACION", lueLista.EditValue.ToString());
+                    CApp.bll.ExecuteSql("PreciosListaPedido", qp, "PDV");
+                    Program.FrmMainPos.RefreshData();
+                }
+                // The header shows the list chosen, which the customer's own list no longer replaces.
+                Program.FrmMainPos.listaPrecio = "";
+                Program.FrmMainPos.agregaListaPrecioAlEncabezado(lueLista.EditValue.ToString());
+                Program.FrmMainPos.listaPrecio = lueLista.Text;
+            };
         }
 
         /// <summary>Notes of the payment, starting from observacion.</summary>
@@ -38,10 +71,34 @@ namespace RallaTor.Tienda.MainForms.Forms
             Controls.Add(txtObservacion);
         }
 
-        /// <summary>Receipt of company cash on the current order.</summary>
+        private readonly TextEdit txtMonto = new TextEdit { Bounds = new Rectangle(130, 40, 160, 20) };
+
+        /// <summary>
+        /// Receipt of company cash on the current order: the amount received, kept on the order
+        /// (DESCUENTO_EFECTIVO_EMPRESA) as the POS's consult of it reads it.
+        /// </summary>
         public override void Init(object[] pArgs)
         {
-            throw new NotImplementedException("Recepcion Efectivo Empresa");
+            base.Init(pArgs);
+            txtMonto.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            txtMonto.Properties.Mask.EditMask = "n2";
+            Controls.Add(new LabelControl { Text = "Monto:", Location = new Point(12, 43) });
+            Controls.Add(txtMonto);
+            ActiveControl = txtMonto;
+            ((SimpleButton)AcceptButton).Click += delegate
+            {
+                decimal monto = Convert.ToDecimal(txtMonto.EditValue);
+                if (monto <= 0)
+                {
+                    CApp.ShowMessage("Digite el monto", lbCaption.Text, true);
+                    DialogResult = DialogResult.None;
+                    return;
+                }
+                QueryParams qp = new QueryParams();
+                qp.AddReplaceParam("DOCUMENTO", Program.FrmMainPos.Order.ToString());
+                qp.AddReplaceParam("MONTO", monto.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                CApp.bll.ExecuteSql("RecibirEfectivoEmpresa", qp, "PDV");
+            };
         }
 
         public string Observacion() { return txtObservacion.Text; }
