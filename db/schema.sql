@@ -785,3 +785,18 @@ CREATE PACKAGE BODY WMS_P_DOCUMENTOS AS
 END;
 //
 DELIMITER ;
+
+-- Anticipos (frmPagosAnticipados, login F7): an advance payment is the receipt frmPayments saves in its advance mode,
+-- with no parent document and its amount as balance (SALDO), dated by its shift; F4 Anticipos of the payment screen
+-- then uses that balance.
+CREATE OR REPLACE VIEW TDA_V_PAGOS_ANTICIPADOS AS
+SELECT d.SOCIO, d.DOCUMENTO, d.SERIE, NVL(d.NO_DOCUMENTO, d.DOCUMENTO) NO_DOCUMENTO,
+       NVL(d.FECHA_EMISION, (SELECT j.FECHA_APERTURA FROM WMS_JORNADAS j WHERE j.JORNADA = d.JORNADA)) FECHA_EMISION, d.SALDO
+FROM WMS_DOCUMENTOS d WHERE d.TIPO_DOCUMENTO IN ('A', 'R') AND d.DOCUMENTO_PADRE IS NULL AND d.SALDO > 0;
+
+-- Cobro de Facturas (frmPagoCredito, login F8): the invoices on credit chosen for one collection (SESION) at the
+-- till, which the payment screen then pays in order.
+CREATE TABLE TDA_COBRO_FACTURAS (
+  SESION NUMBER(10) NOT NULL, DOCUMENTO NUMBER(10) NOT NULL, PRIMARY KEY (SESION, DOCUMENTO)
+);
+CREATE SEQUENCE TDA_S_SESION START WITH 1;

@@ -114,3 +114,16 @@ INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPN
   ('DOCUMENTOS TIENDA', 'FA', 'Factura', 1, 2, 'Ticket', '1');
 INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('MDSE', 'NO', 'SI: marcar las facturas de clientes no exentos'), ('UMDG', 'X', 'X: garantias por clasificacion');
+
+-- Anticipos, Cobro de Facturas, Consolidación, Notas de Crédito (login F7, F8, Alt+F1, Alt+F3): a customer on credit
+-- with two open invoices of the till's book; receipts printed as tickets (RP); the reasons of a credit note.
+INSERT IGNORE INTO WMS_SOCIOS (SOCIO, SOCIO_ALTERNO, NIT, NOMBRE, CLIENTE, CREDITO, LIMITE_CREDITO, DESCUENTO_PRONTO_PAGO,
+                               ACTIVO, EMPRESA, MONEDA) VALUES
+  (21, 'C0021', '3-101-212121', 'Ferretería El Clavo', 'X', 'S', 500000, 2, 'X', 1, 1);
+INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, EMPRESA, FECHA_EMISION, FECHA_VENCIMIENTO,
+                            SITUACION, CAJA, SOCIO, USUARIO1, TOTAL, SALDO, BODEGA, MONEDA, CREADO_POR, CREADO_EL)
+SELECT WMS_S_DOCUMENTO.NEXTVAL, 'F', 'A', n, 1, SYSDATE - INTERVAL d DAY, SYSDATE + INTERVAL 30 - d DAY, 3, 1, 21, 'CAJERO', t, t,
+       1, 1, 'CAJERO', SYSDATE - INTERVAL d DAY
+FROM (SELECT '9001' n, 20 d, 50000 t FROM DUAL UNION ALL SELECT '9002', 10, 30000 FROM DUAL) f;
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES
+  ('DOCUMENTOS TIENDA', 'RP', 'Recibo', 1, 2, 'Ticket', '1');

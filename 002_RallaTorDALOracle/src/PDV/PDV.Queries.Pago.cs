@@ -160,7 +160,7 @@ namespace RallaTor.DAL.Oracle.PDV
 
             // An advance payment used on the invoice: its balance goes down by the amount.
             base.QueryMap.Add("CobrarPagoAnticipado", @"
-			UPDATE WMS_DOCUMENTOS SET SALDO = SALDO - &&MONTO&& WHERE DOCUMENTO = &&FACTURA&& AND TIPO_DOCUMENTO = 'A'");
+			UPDATE WMS_DOCUMENTOS SET SALDO = SALDO - &&MONTO&& WHERE DOCUMENTO = &&FACTURA&& AND TIPO_DOCUMENTO IN ('A', 'R')");
 
             // Tax exemption: customers exempt or not (MDSE = SI marks the invoice of a customer who is not), and
             // the invoice of an exempt customer carries no tax.

@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using RallaTor.GUI;
+using RallaTor.GUI.Dialogs.MessageBoxes;
+using RallaTor.Tests.Data;
+using static RallaTor.Tests.Data.Database;
+using RallaTor.Tienda;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Controls;
+using RallaTor.Tienda.MainForms.Forms;
+using Xunit;
+
+namespace RallaTor.Tests.Tienda
+{
+    // The login's modules F7 Pagos Anticipados, F8 Cobro de Facturas, Alt+F1 Consolidación and Alt+F3 Notas de Crédito,
+    // each opened through frmLogin's dispatch (checkSecurity → Action) by a cashier with an open shift, and worked
+    // on as the cashier does while it is shown modally. Its own cashier, customer and invoices on credit.
+    public class LoginModulosTests : ScreenTest
+    {
+        const decimal Socio = 99211;
+        readonly object[] savedApp;
+
+        static LoginModulosTests()
+        {
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'W1CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'W1CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'W1CAJERO'",
+                 "DELETE FROM WMS_SOCIOS WHERE SOCIO = 99211",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD) VALUES ('W1CAJERO', 'Cajero', 'W1', 'w1')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('W1CAJERO', 'W1CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Payments', 'W1CAJA'), ('TDA_PagosAnticipados', 'W1CAJA'), " +
+                 "('TDA_CobroFacturas', 'W1CAJA'), ('TDA_Consolidacion', 'W1CAJA'), ('TDA_NotasdeCredito', 'W1CAJA')",
+                 "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE, CREDITO, DESCUENTO_PRONTO_PAGO) VALUES (99211, 'W1-NIT', 'Cliente W1', 'X', 'S', 2)",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MDSE', 'NO' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MDSE')");
+            File.WriteAllText(Database.Dir + "Conexiones.xml", "<Conexiones><Conexion><Nombre>" + Database.Conn
+                + "</Nombre><Descripcion>Pruebas</Descripcion></Conexion><ConexionDefault><Default>" + Database.Conn
+                + "</Default></ConexionDefault><DefaultSkin><Skin>Default</Skin></DefaultSkin></Conexiones>");
+            File.WriteAllText(Database.Dir + "Idiomas.xml", "<Idiomas><Idioma><Nombre>Español</Nombre></Idioma></Idiomas>");
+        }
+
+        public LoginModulosTests() : base("W1CAJERO")
+        {
+            savedApp = new object[] { CApp.EventLog, CApp.SolutionModule, CApp.CreateModules };
+            CApp.EventLog = new RallaTor.Controls.LLEventLog(Database.Dir);
+            CApp.SolutionModule = "RALLATOR_TIENDA";
+            CApp.CreateModules = true;
+            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(RegistryKeyPath))
+                k.SetValue("Path", Database.Dir);
+            // the receipts are printed as tickets (there is no printer: the ticket's error is answered)
+            Exec("DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'RP'",
+                 "UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'W1CAJERO'",
+                 "DELETE FROM WMS_DOCUMENTOS WHERE SOCIO = 99211");
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "W1CAJERO", "MONTO", "1000", "CAJA", Program.Caja.ToString()), "PDV");
+        }
+
+        public override void Dispose()
+        {
+            CApp.EventLog = (RallaTor.Controls.LLEventLog)savedApp[0]; CApp.SolutionModule = (string)savedApp[1]; CApp.CreateModules = (bool)savedApp[2];
+            base.Dispose();
+        }
+
+        // Invoice on credit of the test customer: document, number, total and balance.
+        static void Factura(decimal documento, string numero, decimal total, decimal saldo)
+        {
+            Exec("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, FECHA_EMISION, SITUACION, CAJA, SOCIO, USUARIO1, TOTAL, SALDO) " +
+                 "VALUES (" + documento + ", 'F', 'W1', '" + numero + "', SYSDATE - INTERVAL " + (documento % 100) + " DAY, 3, 1, 99211, 'W1CAJERO', " + total + ", " + saldo + ")");
+        }
+
+        // Each modal window (message boxes aside) that opens is handed to its step once, after the call that shows it
+        // has started waiting on it; the steps run in order of the windows' types.
+        sealed class OnModal : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 100 };
+            readonly HashSet<Form> seen = new HashSet<Form>();
+            public OnModal(Dictionary<Type, Action<Form>> steps)
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.Modal && f.Visible && !(f is dlgMessageBox) && seen.Add(f))
+                        {
+                            Console.WriteLine("DBG modal " + f.GetType() + " " + f.Text + " | " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                            if (steps.ContainsKey(f.GetType())) f.BeginInvoke(steps[f.GetType()], f);
+                        }
+                };
+                timer.Start();
+            }
+            public void Dispose() { timer.Dispose(); }
+        }
+
+        // The login shown, the module's key pressed with the password typed (checkSecurity, then the dispatch).
+        static void Modulo(string modulo)
+        {
+            using (frmLogin login = new frmLogin())
+            {
+                login.Show();
+                Application.DoEvents();
+                login.ButtonPressed = modulo;
+                ((DevExpress.XtraEditors.TextEdit)typeof(frmLogin).GetField("txtPassword", Any).GetValue(login)).EditValue = "w1";
+                typeof(frmLogin).GetMethod("checkSecurity", Any, null, Type.EmptyTypes, null).Invoke(login, null);
+            }
+        }
+
+        // In the payment screen: cash for the amount due, then Facturar (pays and prints the receipt).
+        static void PagarEnEfectivo(Form f)
+        {
+            frmPayments p = (frmPayments)f;
+            ctlCash csh = (ctlCash)typeof(frmPayments).GetField("csh", Any).GetValue(p);
+            csh.AgregarPago(null, Convert.ToDecimal(csh.rowMONTO.Properties.Value));
+            p.btnFacturar_Click(null, null);
+        }
+
+        static decimal Saldo(decimal documento)
+        {
+            return Convert.ToDecimal(Scalar("SELECT SALDO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
+        }
+
+        [Fact]
+        public void F7_TakesAnAdvanceInCash_ListsIt_AndF4AnticiposOffersItAtPayment()
+        {
+            DataTable lista = null;
+            var pasos = new Dictionary<Type, Action<Form>>
+            {
+                [typeof(frmPagosAnticipados)] = f =>
+                {
+                    frmPagosAnticipados a = (frmPagosAnticipados)f;
+                    a.Cliente(Socio, "Cliente W1");
+                    a.Cobrar();  // no amount
+                    a.txtMonto.EditValue = 15000m;
+                    a.Cobrar();
+                    lista = (DataTable)a.gridControl1.DataSource;
+                    a.DialogResult = DialogResult.Cancel;
+                },
+                [typeof(frmPayments)] = PagarEnEfectivo,
+            };
+            using (new OnModal(pasos))
+                Modulo("PagosAnticipados");
+
+            Assert.Equal("El monto del anticipo debe ser mayor a cero", box.Shown.First());
+            DataRow anticipo = lista.Rows.Cast<DataRow>().Single();
+            Assert.Equal(15000m, Convert.ToDecimal(anticipo["SALDO"]));
+            Assert.Equal("R:15000:15000:" + Program.Jornada, Scalar("SELECT TIPO_DOCUMENTO || ':' || FLOOR(TOTAL) || ':' || (SELECT FLOOR(SUM(VALOR)) FROM WMS_PAGO_DOCUMENTOS p " +
+                "WHERE p.DOCUMENTO = d.DOCUMENTO) || ':' || JORNADA FROM WMS_DOCUMENTOS d WHERE DOCUMENTO = " + anticipo["DOCUMENTO"]));
+
+            // F4 Anticipos of the payment screen offers it for the customer
+            using (ctlPagosAnticipados pga = new ctlPagosAnticipados())
+            {
+                pga.Init(Socio);
+                Assert.Equal(anticipo["DOCUMENTO"], typeof(ctlPagosAnticipados).GetField("rowANTICIPO", Any).GetValue(pga) is DevExpress.XtraVerticalGrid.Rows.EditorRow r ? r.Properties.Value : null);
+            }
+        }
+    }
+}
