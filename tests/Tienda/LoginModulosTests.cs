@@ -70,7 +70,7 @@ namespace RallaTor.Tests.Tienda
         static void Factura(decimal documento, string numero, decimal total, decimal saldo)
         {
             Exec("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, FECHA_EMISION, SITUACION, CAJA, SOCIO, USUARIO1, TOTAL, SALDO) " +
-                 "VALUES (" + documento + ", 'F', 'W1', '" + numero + "', SYSDATE - INTERVAL " + (documento % 100) + " DAY, 3, 1, 99211, 'W1CAJERO', " + total + ", " + saldo + ")");
+                 "VALUES (" + documento + ", 'F', 'W1', '" + numero + "', SYSDATE - INTERVAL " + (10 - documento % 100) + " DAY, 3, 1, 99211, 'W1CAJERO', " + total + ", " + saldo + ")");
         }
 
         // Each modal window (message boxes aside) that opens is handed to its step once, after the call that shows it
@@ -79,6 +79,7 @@ namespace RallaTor.Tests.Tienda
         {
             readonly Timer timer = new Timer { Interval = 100 };
             readonly HashSet<Form> seen = new HashSet<Form>();
+            public Exception Error;
             public OnModal(Dictionary<Type, Action<Form>> steps)
             {
                 timer.Tick += delegate
@@ -87,12 +88,16 @@ namespace RallaTor.Tests.Tienda
                         if (f.Modal && f.Visible && !(f is dlgMessageBox) && seen.Add(f))
                         {
                             Console.WriteLine("DBG modal " + f.GetType() + " " + f.Text + " | " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
-                            if (steps.ContainsKey(f.GetType())) f.BeginInvoke(steps[f.GetType()], f);
+                            if (steps.ContainsKey(f.GetType())) f.BeginInvoke((Action)(() =>
+                            {
+                                try { steps[f.GetType()](f); }
+                                catch (Exception e) { Error = Error ?? e; f.DialogResult = DialogResult.Cancel; }
+                            }));
                         }
                 };
                 timer.Start();
             }
-            public void Dispose() { timer.Dispose(); }
+            public void Dispose() { timer.Dispose(); if (Error != null) throw new Exception("step failed", Error); }
         }
 
         // The login shown, the module's key pressed with the password typed (checkSecurity, then the dispatch).
@@ -155,6 +160,41 @@ namespace RallaTor.Tests.Tienda
                 pga.Init(Socio);
                 Assert.Equal(anticipo["DOCUMENTO"], typeof(ctlPagosAnticipados).GetField("rowANTICIPO", Any).GetValue(pga) is DevExpress.XtraVerticalGrid.Rows.EditorRow r ? r.Properties.Value : null);
             }
+        }
+
+        [Fact]
+        public void F8_PaysTwoInvoicesInPart_OldestFirst_RefusesMoreThanTheyOwe()
+        {
+            Factura(992101, "W1-1", 50000, 50000);
+            Factura(992102, "W1-2", 30000, 30000);
+            var pasos = new Dictionary<Type, Action<Form>>
+            {
+                [typeof(frmPagoCredito)] = f =>
+                {
+                    frmPagoCredito c = (frmPagoCredito)f;
+                    c.Cliente(Socio, "Cliente W1");
+                    c.Marcar(992101, true);
+                    c.Marcar(992102, true);
+                    Assert.Equal(80000m, c.txtMonto.EditValue);
+                    c.txtMonto.EditValue = 90000m;
+                    c.Cobrar();
+                    c.txtMonto.EditValue = 60000m;
+                    c.Cobrar();
+                    Assert.Equal(new[] { 20000m }, ((DataTable)c.gridControl1.DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["SALDO"])));
+                    c.DialogResult = DialogResult.Cancel;
+                },
+                [typeof(frmPayments)] = PagarEnEfectivo,
+            };
+            using (new OnModal(pasos))
+                Modulo("CobroFacturas");
+
+            Assert.Equal("El monto a pagar es mayor al saldo de las facturas seleccionadas", box.Shown.First());
+            Assert.Equal(0m, Saldo(992101));
+            Assert.Equal(20000m, Saldo(992102));
+            // one receipt of 60000 that pays 50000 and 10000 of them
+            Assert.Equal("R:60000:50000+10000", Scalar("SELECT MIN(r.TIPO_DOCUMENTO || ':' || FLOOR(r.TOTAL)) || ':' || " +
+                "MIN(CASE WHEN a.DOCUMENTO = 992101 THEN FLOOR(a.VALOR) END) || '+' || MIN(CASE WHEN a.DOCUMENTO = 992102 THEN FLOOR(a.VALOR) END) " +
+                "FROM DOC_ABONO_DOCUMENTOS a, WMS_DOCUMENTOS r WHERE r.DOCUMENTO = a.RECIBO AND a.DOCUMENTO IN (992101, 992102)"));
         }
     }
 }
