@@ -19,7 +19,7 @@ namespace RallaTor.DAL.Oracle.PDV
 
             // The payment screen's totals when it pays an amount for a customer (no order): the amount is the total.
             base.QueryMap.Add("PagoFacturasCredito", @"
-			SELECT s.NIT, s.NOMBRE, &&MONTO&& TOTAL_PRODUCTOS, 0 TOTAL_DESCUENTO, &&MONTO&& TOTAL_SIN_DESC, 0 DEVOLUCIONES,
+			SELECT s.NIT, s.NOMBRE, 0 TOTAL_PRODUCTOS, 0 TOTAL_DESCUENTO, &&MONTO&& TOTAL_SIN_DESC, 0 DEVOLUCIONES,
 			       0 CANJES, &&MONTO&& TOTAL, 0 PRODUCTOS, &&MONTO&& PRECIO, 0 DESCUENTO, &&MONTO&& TOTAL_P, 0 PORC_DESC
 			FROM   WMS_SOCIOS s WHERE s.SOCIO = &&SOCIO&&");
 
