@@ -38,6 +38,9 @@ namespace RallaTor.Tests.Tienda
                  "('TDA_CobroFacturas', 'W1CAJA'), ('TDA_Consolidacion', 'W1CAJA'), ('TDA_NotasdeCredito', 'W1CAJA')",
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE, CREDITO, DESCUENTO_PRONTO_PAGO) VALUES (99211, 'W1-NIT', 'Cliente W1', 'X', 'S', 2)",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
+                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN IN ('TIPO NOTA CREDITO', 'DOCUMENTOS TIENDA') AND RV_LOW_VALUE IN ('91', 'NC')",
+                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES " +
+                 "('TIPO NOTA CREDITO', '91', 'Precio mal cobrado W1', NULL, NULL, NULL, NULL), ('DOCUMENTOS TIENDA', 'NC', 'Nota', 1, 2, 'W1Ticket', '1')",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MDSE', 'NO' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MDSE')");
             File.WriteAllText(Database.Dir + "Conexiones.xml", "<Conexiones><Conexion><Nombre>" + Database.Conn
                 + "</Nombre><Descripcion>Pruebas</Descripcion></Conexion><ConexionDefault><Default>" + Database.Conn
@@ -195,6 +198,39 @@ namespace RallaTor.Tests.Tienda
             Assert.Equal("R:60000:50000+10000", Scalar("SELECT MIN(r.TIPO_DOCUMENTO || ':' || FLOOR(r.TOTAL)) || ':' || " +
                 "MIN(CASE WHEN a.DOCUMENTO = 992101 THEN FLOOR(a.VALOR) END) || '+' || MIN(CASE WHEN a.DOCUMENTO = 992102 THEN FLOOR(a.VALOR) END) " +
                 "FROM DOC_ABONO_DOCUMENTOS a, WMS_DOCUMENTOS r WHERE r.DOCUMENTO = a.RECIBO AND a.DOCUMENTO IN (992101, 992102)"));
+        }
+
+        [Fact]
+        public void AltF3_CreditNoteLowersTheBalance_IsListedAndPrinted_RefusesMoreThanTheBalance()
+        {
+            Factura(992111, "W1-3", 30000, 30000);
+            DataTable notas = null;
+            var pasos = new Dictionary<Type, Action<Form>>
+            {
+                [typeof(frmCrearNotaCredito)] = f =>
+                {
+                    frmCrearNotaCredito n = (frmCrearNotaCredito)f;
+                    n.Cliente(Socio, "Cliente W1");
+                    n.gvFacturas.FocusedRowHandle = 0;
+                    n.lueMotivo.EditValue = "91";
+                    n.txtMonto.EditValue = 30000.5m;
+                    n.Crear();
+                    n.txtMonto.EditValue = 12000m;
+                    n.lueMotivo.EditValue = "91";
+                    n.Crear();
+                    notas = (DataTable)n.gcNotas.DataSource;
+                    n.DialogResult = DialogResult.Cancel;
+                },
+            };
+            using (new OnModal(pasos))
+                Modulo("NotasdeCredito");
+
+            Assert.Equal("El monto de la nota de crédito es mayor al saldo de la factura", box.Shown[0]);
+            Assert.Contains("W1Ticket", box.Shown[1]);  // printed on the NC printer (there is none here)
+            Assert.Equal(18000m, Saldo(992111));
+            DataRow nota = notas.Rows.Cast<DataRow>().Single();
+            Assert.Equal("W1-3:12000:12000:Precio mal cobrado W1", nota["FACTURA"] + ":" + Convert.ToDecimal(nota["TOTAL"]).ToString("0") + ":" +
+                Convert.ToDecimal(nota["ABONO"]).ToString("0") + ":" + nota["MOTIVO"]);
         }
     }
 }
