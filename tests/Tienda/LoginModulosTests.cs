@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using RallaTor.GUI;
-using RallaTor.GUI.Dialogs.MessageBoxes;
 using RallaTor.Tests.Data;
 using static RallaTor.Tests.Data.Database;
 using RallaTor.Tienda;
@@ -76,8 +74,8 @@ namespace RallaTor.Tests.Tienda
                  "VALUES (" + documento + ", 'F', 'W1', '" + numero + "', SYSDATE - INTERVAL " + (10 - documento % 100) + " DAY, 3, 1, 99211, 'W1CAJERO', " + total + ", " + saldo + ")");
         }
 
-        // Each modal window (message boxes aside) that opens is handed to its step once, after the call that shows it
-        // has started waiting on it; the steps run in order of the windows' types.
+        // Each modal window of a type that has a step is handed to it once, after the call that shows it has started
+        // waiting on it; a step that fails closes its window and fails the test.
         sealed class OnModal : IDisposable
         {
             readonly Timer timer = new Timer { Interval = 100 };
@@ -88,15 +86,12 @@ namespace RallaTor.Tests.Tienda
                 timer.Tick += delegate
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        if (f.Modal && f.Visible && !(f is dlgMessageBox) && seen.Add(f))
-                        {
-                            Console.WriteLine("DBG modal " + f.GetType() + " " + f.Text + " | " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
-                            if (steps.ContainsKey(f.GetType())) f.BeginInvoke((Action)(() =>
+                        if (f.Modal && f.Visible && steps.ContainsKey(f.GetType()) && seen.Add(f))
+                            f.BeginInvoke((Action)(() =>
                             {
                                 try { steps[f.GetType()](f); }
                                 catch (Exception e) { Error = Error ?? e; f.DialogResult = DialogResult.Cancel; }
                             }));
-                        }
                 };
                 timer.Start();
             }
@@ -231,6 +226,37 @@ namespace RallaTor.Tests.Tienda
             DataRow nota = notas.Rows.Cast<DataRow>().Single();
             Assert.Equal("W1-3:12000:12000:Precio mal cobrado W1", nota["FACTURA"] + ":" + Convert.ToDecimal(nota["TOTAL"]).ToString("0") + ":" +
                 Convert.ToDecimal(nota["ABONO"]).ToString("0") + ":" + nota["MOTIVO"]);
+        }
+
+        [Fact]
+        public void AltF1_ConsolidatesTheInvoicesMarkedIntoOneDocument_RefusesFewerThanTwo()
+        {
+            Factura(992121, "W1-4", 10000, 10000);
+            Factura(992122, "W1-5", 20000, 5000);
+            Factura(992123, "W1-6", 40000, 40000);
+            DataTable lista = null;
+            var pasos = new Dictionary<Type, Action<Form>>
+            {
+                [typeof(frmConsolidacion)] = f =>
+                {
+                    frmConsolidacion c = (frmConsolidacion)f;
+                    c.Cliente(Socio, "Cliente W1");
+                    c.Marcar(992121, true);
+                    c.Consolidar();
+                    c.Marcar(992122, true);
+                    c.Consolidar();
+                    lista = (DataTable)c.gridControl1.DataSource;
+                    c.DialogResult = DialogResult.Cancel;
+                },
+            };
+            using (new OnModal(pasos))
+                Modulo("Consolidacion");
+
+            Assert.Equal("Seleccione al menos dos facturas para consolidar", box.Shown[0]);
+            Assert.Equal(new[] { 992123m }, lista.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["DOCUMENTO"])));
+            object consolidado = Scalar("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'C' AND SOCIO = 99211");
+            Assert.Equal("30000:15000", Scalar("SELECT FLOOR(TOTAL) || ':' || FLOOR(SALDO) FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + consolidado));
+            Assert.Equal(2m, Convert.ToDecimal(Scalar("SELECT COUNT(1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO IN (992121, 992122) AND DOCUMENTO_PADRE2 = " + consolidado)));
         }
     }
 }

@@ -14,6 +14,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadAnticiposQueries();
             LoadCobroFacturasQueries();
             LoadNotasCreditoQueries();
+            LoadConsolidacionQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
