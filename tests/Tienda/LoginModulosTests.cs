@@ -181,7 +181,16 @@ namespace RallaTor.Tests.Tienda
                     Assert.Equal(new[] { 20000m }, ((DataTable)c.gridControl1.DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["SALDO"])));
                     c.DialogResult = DialogResult.Cancel;
                 },
-                [typeof(frmPayments)] = PagarEnEfectivo,
+                // the credit-invoice mode's F8 Pronto Pago: the customer's 2 % of the amount, the rest in cash
+                [typeof(frmPayments)] = f =>
+                {
+                    typeof(frmPayments).GetMethod("btnProntoPago_Click", Any).Invoke(f, new object[] { null, null });
+                    ctlProntoPago dpp = (ctlProntoPago)typeof(frmPayments).GetField("dpp", Any).GetValue(f);
+                    Assert.Equal(1200m, Convert.ToDecimal(dpp.rowMONTO.Properties.Value));
+                    dpp.AgregarPago(dpp.rowMONTO.Properties.Value);
+                    typeof(frmPayments).GetMethod("btnCobrar_Click", Any).Invoke(f, new object[] { null, null });
+                    PagarEnEfectivo(f);
+                },
             };
             using (new OnModal(pasos))
                 Modulo("CobroFacturas");
@@ -193,6 +202,8 @@ namespace RallaTor.Tests.Tienda
             Assert.Equal("R:60000:50000+10000", Scalar("SELECT MIN(r.TIPO_DOCUMENTO || ':' || FLOOR(r.TOTAL)) || ':' || " +
                 "MIN(CASE WHEN a.DOCUMENTO = 992101 THEN FLOOR(a.VALOR) END) || '+' || MIN(CASE WHEN a.DOCUMENTO = 992102 THEN FLOOR(a.VALOR) END) " +
                 "FROM DOC_ABONO_DOCUMENTOS a, WMS_DOCUMENTOS r WHERE r.DOCUMENTO = a.RECIBO AND a.DOCUMENTO IN (992101, 992102)"));
+            Assert.Equal("8:1200,3:58800", Scalar("SELECT GROUP_CONCAT(TIPO_PAGO || ':' || FLOOR(VALOR) ORDER BY LINEA SEPARATOR ',') FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = " +
+                "(SELECT MIN(RECIBO) FROM DOC_ABONO_DOCUMENTOS WHERE DOCUMENTO = 992101)"));
         }
 
         [Fact]
