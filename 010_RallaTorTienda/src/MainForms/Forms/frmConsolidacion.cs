@@ -7,8 +7,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using RallaTor.GUI;
-using RallaTor.GUI.FormBases;
-using RallaTor.Tienda.MainForms.Finders;
 using RallaTor.Utils;
 
 using static RallaTor.Tienda.MainForms.Forms.DesignerLayout;
@@ -18,25 +16,16 @@ namespace RallaTor.Tienda.MainForms.Forms
     /// Consolidacion de Facturas (login Alt+F1): the cashier finds the customer (F2), whose invoices not yet consolidated
     /// are listed, marks two or more and consolidates them (F12) into one document that carries their total and balance.
     /// </summary>
-    public class frmConsolidacion : frmBase
+    public class frmConsolidacion : frmCliente
     {
-        private decimal? socio;
         private DataTable facturas;
-        public TextEdit txtCliente = new TextEdit();
-        private SimpleButton btnBuscar = new SimpleButton(), btnConsolidar = new SimpleButton(), btnSalir = new SimpleButton();
+        private SimpleButton btnConsolidar = new SimpleButton(), btnSalir = new SimpleButton();
         public GridControl gridControl1 = new GridControl();
         private GridView gridView1 = new GridView();
 
         public frmConsolidacion()
         {
-            Name = "frmConsolidacion";
-            Text = "Consolidacion de Facturas";
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new System.Drawing.Size(640, 400);
-            KeyPreview = true;
-            Add(this, new LabelControl(), "lblCliente", "Cliente:", 12, 15, 110, 20);
-            Add(this, txtCliente, "txtCliente", null, 130, 12, 330, 24).Properties.ReadOnly = true;
-            Add(this, btnBuscar, "btnBuscar", "Buscar [F2]", 480, 10, 148, 28).Click += delegate { BuscarCliente(); };
+            Preparar("frmConsolidacion", "Consolidacion de Facturas", 640, 400, 480);
             Add(this, gridControl1, "gridControl1", null, 12, 46, 616, 300);
             gridControl1.MainView = gridView1;
             gridView1.Name = "gridView1";
@@ -54,15 +43,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             KeyDown += frmConsolidacion_KeyDown;
         }
 
-        public override void Init(object[] pArgs)
-        {
-            base.Init(pArgs);
-            socio = null;
-            txtCliente.Text = "";
-            Cargar();
-            CApp.TraducirForm(this);
-        }
-
         private void frmConsolidacion_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F2) BuscarCliente();
@@ -71,28 +51,11 @@ namespace RallaTor.Tienda.MainForms.Forms
             e.Handled = true;
         }
 
-        private void BuscarCliente()
-        {
-            using (frmFindCustomer frm = new frmFindCustomer())
-            {
-                frm.Init(null);
-                if (frm.ShowDialog(this) != DialogResult.OK || frm.Socio == null) return;
-                Cliente(Convert.ToDecimal(frm.Socio), frm.Nombre);
-            }
-        }
-
-        /// <summary>Shows the customer and the customer's invoices not yet consolidated, none marked.</summary>
-        public void Cliente(decimal pSocio, string pNombre)
-        {
-            socio = pSocio;
-            txtCliente.Text = pNombre;
-            Cargar();
-        }
-
-        private void Cargar()
+        /// <summary>Lists the customer's invoices not yet consolidated, none marked.</summary>
+        protected override void Cargar()
         {
             QueryParams qp = new QueryParams();
-            qp.AddReplaceParam("SOCIO", socio.HasValue ? socio.ToString() : "NULL");
+            qp.AddReplaceParam("SOCIO", Socio);
             facturas = CApp.bll.getDataSet("PDV", "FacturasAConsolidar", qp).Tables[0];
             facturas.Columns.Add("CONSOLIDAR", typeof(bool)).DefaultValue = false;
             foreach (DataRow r in facturas.Rows) r["CONSOLIDAR"] = false;

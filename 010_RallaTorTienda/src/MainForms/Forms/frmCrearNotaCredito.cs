@@ -8,9 +8,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Win32;
 using RallaTor.GUI;
-using RallaTor.GUI.FormBases;
 using RallaTor.Model.General;
-using RallaTor.Tienda.MainForms.Finders;
 using RallaTor.Utils;
 
 using static RallaTor.Tienda.MainForms.Forms.DesignerLayout;
@@ -21,26 +19,17 @@ namespace RallaTor.Tienda.MainForms.Forms
     /// with balance, types the amount and the reason and creates the note (F12), which lowers the invoice's balance and
     /// is printed; the customer's notes are listed and the one chosen is printed again (F5).
     /// </summary>
-    public class frmCrearNotaCredito : frmBase
+    public class frmCrearNotaCredito : frmCliente
     {
-        private decimal? socio;
-        public TextEdit txtCliente = new TextEdit();
         public TextEdit txtMonto = new TextEdit();
         public LookUpEdit lueMotivo = new LookUpEdit();
-        private SimpleButton btnBuscar = new SimpleButton(), btnCrear = new SimpleButton(), btnImprimir = new SimpleButton(), btnSalir = new SimpleButton();
+        private SimpleButton btnCrear = new SimpleButton(), btnImprimir = new SimpleButton(), btnSalir = new SimpleButton();
         public GridControl gcFacturas = new GridControl(), gcNotas = new GridControl();
         public GridView gvFacturas = new GridView(), gvNotas = new GridView();
 
         public frmCrearNotaCredito()
         {
-            Name = "frmCrearNotaCredito";
-            Text = "Crear Notas de Crédito";
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new System.Drawing.Size(640, 520);
-            KeyPreview = true;
-            Add(this, new LabelControl(), "lblCliente", "Cliente:", 12, 15, 110, 20);
-            Add(this, txtCliente, "txtCliente", null, 130, 12, 330, 24).Properties.ReadOnly = true;
-            Add(this, btnBuscar, "btnBuscar", "Buscar [F2]", 480, 10, 148, 28).Click += delegate { BuscarCliente(); };
+            Preparar("frmCrearNotaCredito", "Crear Notas de Crédito", 640, 520, 480);
             Add(this, gcFacturas, "gcFacturas", null, 12, 46, 616, 160);
             Columnas(gcFacturas, gvFacturas, "gvFacturas", new[] { "SERIE", "Serie" }, new[] { "NO_DOCUMENTO", "Factura" },
                 new[] { "FECHA_EMISION", "Fecha" }, new[] { "TOTAL", "Total" }, new[] { "SALDO", "Saldo" });
@@ -71,17 +60,13 @@ namespace RallaTor.Tienda.MainForms.Forms
             foreach (string[] c in columnas) Col(gv, new GridColumn(), "col" + c[0], c[1], c[0]);
         }
 
-        /// <summary>Starts again with no customer (the login calls it each time it shows the screen again).</summary>
+        /// <summary>The reasons of a credit note (domain TIPO NOTA CREDITO), and no customer yet.</summary>
         public override void Init(object[] pArgs)
         {
-            base.Init(pArgs);
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("RV_DOMAIN", "TIPO NOTA CREDITO");
             lueMotivo.Properties.DataSource = CApp.bll.getDataSet("PDV", "DsGeneral.CG_REF_CODES", qp).Tables[0];
-            socio = null;
-            txtCliente.Text = "";
-            Cargar();
-            CApp.TraducirForm(this);
+            base.Init(pArgs);
         }
 
         private void frmCrearNotaCredito_KeyDown(object sender, KeyEventArgs e)
@@ -93,28 +78,11 @@ namespace RallaTor.Tienda.MainForms.Forms
             e.Handled = true;
         }
 
-        private void BuscarCliente()
-        {
-            using (frmFindCustomer frm = new frmFindCustomer())
-            {
-                frm.Init(null);
-                if (frm.ShowDialog(this) != DialogResult.OK || frm.Socio == null) return;
-                Cliente(Convert.ToDecimal(frm.Socio), frm.Nombre);
-            }
-        }
-
-        /// <summary>Shows the customer, the customer's invoices with balance and credit notes.</summary>
-        public void Cliente(decimal pSocio, string pNombre)
-        {
-            socio = pSocio;
-            txtCliente.Text = pNombre;
-            Cargar();
-        }
-
-        private void Cargar()
+        /// <summary>Lists the customer's invoices with balance and credit notes.</summary>
+        protected override void Cargar()
         {
             QueryParams qp = new QueryParams();
-            qp.AddReplaceParam("SOCIO", socio.HasValue ? socio.ToString() : "NULL");
+            qp.AddReplaceParam("SOCIO", Socio);
             gcFacturas.DataSource = CApp.bll.getDataSet("PDV", "FacturasNotaCredito", qp).Tables[0];
             gcNotas.DataSource = CApp.bll.getDataSet("PDV", "NotasCreditoSocio", qp).Tables[0];
             txtMonto.EditValue = 0m;

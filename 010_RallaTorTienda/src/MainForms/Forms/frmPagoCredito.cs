@@ -8,8 +8,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using RallaTor.GUI;
-using RallaTor.GUI.FormBases;
-using RallaTor.Tienda.MainForms.Finders;
 using RallaTor.Utils;
 
 using static RallaTor.Tienda.MainForms.Forms.DesignerLayout;
@@ -20,26 +18,17 @@ namespace RallaTor.Tienda.MainForms.Forms
     /// amount is their balance, or less for a part payment) and collects it (F12) through the payment screen in its
     /// credit-invoice mode, which pays the invoices oldest first, lowers their balance and prints the receipt.
     /// </summary>
-    public class frmPagoCredito : frmBase
+    public class frmPagoCredito : frmCliente
     {
-        private decimal? socio;
         private DataTable facturas;
-        public TextEdit txtCliente = new TextEdit();
         public TextEdit txtMonto = new TextEdit();
-        private SimpleButton btnBuscar = new SimpleButton(), btnCobrar = new SimpleButton(), btnSalir = new SimpleButton();
+        private SimpleButton btnCobrar = new SimpleButton(), btnSalir = new SimpleButton();
         public GridControl gridControl1 = new GridControl();
         private GridView gridView1 = new GridView();
 
         public frmPagoCredito()
         {
-            Name = "frmPagoCredito";
-            Text = "Cobro de Facturas";
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new System.Drawing.Size(640, 400);
-            KeyPreview = true;
-            Add(this, new LabelControl(), "lblCliente", "Cliente:", 12, 15, 110, 20);
-            Add(this, txtCliente, "txtCliente", null, 130, 12, 330, 24).Properties.ReadOnly = true;
-            Add(this, btnBuscar, "btnBuscar", "Buscar [F2]", 480, 10, 148, 28).Click += delegate { BuscarCliente(); };
+            Preparar("frmPagoCredito", "Cobro de Facturas", 640, 400, 480);
             Add(this, gridControl1, "gridControl1", null, 12, 46, 616, 270);
             gridControl1.MainView = gridView1;
             gridView1.Name = "gridView1";
@@ -62,16 +51,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             KeyDown += frmPagoCredito_KeyDown;
         }
 
-        /// <summary>Starts again with no customer (the login calls it each time it shows the screen again).</summary>
-        public override void Init(object[] pArgs)
-        {
-            base.Init(pArgs);
-            socio = null;
-            txtCliente.Text = "";
-            Cargar();
-            CApp.TraducirForm(this);
-        }
-
         private void frmPagoCredito_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F2) BuscarCliente();
@@ -80,28 +59,11 @@ namespace RallaTor.Tienda.MainForms.Forms
             e.Handled = true;
         }
 
-        private void BuscarCliente()
-        {
-            using (frmFindCustomer frm = new frmFindCustomer())
-            {
-                frm.Init(null);
-                if (frm.ShowDialog(this) != DialogResult.OK || frm.Socio == null) return;
-                Cliente(Convert.ToDecimal(frm.Socio), frm.Nombre);
-            }
-        }
-
-        /// <summary>Shows the customer and the customer's invoices on credit, none marked.</summary>
-        public void Cliente(decimal pSocio, string pNombre)
-        {
-            socio = pSocio;
-            txtCliente.Text = pNombre;
-            Cargar();
-        }
-
-        private void Cargar()
+        /// <summary>Lists the customer's invoices on credit, none marked.</summary>
+        protected override void Cargar()
         {
             QueryParams qp = new QueryParams();
-            qp.AddReplaceParam("SOCIO", socio.HasValue ? socio.ToString() : "NULL");
+            qp.AddReplaceParam("SOCIO", Socio);
             DataSet ds = CApp.bll.getDataSet("PDV", "FacturasCredito", qp);
             facturas = ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
             facturas.Columns.Add("PAGAR", typeof(bool)).DefaultValue = false;

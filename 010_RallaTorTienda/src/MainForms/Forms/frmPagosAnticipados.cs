@@ -7,8 +7,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using RallaTor.GUI;
-using RallaTor.GUI.FormBases;
-using RallaTor.Tienda.MainForms.Finders;
 using RallaTor.Utils;
 
 using static RallaTor.Tienda.MainForms.Forms.DesignerLayout;
@@ -19,25 +17,16 @@ namespace RallaTor.Tienda.MainForms.Forms
     /// the payment screen in its advance mode, which saves a receipt whose balance is the advance; the customer's
     /// advances with balance are listed (query PagosAnticipados), as F4 Anticipos of the payment screen offers them.
     /// </summary>
-    public class frmPagosAnticipados : frmBase
+    public class frmPagosAnticipados : frmCliente
     {
-        private decimal? socio;
-        public TextEdit txtCliente = new TextEdit();
         public TextEdit txtMonto = new TextEdit();
-        private SimpleButton btnBuscar = new SimpleButton(), btnCobrar = new SimpleButton(), btnSalir = new SimpleButton();
+        private SimpleButton btnCobrar = new SimpleButton(), btnSalir = new SimpleButton();
         public GridControl gridControl1 = new GridControl();
         private GridView gridView1 = new GridView();
 
         public frmPagosAnticipados()
         {
-            Name = "frmPagosAnticipados";
-            Text = "Pagos Anticipados";
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new System.Drawing.Size(600, 400);
-            KeyPreview = true;
-            Add(this, new LabelControl(), "lblCliente", "Cliente:", 12, 15, 110, 20);
-            Add(this, txtCliente, "txtCliente", null, 130, 12, 300, 24).Properties.ReadOnly = true;
-            Add(this, btnBuscar, "btnBuscar", "Buscar [F2]", 440, 10, 148, 28).Click += delegate { BuscarCliente(); };
+            Preparar("frmPagosAnticipados", "Pagos Anticipados", 600, 400, 440);
             Add(this, new LabelControl(), "lblMonto", "Monto:", 12, 47, 110, 20);
             Add(this, txtMonto, "txtMonto", null, 130, 44, 160, 24);
             txtMonto.Properties.Mask.MaskType = MaskType.Numeric;
@@ -55,17 +44,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             KeyDown += frmPagosAnticipados_KeyDown;
         }
 
-        /// <summary>Starts again with no customer (the login calls it each time it shows the screen again).</summary>
-        public override void Init(object[] pArgs)
-        {
-            base.Init(pArgs);
-            socio = null;
-            txtCliente.Text = "";
-            txtMonto.EditValue = 0m;
-            Cargar();
-            CApp.TraducirForm(this);
-        }
-
         private void frmPagosAnticipados_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F2) BuscarCliente();
@@ -74,31 +52,14 @@ namespace RallaTor.Tienda.MainForms.Forms
             e.Handled = true;
         }
 
-        private void BuscarCliente()
-        {
-            using (frmFindCustomer frm = new frmFindCustomer())
-            {
-                frm.Init(null);
-                if (frm.ShowDialog(this) != DialogResult.OK || frm.Socio == null) return;
-                Cliente(Convert.ToDecimal(frm.Socio), frm.Nombre);
-            }
-        }
-
-        /// <summary>Shows the customer and the advances the customer has.</summary>
-        public void Cliente(decimal pSocio, string pNombre)
-        {
-            socio = pSocio;
-            txtCliente.Text = pNombre;
-            Cargar();
-            txtMonto.Focus();
-        }
-
-        private void Cargar()
+        /// <summary>Lists the advances of the customer.</summary>
+        protected override void Cargar()
         {
             QueryParams qp = new QueryParams();
-            qp.AddReplaceParam("SOCIO", socio.HasValue ? socio.ToString() : "NULL");
+            qp.AddReplaceParam("SOCIO", Socio);
             DataSet ds = CApp.bll.getDataSet("PDV", "PagosAnticipados", qp);
             gridControl1.DataSource = ds.Tables.Count > 0 ? ds.Tables[0] : null;
+            txtMonto.EditValue = 0m;
         }
 
         /// <summary>Takes the amount typed as an advance of the customer through the payment screen.</summary>
@@ -117,7 +78,6 @@ namespace RallaTor.Tienda.MainForms.Forms
                     // Without a till or an open shift the payment screen has already said so and closed.
                     if (!pagos.IsDisposed) pagos.ShowDialog(this);
                 }
-                txtMonto.EditValue = 0m;
                 Cargar();
             }
         }
