@@ -22,6 +22,10 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadLineaQueries();
             LoadFacturasQueries();
             LoadPedidoQueries();
+            LoadAnticiposQueries();
+            LoadCobroFacturasQueries();
+            LoadNotasCreditoQueries();
+            LoadConsolidacionQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
