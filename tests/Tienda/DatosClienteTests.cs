@@ -18,31 +18,31 @@ namespace RallaTor.Tests.Tienda
     {
         static DatosClienteTests()
         {
-            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'C1CAJERO'",
-                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'C1CAJA'",
-                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'C1CAJERO'",
-                 "DELETE FROM WMS_SOCIOS WHERE SOCIO BETWEEN 98101 AND 98109",
-                 "DELETE FROM WMS_SOCIOS_X_CLASIFICACION WHERE SOCIO BETWEEN 98101 AND 98109 OR CLASIFICACION BETWEEN 98110 AND 98112",
-                 "DELETE FROM WMS_CLASIFICACIONES WHERE CLASIFICACION BETWEEN 98110 AND 98112",
-                 "DELETE FROM WMS_SKUS WHERE SKU = 98101",
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'Q5CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'Q5CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'Q5CAJERO'",
+                 "DELETE FROM WMS_SOCIOS WHERE SOCIO BETWEEN 97501 AND 97509",
+                 "DELETE FROM WMS_SOCIOS_X_CLASIFICACION WHERE SOCIO BETWEEN 97501 AND 97509 OR CLASIFICACION BETWEEN 97510 AND 97512",
+                 "DELETE FROM WMS_CLASIFICACIONES WHERE CLASIFICACION BETWEEN 97510 AND 97512",
+                 "DELETE FROM WMS_SKUS WHERE SKU = 97501",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'CSS1'",
-                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('CSS1', '98110')",
-                 "INSERT INTO WMS_CLASIFICACIONES (CLASIFICACION, PADRE, DESCRIPCION) VALUES (98110, NULL, 'Listas C1'), (98111, 98110, 'Detalle C1'), (98112, 98110, 'Mayoreo C1')",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('CSS1', '97510')",
+                 "INSERT INTO WMS_CLASIFICACIONES (CLASIFICACION, PADRE, DESCRIPCION) VALUES (97510, NULL, 'Listas C1'), (97511, 97510, 'Detalle C1'), (97512, 97510, 'Mayoreo C1')",
                  // the walk-in customer (NSCF) the orders start with
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) SELECT 1, 'CF', 'Consumidor Final', 'X' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM WMS_SOCIOS WHERE SOCIO = 1)",
                  "SELECT SETVAL(WMS_S_SOCIO, 99000)",  // new customers numbered after the tests' own
-                 "INSERT INTO WMS_SOCIOS (SOCIO, SOCIO_ALTERNO, NIT, NOMBRE, CLIENTE) VALUES (98101, 'C1MAY', 'C1-0002', 'Cliente Mayoreo C1', 'X')",
-                 "INSERT INTO WMS_SOCIOS_X_CLASIFICACION (SOCIO, CLASIFICACION) VALUES (98101, 98112)",
-                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (98101, 'C1MART', 'Martillo C1', 1, 4500)",
-                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('C1CAJERO', 'Cajero', 'C1', 'c1', 'X')",
-                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('C1CAJERO', 'C1CAJA')",
-                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'C1CAJA'), ('TDA_Payments', 'C1CAJA'), ('TDA_Customer', 'C1CAJA'), ('TDA_NewCustomer', 'C1CAJA'), ('TDA_AlterCustomer', 'C1CAJA')");
+                 "INSERT INTO WMS_SOCIOS (SOCIO, SOCIO_ALTERNO, NIT, NOMBRE, CLIENTE) VALUES (97501, 'C1MAY', 'C1-0002', 'Cliente Mayoreo C1', 'X')",
+                 "INSERT INTO WMS_SOCIOS_X_CLASIFICACION (SOCIO, CLASIFICACION) VALUES (97501, 97512)",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (97501, 'C1MART', 'Martillo C1', 1, 4500)",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('Q5CAJERO', 'Cajero', 'C1', 'c1', 'X')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('Q5CAJERO', 'Q5CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'Q5CAJA'), ('TDA_Payments', 'Q5CAJA'), ('TDA_Customer', 'Q5CAJA'), ('TDA_NewCustomer', 'Q5CAJA'), ('TDA_AlterCustomer', 'Q5CAJA')");
         }
 
-        public DatosClienteTests() : base("C1CAJERO")
+        public DatosClienteTests() : base("Q5CAJERO")
         {
-            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'C1CAJERO'");
-            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "C1CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'Q5CAJERO'");
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "Q5CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
         }
 
         static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
@@ -101,7 +101,7 @@ namespace RallaTor.Tests.Tienda
                 using (Timer t = Answer<FrmDatosProducto>(d => { Nit(d, "C1-0002"); Call(d, "FrmDatosProducto_KeyDown", d, new KeyEventArgs(Keys.F12)); }))
                     Key(pos, Keys.F3);
                 Assert.Empty(box.Shown);
-                Assert.Equal(98101m, Convert.ToDecimal(Scalar("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
+                Assert.Equal(97501m, Convert.ToDecimal(Scalar("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
                 Assert.Equal("Cliente Mayoreo C1", pos.DsPedido.TDA_DATOS_DOCUMENTO[0]["NOMBRE"]);
                 Assert.EndsWith("Mayoreo C1", ((Control)Field(pos, "dockPanel2")).Text);
             }
@@ -133,7 +133,7 @@ namespace RallaTor.Tests.Tienda
                 Assert.Equal(new[] { "El dato no es válido" }, box.Shown);
                 using (Timer t = Answer(registro("555-19", "8888")))
                     Key(pos, Keys.Alt | Keys.F9);
-                Assert.Equal("Registro C1:8888:C1CAJERO:1", Scalar("SELECT NOMBRE || ':' || TELEFONOS || ':' || MODIFICADO_POR || ':' || COUNT(1) FROM WMS_SOCIOS WHERE NIT = '555-19' GROUP BY NOMBRE, TELEFONOS, MODIFICADO_POR"));
+                Assert.Equal("Registro C1:8888:Q5CAJERO:1", Scalar("SELECT NOMBRE || ':' || TELEFONOS || ':' || MODIFICADO_POR || ':' || COUNT(1) FROM WMS_SOCIOS WHERE NIT = '555-19' GROUP BY NOMBRE, TELEFONOS, MODIFICADO_POR"));
             }
             finally { Program.regexNit = nit; pos.Dispose(); }
         }

@@ -17,41 +17,41 @@ namespace RallaTor.Tests.Tienda
     // frmConstanciaRegalo). Its own cashier, customer and an invoice of two lines paid by one receipt.
     public class FacturasTests : ScreenTest
     {
-        const string Factura = "98501";
+        const string Factura = "97701";
 
         static FacturasTests()
         {
-            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'F1CAJERO'",
-                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'F1CAJA'",
-                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'F1CAJERO'",
-                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98501 AND 98502",
-                 "DELETE FROM WMS_SOCIOS WHERE SOCIO = 98501",
-                 "DELETE FROM WMS_DOCUMENTOS WHERE DOCUMENTO IN (98501, 98502)",
-                 "DELETE FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = 98501",
-                 "DELETE FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = 98502",
-                 "DELETE FROM DOC_ABONO_DOCUMENTOS WHERE RECIBO = 98502",
-                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('F1CAJERO', 'Cajero', 'F1', 'f1', 'X')",
-                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('F1CAJERO', 'F1CAJA')",
-                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'F1CAJA'), ('TDA_Payments', 'F1CAJA'), ('TDA_ConsultaFacturas', 'F1CAJA')",
-                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (98501, 'F1MART', 'Martillo F1', 1, 4500), (98502, 'F1FOCO', 'Foco F1', 1, 1250)",
-                 "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (98501, 'F1-0001', 'Cliente Facturas F1', 'X')",
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'Q7CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'Q7CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'Q7CAJERO'",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 97701 AND 97702",
+                 "DELETE FROM WMS_SOCIOS WHERE SOCIO = 97701",
+                 "DELETE FROM WMS_DOCUMENTOS WHERE DOCUMENTO IN (97701, 97702)",
+                 "DELETE FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = 97701",
+                 "DELETE FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = 97702",
+                 "DELETE FROM DOC_ABONO_DOCUMENTOS WHERE RECIBO = 97702",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('Q7CAJERO', 'Cajero', 'F1', 'f1', 'X')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('Q7CAJERO', 'Q7CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'Q7CAJA'), ('TDA_Payments', 'Q7CAJA'), ('TDA_ConsultaFacturas', 'Q7CAJA')",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (97701, 'F1MART', 'Martillo F1', 1, 4500), (97702, 'F1FOCO', 'Foco F1', 1, 1250)",
+                 "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (97701, 'F1-0001', 'Cliente Facturas F1', 'X')",
                  "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, FECHA_EMISION, SOCIO, TOTAL, SALDO) VALUES " +
-                 "(98501, 'F', 'F1', '7001', SYSDATE, 98501, 7000, 0), (98502, 'R', NULL, NULL, SYSDATE, 98501, 7000, NULL)",
-                 "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITARIO) VALUES (98501, 1, 98501, 1, 4500), (98501, 2, 98502, 2, 1250)",
-                 "INSERT INTO DOC_ABONO_DOCUMENTOS (RECIBO, TIPO_DOCUMENTO, DOCUMENTO, VALOR) VALUES (98502, 'F', 98501, 7000)",
-                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR) VALUES (98502, 1, 98, 7000)",
-                 "DELETE FROM REP_BASEDOCTOS WHERE IDREPORTE = 98501",
+                 "(97701, 'F', 'F1', '7001', SYSDATE, 97701, 7000, 0), (97702, 'R', NULL, NULL, SYSDATE, 97701, 7000, NULL)",
+                 "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITARIO) VALUES (97701, 1, 97701, 1, 4500), (97701, 2, 97702, 2, 1250)",
+                 "INSERT INTO DOC_ABONO_DOCUMENTOS (RECIBO, TIPO_DOCUMENTO, DOCUMENTO, VALOR) VALUES (97702, 'F', 97701, 7000)",
+                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR) VALUES (97702, 1, 98, 7000)",
+                 "DELETE FROM REP_BASEDOCTOS WHERE IDREPORTE = 97701",
                  "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS POS' AND RV_LOW_VALUE = 'CREG'",
-                 "INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE) VALUES (98501, 'CREG', 'XRConstanciaRegalo')",
-                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPCC00) VALUES ('DOCUMENTOS POS', 'CREG', 'Constancia de regalo', 98501, 'X')",
+                 "INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE) VALUES (97701, 'CREG', 'XRConstanciaRegalo')",
+                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPCC00) VALUES ('DOCUMENTOS POS', 'CREG', 'Constancia de regalo', 97701, 'X')",
                  "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'TIPO PAGO' AND RV_LOW_VALUE = '98'",
                  "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('TIPO PAGO', '98', 'Efectivo F1')");
         }
 
-        public FacturasTests() : base("F1CAJERO")
+        public FacturasTests() : base("Q7CAJERO")
         {
-            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'F1CAJERO'");
-            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "F1CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'Q7CAJERO'");
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "Q7CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
         }
 
         static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
@@ -122,12 +122,7 @@ namespace RallaTor.Tests.Tienda
             try
             {
                 List<string> impreso = null;
-                using (Timer p = Answer<PrintPreviewDialog>(d =>
-                {
-                    Delegate h = (Delegate)typeof(System.Drawing.Printing.PrintDocument).GetField("PrintPage", Any).GetValue(d.Document);
-                    impreso = (List<string>)h.Target.GetType().BaseType.GetField("lines", Any).GetValue(h.Target);
-                    d.Close();
-                }))
+                using (Timer p = PedidoTests.Preview(l => impreso = l))
                 using (Timer t = Answer<frmConstanciaRegalo>(f =>
                 {
                     ((TextEdit)Field(f, "txtSerie")).Text = "F1";

@@ -19,26 +19,26 @@ namespace RallaTor.Tests.Tienda
     {
         static LineaTests()
         {
-            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'L1CAJERO'",
-                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'L1CAJA'",
-                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'L1CAJERO'",
-                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98401 AND 98402",
-                 "DELETE FROM WMS_BODEGAS WHERE BODEGA = 98401",
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'Q6CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'Q6CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'Q6CAJERO'",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 97601 AND 97602",
+                 "DELETE FROM WMS_BODEGAS WHERE BODEGA = 97601",
                  "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'SITUACION SKU' AND RV_LOW_VALUE IN ('1', '98')",
                  "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('SITUACION SKU', '1', 'En tienda L1'), ('SITUACION SKU', '98', 'A domicilio L1')",
-                 "INSERT INTO WMS_BODEGAS (BODEGA, NOMBRE) VALUES (98401, 'Bodega L1')",
-                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('L1CAJERO', 'Cajero', 'L1', 'l1', 'X')",
-                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('L1CAJERO', 'L1CAJA')",
-                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'L1CAJA'), ('TDA_Payments', 'L1CAJA'), ('TDA_LineProperties', 'L1CAJA'), ('TDA_Series', 'L1CAJA')",
+                 "INSERT INTO WMS_BODEGAS (BODEGA, NOMBRE) VALUES (97601, 'Bodega L1')",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('Q6CAJERO', 'Cajero', 'L1', 'l1', 'X')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('Q6CAJERO', 'Q6CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'Q6CAJA'), ('TDA_Payments', 'Q6CAJA'), ('TDA_LineProperties', 'Q6CAJA'), ('TDA_Series', 'Q6CAJA')",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE, MANEJA_SERIES) VALUES " +
-                 "(98401, 'L1MART', 'Martillo L1', 1, 4500, NULL), (98402, 'L1TV', 'Televisor L1', 1, 250000, 'S')");
+                 "(97601, 'L1MART', 'Martillo L1', 1, 4500, NULL), (97602, 'L1TV', 'Televisor L1', 1, 250000, 'S')");
         }
 
-        public LineaTests() : base("L1CAJERO")
+        public LineaTests() : base("Q6CAJERO")
         {
-            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'L1CAJERO'",
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'Q6CAJERO'",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'TDDF'", "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('TDDF', '1')");
-            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "L1CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "Q6CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
         }
 
         static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
@@ -86,7 +86,7 @@ namespace RallaTor.Tests.Tienda
                 using (Timer t = Answer<FrmLineProperties>(f =>
                 {
                     ((LookUpEdit)Field(f, "lueDespacho")).EditValue = 98m;
-                    ((LookUpEdit)Field(f, "lueBodega")).EditValue = 98401m;
+                    ((LookUpEdit)Field(f, "lueBodega")).EditValue = 97601m;
                     ((DateEdit)Field(f, "datEntrega")).EditValue = entrega;
                     ((TextEdit)Field(f, "txtDireccion")).EditValue = "Calle 5, casa 12";
                     Aceptar(f);
@@ -94,7 +94,7 @@ namespace RallaTor.Tests.Tienda
                     Call(pos.pos.ctlDetail1, "gdDetail_KeyDown", null, new KeyEventArgs(Keys.Enter));
                 Assert.Empty(box.Shown);
                 string where = " FROM WMS_SKUS_X_DOCUMENTO WHERE LINEA = 1 AND DOCUMENTO = " + pos.Order;
-                Assert.Equal("98:98401:Calle 5, casa 12:L1CAJERO", Scalar("SELECT SITUACION_SKU || ':' || BODEGA || ':' || DIRECCION || ':' || MODIFICADO_POR" + where));
+                Assert.Equal("98:97601:Calle 5, casa 12:Q6CAJERO", Scalar("SELECT SITUACION_SKU || ':' || BODEGA || ':' || DIRECCION || ':' || MODIFICADO_POR" + where));
                 Assert.Equal(entrega, Convert.ToDateTime(Scalar("SELECT FECHA_ENTREGA" + where)));
                 Assert.Equal(new[] { "A domicilio L1", "En tienda L1" }, pos.DsPedido.TDA_DETALLE_PEDIDO.Cast<DsPDV.TDA_DETALLE_PEDIDORow>().Select(r => r["TIPO_DESPACHO"]));
             }

@@ -20,33 +20,33 @@ namespace RallaTor.Tests.Tienda
     {
         static PedidoTests()
         {
-            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'P2CAJERO'",
-                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'P2CAJA'",
-                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'P2CAJERO'",
-                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98601 AND 98602",
-                 "DELETE FROM WMS_SKUS_X_CLASIFICACION WHERE CLASIFICACION BETWEEN 98601 AND 98602",
-                 "DELETE FROM WMS_CLASIFICACIONES WHERE CLASIFICACION BETWEEN 98600 AND 98602",
-                 "INSERT INTO WMS_CLASIFICACIONES (CLASIFICACION, PADRE, DESCRIPCION) VALUES (98600, NULL, 'Listas P2'), (98601, 98600, 'Detalle P2'), (98602, 98600, 'Mayoreo P2')",
-                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('P2CAJERO', 'Cajero', 'P2', 'p2', 'X')",
-                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('P2CAJERO', 'P2CAJA')",
-                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'P2CAJA'), ('TDA_Payments', 'P2CAJA'), ('TDA_ListaPrecio', 'P2CAJA'), " +
-                 "('TDA_NoTaxes', 'P2CAJA'), ('TDA_ExonerarFactura', 'P2CAJA'), ('TDA_Cotizaciones', 'P2CAJA')",
-                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (98601, 'P2MART', 'Martillo P2', 1, 4500), (98602, 'P2FOCO', 'Foco P2', 1, 1250)",
-                 "DELETE FROM REP_BASEDOCTOS WHERE IDREPORTE = 98601",
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'Q8CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'Q8CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'Q8CAJERO'",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 97801 AND 97802",
+                 "DELETE FROM WMS_SKUS_X_CLASIFICACION WHERE CLASIFICACION BETWEEN 97801 AND 97802",
+                 "DELETE FROM WMS_CLASIFICACIONES WHERE CLASIFICACION BETWEEN 97800 AND 97802",
+                 "INSERT INTO WMS_CLASIFICACIONES (CLASIFICACION, PADRE, DESCRIPCION) VALUES (97800, NULL, 'Listas P2'), (97801, 97800, 'Detalle P2'), (97802, 97800, 'Mayoreo P2')",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('Q8CAJERO', 'Cajero', 'P2', 'p2', 'X')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('Q8CAJERO', 'Q8CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'Q8CAJA'), ('TDA_Payments', 'Q8CAJA'), ('TDA_ListaPrecio', 'Q8CAJA'), " +
+                 "('TDA_NoTaxes', 'Q8CAJA'), ('TDA_ExonerarFactura', 'Q8CAJA'), ('TDA_Cotizaciones', 'Q8CAJA')",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (97801, 'P2MART', 'Martillo P2', 1, 4500), (97802, 'P2FOCO', 'Foco P2', 1, 1250)",
+                 "DELETE FROM REP_BASEDOCTOS WHERE IDREPORTE = 97801",
                  "DELETE FROM CG_REF_CODES WHERE (RV_DOMAIN = 'DOCUMENTOS POS' AND RV_LOW_VALUE = 'COTI') OR (RV_DOMAIN = 'TIPO DOCUMENTO' AND RV_LOW_VALUE = 'C')",
-                 "INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE) VALUES (98601, 'COTI', 'XRDocumento')",
-                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02) VALUES ('DOCUMENTOS POS', 'COTI', 'Cotización', 98601), ('TIPO DOCUMENTO', 'C', 'Cotización P2', NULL)",
-                 "DELETE FROM WMS_SKUS_COMPLEMENTARIOS WHERE SKU = 98601",
-                 "INSERT INTO WMS_SKUS_COMPLEMENTARIOS (SKU, SKU_COMPLEMENTARIO) VALUES (98601, 98602)",
+                 "INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE) VALUES (97801, 'COTI', 'XRDocumento')",
+                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02) VALUES ('DOCUMENTOS POS', 'COTI', 'Cotización', 97801), ('TIPO DOCUMENTO', 'C', 'Cotización P2', NULL)",
+                 "DELETE FROM WMS_SKUS_COMPLEMENTARIOS WHERE SKU = 97801",
+                 "INSERT INTO WMS_SKUS_COMPLEMENTARIOS (SKU, SKU_COMPLEMENTARIO) VALUES (97801, 97802)",
                  // the wholesale list has its own price for the hammer only
-                 "INSERT INTO WMS_SKUS_X_CLASIFICACION (SKU, CLASIFICACION, PRECIO, MONEDA_PRECIO) VALUES (98601, 98602, 4000, 1)");
+                 "INSERT INTO WMS_SKUS_X_CLASIFICACION (SKU, CLASIFICACION, PRECIO, MONEDA_PRECIO) VALUES (97801, 97802, 4000, 1)");
         }
 
-        public PedidoTests() : base("P2CAJERO")
+        public PedidoTests() : base("Q8CAJERO")
         {
-            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'P2CAJERO'",
-                 "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'CSS1'", "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('CSS1', '98600')");
-            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "P2CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'Q8CAJERO'",
+                 "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'CSS1'", "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('CSS1', '97800')");
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "Q8CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
         }
 
         static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
@@ -89,7 +89,7 @@ namespace RallaTor.Tests.Tienda
             {
                 Type(pos, "P2MART", 2);
                 Type(pos, "P2FOCO");
-                using (Timer t = Answer<dlgEfectivoEmpresa>(d => { ((LookUpEdit)Field(d, "lueLista")).EditValue = 98602m; Aceptar(d); }))
+                using (Timer t = Answer<dlgEfectivoEmpresa>(d => { ((LookUpEdit)Field(d, "lueLista")).EditValue = 97802m; Aceptar(d); }))
                     Key(pos, Keys.Alt | Keys.L);
                 Assert.Equal(new[] { "P2MART:4000", "P2FOCO:1250" }, pos.DsPedido.TDA_DETALLE_PEDIDO.Cast<DsPDV.TDA_DETALLE_PEDIDORow>()
                     .Select(r => r.SKU_ALTERNO + ":" + r.PRECIO_UNITARIO.ToString("0")));
@@ -144,11 +144,24 @@ namespace RallaTor.Tests.Tienda
             finally { pos.Dispose(); }
         }
 
-        // The lines the report stand-in laid out for the preview (its PrintPage handler's report).
-        static List<string> Printed(System.Drawing.Printing.PrintDocument doc)
+        // While a report is previewed: hands over the lines the report stand-in laid out (its PrintPage handler's
+        // report) and closes the preview; Mono's "no printers" message on the way is answered, so no printer is needed.
+        internal static Timer Preview(Action<List<string>> got)
         {
-            Delegate d = (Delegate)typeof(System.Drawing.Printing.PrintDocument).GetField("PrintPage", Any).GetValue(doc);
-            return (List<string>)d.Target.GetType().BaseType.GetField("lines", Any).GetValue(d.Target);
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Visible && f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.OK;
+                    else if (f.Visible && f is PrintPreviewDialog)
+                    {
+                        Delegate h = (Delegate)typeof(System.Drawing.Printing.PrintDocument).GetField("PrintPage", Any).GetValue(((PrintPreviewDialog)f).Document);
+                        got((List<string>)h.Target.GetType().BaseType.GetField("lines", Any).GetValue(h.Target));
+                        f.Close();
+                    }
+            };
+            t.Start();
+            return t;
         }
 
         [Fact]
@@ -159,7 +172,7 @@ namespace RallaTor.Tests.Tienda
             {
                 Type(pos, "P2MART", 2);
                 List<string> impreso = null;
-                using (Timer t = Answer<PrintPreviewDialog>(d => { impreso = Printed(d.Document); d.Close(); }))
+                using (Timer t = Preview(l => impreso = l))
                     Key(pos, Keys.Alt | Keys.C);
                 Assert.Equal("C", Scalar("SELECT TIPO_DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pos.Order));
                 Assert.Equal(3, impreso.Count);
