@@ -22,16 +22,18 @@ namespace RallaTor.Tests.Tienda
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'Q6CAJERO'",
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'Q6CAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'Q6CAJERO'",
-                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 97601 AND 97602",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 97601 AND 97603",
+                 "DELETE FROM WMS_SKUS_EQUIVALENTES WHERE SKU = 97601",
+                 "INSERT INTO WMS_SKUS_EQUIVALENTES (SKU, SKU_EQUIVALENTE, TIPO) VALUES (97601, 97603, 'Superior')",
                  "DELETE FROM WMS_BODEGAS WHERE BODEGA = 97601",
                  "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'SITUACION SKU' AND RV_LOW_VALUE IN ('1', '98')",
                  "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('SITUACION SKU', '1', 'En tienda L1'), ('SITUACION SKU', '98', 'A domicilio L1')",
                  "INSERT INTO WMS_BODEGAS (BODEGA, NOMBRE) VALUES (97601, 'Bodega L1')",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('Q6CAJERO', 'Cajero', 'L1', 'l1', 'X')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('Q6CAJERO', 'Q6CAJA')",
-                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'Q6CAJA'), ('TDA_Payments', 'Q6CAJA'), ('TDA_LineProperties', 'Q6CAJA'), ('TDA_Series', 'Q6CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'Q6CAJA'), ('TDA_Payments', 'Q6CAJA'), ('TDA_LineProperties', 'Q6CAJA'), ('TDA_Series', 'Q6CAJA'), ('TDA_PricesConsole', 'Q6CAJA')",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE, MANEJA_SERIES) VALUES " +
-                 "(97601, 'L1MART', 'Martillo L1', 1, 4500, NULL), (97602, 'L1TV', 'Televisor L1', 1, 250000, 'S')");
+                 "(97601, 'L1MART', 'Martillo L1', 1, 4500, NULL), (97602, 'L1TV', 'Televisor L1', 1, 250000, 'S'), (97603, 'L1MARTPRO', 'Martillo L1 Pro', 1, 6000, NULL)");
         }
 
         public LineaTests() : base("Q6CAJERO")
@@ -125,6 +127,28 @@ namespace RallaTor.Tests.Tienda
                 Assert.Equal(2, filas);
                 Assert.Equal(new[] { "El número de serie TV-001 ya fue ingresado" }, box.Shown);
                 Assert.Equal("TV-001,TV-002", Scalar("SELECT GROUP_CONCAT(SERIE ORDER BY SERIE) FROM WMS_SERIES_X_DOCUMENTO WHERE LINEA = 2 AND DOCUMENTO = " + pos.Order));
+            }
+            finally { pos.Dispose(); }
+        }
+
+        [Fact]
+        public void AltP_TheConsoleShowsTheFocusedLinesProduct_ItsEquivalentChosenGoesToTheSale()
+        {
+            frmMainPOS pos = Pos();
+            try
+            {
+                Type(pos, "L1MART");
+                string consultado = null;
+                using (Timer t = Answer<RallaTor.Tienda.MainForms.frmPricesConsole>(f =>
+                {
+                    consultado = Convert.ToString(((DevExpress.XtraVerticalGrid.Rows.EditorRow)Field(f, "rowSkuAlterno")).Properties.Value);
+                    foreach (Keys k in new[] { Keys.F5, Keys.F9 }) Call(f, "frmPricesConsole_KeyDown", f, new KeyEventArgs(k));
+                }))
+                    Key(pos, Keys.Alt | Keys.P);
+                Assert.Equal("L1MART", consultado);
+                Assert.Equal("L1MARTPRO", pos.pos.ctlAddSkus1.txtSku.Text);
+                pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
+                Assert.Equal(new[] { "L1MART", "L1MARTPRO" }, pos.DsPedido.TDA_DETALLE_PEDIDO.Cast<DsPDV.TDA_DETALLE_PEDIDORow>().Select(r => r.SKU_ALTERNO));
             }
             finally { pos.Dispose(); }
         }
