@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -28,9 +29,10 @@ namespace RallaTor.Tienda
             f.CancelButton = no;
         }
 
-        /// <summary>A label at (x, y) followed by the editor e sized ancho.</summary>
+        /// <summary>A label at (x, y) followed by the editor e sized ancho; the first editor has the focus.</summary>
         internal static void Campo(Form f, string texto, Control e, int y, int ancho)
         {
+            if (!f.Controls.OfType<BaseEdit>().Any()) f.Shown += delegate { e.Focus(); };
             f.Controls.Add(new LabelControl { Text = texto, Location = new Point(12, y + 3) });
             e.Bounds = new Rectangle(130, y, ancho, e.Height);
             f.Controls.Add(e);

@@ -38,7 +38,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             Mascara(txtTelefono, Program.regexTelefono);
             Mascara(txtCorreo, Program.regexEmail);
             Mascara(txtDireccion, Program.regexDireccion);
-            Shown += delegate { txtNit.Focus(); };
         }
 
         /// <summary>Enter in the NIT looks the customer up; elsewhere it accepts.</summary>
