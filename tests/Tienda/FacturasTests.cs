@@ -142,5 +142,19 @@ namespace RallaTor.Tests.Tienda
             }
             finally { pos.Dispose(); }
         }
+
+        [Fact]
+        public void HistoricoFacturasSocio_TheCustomersInvoicedProducts_BuscarClientes_FindsByNameOrNit()
+        {
+            DataTable h = CApp.bll.getDataSet("PDV", "HistoricoFacturasSocio", Params("SOCIO", "97701")).Tables[0];
+            Assert.Equal(new[] { "7001:F1MART:1", "7001:F1FOCO:2" },
+                h.Rows.Cast<DataRow>().Select(r => r["FACTURA"] + ":" + r["SKU_ALTERNO"] + ":" + Convert.ToDecimal(r["CANTIDAD"]).ToString("0")));
+            foreach (string filtro in new[] { "UPPER(NOMBRE) LIKE '%FACTURAS F1%'", "UPPER(NIT) LIKE '%F1-0001%'" })
+            {
+                DataTable c = CApp.bll.getDataSet("PDV", "BuscarClientes",
+                    Params("ToolbarFilter", " AND (" + filtro + ")", "AdvancedToolbarTag", "", "OrderByToolbarTag", "")).Tables[0];
+                Assert.Equal(new object[] { 97701m }, c.Rows.Cast<DataRow>().Select(r => r["SOCIO"]));
+            }
+        }
     }
 }
