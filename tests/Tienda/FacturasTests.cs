@@ -147,7 +147,7 @@ namespace RallaTor.Tests.Tienda
         public void HistoricoFacturasSocio_TheCustomersInvoicedProducts_BuscarClientes_FindsByNameOrNit()
         {
             DataTable h = CApp.bll.getDataSet("PDV", "HistoricoFacturasSocio", Params("SOCIO", "97701")).Tables[0];
-            Assert.Equal(new[] { "7001:F1MART:1", "7001:F1FOCO:2" },
+            Assert.Equal(new[] { "7001:F1FOCO:2", "7001:F1MART:1" },
                 h.Rows.Cast<DataRow>().Select(r => r["FACTURA"] + ":" + r["SKU_ALTERNO"] + ":" + Convert.ToDecimal(r["CANTIDAD"]).ToString("0")));
             foreach (string filtro in new[] { "UPPER(NOMBRE) LIKE '%FACTURAS F1%'", "UPPER(NIT) LIKE '%F1-0001%'" })
             {

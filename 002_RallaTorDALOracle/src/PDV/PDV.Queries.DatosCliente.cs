@@ -35,7 +35,7 @@ namespace RallaTor.DAL.Oracle.PDV
 			SELECT SERIE, FACTURA, FECHA_EMISION, TIENDA, SKU_ALTERNO, DESCRIPCION, CANTIDAD
 			FROM   TDA_V_HISTORIAL_FACTURAS_SOCIO
 			WHERE  SOCIO = &&SOCIO&&
-			ORDER BY FECHA_EMISION DESC, FACTURA");
+			ORDER BY FECHA_EMISION DESC, FACTURA, SKU_ALTERNO");
 
             // 0 when the order already has a customer of another sales channel (the customer's classification in
             // the catalog of the seller's sales force, as General CanalVenta reads it).
