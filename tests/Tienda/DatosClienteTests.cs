@@ -11,6 +11,7 @@ using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Forms;
 using RallaTor.Utils;
 using Xunit;
+using static RallaTor.Tests.Tienda.PantallaPos;
 
 namespace RallaTor.Tests.Tienda
 {
@@ -43,33 +44,6 @@ namespace RallaTor.Tests.Tienda
         {
             Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'Q5CAJERO'");
             CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "Q5CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
-        }
-
-        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
-
-        static void Key(frmMainPOS pos, Keys k) { Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(k)); }
-
-        static void Aceptar(Form f) { f.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Text == "&Aceptar").PerformClick(); }
-
-        static Timer Answer<T>(Action<T> act) where T : Form
-        {
-            Timer t = new Timer { Interval = 100 };
-            List<T> done = new List<T>();
-            t.Tick += delegate
-            {
-                foreach (T f in Application.OpenForms.OfType<T>().ToList())
-                    if (f.Visible && !done.Contains(f)) { done.Add(f); act(f); return; }
-            };
-            t.Start();
-            return t;
-        }
-
-        static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
-
-        static void Type(frmMainPOS pos, string codigo)
-        {
-            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
-            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
         }
 
         // The NIT typed in F3's box and Enter, as the cashier does.

@@ -10,6 +10,7 @@ using RallaTor.Tienda;
 using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Forms;
 using Xunit;
+using static RallaTor.Tests.Tienda.PantallaPos;
 
 namespace RallaTor.Tests.Tienda
 {
@@ -54,33 +55,9 @@ namespace RallaTor.Tests.Tienda
             CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "Q7CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
         }
 
-        static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
-        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
-        static void Key(frmMainPOS pos, Keys k) { Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(k)); }
-
-        static Timer Answer<T>(Action<T> act) where T : Form
-        {
-            Timer t = new Timer { Interval = 100 };
-            List<T> done = new List<T>();
-            t.Tick += delegate
-            {
-                foreach (T f in Application.OpenForms.OfType<T>().ToList())
-                    if (f.Visible && !done.Contains(f)) { done.Add(f); act(f); return; }
-            };
-            t.Start();
-            return t;
-        }
-
         static string[] Rows(DataGridView g, params string[] cols)
         {
             return g.Rows.Cast<DataGridViewRow>().Select(r => string.Join(":", cols.Select(c => Convert.ToString(((DataRowView)r.DataBoundItem)[c])))).ToArray();
-        }
-
-        static frmMainPOS Pos()
-        {
-            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
-            CApp.MainForm = pos;
-            return pos;
         }
 
         [Fact]
@@ -122,7 +99,7 @@ namespace RallaTor.Tests.Tienda
             try
             {
                 List<string> impreso = null;
-                using (Timer p = PedidoTests.Preview(l => impreso = l))
+                using (Timer p = Preview(l => impreso = l))
                 using (Timer t = Answer<frmConstanciaRegalo>(f =>
                 {
                     ((TextEdit)Field(f, "txtSerie")).Text = "F1";

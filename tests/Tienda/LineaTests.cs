@@ -10,6 +10,7 @@ using RallaTor.Tienda;
 using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Forms;
 using Xunit;
+using static RallaTor.Tests.Tienda.PantallaPos;
 
 namespace RallaTor.Tests.Tienda
 {
@@ -41,38 +42,6 @@ namespace RallaTor.Tests.Tienda
             Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'Q6CAJERO'",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'TDDF'", "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('TDDF', '1')");
             CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "Q6CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
-        }
-
-        static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
-        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
-        static void Key(frmMainPOS pos, Keys k) { Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(k)); }
-        static void Aceptar(Form f) { f.Controls.OfType<SimpleButton>().First(b => b.Text == "&Aceptar").PerformClick(); }
-
-        static void Type(frmMainPOS pos, string codigo, decimal cantidad = 1)
-        {
-            pos.pos.ctlAddSkus1.txtCantidad.EditValue = cantidad;
-            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
-            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
-        }
-
-        static Timer Answer<T>(Action<T> act) where T : Form
-        {
-            Timer t = new Timer { Interval = 100 };
-            List<T> done = new List<T>();
-            t.Tick += delegate
-            {
-                foreach (T f in Application.OpenForms.OfType<T>().ToList())
-                    if (f.Visible && !done.Contains(f)) { done.Add(f); act(f); return; }
-            };
-            t.Start();
-            return t;
-        }
-
-        static frmMainPOS Pos()
-        {
-            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
-            CApp.MainForm = pos;
-            return pos;
         }
 
         [Fact]

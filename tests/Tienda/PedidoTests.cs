@@ -11,6 +11,7 @@ using RallaTor.Tienda.Dialogs.Observations;
 using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Forms;
 using Xunit;
+using static RallaTor.Tests.Tienda.PantallaPos;
 
 namespace RallaTor.Tests.Tienda
 {
@@ -47,38 +48,6 @@ namespace RallaTor.Tests.Tienda
             Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'Q8CAJERO'",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'CSS1'", "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('CSS1', '97800')");
             CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "Q8CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
-        }
-
-        static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
-        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
-        static void Key(frmMainPOS pos, Keys k) { Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(k)); }
-        static void Aceptar(Form f) { f.Controls.OfType<SimpleButton>().First(b => b.Text == "&Aceptar").PerformClick(); }
-
-        static void Type(frmMainPOS pos, string codigo, decimal cantidad = 1)
-        {
-            pos.pos.ctlAddSkus1.txtCantidad.EditValue = cantidad;
-            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
-            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
-        }
-
-        static Timer Answer<T>(Action<T> act) where T : Form
-        {
-            Timer t = new Timer { Interval = 100 };
-            List<T> done = new List<T>();
-            t.Tick += delegate
-            {
-                foreach (T f in Application.OpenForms.OfType<T>().ToList())
-                    if (f.Visible && !done.Contains(f)) { done.Add(f); act(f); return; }
-            };
-            t.Start();
-            return t;
-        }
-
-        static frmMainPOS Pos()
-        {
-            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
-            CApp.MainForm = pos;
-            return pos;
         }
 
         [Fact]
@@ -142,26 +111,6 @@ namespace RallaTor.Tests.Tienda
                 Assert.Empty(box.Shown);
             }
             finally { pos.Dispose(); }
-        }
-
-        // While a report is previewed: hands over the lines the report stand-in laid out (its PrintPage handler's
-        // report) and closes the preview; Mono's "no printers" message on the way is answered, so no printer is needed.
-        internal static Timer Preview(Action<List<string>> got)
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Visible && f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.OK;
-                    else if (f.Visible && f is PrintPreviewDialog)
-                    {
-                        Delegate h = (Delegate)typeof(System.Drawing.Printing.PrintDocument).GetField("PrintPage", Any).GetValue(((PrintPreviewDialog)f).Document);
-                        got((List<string>)h.Target.GetType().BaseType.GetField("lines", Any).GetValue(h.Target));
-                        f.Close();
-                    }
-            };
-            t.Start();
-            return t;
         }
 
         [Fact]
