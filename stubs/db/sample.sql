@@ -114,3 +114,24 @@ INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPN
   ('DOCUMENTOS TIENDA', 'FA', 'Factura', 1, 2, 'Ticket', '1');
 INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('MDSE', 'NO', 'SI: marcar las facturas de clientes no exentos'), ('UMDG', 'X', 'X: garantias por clasificacion');
+
+-- Devoluciones: returns within 30 days of the invoice (DVFD); the cashier may refund in cash, by voucher, by cheque
+-- and as store credit (DEV_*); the reasons of a return and the reception types; the till's credit-note book (series
+-- NC); the credit note (NC), the payment voucher (CP) and the refund voucher (VA) printed as tickets.
+INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION)
+SELECT 'DVFD', '30', 'Dias para devolver una factura' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'DVFD');
+INSERT INTO CG_MODULE_ROLES (MODULE, ROLE)
+SELECT m, 'CAJA' FROM (SELECT 'TDA_DEV_EFECTIVO' m UNION ALL SELECT 'TDA_DEV_VALE' UNION ALL SELECT 'TDA_DEV_CHEQUE'
+                       UNION ALL SELECT 'TDA_DEV_ACREDITAR') t
+WHERE NOT EXISTS (SELECT 1 FROM CG_MODULE_ROLES r WHERE r.MODULE = t.m AND r.ROLE = 'CAJA');
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02)
+SELECT d, v, m, c, t, p, f FROM (
+  SELECT 'MOTIVO DEVOLUCION POS' d, '1' v, 'Producto defectuoso' m, NULL c, NULL t, NULL p, NULL f
+  UNION ALL SELECT 'MOTIVO DEVOLUCION POS', '2', 'No era lo que buscaba', NULL, NULL, NULL, NULL
+  UNION ALL SELECT 'TIPO RECEPCION', '1', 'Normal', NULL, NULL, NULL, NULL
+  UNION ALL SELECT 'TIPO RECEPCION', '2', 'Aviso (recoger)', NULL, NULL, NULL, NULL
+  UNION ALL SELECT 'DOCUMENTOS TIENDA', 'NC', 'Nota de crédito', 1, 2, 'Ticket', '1'
+  UNION ALL SELECT 'DOCUMENTOS TIENDA', 'CP', 'Comprobante de pago', 1, 2, 'Ticket', '1'
+  UNION ALL SELECT 'DOCUMENTOS TIENDA', 'VA', 'Vale por devolución', 1, 2, 'Ticket', '1') t
+WHERE NOT EXISTS (SELECT 1 FROM CG_REF_CODES r WHERE r.RV_DOMAIN = t.d AND r.RV_LOW_VALUE = t.v);
+INSERT INTO WMS_TALONARIOS_NC (CAJA, SERIE, NUMERO_DESDE, NUMERO_HASTA, ULTIMO_NUMERO, AVISO) VALUES (1, 'NC', 1, 1000, 0, 10);

@@ -104,9 +104,9 @@ namespace RallaTor.DAL.Oracle.PDV
             // Money per loyalty point (parameter FAPT, 1 when unset).
             base.QueryMap.Add("C_Factor", "SELECT NVL(TO_NUMBER(CG_F_PARAMETER_VALUE('FAPT')), 1) FROM DUAL");
 
-            // Invoices already made of the order (not voided).
+            // Invoices (or refunds, type D) already made of the order (not voided).
             base.QueryMap.Add("DocumentoProcesado", @"
-			SELECT COUNT(1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = &&DOCUMENTO&& AND TIPO_DOCUMENTO = 'F' AND ANULADA_EL IS NULL");
+			SELECT COUNT(1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = &&DOCUMENTO&& AND TIPO_DOCUMENTO IN ('F', 'D') AND ANULADA_EL IS NULL");
 
             base.QueryMap.Add("SituacionDocumento", "SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = &&DOCUMENTO&&");
 

@@ -58,7 +58,10 @@ namespace RallaTor.Tienda.MainForms.Finders
             txtBuscar.Focus();
         }
 
-        private void Buscar()
+        /// <summary>Values of the query's own tags, beside the filter's.</summary>
+        protected virtual void Parametros(QueryParams qp) { }
+
+        protected void Buscar()
         {
             // The typed text is put into the filter as a quoted literal, as the toolbars do.
             string texto = "'%" + txtBuscar.Text.Trim().ToUpper().Replace("'", "''") + "%'";
@@ -69,6 +72,7 @@ namespace RallaTor.Tienda.MainForms.Finders
             qp.AddReplaceParam("ToolbarFilter", " AND (" + filtro + ")");
             qp.AddReplaceParam("AdvancedToolbarTag", "");
             qp.AddReplaceParam("OrderByToolbarTag", "");
+            Parametros(qp);
             DataSet ds = CApp.bll.getDataSet(modulo, consulta, qp);
             grid.DataSource = ds.Tables.Count > 0 ? ds.Tables[0] : null;
             if (grid.Rows.Count > 0) grid.Focus();

@@ -1,11 +1,36 @@
+using System;
+using RallaTor.GUI;
+using RallaTor.Utils;
+
 namespace RallaTor.Tienda.MainForms.Finders
 {
-    /// <summary>Screen "Búscar Facturas": its job is not written yet (see frmPendiente).</summary>
-    public class frmFindInvoice : RallaTor.Tienda.frmPendiente
+    /// <summary>
+    /// "Búscar Facturas": the invoices holding the product being returned (the code in the POS's entry), of the
+    /// order's customer when it is not the final consumer (PDV query BuscarFacturas); listed on opening, the typed
+    /// text narrows them by customer, NIT or number. The one chosen is left in Serie and Factura.
+    /// </summary>
+    public class frmFindInvoice : frmBuscar
     {
-        public frmFindInvoice() : base("Búscar Facturas") { }
+        public frmFindInvoice() : base("Búscar Facturas", "PDV", "BuscarFacturas", "NOMBRE", "NIT", "SERIE || NO_DOCUMENTO") { }
 
-        public string Serie { get { throw new System.NotImplementedException("Búscar Facturas"); } }
-        public string Factura { get { throw new System.NotImplementedException("Búscar Facturas"); } }
+        /// <summary>Series of the invoice chosen.</summary>
+        public string Serie { get { return Fila == null ? null : Convert.ToString(Fila["SERIE"]); } }
+
+        /// <summary>Number of the invoice chosen.</summary>
+        public string Factura { get { return Fila == null ? null : Convert.ToString(Fila["NO_DOCUMENTO"]); } }
+
+        protected override void Parametros(QueryParams qp)
+        {
+            frmMainPOS pos = Program.FrmMainPos;
+            string socio = pos.DsPedido.WMS_DOCUMENTOS.Count == 0 ? "" : pos.DsPedido.WMS_DOCUMENTOS[0].SOCIO.ToString();
+            qp.AddReplaceParam("SKU_ALTERNO", pos.pos.ctlAddSkus1.txtSku.Text.Trim().ToUpper().Replace("'", "''"));
+            qp.AddReplaceParam("SOCIO", socio == "" || socio == Helpers.ObjToStr(CApp.GetParam("NSCF")) ? "NULL" : socio);
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            Buscar();
+        }
     }
 }

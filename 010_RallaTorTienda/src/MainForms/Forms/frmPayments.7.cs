@@ -64,7 +64,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         /// Prints a voucher as a ticket. A printer from the current user's registry takes priority
         /// over the impresora argument.
         /// </summary>
-        private static void printCouponTicket(decimal vVale, string impresora, int copias, long formato)
+        internal static void printCouponTicket(decimal vVale, string impresora, int copias, long formato)
         {
             Impresion.Impresion impRapida = new Impresion.Impresion();
             impRapida.Conexion = CApp.bll.ConnectionString;
