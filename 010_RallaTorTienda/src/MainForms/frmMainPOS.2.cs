@@ -164,8 +164,8 @@ namespace RallaTor.Tienda.MainForms
                     btnRefunds.ButtonStyle = BorderStyles.Simple;
                     btnRefunds.Appearance.BackColor = Color.FromKnownColor(KnownColor.Yellow);
                     pos.ctlAddSkus1.SetNegative();
-                    // Entering refund mode clears any credit data already captured.
-                    LimpiarDatosCredie();
+                    // Entering refund mode clears any credit data already captured (an order not begun has none).
+                    if (DsPedido.WMS_DOCUMENTOS.Count > 0) LimpiarDatosCredie();
                 }
 
             }

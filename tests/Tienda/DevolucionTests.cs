@@ -1,0 +1,240 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RallaTor.GUI;
+using RallaTor.Tienda;
+using RallaTor.Tienda.Dialogs.Refunds;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Controls;
+using RallaTor.Tienda.MainForms.Finders;
+using RallaTor.Tienda.MainForms.Forms;
+using Xunit;
+using static RallaTor.Tests.Data.Database;
+
+namespace RallaTor.Tests.Tienda
+{
+    // Returns (POS F7, then the product: dlgRefundInvoice) of goods sold and invoiced through frmPayments, settled
+    // with F12 (dlgRefundType): in cash, with a voucher (frmCoupons); and the mistakes the return dialog refuses.
+    // Its own cashier, product, till book and shift.
+    public class DevolucionTests : ScreenTest
+    {
+        static DevolucionTests()
+        {
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'R1CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'R1CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'R1CAJERO'",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98401 AND 98402",
+                 "DELETE FROM WMS_INVENTARIOS WHERE SKU BETWEEN 98401 AND 98402",
+                 "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('DVFD', 'PVCF')",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('R1CAJERO', 'Cajero', 'R1', 'r1', 'X')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('R1CAJERO', 'R1CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'R1CAJA'), ('TDA_Payments', 'R1CAJA'), " +
+                 "('TDA_RefundInvoice', 'R1CAJA'), ('TDA_FindInvoice', 'R1CAJA'), ('TDA_DevolEfectivo', 'R1CAJA'), " +
+                 "('TDA_DEV_EFECTIVO', 'R1CAJA'), ('TDA_DEV_VALE', 'R1CAJA')",
+                 // returns within 30 days; vouchers also for the final consumer
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('DVFD', '30'), ('PVCF', 'S')",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
+                 "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) SELECT 1, 'CF', 'Consumidor Final', 'X' FROM DUAL " +
+                 "WHERE NOT EXISTS (SELECT 1 FROM WMS_SOCIOS WHERE SOCIO = 1)",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
+                 "(98401, 'R1MART', 'Martillo R1', 'X', 1, 4500), (98402, 'R1FOCO', 'Foco R1', 'X', 1, 1250)",
+                 "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 98401, 10), (1, 98402, 10)");
+        }
+
+        public DevolucionTests() : base("R1CAJERO")
+        {
+            box.Answer = text => text.Contains("intentar de nuevo") ? DialogResult.Cancel : DialogResult.OK;
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'R1CAJERO'",
+                 "INSERT INTO WMS_TALONARIOS (CAJA, SERIE, NUMERO_DESDE, NUMERO_HASTA, ULTIMO_NUMERO, AVISO) SELECT " + Program.Caja +
+                 ", 'R1', 1, 100000, 0, 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM WMS_TALONARIOS WHERE CAJA = " + Program.Caja + ")");
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "R1CAJERO", "MONTO", "20000", "CAJA", Program.Caja.ToString()), "PDV");
+        }
+
+        // Runs a step once on the first modal T shown.
+        static Timer On<T>(Action<T> step) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Modal && x.Visible);
+                if (f == null) return;
+                t.Stop();
+                step(f);
+            };
+            t.Start();
+            return t;
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, Any).Invoke(o, args);
+        }
+
+        static void Key(frmMainPOS pos, Keys key) { Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(key)); }
+
+        static void Entrar(frmMainPOS pos, string sku, decimal cantidad)
+        {
+            pos.pos.ctlAddSkus1.txtCantidad.EditValue = cantidad;
+            pos.pos.ctlAddSkus1.txtSku.Text = sku;
+            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
+        }
+
+        static decimal Stock(int sku) { return Convert.ToDecimal(Scalar("SELECT EXISTENCIA FROM WMS_INVENTARIOS WHERE BODEGA = 1 AND SKU = " + sku)); }
+
+        static string Row(string sql)
+        {
+            using (var cn = new System.Data.OracleClient.OracleConnection(Db))
+            {
+                cn.Open();
+                using (var r = new System.Data.OracleClient.OracleCommand(sql, cn).ExecuteReader())
+                    return !r.Read() ? null : string.Join("|", Enumerable.Range(0, r.FieldCount).Select(i => r.IsDBNull(i) ? "" :
+                        r.GetValue(i) is decimal ? ((decimal)r.GetValue(i)).ToString("0.##") : r.GetValue(i).ToString()));
+            }
+        }
+
+        // Sells and invoices (F12, cash) the units of the product; the invoice's series|number.
+        static string Vender(frmMainPOS pos, string sku, decimal cantidad)
+        {
+            Entrar(pos, sku, cantidad);
+            decimal pedido = pos.Order;
+            using (On<frmPayments>(f =>
+            {
+                ((ctlCash)typeof(frmPayments).GetField("csh", Any).GetValue(f)).AgregarPago(null, 50000m);
+                f.btnFacturar_Click(null, null);
+            }))
+                Key(pos, Keys.F12);
+            return Row("SELECT SERIE || '|' || NO_DOCUMENTO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido);
+        }
+
+        // F7 (refund mode) and the product: the step runs on the return dialog; true when the line went in.
+        static bool Devolver(frmMainPOS pos, string sku, Action<dlgRefundInvoice> step)
+        {
+            if (!pos.refundEnabled) Key(pos, Keys.F7);
+            int lineas = pos.DsPedido.TDA_DETALLE_PEDIDO.Count;
+            using (On(step))
+                Entrar(pos, sku, 1);
+            return pos.DsPedido.TDA_DETALLE_PEDIDO.Count > lineas;
+        }
+
+        static void Factura(dlgRefundInvoice d, string factura)
+        {
+            Call(d, "getInvoiceData", factura.Split('|')[0], factura.Split('|')[1]);
+        }
+
+        [Fact]
+        public void F7_TheInvoiceFoundAndChosen_F12_Cash_SavesTheRefund_PutsTheStockBack_TakesTheCashOut_TheSameUnitCannotBeReturnedAgain()
+        {
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            try
+            {
+                string factura = Vender(pos, "R1MART", 1);
+                decimal documento = Convert.ToDecimal(Scalar("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND SERIE || '|' || NO_DOCUMENTO = '" + factura + "'"));
+                Assert.Equal(9m, Stock(98401));
+
+                // F2 in the return dialog: the finder lists the product's invoices; the first (latest) is chosen
+                string[] listadas = null;
+                using (On<frmFindInvoice>(f =>
+                {
+                    DataGridView grid = (DataGridView)typeof(frmBuscar).GetField("grid", Any).GetValue(f);
+                    listadas = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SERIE"].Value + "|" + r.Cells["NO_DOCUMENTO"].Value).ToArray();
+                    Call(f, "Elegir");
+                    f.DialogResult = DialogResult.OK;
+                }))
+                    Assert.True(Devolver(pos, "R1MART", d => { Call(d, "btnBuscar_Click", null, null); Call(d, "btnAceptar_Click", null, null); }));
+                Assert.Equal(factura, listadas[0]);
+                decimal pedido = pos.Order;
+                Assert.Equal(-4500m, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL);
+                Assert.Equal(documento, pos.DsPedido.WMS_SKUS_X_DOCUMENTO[0].DOCUMENTO_PADRE3);
+
+                // F12 on the negative total: dlgRefundType, F10 cash
+                using (On<dlgRefundType>(d => Call(d, "dlgRefundType_KeyDown", d, new KeyEventArgs(Keys.F10))))
+                    Key(pos, Keys.F12);
+
+                string devolucion = Row("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'D' AND DOCUMENTO_PADRE = " + pedido);
+                Assert.NotNull(devolucion);
+                Assert.Equal("4500|0|D|" + documento + "|" + Program.Jornada, Row("SELECT TOTAL, SALDO, TIPO_PAGO, DOCUMENTO_PADRE2, JORNADA FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + devolucion));
+                Assert.Equal("1|4500|" + documento + "|1", Row("SELECT CANTIDAD, PRECIO_UNITARIO, DOCUMENTO_PADRE3, LINEA_PADRE3 FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + devolucion));
+                Assert.Equal("3|-4500", Row("SELECT TIPO_PAGO, VALOR FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = " + devolucion));
+                Assert.Equal(10m, Stock(98401));
+                Assert.Equal("4", Row("SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido));
+                // the shift's cash: 20,000 opening + 4,500 sold - 4,500 refunded
+                Assert.Equal(20000m, Convert.ToDecimal(CApp.bll.GetSingleValue("MontoenCaja", Params("JORNADA", Program.Jornada.ToString(), "CAJA", Program.Caja.ToString()), "PDV")));
+                Assert.Equal(0, pos.DsPedido.WMS_DOCUMENTOS.Count);
+
+                // the unit sold was returned: the invoice has none left
+                box.Shown.Clear();
+                Assert.False(Devolver(pos, "R1MART", d => { Factura(d, factura); Call(d, "btnAceptar_Click", null, null); d.DialogResult = DialogResult.Cancel; }));
+                Assert.Equal(new[] { "La cantidad disponible es insuficiente para efectuar la devolución" }, box.Shown);
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        [Fact]
+        public void F12_Voucher_IssuesTheVoucherForTheAmount_WithTheRefund()
+        {
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            try
+            {
+                string factura = Vender(pos, "R1FOCO", 2);
+                Assert.True(Devolver(pos, "R1FOCO", d => { Factura(d, factura); Call(d, "btnAceptar_Click", null, null); }));
+                decimal pedido = pos.Order;
+                using (On<frmCoupons>(f =>
+                {
+                    Assert.Equal(1250m.ToString("n2"), ((Control)typeof(frmCoupons).GetField("txtMonto", Any).GetValue(f)).Text);
+                    ((Control)typeof(frmCoupons).GetField("txtNombre", Any).GetValue(f)).Text = "Ana O'Neil";
+                    ((IButtonControl)f.AcceptButton).PerformClick();
+                }))
+                using (On<dlgRefundType>(d => Call(d, "dlgRefundType_KeyDown", d, new KeyEventArgs(Keys.F12))))
+                    Key(pos, Keys.F12);
+
+                string devolucion = Row("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'D' AND DOCUMENTO_PADRE = " + pedido);
+                Assert.NotNull(devolucion);
+                string vale = Row("SELECT VALE FROM DOC_VALES WHERE DEVOLUCION = " + devolucion);
+                Assert.Equal("E|D|1250|Ana O'Neil|" + Program.Jornada, Row("SELECT ESTADO, TIPO, MONTO, A_NOMBRE_DE, JORNADA FROM DOC_VALES WHERE VALE = " + vale));
+                Assert.Equal("6|-1250|" + vale, Row("SELECT TIPO_PAGO, VALOR, VALE FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = " + devolucion));
+                Assert.Equal(9m, Stock(98402));
+                Assert.Equal(0, pos.DsPedido.WMS_DOCUMENTOS.Count);
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheChosenInvoiceDoesNotHoldTheProduct_TheReturnIsRefused()
+        {
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            try
+            {
+                string factura = Vender(pos, "R1FOCO", 1);
+                Assert.False(Devolver(pos, "R1MART", d => { Factura(d, factura); d.DialogResult = DialogResult.Cancel; }));
+                Assert.Equal(new[] { "La factura " + factura.Replace('|', ' ') + " no existe o no contiene al producto que desea devolver" }, box.Shown);
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AcceptingWithNoInvoiceChosen_TheReturnIsRefused()
+        {
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            try
+            {
+                Assert.False(Devolver(pos, "R1MART", d => { Call(d, "btnAceptar_Click", null, null); d.DialogResult = DialogResult.Cancel; }));
+                Assert.Equal(new[] { "No ha ingresado una factura para la devolución" }, box.Shown);
+                Assert.Equal(0, pos.DsPedido.WMS_DOCUMENTOS.Count);
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+    }
+}
