@@ -34,7 +34,8 @@ namespace RallaTor.Tests.Tienda
                  "('TDA_DEV_EFECTIVO', 'R1CAJA'), ('TDA_DEV_VALE', 'R1CAJA')",
                  // returns within 30 days; vouchers also for the final consumer
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('DVFD', '30'), ('PVCF', 'S')",
-                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT p, v FROM (SELECT 'MOBA' p, '1' v UNION ALL SELECT 'MDSE', 'NO' UNION ALL SELECT 'UMDG', 'X') t " +
+                 "WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS c WHERE c.PARAMETER = t.p)",
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) SELECT 1, 'CF', 'Consumidor Final', 'X' FROM DUAL " +
                  "WHERE NOT EXISTS (SELECT 1 FROM WMS_SOCIOS WHERE SOCIO = 1)",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
@@ -97,10 +98,10 @@ namespace RallaTor.Tests.Tienda
         static string Vender(frmMainPOS pos, string sku, decimal cantidad)
         {
             Entrar(pos, sku, cantidad);
-            decimal pedido = pos.Order;
+            decimal pedido = pos.Order, total = pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL;
             using (On<frmPayments>(f =>
             {
-                ((ctlCash)typeof(frmPayments).GetField("csh", Any).GetValue(f)).AgregarPago(null, 50000m);
+                ((ctlCash)typeof(frmPayments).GetField("csh", Any).GetValue(f)).AgregarPago(null, total);
                 f.btnFacturar_Click(null, null);
             }))
                 Key(pos, Keys.F12);
@@ -128,9 +129,10 @@ namespace RallaTor.Tests.Tienda
             frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
             try
             {
+                decimal antes = Stock(98401);
                 string factura = Vender(pos, "R1MART", 1);
                 decimal documento = Convert.ToDecimal(Scalar("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND SERIE || '|' || NO_DOCUMENTO = '" + factura + "'"));
-                Assert.Equal(9m, Stock(98401));
+                Assert.Equal(antes - 1, Stock(98401));
 
                 // F2 in the return dialog: the finder lists the product's invoices; the first (latest) is chosen
                 string[] listadas = null;
@@ -138,7 +140,7 @@ namespace RallaTor.Tests.Tienda
                 {
                     DataGridView grid = (DataGridView)typeof(frmBuscar).GetField("grid", Any).GetValue(f);
                     listadas = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SERIE"].Value + "|" + r.Cells["NO_DOCUMENTO"].Value).ToArray();
-                    Call(f, "Elegir");
+                    typeof(frmBuscar).GetMethod("Elegir", Any).Invoke(f, null);
                     f.DialogResult = DialogResult.OK;
                 }))
                     Assert.True(Devolver(pos, "R1MART", d => { Call(d, "btnBuscar_Click", null, null); Call(d, "btnAceptar_Click", null, null); }));
@@ -156,7 +158,7 @@ namespace RallaTor.Tests.Tienda
                 Assert.Equal("4500|0|D|" + documento + "|" + Program.Jornada, Row("SELECT TOTAL, SALDO, TIPO_PAGO, DOCUMENTO_PADRE2, JORNADA FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + devolucion));
                 Assert.Equal("1|4500|" + documento + "|1", Row("SELECT CANTIDAD, PRECIO_UNITARIO, DOCUMENTO_PADRE3, LINEA_PADRE3 FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + devolucion));
                 Assert.Equal("3|-4500", Row("SELECT TIPO_PAGO, VALOR FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = " + devolucion));
-                Assert.Equal(10m, Stock(98401));
+                Assert.Equal(antes, Stock(98401));
                 Assert.Equal("4", Row("SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido));
                 // the shift's cash: 20,000 opening + 4,500 sold - 4,500 refunded
                 Assert.Equal(20000m, Convert.ToDecimal(CApp.bll.GetSingleValue("MontoenCaja", Params("JORNADA", Program.Jornada.ToString(), "CAJA", Program.Caja.ToString()), "PDV")));
@@ -179,6 +181,7 @@ namespace RallaTor.Tests.Tienda
             frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
             try
             {
+                decimal antes = Stock(98402);
                 string factura = Vender(pos, "R1FOCO", 2);
                 Assert.True(Devolver(pos, "R1FOCO", d => { Factura(d, factura); Call(d, "btnAceptar_Click", null, null); }));
                 decimal pedido = pos.Order;
@@ -196,7 +199,7 @@ namespace RallaTor.Tests.Tienda
                 string vale = Row("SELECT VALE FROM DOC_VALES WHERE DEVOLUCION = " + devolucion);
                 Assert.Equal("E|D|1250|Ana O'Neil|" + Program.Jornada, Row("SELECT ESTADO, TIPO, MONTO, A_NOMBRE_DE, JORNADA FROM DOC_VALES WHERE VALE = " + vale));
                 Assert.Equal("6|-1250|" + vale, Row("SELECT TIPO_PAGO, VALOR, VALE FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = " + devolucion));
-                Assert.Equal(9m, Stock(98402));
+                Assert.Equal(antes - 1, Stock(98402));
                 Assert.Equal(0, pos.DsPedido.WMS_DOCUMENTOS.Count);
             }
             finally
