@@ -116,7 +116,7 @@ INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('MDSE', 'NO', 'SI: marcar las facturas de clientes no exentos'), ('UMDG', 'X', 'X: garantias por clasificacion');
 
 -- Devoluciones: returns within 30 days of the invoice (DVFD); the cashier may refund in cash, by voucher, by cheque
--- and as store credit (DEV_*); the reasons of a return and the reception types; the till's credit-note book (series
+-- and as store credit (DEV_*), the supervisor authorizes returns of other stores' invoices; the reasons of a return and the reception types; the till's credit-note book (series
 -- NC); the credit note (NC), the payment voucher (CP) and the refund voucher (VA) printed as tickets.
 INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION)
 SELECT 'DVFD', '30', 'Dias para devolver una factura' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'DVFD');
@@ -124,6 +124,8 @@ INSERT INTO CG_MODULE_ROLES (MODULE, ROLE)
 SELECT m, 'CAJA' FROM (SELECT 'TDA_DEV_EFECTIVO' m UNION ALL SELECT 'TDA_DEV_VALE' UNION ALL SELECT 'TDA_DEV_CHEQUE'
                        UNION ALL SELECT 'TDA_DEV_ACREDITAR') t
 WHERE NOT EXISTS (SELECT 1 FROM CG_MODULE_ROLES r WHERE r.MODULE = t.m AND r.ROLE = 'CAJA');
+INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) SELECT 'TDA_DevolETiendas', 'SUPERVISOR' FROM DUAL
+WHERE NOT EXISTS (SELECT 1 FROM CG_MODULE_ROLES WHERE MODULE = 'TDA_DevolETiendas' AND ROLE = 'SUPERVISOR');
 INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02)
 SELECT d, v, m, c, t, p, f FROM (
   SELECT 'MOTIVO DEVOLUCION POS' d, '1' v, 'Producto defectuoso' m, NULL c, NULL t, NULL p, NULL f

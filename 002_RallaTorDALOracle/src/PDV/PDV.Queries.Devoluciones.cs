@@ -44,23 +44,21 @@ namespace RallaTor.DAL.Oracle.PDV
             base.QueryMap.Add("ValidarSituacionEntrega", @"
 			SELECT SITUACION_ENTREGA FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = &&DOCUMENTO&& AND LINEA = &&LINEA&&");
 
-            base.QueryMap.Add("ObtenerRegion", "SELECT DESCRIPCION FROM WMS_CLASIFICACIONES WHERE CLASIFICACION = &&REGION&&");
-
             // Tax percentage of the product for the customer (PIVA, none for an exempt customer); no row: no product.
             base.QueryMap.Add("GetTaxesByCode", @"
 			SELECT CASE WHEN (SELECT COUNT(1) FROM WMS_SOCIOS WHERE SOCIO = &&SOCIO&& AND EXCENTO_IMPUESTO IN ('X', 'S')) > 0 THEN 0
 			            ELSE NVL(TO_NUMBER(CG_F_PARAMETER_VALUE('PIVA')), 12) END
 			FROM   WMS_SKUS WHERE SKU_ALTERNO = '&&SKU_ALTERNO&&'");
 
-            // Búscar Facturas (frmFindInvoice): the invoices holding the product, of the customer when there is one.
+            // Búscar Facturas (frmFindInvoice): the invoices holding the product, the customer's first, latest first.
             base.QueryMap.Add("BuscarFacturas", @"
-			SELECT * FROM (SELECT DISTINCT d.SERIE, d.NO_DOCUMENTO, d.FECHA_EMISION, s.NOMBRE, s.NIT, d.TOTAL
+			SELECT * FROM (SELECT DISTINCT d.SERIE, d.NO_DOCUMENTO, d.FECHA_EMISION, s.NOMBRE, s.NIT, d.TOTAL,
+			                      CASE WHEN d.SOCIO = &&SOCIO&& THEN 0 ELSE 1 END DEL_CLIENTE
 			               FROM   WMS_DOCUMENTOS d JOIN WMS_SKUS_X_DOCUMENTO l ON l.DOCUMENTO = d.DOCUMENTO
 			                      JOIN WMS_SKUS k ON k.SKU = l.SKU LEFT JOIN WMS_SOCIOS s ON s.SOCIO = d.SOCIO
-			               WHERE  d.TIPO_DOCUMENTO = 'F' AND d.ANULADA_EL IS NULL AND k.SKU_ALTERNO = '&&SKU_ALTERNO&&'
-			               AND    (d.SOCIO = &&SOCIO&& OR &&SOCIO&& IS NULL)) f
+			               WHERE  d.TIPO_DOCUMENTO = 'F' AND d.ANULADA_EL IS NULL AND k.SKU_ALTERNO = '&&SKU_ALTERNO&&') f
 			WHERE  1 = 1 &&ToolbarFilter&&
-			ORDER BY FECHA_EMISION DESC, NO_DOCUMENTO DESC");
+			ORDER BY DEL_CLIENTE, FECHA_EMISION DESC, NO_DOCUMENTO DESC");
 
             //******* Liquidar la devolución (dlgRefundType, frmCoupons) ***********
             // Credit-note book of the till (WMS_TALONARIOS_NC), as the invoice book: 1 while more numbers are left
@@ -102,6 +100,9 @@ namespace RallaTor.DAL.Oracle.PDV
             // The order's return documents, printed as credit notes; the voucher issued for them.
             base.QueryMap.Add("NotasCredito", @"
 			SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = &&DOCUMENTO&& AND TIPO_DOCUMENTO = 'D' ORDER BY DOCUMENTO");
+            // Credit notes (type N) made on paying the invoice, printed with it (frmPayments), as the refund's are.
+            base.QueryMap.Add("NotasCreditoxFactura", @"
+			SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = &&DOCUMENTO&& AND TIPO_DOCUMENTO = 'N' ORDER BY DOCUMENTO");
             base.QueryMap.Add("ValeDevolucion", @"
 			SELECT v.VALE, v.MONTO FROM DOC_VALES v, WMS_DOCUMENTOS d
 			WHERE  v.DEVOLUCION = d.DOCUMENTO AND d.DOCUMENTO_PADRE = &&DOCUMENTO&& AND d.TIPO_DOCUMENTO = 'D'");

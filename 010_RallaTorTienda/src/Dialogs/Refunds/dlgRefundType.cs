@@ -1282,9 +1282,9 @@ namespace RallaTor.Tienda.Dialogs.Refunds
             }
 
             pQ = new QueryParams();
-            // The DOCUMENTO_PADRE3 of the first order line identifies the original sale. The order
+            // The DOCUMENTO_PADRE3 of the first order line identifies the original sale (0 for a return with no invoice). The order
             // must have at least one line.
-            pQ.AddReplaceParam("DOCUMENTO", Program.FrmMainPos.DsPedido.WMS_SKUS_X_DOCUMENTO[0].DOCUMENTO_PADRE3.ToString());
+            pQ.AddReplaceParam("DOCUMENTO", Utils.Helpers.Nvl(Program.FrmMainPos.DsPedido.WMS_SKUS_X_DOCUMENTO[0]["DOCUMENTO_PADRE3"], 0).ToString());
             object resutl = CApp.bll.GetSingleValue("WMS_F_EXISTEDEVOLF", pQ, "PDV");
             
             // When the original sale already has an earlier return, cash and cheque are turned
@@ -1297,7 +1297,7 @@ namespace RallaTor.Tienda.Dialogs.Refunds
                 }
             
             pQ = new QueryParams();
-            pQ.AddReplaceParam("DOCUMENTO", Program.FrmMainPos.DsPedido.WMS_SKUS_X_DOCUMENTO[0].DOCUMENTO_PADRE3.ToString());
+            pQ.AddReplaceParam("DOCUMENTO", Utils.Helpers.Nvl(Program.FrmMainPos.DsPedido.WMS_SKUS_X_DOCUMENTO[0]["DOCUMENTO_PADRE3"], 0).ToString());
             resutl = CApp.bll.GetSingleValue("WMS_F_EXISTEGIFTC", pQ, "PDV");
             
             // Sales linked to gift cards cannot be refunded in cash or by cheque. The result must

@@ -1,13 +1,12 @@
 using System;
-using RallaTor.GUI;
 using RallaTor.Utils;
 
 namespace RallaTor.Tienda.MainForms.Finders
 {
     /// <summary>
-    /// "Búscar Facturas": the invoices holding the product being returned (the code in the POS's entry), of the
-    /// order's customer when it is not the final consumer (PDV query BuscarFacturas); listed on opening, the typed
-    /// text narrows them by customer, NIT or number. The one chosen is left in Serie and Factura.
+    /// "Búscar Facturas": the invoices holding the product being returned (the code in the POS's entry), those of
+    /// the order's customer first (PDV query BuscarFacturas); listed on opening, the typed text narrows them by
+    /// customer, NIT or number. The one chosen is left in Serie and Factura.
     /// </summary>
     public class frmFindInvoice : frmBuscar
     {
@@ -22,9 +21,8 @@ namespace RallaTor.Tienda.MainForms.Finders
         protected override void Parametros(QueryParams qp)
         {
             frmMainPOS pos = Program.FrmMainPos;
-            string socio = pos.DsPedido.WMS_DOCUMENTOS.Count == 0 ? "" : pos.DsPedido.WMS_DOCUMENTOS[0].SOCIO.ToString();
             qp.AddReplaceParam("SKU_ALTERNO", pos.pos.ctlAddSkus1.txtSku.Text.Trim().ToUpper().Replace("'", "''"));
-            qp.AddReplaceParam("SOCIO", socio == "" || socio == Helpers.ObjToStr(CApp.GetParam("NSCF")) ? "NULL" : socio);
+            qp.AddReplaceParam("SOCIO", pos.DsPedido.WMS_DOCUMENTOS.Count == 0 ? "NULL" : pos.DsPedido.WMS_DOCUMENTOS[0].SOCIO.ToString());
         }
 
         protected override void OnShown(EventArgs e)
