@@ -239,5 +239,29 @@ namespace RallaTor.Tests.Tienda
                 pos.Dispose();
             }
         }
+
+        [Fact]
+        public void TheRefundFailsHalfWay_NothingOfItIsSaved()
+        {
+            // an order of till 95 returning 2 bulbs; the credit-note book's next number is one a return already has
+            decimal pedido = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO")), otra = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO"));
+            Exec("DELETE FROM WMS_TALONARIOS_NC WHERE CAJA = 95",
+                 "INSERT INTO WMS_TALONARIOS_NC (CAJA, SERIE, NUMERO_DESDE, NUMERO_HASTA, ULTIMO_NUMERO, AVISO) VALUES (95, 'R9', 1, 100, 5, 1)",
+                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, TOTAL) VALUES (" + otra + ", 'D', 'R9', '6', 1)",
+                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SITUACION, SOCIO, CAJA, TOTAL) VALUES (" + pedido + ", 'P', 3, 1, 95, -2500)",
+                 "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITARIO, BODEGA) VALUES (" + pedido + ", 1, 98402, -2, 1250, 1)");
+            decimal antes = Stock(98402);
+            Assert.ThrowsAny<Exception>(() => CApp.bll.ExecuteSql("tda_p_procesar_pedido", Params("DOCUMENTO", pedido.ToString(), "TIPO", "D"), "PDV"));
+            Assert.Equal("5", Row("SELECT ULTIMO_NUMERO FROM WMS_TALONARIOS_NC WHERE CAJA = 95"));
+            Assert.Equal("0", Row("SELECT COUNT(1) FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido));
+            Assert.Equal("3|", Row("SELECT d.SITUACION, l.FACTURADO FROM WMS_DOCUMENTOS d, WMS_SKUS_X_DOCUMENTO l WHERE l.DOCUMENTO = d.DOCUMENTO AND d.DOCUMENTO = " + pedido));
+            Assert.Equal(antes, Stock(98402));
+
+            // with a free number it goes through: the return numbered from the book, the bulbs back, the cash out
+            Exec("UPDATE WMS_TALONARIOS_NC SET ULTIMO_NUMERO = 6 WHERE CAJA = 95");
+            CApp.bll.ExecuteSql("tda_p_procesar_pedido", Params("DOCUMENTO", pedido.ToString(), "TIPO", "D"), "PDV");
+            Assert.Equal("R9|7|2500", Row("SELECT SERIE, NO_DOCUMENTO, TOTAL FROM WMS_DOCUMENTOS WHERE DOCUMENTO_PADRE = " + pedido));
+            Assert.Equal(antes + 2, Stock(98402));
+        }
     }
 }
