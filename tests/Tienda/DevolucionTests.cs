@@ -31,7 +31,7 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('R1CAJERO', 'R1CAJA')",
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'R1CAJA'), ('TDA_Payments', 'R1CAJA'), " +
                  "('TDA_RefundInvoice', 'R1CAJA'), ('TDA_FindInvoice', 'R1CAJA'), ('TDA_DevolEfectivo', 'R1CAJA'), " +
-                 "('TDA_DEV_EFECTIVO', 'R1CAJA'), ('TDA_DEV_VALE', 'R1CAJA')",
+                 "('TDA_DEV_EFECTIVO', 'R1CAJA'), ('TDA_DEV_VALE', 'R1CAJA'), ('TDA_DevolETiendas', 'R1CAJA')",
                  // returns within 30 days; vouchers also for the final consumer
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('DVFD', '30'), ('PVCF', 'S')",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT p, v FROM (SELECT 'MOBA' p, '1' v UNION ALL SELECT 'MDSE', 'NO' UNION ALL SELECT 'UMDG', 'X') t " +
@@ -209,12 +209,42 @@ namespace RallaTor.Tests.Tienda
         }
 
         [Fact]
+        public void F6_AnotherStoresInvoice_TheLineGoesInWithoutInvoice_NetOfTax_F12_Cash_TheStockBackInThatStore()
+        {
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            try
+            {
+                object antes = Scalar("SELECT EXISTENCIA FROM WMS_INVENTARIOS WHERE BODEGA = 2 AND SKU = 98402");
+                using (On<dlgRefundInvoiceOT>(f =>
+                {
+                    foreach (var campo in new[] { "txtSerie:B", "txtFactura:77", "txtPrecio:1120" })
+                        ((Control)typeof(dlgRefundInvoiceOT).GetField(campo.Split(':')[0], Any).GetValue(f)).Text = campo.Split(':')[1];
+                    ((DevExpress.XtraEditors.BaseEdit)typeof(dlgRefundInvoiceOT).GetField("lueTienda", Any).GetValue(f)).EditValue = 2m;
+                    ((IButtonControl)f.AcceptButton).PerformClick();
+                }))
+                    Assert.True(Devolver(pos, "R1FOCO", d => Call(d, "sbtnOtraTiend_Click", null, null)));
+                Assert.Equal("-1|1000|120|2|", Row("SELECT CANTIDAD, PRECIO_UNITARIO, IMPUESTO, BODEGA, DOCUMENTO_PADRE3 FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + pos.Order));
+                decimal pedido = pos.Order;
+
+                using (On<dlgRefundType>(d => Call(d, "dlgRefundType_KeyDown", d, new KeyEventArgs(Keys.F10))))
+                    Key(pos, Keys.F12);
+                Assert.Equal("1000|D", Row("SELECT TOTAL, TIPO_PAGO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'D' AND DOCUMENTO_PADRE = " + pedido));
+                Assert.Equal((antes == null ? 0 : Convert.ToDecimal(antes)) + 1, Convert.ToDecimal(Scalar("SELECT EXISTENCIA FROM WMS_INVENTARIOS WHERE BODEGA = 2 AND SKU = 98402")));
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        [Fact]
         public void TheChosenInvoiceDoesNotHoldTheProduct_TheReturnIsRefused()
         {
             frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
             try
             {
                 string factura = Vender(pos, "R1FOCO", 1);
+                box.Shown.Clear();
                 Assert.False(Devolver(pos, "R1MART", d => { Factura(d, factura); d.DialogResult = DialogResult.Cancel; }));
                 Assert.Equal(new[] { "La factura " + factura.Replace('|', ' ') + " no existe o no contiene al producto que desea devolver" }, box.Shown);
             }
@@ -245,7 +275,7 @@ namespace RallaTor.Tests.Tienda
         {
             // an order of till 95 returning 2 bulbs; the credit-note book's next number is one a return already has
             decimal pedido = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO")), otra = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO"));
-            Exec("DELETE FROM WMS_TALONARIOS_NC WHERE CAJA = 95",
+            Exec("DELETE FROM WMS_TALONARIOS_NC WHERE CAJA = 95", "DELETE FROM WMS_DOCUMENTOS WHERE SERIE = 'R9'",
                  "INSERT INTO WMS_TALONARIOS_NC (CAJA, SERIE, NUMERO_DESDE, NUMERO_HASTA, ULTIMO_NUMERO, AVISO) VALUES (95, 'R9', 1, 100, 5, 1)",
                  "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, TOTAL) VALUES (" + otra + ", 'D', 'R9', '6', 1)",
                  "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SITUACION, SOCIO, CAJA, TOTAL) VALUES (" + pedido + ", 'P', 3, 1, 95, -2500)",
