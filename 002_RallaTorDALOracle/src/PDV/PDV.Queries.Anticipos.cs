@@ -4,18 +4,12 @@ namespace RallaTor.DAL.Oracle.PDV
     {
         /// <summary>
         /// Anticipos: advance payments (frmPagosAnticipados, login F7) and the payment screen paying for a customer
-        /// without an order (frmPayments' advance and credit-invoice modes); the customer finder (frmFindCustomer).
+        /// without an order (frmPayments' advance and credit-invoice modes).
         /// </summary>
         private void LoadAnticiposQueries()
         {
-            // Customers by name or NIT (frmBuscar's filter tags).
-            base.QueryMap.Add("BuscarClientes", @"
-			SELECT SOCIO, NOMBRE, NIT FROM WMS_SOCIOS WHERE CLIENTE IS NOT NULL" + RallaTor.Utils.QueryParams.PredefinedTags.AllToolbarsTag);
-
-            // The customer's advance payments with balance (also F4 Anticipos, ctlPagosAnticipados).
-            base.QueryMap.Add("PagosAnticipados", @"
-			SELECT SOCIO, DOCUMENTO, SERIE, NO_DOCUMENTO, FECHA_EMISION, SALDO
-			FROM   TDA_V_PAGOS_ANTICIPADOS WHERE SOCIO = &&SOCIO&& ORDER BY DOCUMENTO");
+            // (The customer finder's BuscarClientes is in PDV.Queries.DatosCliente.cs; the customer's advance
+            // payments, PagosAnticipados, in PDV.Queries.MediosPago.cs.)
 
             // The payment screen's totals when it pays an amount for a customer (no order): the amount is the total.
             base.QueryMap.Add("PagoFacturasCredito", @"

@@ -26,6 +26,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadCobroFacturasQueries();
             LoadNotasCreditoQueries();
             LoadConsolidacionQueries();
+            LoadDevolucionesQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
