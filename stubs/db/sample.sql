@@ -270,7 +270,7 @@ SELECT SETVAL(WMS_S_SOCIO, 100);
 INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('SITUACION SKU', '2', 'Entrega a domicilio');
 -- Series (Alt+S): a television sold with its serial numbers.
 INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, UNIDAD_INVENTARIO, LLEVA_INVENTARIO, MANEJA_SERIES, MONEDA_PRECIO_BASE, PRECIO_BASE)
-VALUES (1009, 'TV32', 'Televisor LED 32 pulgadas', 'UN', 'X', 'S', 1, 149000);
+VALUES (1009, 'TV32', 'Televisor LED 32 pulgadas', 'UN', 'S', 'S', 1, 149000);
 INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 1009, 5);
 
 -- Cotizacion (Alt+C): the quotation (COTI) prints the POS document report XRDocumento, previewed first.

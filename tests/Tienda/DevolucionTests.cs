@@ -39,7 +39,7 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) SELECT 1, 'CF', 'Consumidor Final', 'X' FROM DUAL " +
                  "WHERE NOT EXISTS (SELECT 1 FROM WMS_SOCIOS WHERE SOCIO = 1)",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
-                 "(98401, 'R1MART', 'Martillo R1', 'X', 1, 4500), (98402, 'R1FOCO', 'Foco R1', 'X', 1, 1250)",
+                 "(98401, 'R1MART', 'Martillo R1', 'S', 1, 4500), (98402, 'R1FOCO', 'Foco R1', 'S', 1, 1250)",
                  "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 98401, 10), (1, 98402, 10)");
         }
 

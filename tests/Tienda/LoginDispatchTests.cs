@@ -23,12 +23,12 @@ namespace RallaTor.Tests.Tienda
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'L1CAJERO'",
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'L1CAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'L1CAJERO'",
-                 "DELETE FROM WMS_SKUS WHERE SKU IN (98401, 98402)",
+                 "DELETE FROM WMS_SKUS WHERE SKU IN (97401, 97402)",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD) VALUES ('L1CAJERO', 'Cajero L1', 'l1')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('L1CAJERO', 'L1CAJA')",
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'L1CAJA'), ('TDA_PricesConsole', 'L1CAJA'), ('TDA_ClosePOS', 'L1CAJA')",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, PRECIO_BASE) VALUES " +
-                 "(98401, 'L1KITA', 'Kit L1 basico', 'S', 1000), (98402, 'L1KITB', 'Kit L1 pro', 'S', 2000)");
+                 "(97401, 'L1KITA', 'Kit L1 basico', 'S', 1000), (97402, 'L1KITB', 'Kit L1 pro', 'S', 2000)");
         }
 
         public LoginDispatchTests() : base("L1CAJERO") { }

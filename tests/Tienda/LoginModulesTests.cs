@@ -28,9 +28,9 @@ namespace RallaTor.Tests.Tienda
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'L20CAJERO'",
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'L20CAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO IN ('L20CAJERO', 'L20VEND')",
-                 "DELETE FROM WMS_SKUS WHERE SKU = 98201",
-                 "DELETE FROM WMS_INVENTARIOS WHERE SKU = 98201",
-                 "DELETE FROM DOC_VALES WHERE VALE BETWEEN 98201 AND 98209",
+                 "DELETE FROM WMS_SKUS WHERE SKU = 97201",
+                 "DELETE FROM WMS_INVENTARIOS WHERE SKU = 97201",
+                 "DELETE FROM DOC_VALES WHERE VALE BETWEEN 97201 AND 97209",
                  "DELETE FROM WMS_DOCUMENTOS WHERE SERIE = 'L20'",
                  "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'MONEDA' AND RV_LOW_VALUE = '20'",
                  "DELETE FROM PAR_EQUIVALENCIAS WHERE UNIDAD_ORIGEN = '20' OR UNIDAD_DESTINO = '20'",
@@ -46,8 +46,8 @@ namespace RallaTor.Tests.Tienda
                  "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES " +
                  "('DOCUMENTOS TIENDA', 'TKT', 'Tiquete', 1, 2, 'L20SinImpresora', '1')",
                  "INSERT INTO PAR_EQUIVALENCIAS (TIPO_UNIDAD, UNIDAD_ORIGEN, UNIDAD_DESTINO, FACTOR) VALUES ('M', '20', '1', 70)",
-                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, PRECIO_BASE) VALUES (98201, 'L20MART', 'Martillo L20', 'X', 4500)",
-                 "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 98201, 8)");
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, PRECIO_BASE) VALUES (97201, 'L20MART', 'Martillo L20', 'S', 4500)",
+                 "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 97201, 8)");
             File.WriteAllText(Database.Dir + "Conexiones.xml", "<Conexiones><Conexion><Nombre>" + Database.Conn
                 + "</Nombre><Descripcion>Pruebas</Descripcion></Conexion><ConexionDefault><Default>" + Database.Conn
                 + "</Default></ConexionDefault><DefaultSkin><Skin>Default</Skin></DefaultSkin></Conexiones>");
@@ -105,7 +105,7 @@ namespace RallaTor.Tests.Tienda
         static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
 
         // An invoice of the shift for 2 x L20MART (stock 8 left of 10) with its receipt paid 6000 in cash and 3000 with
-        // voucher 98201 (used by it), and voucher 98202 sold on it.
+        // voucher 97201 (used by it), and voucher 97202 sold on it.
         decimal Invoice(string numero)
         {
             decimal factura = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO")), recibo = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO"));
@@ -113,14 +113,14 @@ namespace RallaTor.Tests.Tienda
                  "(" + factura + ", 'F', 'L20', '" + numero + "', SYSDATE, 3, " + jornada + ", " + Program.Caja + ", 1, 9000, 0, 'T'), " +
                  "(" + recibo + ", 'R', NULL, NULL, SYSDATE, 3, " + jornada + ", " + Program.Caja + ", 1, 9000, 0, NULL)",
                  "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITARIO, BODEGA, USUARIO, USUARIO2, PORCENTAJE1, PORCENTAJE2) VALUES " +
-                 "(" + factura + ", 1, 98201, 2, 4500, 1, 'L20CAJERO', 'L20VEND', 60, 40)",
+                 "(" + factura + ", 1, 97201, 2, 4500, 1, 'L20CAJERO', 'L20VEND', 60, 40)",
                  "INSERT INTO DOC_ABONO_DOCUMENTOS (RECIBO, TIPO_DOCUMENTO, DOCUMENTO, VALOR) VALUES (" + recibo + ", 'F', " + factura + ", 9000)",
-                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR, VALE) VALUES (" + recibo + ", 1, 3, 6000, NULL), (" + recibo + ", 2, 5, 3000, 98201)",
-                 "DELETE FROM DOC_VALES WHERE VALE IN (98201, 98202)",
-                 "DELETE FROM WMS_PAGO_DOCUMENTOS WHERE VALE = 98201 AND DOCUMENTO <> " + recibo,
+                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR, VALE) VALUES (" + recibo + ", 1, 3, 6000, NULL), (" + recibo + ", 2, 5, 3000, 97201)",
+                 "DELETE FROM DOC_VALES WHERE VALE IN (97201, 97202)",
+                 "DELETE FROM WMS_PAGO_DOCUMENTOS WHERE VALE = 97201 AND DOCUMENTO <> " + recibo,
                  "INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, SOCIO, MONTO, FACTURA_PAGO, FACTURA_COBRO) VALUES " +
-                 "(98201, 'C', 'D', 1, 5000, " + factura + ", NULL), (98202, 'E', 'R', 1, 2500, NULL, " + factura + ")",
-                 "UPDATE WMS_INVENTARIOS SET EXISTENCIA = 8 WHERE SKU = 98201 AND BODEGA = 1");
+                 "(97201, 'C', 'D', 1, 5000, " + factura + ", NULL), (97202, 'E', 'R', 1, 2500, NULL, " + factura + ")",
+                 "UPDATE WMS_INVENTARIOS SET EXISTENCIA = 8 WHERE SKU = 97201 AND BODEGA = 1");
             return factura;
         }
 
@@ -146,8 +146,8 @@ namespace RallaTor.Tests.Tienda
             Assert.Equal("11|L20CAJERO|1", Convert.ToString(Scalar("SELECT SITUACION || '|' || ANULADA_POR || '|' || TIPO_ANULACION FROM WMS_DOCUMENTOS WHERE SALDO = 0 AND DOCUMENTO = " + factura)));
             Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT COUNT(1) FROM WMS_DOCUMENTOS d, DOC_ABONO_DOCUMENTOS a WHERE a.DOCUMENTO = " + factura + " AND d.DOCUMENTO = a.RECIBO AND d.SITUACION <> 11")));
             Assert.Equal(2m, Convert.ToDecimal(Scalar("SELECT COUNT(1) FROM WMS_PAGO_DOCUMENTOS p, DOC_ABONO_DOCUMENTOS a WHERE a.DOCUMENTO = " + factura + " AND p.DOCUMENTO = a.RECIBO AND p.ESTADO = 'A'")));
-            Assert.Equal(10m, Convert.ToDecimal(Scalar("SELECT EXISTENCIA FROM WMS_INVENTARIOS WHERE SKU = 98201 AND BODEGA = 1")));
-            Assert.Equal("98201:E:|98202:A:", Convert.ToString(Scalar("SELECT GROUP_CONCAT(VALE || ':' || ESTADO || ':' || FACTURA_PAGO ORDER BY VALE SEPARATOR '|') FROM DOC_VALES WHERE VALE IN (98201, 98202)")));
+            Assert.Equal(10m, Convert.ToDecimal(Scalar("SELECT EXISTENCIA FROM WMS_INVENTARIOS WHERE SKU = 97201 AND BODEGA = 1")));
+            Assert.Equal("97201:E:|97202:A:", Convert.ToString(Scalar("SELECT GROUP_CONCAT(VALE || ':' || ESTADO || ':' || FACTURA_PAGO ORDER BY VALE SEPARATOR '|') FROM DOC_VALES WHERE VALE IN (97201, 97202)")));
         }
 
         [Fact]
@@ -171,7 +171,7 @@ namespace RallaTor.Tests.Tienda
             });
             Assert.Equal(new[] { "frmCancelInvoice" }, opened);
             Assert.Equal(new[] { "Debe seleccionar la factura a anular", "Debe indicar el motivo de la anulación", "La factura ya está anulada" }, box.Shown);
-            Assert.Equal(8m, Convert.ToDecimal(Scalar("SELECT EXISTENCIA FROM WMS_INVENTARIOS WHERE SKU = 98201 AND BODEGA = 1")));
+            Assert.Equal(8m, Convert.ToDecimal(Scalar("SELECT EXISTENCIA FROM WMS_INVENTARIOS WHERE SKU = 97201 AND BODEGA = 1")));
         }
 
         [Fact]
@@ -274,15 +274,15 @@ namespace RallaTor.Tests.Tienda
             List<string> opened = Open("Consulta de Vales", f =>
             {
                 FrmVales v = (FrmVales)f;
-                Field<DevExpress.XtraEditors.TextEdit>(v, "txtVale").EditValue = "98201";
+                Field<DevExpress.XtraEditors.TextEdit>(v, "txtVale").EditValue = "97201";
                 v.Buscar();
                 DataRow vale = v.Vales.Rows.Cast<DataRow>().Single();
                 Assert.Equal("5000|3000|2000", string.Join("|", new[] { "MONTO", "USADO", "SALDO" }.Select(c => Convert.ToDecimal(vale[c]).ToString("0"))));
-                Field<DevExpress.XtraEditors.TextEdit>(v, "txtVale").EditValue = "98209";
+                Field<DevExpress.XtraEditors.TextEdit>(v, "txtVale").EditValue = "97209";
                 v.Buscar();
             });
             Assert.Equal(new[] { "FrmVales" }, opened);
-            Assert.Equal(new[] { "El vale 98209 no existe" }, box.Shown);
+            Assert.Equal(new[] { "El vale 97209 no existe" }, box.Shown);
         }
     }
 }

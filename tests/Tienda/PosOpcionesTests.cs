@@ -22,28 +22,28 @@ namespace RallaTor.Tests.Tienda
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'O1CAJERO'",
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'O1CAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'O1CAJERO'",
-                 "DELETE FROM WMS_SKUS WHERE SKU IN (98501, 98502)",
-                 "DELETE FROM WMS_SOCIOS WHERE SOCIO = 98501",
+                 "DELETE FROM WMS_SKUS WHERE SKU IN (96501, 96502)",
+                 "DELETE FROM WMS_SOCIOS WHERE SOCIO = 96501",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('SADO', 'SCCE')",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD, VENDEDOR) VALUES ('O1CAJERO', 'Cajero O1', 'o1', 'X')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('O1CAJERO', 'O1CAJA')",
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'O1CAJA'), ('TDA_Donacion', 'O1CAJA'), " +
                  "('TDA_RecEfectivoEmpresa', 'O1CAJA'), ('TDA_ConsultaEfectivoEmpresa', 'O1CAJA')",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
-                 "(98501, 'O1MART', 'Martillo O1', 'S', 1, 4500), (98502, 'O1DONA', 'Donacion O1', 'N', 1, 0)",
-                 "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (98501, 'O1', 'Credi-E O1', 'X')",
-                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('SADO', 'O1DONA'), ('SCCE', '98501')",
-                 // a hammer invoiced (O1-77) with warranty 98501 (number 9850101, serial O1SERIE); its classification
+                 "(96501, 'O1MART', 'Martillo O1', 'S', 1, 4500), (96502, 'O1DONA', 'Donacion O1', 'N', 1, 0)",
+                 "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (96501, 'O1', 'Credi-E O1', 'X')",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('SADO', 'O1DONA'), ('SCCE', '96501')",
+                 // a hammer invoiced (O1-77) with warranty 96501 (number 9850101, serial O1SERIE); its classification
                  // recognises 40 % of the price in the first month
-                 "DELETE FROM WMS_DOCUMENTOS WHERE DOCUMENTO = 98501",
-                 "DELETE FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = 98501",
-                 "DELETE FROM WMS_GARANTIAS WHERE GARANTIA = 98501",
-                 "DELETE FROM WMS_RECONOCIMIENTO_GARANTIAS WHERE CLASIFICACION = 98501",
-                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, SOCIO) VALUES (98501, 'F', 'O1', '77', 98501)",
-                 "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITARIO) VALUES (98501, 1, 98501, 1, 4500)",
+                 "DELETE FROM WMS_DOCUMENTOS WHERE DOCUMENTO = 96501",
+                 "DELETE FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = 96501",
+                 "DELETE FROM WMS_GARANTIAS WHERE GARANTIA = 96501",
+                 "DELETE FROM WMS_RECONOCIMIENTO_GARANTIAS WHERE CLASIFICACION = 96501",
+                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, SOCIO) VALUES (96501, 'F', 'O1', '77', 96501)",
+                 "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITARIO) VALUES (96501, 1, 96501, 1, 4500)",
                  "INSERT INTO WMS_GARANTIAS (GARANTIA, NO_GARANTIA, FECHA_EMISION, SOCIO, DOCUMENTO, SERIE, SKU, CLASIFICACION) " +
-                 "VALUES (98501, 9850101, SYSDATE, 98501, 98501, 'O1SERIE', 98501, 98501)",
-                 "INSERT INTO WMS_RECONOCIMIENTO_GARANTIAS (CLASIFICACION, MES, PCT_RECONOCIMIENTO) VALUES (98501, 0, 40)");
+                 "VALUES (96501, 9850101, SYSDATE, 96501, 96501, 'O1SERIE', 96501, 96501)",
+                 "INSERT INTO WMS_RECONOCIMIENTO_GARANTIAS (CLASIFICACION, MES, PCT_RECONOCIMIENTO) VALUES (96501, 0, 40)");
         }
 
         public PosOpcionesTests() : base("O1CAJERO") { }
@@ -166,7 +166,7 @@ namespace RallaTor.Tests.Tienda
                         Check();
                     }
                 Assert.Equal(new[] { "O1MART:1:4500", "O1MART:1:2700" }, Lines(pos));
-                Assert.Equal("A", Scalar("SELECT ESTADO FROM WMS_GARANTIAS WHERE GARANTIA = 98501"));
+                Assert.Equal("A", Scalar("SELECT ESTADO FROM WMS_GARANTIAS WHERE GARANTIA = 96501"));
                 Assert.Equal("La garantía no existe o ya fue aplicada", box.Shown.Last());
 
                 string[] halladas = null;
@@ -187,13 +187,13 @@ namespace RallaTor.Tests.Tienda
         [Fact]
         public void Configuration_Garantias_SavesHowAClassificationsWarrantiesPrint()
         {
-            Exec("DELETE FROM WMS_GARANTIAS_X_CLASIFICACION WHERE CLASIFICACION = 98601",
-                 "INSERT INTO WMS_GARANTIAS_X_CLASIFICACION (CLASIFICACION, TIPO_IMPRESION) VALUES (98601, '1')");
+            Exec("DELETE FROM WMS_GARANTIAS_X_CLASIFICACION WHERE CLASIFICACION = 96701",
+                 "INSERT INTO WMS_GARANTIAS_X_CLASIFICACION (CLASIFICACION, TIPO_IMPRESION) VALUES (96701, '1')");
             using (frmConfiguration config = new frmConfiguration())
             using (Timer t = OnModal<frmConfigWarranty>(d =>
             {
                 DataGridView grid = d.Controls.OfType<DataGridView>().Single();
-                DataRow row = ((DataTable)grid.DataSource).Select("CLASIFICACION = 98601").Single();
+                DataRow row = ((DataTable)grid.DataSource).Select("CLASIFICACION = 96701").Single();
                 row["TIPO_IMPRESION"] = "0";
                 row["IMPRESORA"] = "Ticket";
                 d.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "&Aceptar").PerformClick();
@@ -202,7 +202,7 @@ namespace RallaTor.Tests.Tienda
                 typeof(frmConfiguration).GetMethod("btnGarantias_Click", Any).Invoke(config, new object[] { null, null });
                 Check();
             }
-            Assert.Equal("0:Ticket", Scalar("SELECT TIPO_IMPRESION || ':' || IMPRESORA FROM WMS_GARANTIAS_X_CLASIFICACION WHERE CLASIFICACION = 98601"));
+            Assert.Equal("0:Ticket", Scalar("SELECT TIPO_IMPRESION || ':' || IMPRESORA FROM WMS_GARANTIAS_X_CLASIFICACION WHERE CLASIFICACION = 96701"));
         }
     }
 

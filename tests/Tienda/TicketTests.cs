@@ -23,8 +23,8 @@ namespace RallaTor.Tests.Tienda
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'T1CAJERO'",
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'T1CAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'T1CAJERO'",
-                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98501 AND 98502",
-                 "DELETE FROM WMS_INVENTARIOS WHERE SKU BETWEEN 98501 AND 98502",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 96601 AND 96602",
+                 "DELETE FROM WMS_INVENTARIOS WHERE SKU BETWEEN 96601 AND 96602",
                  "DELETE FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 91",
                  "DELETE FROM PAR_COLUMNAS_FORMATO WHERE IMPRESION = 91",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('T1CAJERO', 'Ana', 'Tica', 't1', 'X')",
@@ -37,8 +37,8 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) SELECT 1, 'CF', 'Consumidor Final', 'X' FROM DUAL " +
                  "WHERE NOT EXISTS (SELECT 1 FROM WMS_SOCIOS WHERE SOCIO = 1)",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
-                 "(98501, 'T1MART', 'Martillo T1', 'X', 1, 4500), (98502, 'T1FOCO', 'Foco T1', 'X', 1, 1250)",
-                 "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 98501, 20), (1, 98502, 50)",
+                 "(96601, 'T1MART', 'Martillo T1', 'S', 1, 4500), (96602, 'T1FOCO', 'Foco T1', 'S', 1, 1250)",
+                 "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 96601, 20), (1, 96602, 50)",
                  // header, invoice number, the lines (quantity, product, price, amount) under their headers, total, payments, change
                  "INSERT INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ALINEACION, ATRIBUTOS) VALUES " +
                  "(91, 1, 1, 'Ferreteria T1', 'Courier New', 8, 3, NULL), (91, 2, 813, NULL, 'Courier New', 8, 3, NULL), " +
