@@ -785,3 +785,67 @@ CREATE PACKAGE BODY WMS_P_DOCUMENTOS AS
 END;
 //
 DELIMITER ;
+
+-- Pedidos (frmMainPOS issue 14): saved orders are WMS_DOCUMENTOS.ESTADO G; a split order's parts keep the order
+-- it came from in DOCUMENTO_PADRE2. An offer "n for 1" (WMS_SKUS_X_OFERTA_NX1): every CANTIDAD units of the SKU
+-- on the order go for PRECIO while the offer is valid; the lines it applies to carry it in TIPO_BONIFICACION.
+DELIMITER //
+-- Splits the order: its first LMPD lines (parameter; half of them when unset) stay, each following LMPD go to a
+-- new order of the same customer (kit components follow their kit). The order and its parts are saved (ESTADO G)
+-- with their totals, to be recalled with Pedidos Grabados.
+CREATE PROCEDURE WMS_P_PARTIR_DOCUMENTO(p_documento NUMBER) AS
+  v_max NUMBER; v_nuevo NUMBER; n NUMBER := 0;
+BEGIN
+  v_max := NVL(TO_NUMBER(CG_F_PARAMETER_VALUE('LMPD')), 0);
+  IF v_max <= 0 THEN
+    SELECT CEIL(COUNT(1) / 2) INTO v_max FROM WMS_SKUS_X_DOCUMENTO
+     WHERE DOCUMENTO = p_documento AND FECHA_ANULACION IS NULL AND LINEA_PADRE IS NULL;
+  END IF;
+  FOR l IN (SELECT LINEA FROM WMS_SKUS_X_DOCUMENTO
+             WHERE DOCUMENTO = p_documento AND FECHA_ANULACION IS NULL AND LINEA_PADRE IS NULL ORDER BY LINEA) LOOP
+    n := n + 1;
+    IF n > v_max THEN
+      IF MOD(n - 1, v_max) = 0 THEN
+        v_nuevo := WMS_S_DOCUMENTO.NEXTVAL;
+        INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SITUACION, SOCIO, USUARIO1, CREADO_POR, CREADO_EL,
+                                    FECHA_EMISION, CAJA, JORNADA, BODEGA, DOCUMENTO_PADRE2)
+        SELECT v_nuevo, TIPO_DOCUMENTO, SITUACION, SOCIO, USUARIO1, CREADO_POR, SYSDATE, SYSDATE, CAJA, JORNADA, BODEGA,
+               p_documento
+        FROM WMS_DOCUMENTOS WHERE DOCUMENTO = p_documento;
+      END IF;
+      UPDATE WMS_SKUS_X_DOCUMENTO SET DOCUMENTO = v_nuevo
+       WHERE DOCUMENTO = p_documento AND (LINEA = l.LINEA OR LINEA_PADRE = l.LINEA) AND FECHA_ANULACION IS NULL;
+    END IF;
+  END LOOP;
+  UPDATE WMS_DOCUMENTOS d
+     SET ESTADO = 'G',
+         TOTAL = (SELECT ROUND(NVL(SUM(CANTIDAD * PRECIO_UNITARIO - NVL(DESCUENTO, 0)), 0), 2) FROM WMS_SKUS_X_DOCUMENTO
+                  WHERE DOCUMENTO = d.DOCUMENTO AND FECHA_ANULACION IS NULL)
+   WHERE DOCUMENTO = p_documento OR (DOCUMENTO_PADRE2 = p_documento AND TIPO_DOCUMENTO = 'P' AND SITUACION = 3);
+END;
+//
+-- The order's offers: the offer discount of each product with a valid offer, shared among its lines by quantity
+-- (the cents lost to rounding on its last line); lines no longer in an offer lose theirs.
+CREATE PROCEDURE WMS_P_APLICAR_OFERTAS(p_documento NUMBER) AS
+  v_desc NUMBER;
+BEGIN
+  UPDATE WMS_SKUS_X_DOCUMENTO SET DESCUENTO = NULL, TIPO_BONIFICACION = NULL, FECHA_BONIFICACION = NULL
+   WHERE DOCUMENTO = p_documento AND TIPO_BONIFICACION IS NOT NULL;
+  FOR s IN (SELECT l.SKU, o.OFERTA, SUM(l.CANTIDAD) CANTIDAD, MAX(l.LINEA) ULTIMA,
+                   FLOOR(SUM(l.CANTIDAD) / x.CANTIDAD) * (x.CANTIDAD * MAX(l.PRECIO_UNITARIO) - x.PRECIO) DESCUENTO
+              FROM WMS_SKUS_X_DOCUMENTO l, WMS_SKUS_X_OFERTA_NX1 x, WMS_OFERTAS_NX1 o
+             WHERE l.DOCUMENTO = p_documento AND l.FECHA_ANULACION IS NULL AND l.CANTIDAD > 0 AND l.PRECIO_UNITARIO > 0
+               AND x.SKU = l.SKU AND o.OFERTA = x.OFERTA
+               AND TRUNC(SYSDATE) BETWEEN NVL(o.VALIDA_DESDE, TRUNC(SYSDATE)) AND NVL(o.VALIDA_HASTA, TRUNC(SYSDATE))
+             GROUP BY l.SKU, o.OFERTA, x.CANTIDAD, x.PRECIO
+            HAVING SUM(l.CANTIDAD) >= x.CANTIDAD) LOOP
+    UPDATE WMS_SKUS_X_DOCUMENTO
+       SET DESCUENTO = ROUND(s.DESCUENTO * CANTIDAD / s.CANTIDAD, 2), TIPO_BONIFICACION = s.OFERTA, FECHA_BONIFICACION = SYSDATE
+     WHERE DOCUMENTO = p_documento AND SKU = s.SKU AND FECHA_ANULACION IS NULL AND CANTIDAD > 0 AND PRECIO_UNITARIO > 0;
+    SELECT SUM(DESCUENTO) INTO v_desc FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = p_documento AND TIPO_BONIFICACION = s.OFERTA
+       AND SKU = s.SKU;
+    UPDATE WMS_SKUS_X_DOCUMENTO SET DESCUENTO = DESCUENTO + s.DESCUENTO - v_desc WHERE DOCUMENTO = p_documento AND LINEA = s.ULTIMA;
+  END LOOP;
+END;
+//
+DELIMITER ;

@@ -114,3 +114,11 @@ INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPN
   ('DOCUMENTOS TIENDA', 'FA', 'Factura', 1, 2, 'Ticket', '1');
 INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('MDSE', 'NO', 'SI: marcar las facturas de clientes no exentos'), ('UMDG', 'X', 'X: garantias por clasificacion');
+
+-- Pedidos (issue 14): bulbs three for the price of two (FOCO60, a year from today); the message before payment.
+INSERT IGNORE INTO WMS_OFERTAS_NX1 (OFERTA, TIPO, DESCRIPCION, VALIDA_DESDE, VALIDA_HASTA) VALUES
+  (1, 'NX1', 'Bombillos: 3 por el precio de 2', TRUNC(SYSDATE), TRUNC(SYSDATE) + 365);
+INSERT IGNORE INTO WMS_SKUS_X_OFERTA_NX1 (OFERTA, SKU, CANTIDAD, PRECIO) VALUES (1, 1003, 3, 2500);
+UPDATE CG_PARAMETERS SET VALUE = '1' WHERE PARAMETER = 'PAMP';
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
+  ('TMAP', 'Recuerde ofrecer los certificados de regalo de la tienda.', 'Mensaje antes del pago (PAMP = 1)');

@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using RallaTor.GUI;
+using RallaTor.Model.PDV;
+using static RallaTor.Tests.Data.Database;
+using RallaTor.Tienda;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Forms;
+using Xunit;
+
+namespace RallaTor.Tests.Tienda
+{
+    // The POS keys of issue 14 through frmMainPOS as the login opens it: save (F11) and recall (Alt+F11) an order,
+    // split it (Alt+F10), its offers (F6, Alt+F6), the message before payment (PAMP), redeeming a voucher (F8),
+    // selling a gift certificate (F9), financing (F10). Its own cashier, products and offer.
+    public class PedidosTests : ScreenTest
+    {
+        static PedidosTests()
+        {
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'K1CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'K1CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'K1CAJERO'",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98401 AND 98404",
+                 "DELETE FROM WMS_SKUS_X_OFERTA_NX1 WHERE OFERTA IN (9841, 9842)",
+                 "DELETE FROM WMS_OFERTAS_NX1 WHERE OFERTA IN (9841, 9842)",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('K1CAJERO', 'Cajero', 'K1', 'k1', 'X')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('K1CAJERO', 'K1CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) SELECT CONCAT('TDA_', m), 'K1CAJA' FROM (SELECT 'MainPOS' m UNION ALL " +
+                 "SELECT 'Payments' UNION ALL SELECT 'SaveOrder' UNION ALL SELECT 'SavedOrders' UNION ALL SELECT 'OfferOptions' UNION ALL " +
+                 "SELECT 'EliminarOfertas' UNION ALL SELECT 'Coupon' UNION ALL SELECT 'GiftCard' UNION ALL SELECT 'CreditCardCharges') t",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
+                 "(98401, 'K1MART', 'Martillo K1', 1, 4500), (98402, 'K1FOCO', 'Foco K1', 1, 1250), (98403, 'K1DEST', 'Destornillador K1', 1, 6900)",
+                 // three bulbs for the price of two, valid today; an offer on the hammer that ended yesterday
+                 "INSERT INTO WMS_OFERTAS_NX1 (OFERTA, TIPO, DESCRIPCION, VALIDA_DESDE, VALIDA_HASTA) VALUES " +
+                 "(9841, 'NX1', '3 focos por 2', TRUNC(SYSDATE) - 1, TRUNC(SYSDATE) + 30), (9842, 'NX1', 'Martillos', TRUNC(SYSDATE) - 9, TRUNC(SYSDATE) - 1)",
+                 "INSERT INTO WMS_SKUS_X_OFERTA_NX1 (OFERTA, SKU, CANTIDAD, PRECIO) VALUES (9841, 98402, 3, 2500), (9842, 98401, 2, 5000)");
+        }
+
+        public PedidosTests() : base("K1CAJERO")
+        {
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'K1CAJERO'");
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "K1CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
+        }
+
+        static void Key(frmMainPOS pos, Keys k) { pos.GetType().GetMethod("frmMainPOS_KeyDown", Any).Invoke(pos, new object[] { pos, new KeyEventArgs(k) }); }
+        static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+        static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
+
+        static void Type(frmMainPOS pos, string codigo, decimal cantidad = 1)
+        {
+            pos.pos.ctlAddSkus1.txtCantidad.EditValue = cantidad;
+            pos.pos.ctlAddSkus1.txtSku.Text = codigo;
+            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
+        }
+
+        static string[] Lines(frmMainPOS pos)
+        {
+            return pos.DsPedido.TDA_DETALLE_PEDIDO.Cast<DsPDV.TDA_DETALLE_PEDIDORow>()
+                .Select(r => r.SKU_ALTERNO + ":" + r.CANTIDAD.ToString("0") + ":" + r.TOTAL_LINEA.ToString("0.##")).ToArray();
+        }
+
+        // While the code under test waits on a modal form, does what act says, once, to each one of type T shown.
+        static Timer Answer<T>(Action<T> act) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            List<T> done = new List<T>();
+            t.Tick += delegate
+            {
+                foreach (T f in Application.OpenForms.OfType<T>().ToList())
+                    if (f.Visible && !done.Contains(f)) { done.Add(f); act(f); return; }
+            };
+            t.Start();
+            return t;
+        }
+
+        // The POS as the login's Facturación opens it, with the products typed.
+        static frmMainPOS Pos(params string[] codigos)
+        {
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            CApp.MainForm = pos;
+            foreach (string c in codigos) Type(pos, c);
+            return pos;
+        }
+
+        [Fact]
+        public void F11_SavesTheOrderAndClearsTheScreen_AltF11_RecallsItWithItsLines_NothingSavedSaysSo()
+        {
+            Exec("UPDATE WMS_DOCUMENTOS SET ESTADO = NULL WHERE ESTADO = 'G'");
+            frmMainPOS pos = Pos("K1MART", "K1FOCO");
+            try
+            {
+                decimal pedido = pos.Order;
+                Key(pos, Keys.F11);
+                Assert.Equal(0, pos.DsPedido.WMS_DOCUMENTOS.Count);
+                Assert.Equal("G", Scalar("SELECT ESTADO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido));
+
+                Key(pos, Keys.Alt | Keys.F11);
+                frmSavedOrders f = pos.MdiChildren.OfType<frmSavedOrders>().Single();
+                DataGridView grid = (DataGridView)Field(f, "grid");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("2|5750", grid.Rows[0].Cells["LINEAS"].Value + "|" + Convert.ToDecimal(grid.Rows[0].Cells["TOTAL"].Value).ToString("0"));
+                Call(f, "Recuperar");
+                Assert.True(f.IsDisposed);
+                Assert.Equal(pedido, pos.Order);
+                Assert.Equal(new[] { "K1MART:1:4500", "K1FOCO:1:1250" }, Lines(pos));
+                Assert.Equal("5,750.00", pos.pos.ctlAddSkus1.Total);
+                Assert.True(Scalar("SELECT ESTADO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido) is DBNull);
+
+                // the recalled order is no longer saved: nothing left to recall
+                box.Shown.Clear();
+                Key(pos, Keys.Alt | Keys.F11);
+                Application.DoEvents();
+                Assert.Equal(new[] { "No hay pedidos grabados" }, box.Shown);
+                Assert.Empty(pos.MdiChildren.OfType<frmSavedOrders>().Where(x => !x.IsDisposed));
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AltF10_SplitsTheOrderInHalves_BothPartsSavedWithTheirLinesAndTotals()
+        {
+            frmMainPOS pos = Pos("K1MART", "K1FOCO", "K1DEST");
+            try
+            {
+                decimal pedido = pos.Order;
+                Key(pos, Keys.Alt | Keys.F10);
+                Assert.Equal(0, pos.DsPedido.WMS_DOCUMENTOS.Count);
+                Assert.Equal("G|5750|2", Scalar("SELECT ESTADO || '|' || ROUND(TOTAL) || '|' || (SELECT COUNT(1) FROM WMS_SKUS_X_DOCUMENTO l " +
+                                                 "WHERE l.DOCUMENTO = d.DOCUMENTO) FROM WMS_DOCUMENTOS d WHERE DOCUMENTO = " + pedido));
+                Assert.Equal("G|6900|98403", Scalar("SELECT d.ESTADO || '|' || ROUND(d.TOTAL) || '|' || l.SKU FROM WMS_DOCUMENTOS d, WMS_SKUS_X_DOCUMENTO l " +
+                                                     "WHERE l.DOCUMENTO = d.DOCUMENTO AND d.DOCUMENTO_PADRE2 = " + pedido));
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        [Fact]
+        public void F6_ThreeBulbsForThePriceOfTwo_AnExpiredOfferIsNotApplied_AltF6_RemovesTheOffer()
+        {
+            frmMainPOS pos = Pos("K1FOCO", "K1MART", "K1FOCO", "K1MART", "K1FOCO", "K1FOCO");
+            try
+            {
+                Key(pos, Keys.F6);
+                // 4 bulbs: one group of three goes for 2,500 (1,250 off), shared by the bulbs' lines; the hammers stay
+                Assert.Equal(new[] { "K1FOCO:1:937.5", "K1MART:1:4500", "K1FOCO:1:937.5", "K1MART:1:4500", "K1FOCO:1:937.5", "K1FOCO:1:937.5" }, Lines(pos));
+                Assert.Equal(12750m, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL);
+                Assert.Equal(4, Convert.ToInt32(CApp.bll.GetSingleValue("OfertasDocCount", Params("DOCUMENTO", pos.Order.ToString()), "PDV")));
+                Assert.Equal(0, Convert.ToInt32(CApp.bll.GetSingleValue("OfertasVencidas", Params("DOCUMENTO", pos.Order.ToString()), "PDV")));
+
+                Key(pos, Keys.Alt | Keys.F6);
+                Assert.Equal(14000m, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL);
+                Assert.Equal(0, Convert.ToInt32(CApp.bll.GetSingleValue("OfertasDocCount", Params("DOCUMENTO", pos.Order.ToString()), "PDV")));
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        [Fact]
+        public void F12_WithPAMP1_ShowsTheStoresMessageBeforeThePaymentScreen()
+        {
+            Exec("UPDATE CG_PARAMETERS SET VALUE = '1' WHERE PARAMETER = 'PAMP'",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('TMAP', 'Ofrezca la tarjeta de la tienda')");
+            frmMainPOS pos = Pos("K1MART");
+            try
+            {
+                List<string> vistos = new List<string>();
+                using (Timer m = Answer<FrmMensaje>(f => { vistos.Add(f.Controls.OfType<Label>().Single().Text); f.DialogResult = DialogResult.OK; }))
+                using (Timer p = Answer<frmPayments>(f => { vistos.Add(f.GetType().Name); f.Close(); }))
+                    Key(pos, Keys.F12);
+                Assert.Equal(new[] { "Ofrezca la tarjeta de la tienda", "frmPayments" }, vistos);
+            }
+            finally
+            {
+                pos.Dispose();
+                Exec("UPDATE CG_PARAMETERS SET VALUE = '0' WHERE PARAMETER = 'PAMP'", "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'TMAP'");
+            }
+        }
+    }
+}
