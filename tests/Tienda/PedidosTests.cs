@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using RallaTor.GUI;
 using RallaTor.Model.PDV;
 using static RallaTor.Tests.Data.Database;
@@ -23,7 +24,9 @@ namespace RallaTor.Tests.Tienda
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'K1CAJERO'",
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'K1CAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'K1CAJERO'",
-                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98401 AND 98404",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98401 AND 98405",
+                 "DELETE FROM DOC_VALES WHERE VALE BETWEEN 98401 AND 98405",
+                 "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('SPIV', 'SPIC')",
                  "DELETE FROM WMS_SKUS_X_OFERTA_NX1 WHERE OFERTA IN (9841, 9842)",
                  "DELETE FROM WMS_OFERTAS_NX1 WHERE OFERTA IN (9841, 9842)",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('K1CAJERO', 'Cajero', 'K1', 'k1', 'X')",
@@ -32,11 +35,20 @@ namespace RallaTor.Tests.Tienda
                  "SELECT 'Payments' UNION ALL SELECT 'SaveOrder' UNION ALL SELECT 'SavedOrders' UNION ALL SELECT 'OfferOptions' UNION ALL " +
                  "SELECT 'EliminarOfertas' UNION ALL SELECT 'Coupon' UNION ALL SELECT 'GiftCard' UNION ALL SELECT 'CreditCardCharges') t",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
+                 "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) SELECT 1, 'CF', 'Consumidor Final', 'X' FROM DUAL " +
+                 "WHERE NOT EXISTS (SELECT 1 FROM WMS_SOCIOS WHERE SOCIO = 1)",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
-                 "(98401, 'K1MART', 'Martillo K1', 1, 4500), (98402, 'K1FOCO', 'Foco K1', 1, 1250), (98403, 'K1DEST', 'Destornillador K1', 1, 6900)",
+                 "(98401, 'K1MART', 'Martillo K1', 1, 4500), (98402, 'K1FOCO', 'Foco K1', 1, 1250), (98403, 'K1DEST', 'Destornillador K1', 1, 6900), " +
+                 "(98404, 'K1VALE', 'Canje de vale K1', 1, 0), (98405, 'K1CERT', 'Certificado de regalo K1', 1, 0)",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('SPIV', '98404'), ('SPIC', '98405')",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT p, v FROM (SELECT 'MDSE' p, 'NO' v UNION ALL SELECT 'UMDG', 'X') t " +
+                 "WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = t.p)",
+                 // vouchers: 5,000 issued; voided; used; expired yesterday
+                 "INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, MONTO, VENCE_EL) VALUES (98401, 'E', 'D', 5000, ADDDATE(TRUNC(SYSDATE), 30)), " +
+                 "(98402, 'A', 'D', 100, NULL), (98403, 'C', 'D', 100, NULL), (98404, 'E', 'D', 100, ADDDATE(TRUNC(SYSDATE), -1)), (98405, 'E', 'D', 1000, NULL)",
                  // three bulbs for the price of two, valid today; an offer on the hammer that ended yesterday
                  "INSERT INTO WMS_OFERTAS_NX1 (OFERTA, TIPO, DESCRIPCION, VALIDA_DESDE, VALIDA_HASTA) VALUES " +
-                 "(9841, 'NX1', '3 focos por 2', TRUNC(SYSDATE) - 1, TRUNC(SYSDATE) + 30), (9842, 'NX1', 'Martillos', TRUNC(SYSDATE) - 9, TRUNC(SYSDATE) - 1)",
+                 "(9841, 'NX1', '3 focos por 2', ADDDATE(TRUNC(SYSDATE), -1), ADDDATE(TRUNC(SYSDATE), 30)), (9842, 'NX1', 'Martillos', ADDDATE(TRUNC(SYSDATE), -9), ADDDATE(TRUNC(SYSDATE), -1))",
                  "INSERT INTO WMS_SKUS_X_OFERTA_NX1 (OFERTA, SKU, CANTIDAD, PRECIO) VALUES (9841, 98402, 3, 2500), (9842, 98401, 2, 5000)");
         }
 
@@ -77,9 +89,10 @@ namespace RallaTor.Tests.Tienda
             return t;
         }
 
-        // The POS as the login's Facturación opens it, with the products typed.
+        // The POS as the login's Facturación opens it (vouchers redeemed on the order: FOVC D), with the products typed.
         static frmMainPOS Pos(params string[] codigos)
         {
+            Program.FOVC = "D";
             frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
             CApp.MainForm = pos;
             foreach (string c in codigos) Type(pos, c);
@@ -184,6 +197,96 @@ namespace RallaTor.Tests.Tienda
             {
                 pos.Dispose();
                 Exec("UPDATE CG_PARAMETERS SET VALUE = '0' WHERE PARAMETER = 'PAMP'", "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'TMAP'");
+            }
+        }
+
+        // F8 with the voucher typed, Aceptar; the messages it showed.
+        List<string> Canje(frmMainPOS pos, string vale)
+        {
+            box.Shown.Clear();
+            using (Timer t = Answer<dlgCoupon>(d =>
+            {
+                d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single().EditValue = vale;
+                d.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.DialogResult == DialogResult.None).PerformClick();
+                if (d.DialogResult == DialogResult.None) d.DialogResult = DialogResult.Cancel;
+            }))
+                Key(pos, Keys.F8);
+            return box.Shown.ToList();
+        }
+
+        [Fact]
+        public void F8_RedeemsAVoucherUpToWhatIsLeftToPay_ItsBalanceBecomesANewVoucher_WrongVouchersSaySo()
+        {
+            frmMainPOS pos = Pos("K1FOCO");
+            try
+            {
+                Assert.Equal(new[] { "No se encontró el vale o certificado 98499" }, Canje(pos, "98499"));
+                Assert.Equal(new[] { "El vale o certificado 98402 está anulado" }, Canje(pos, "98402"));
+                Assert.Equal(new[] { "El vale o certificado 98403 ya fue canjeado" }, Canje(pos, "98403"));
+                Assert.Equal(new[] { "La fecha de vencimiento del vale/certificado de regalo fue el " + DateTime.Today.AddDays(-1).ToShortDateString() }, Canje(pos, "98404"));
+                Assert.Equal(new[] { "K1FOCO:1:1250" }, Lines(pos));
+
+                // 5,000 against 1,250 to pay: the order pays nothing more, a voucher of 3,750 is issued for the rest
+                List<decimal?> generados = new List<decimal?>();
+                using (Timer g = Answer<RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard>(d =>
+                {
+                    d.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.DialogResult == DialogResult.None).PerformClick();
+                    generados.Add(d.ValeGenerado);
+                }))
+                    Assert.Empty(Canje(pos, "98401"));
+                Assert.Equal(new[] { "K1FOCO:1:1250", "K1VALE:1:-1250" }, Lines(pos));
+                Assert.Equal(0m, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL);
+                DsPDV.DOC_VALESRow usado = pos.DsVale.DOC_VALES.FindByVALE(98401), saldo = pos.DsVale.DOC_VALES.FindByVALE(generados.Single().Value);
+                Assert.Equal("C|Modified", usado.ESTADO + "|" + usado.RowState);
+                Assert.Equal("E|3750|98401|D", saldo.ESTADO + "|" + saldo.MONTO.ToString("0") + "|" + saldo.VALE_PADRE + "|" + saldo.TIPO);
+                Assert.Equal("E", Scalar("SELECT ESTADO FROM DOC_VALES WHERE VALE = 98401"));
+
+                // the same voucher again, or another with nothing left to pay
+                Assert.Equal(new[] { "El vale o certificado 98401 ya fue canjeado" }, Canje(pos, "98401"));
+                Assert.Equal(new[] { "El pedido no tiene saldo por pagar" }, Canje(pos, "98405"));
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        [Fact]
+        public void F9_SellsAGiftCertificate_F8_RedeemsAVoucher_InvoicingIssuesTheOneAndUsesTheOther()
+        {
+            Exec("UPDATE DOC_VALES SET ESTADO = 'E' WHERE VALE = 98405");
+            box.Answer = text => text.Contains("intentar de nuevo") ? DialogResult.Cancel : DialogResult.OK;
+            frmMainPOS pos = Pos("K1MART");
+            try
+            {
+                using (Timer t = Answer<FrmOpciones>(f =>
+                {
+                    TextEdit[] campos = f.Controls.OfType<TextEdit>().ToArray();
+                    campos[0].EditValue = 10000m; campos[1].Text = "Ana"; campos[2].Text = "Luis";
+                    f.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.DialogResult == DialogResult.None).PerformClick();
+                }))
+                    Key(pos, Keys.F9);
+                Assert.Equal("0", Field(pos, "GiftCard"));
+                DsPDV.DOC_VALESRow certificado = pos.DsVale.DOC_VALES.Cast<DsPDV.DOC_VALESRow>().Single();
+                Assert.Equal("A|P|10000|Ana|Luis", certificado.TIPO + "|" + certificado.ESTADO + "|" + certificado.MONTO.ToString("0") + "|" + certificado.A_NOMBRE_DE + "|" + certificado.DE_PARTE_DE);
+                Assert.Empty(Canje(pos, "98405"));
+                Assert.Equal(new[] { "K1MART:1:4500", "K1CERT:1:10000", "K1VALE:1:-1000" }, Lines(pos));
+                Assert.Equal(certificado.VALE, pos.DsPedido.TDA_DETALLE_PEDIDO[1].VALE);
+                decimal pedido = pos.Order, vale = certificado.VALE;
+
+                using (Timer t = Answer<frmPayments>(f =>
+                {
+                    ((RallaTor.Tienda.MainForms.Controls.ctlCash)typeof(frmPayments).GetField("csh", Any).GetValue(f)).AgregarPago(null, 13500m);
+                    f.btnFacturar_Click(null, null);
+                }))
+                    Key(pos, Keys.F12);
+                object factura = Scalar("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido);
+                Assert.Equal("E|" + factura + "|10000", Scalar("SELECT ESTADO || '|' || FACTURA_COBRO || '|' || ROUND(MONTO) FROM DOC_VALES WHERE VALE = " + vale));
+                Assert.Equal("C", Scalar("SELECT ESTADO FROM DOC_VALES WHERE VALE = 98405"));
+            }
+            finally
+            {
+                pos.Dispose();
             }
         }
     }

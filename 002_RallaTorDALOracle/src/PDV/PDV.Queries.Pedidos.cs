@@ -47,6 +47,11 @@ namespace RallaTor.DAL.Oracle.PDV
 			SELECT NVL(SUM(CANTIDAD * (PRECIO_UNITARIO - PRECIO_NEGOCIADO)), 0) FROM WMS_SKUS_X_DOCUMENTO
 			WHERE  DOCUMENTO = &&DOCUMENTO&& AND FECHA_ANULACION IS NULL AND PRECIO_NEGOCIADO IS NOT NULL");
 
+            //******* Vales y certificados de regalo (F8 dlgCoupon, F9 FrmOpciones) ***********
+            base.QueryMap.Add("FillByVale", "SELECT * FROM DOC_VALES WHERE VALE = &&VALE&&");
+            // Code of a product by its number (the voucher and certificate products are parameters SPIV, SPIC).
+            base.QueryMap.Add("SkuAlterno", "SELECT SKU_ALTERNO FROM WMS_SKUS WHERE SKU = &&SKU&&");
+
             //******* Dividir pedido (Alt+F10) ***********
             base.QueryMap.Add("WMS_P_PARTIR_DOCUMENTO", "BEGIN wms_p_partir_documento(&&DOCUMENTO&&); END;");
         }

@@ -1,11 +1,80 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Mask;
+using RallaTor.GUI;
+using RallaTor.GUI.FormBases;
+using RallaTor.Model.PDV;
+using RallaTor.Utils;
+
 namespace RallaTor.Tienda.MainForms.Forms
 {
-    /// <summary>Screen "Emitir Certificado de Regalo": its job is not written yet (see frmPendiente).</summary>
-    public class FrmOpciones : RallaTor.Tienda.frmPendiente
+    /// <summary>
+    /// "Emitir Certificado de Regalo" (F9): a gift certificate for the amount typed, to whom and from whom. It goes
+    /// on the order as a line of the certificate product (parameter SPIC) at that price, tied to a new voucher
+    /// (DOC_VALES type A, pending P, valid a year) kept in the POS's vouchers: invoicing saves it, issues it and
+    /// prints it. It is a printed certificate, not an electronic gift card: GiftCard stays "0".
+    /// </summary>
+    public class FrmOpciones : frmBase
     {
-        public FrmOpciones() : base("Emitir Certificado de Regalo") { }
+        private readonly TextEdit txtMonto = new TextEdit();
+        private readonly TextEdit txtNombre = new TextEdit();
+        private readonly TextEdit txtDeParte = new TextEdit();
 
-        /// <summary>The gift certificate chosen, passed on to the payments form.</summary>
-        public string GiftCard { get { throw new System.NotImplementedException("Emitir Certificado de Regalo"); } }
+        /// <summary>The electronic gift card chosen, passed on to the payments form ("0": none).</summary>
+        public string GiftCard = "0";
+
+        public FrmOpciones()
+        {
+            Name = "FrmOpciones";
+            txtMonto.Properties.Mask.MaskType = MaskType.Numeric;
+            txtMonto.Properties.Mask.EditMask = "n2";
+            Dialogos.Preparar(this, "Emitir Certificado de Regalo", 420, 108, Aceptar);
+            Dialogos.Campo(this, "Monto:", txtMonto, 12, 150);
+            Dialogos.Campo(this, "A nombre de:", txtNombre, 44, 270);
+            Dialogos.Campo(this, "De parte de:", txtDeParte, 76, 270);
+            StartPosition = FormStartPosition.CenterParent;
+            CApp.TraducirForm(this);
+        }
+
+        private bool Aceptar()
+        {
+            decimal monto = Convert.ToDecimal(Helpers.Nvl(txtMonto.EditValue, 0));
+            if (monto <= 0)
+            {
+                CApp.ShowMessage("Ingrese el monto del certificado de regalo", Text, true);
+                return false;
+            }
+            frmMainPOS pos = Program.FrmMainPos;
+            DsPDV.DOC_VALESDataTable vales = pos.DsVale.DOC_VALES;
+            decimal vale = Convert.ToDecimal(CApp.bll.GetSingleValue("NextVale", new QueryParams(), "PDV"));
+            foreach (DsPDV.DOC_VALESRow v in vales)
+                if (v.RowState != System.Data.DataRowState.Deleted && v.VALE >= vale) vale = v.VALE + 1;
+
+            QueryParams sku = new QueryParams();
+            sku.AddReplaceParam("SKU", Helpers.ObjToStr(CApp.GetParam("SPIC")));
+            pos.pos.ctlAddSkus1.txtSku.Text = Helpers.ObjToStr(CApp.bll.GetSingleValue("SkuAlterno", sku, "PDV"));
+            pos.pos.ctlAddSkus1.txtCantidad.EditValue = 1m;
+            pos.pos.ctlAddSkus1.PrecioUnitario = monto;
+            pos.pos.ctlAddSkus1.Vale = vale;
+            int lineas = pos.DsPedido.TDA_DETALLE_PEDIDO.Count;
+            pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs((char)Keys.Return));
+            if (pos.DsPedido.TDA_DETALLE_PEDIDO.Count == lineas) return false;
+
+            DsPDV.DOC_VALESRow row = vales.NewDOC_VALESRow();
+            row.VALE = vale;
+            row.TIPO = "A";
+            row.ESTADO = "P";
+            row.MONTO = monto;
+            row.SOCIO = pos.DsPedido.WMS_DOCUMENTOS[0].SOCIO;
+            row.VENCE_EL = DateTime.Today.AddYears(1);
+            row.A_NOMBRE_DE = txtNombre.Text;
+            row.DE_PARTE_DE = txtDeParte.Text;
+            row.JORNADA = Program.Jornada.Value;
+            row.CREADO_POR = CApp.usuario;
+            row.CREADO_EL = DateTime.Now;
+            vales.AddDOC_VALESRow(row);
+            return true;
+        }
     }
 }
