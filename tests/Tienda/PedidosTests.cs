@@ -35,6 +35,9 @@ namespace RallaTor.Tests.Tienda
                  "SELECT 'Payments' UNION ALL SELECT 'SaveOrder' UNION ALL SELECT 'SavedOrders' UNION ALL SELECT 'OfferOptions' UNION ALL " +
                  "SELECT 'EliminarOfertas' UNION ALL SELECT 'Coupon' UNION ALL SELECT 'GiftCard' UNION ALL SELECT 'CreditCardCharges') t",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
+                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'PLANES FINANCIAMIENTO' AND RV_LOW_VALUE IN ('9840', '9841')",
+                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02) VALUES " +
+                 "('PLANES FINANCIAMIENTO', '9840', 'Contado K1', 1, 0), ('PLANES FINANCIAMIENTO', '9841', '3 pagos K1', 3, 10)",
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) SELECT 1, 'CF', 'Consumidor Final', 'X' FROM DUAL " +
                  "WHERE NOT EXISTS (SELECT 1 FROM WMS_SOCIOS WHERE SOCIO = 1)",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
@@ -283,6 +286,51 @@ namespace RallaTor.Tests.Tienda
                 object factura = Scalar("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido);
                 Assert.Equal("E|" + factura + "|10000", Scalar("SELECT ESTADO || '|' || FACTURA_COBRO || '|' || ROUND(MONTO) FROM DOC_VALES WHERE VALE = " + vale));
                 Assert.Equal("C", Scalar("SELECT ESTADO FROM DOC_VALES WHERE VALE = 98405"));
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        // F10 with the plan chosen, Aceptar; the figures it showed for it.
+        static string Financiar(frmMainPOS pos, string plan)
+        {
+            string mostrado = null;
+            using (Timer t = Answer<frmFinanciamiento>(f =>
+            {
+                DataGridView grid = (DataGridView)Field(f, "grid");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PLAN"].Value.ToString() == plan).Cells[0];
+                mostrado = f.Controls.OfType<Label>().Single().Text;
+                f.Controls.OfType<SimpleButton>().First(b => b.DialogResult == DialogResult.None).PerformClick();
+            }))
+                Key(pos, Keys.F10);
+            return mostrado;
+        }
+
+        [Fact]
+        public void F10_ThreePaymentsWithTenPercent_RaisesTheLinesAndSetsTheInstalments_F6_WarnsOfTheSurcharge_APlanWithoutPercentTakesItOff()
+        {
+            frmMainPOS pos = Pos("K1MART", "K1FOCO");
+            try
+            {
+                string documento = pos.Order.ToString();
+                Assert.Equal("Total sin recargo: 5,750.00   Recargo: 575.00\nTotal: 6,325.00   3 pago(s) de 2,108.33", Financiar(pos, "9841"));
+                Assert.Equal(new[] { "K1MART:1:4950", "K1FOCO:1:1375" }, Lines(pos));
+                Assert.Equal(6325m, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL);
+                Assert.Equal(575m, Convert.ToDecimal(CApp.bll.GetSingleValue("TotalRecargo", Params("DOCUMENTO", documento), "PDV")));
+                DsPDV.WMS_DOCUMENTOSRow d = pos.DsPedido.WMS_DOCUMENTOS[0];
+                Assert.Equal("9841|3|2108.33|2108.34|" + DateTime.Today.AddMonths(1).ToShortDateString(),
+                    d.ESCENARIO_FINANCIERA + "|" + d.CANTIDAD_PAGOS + "|" + d.CUOTAS.ToString("0.00") + "|" + d.ULTIMA_CUOTA.ToString("0.00") + "|" + d.FECHA_PRIMERA_CUOTA.ToShortDateString());
+
+                // offers may lose the surcharge: the cashier is asked, and declines
+                box.Answer = text => DialogResult.Cancel;
+                Key(pos, Keys.F6);
+                Assert.Equal(new[] { "Los recargos efectuados previamente pueden perderse al aplicar ofertas, ¿desea continuar?" }, box.Shown);
+
+                Financiar(pos, "9840");
+                Assert.Equal(new[] { "K1MART:1:4500", "K1FOCO:1:1250" }, Lines(pos));
+                Assert.Equal(0m, Convert.ToDecimal(CApp.bll.GetSingleValue("TotalRecargo", Params("DOCUMENTO", documento), "PDV")));
             }
             finally
             {

@@ -47,6 +47,12 @@ namespace RallaTor.DAL.Oracle.PDV
 			SELECT NVL(SUM(CANTIDAD * (PRECIO_UNITARIO - PRECIO_NEGOCIADO)), 0) FROM WMS_SKUS_X_DOCUMENTO
 			WHERE  DOCUMENTO = &&DOCUMENTO&& AND FECHA_ANULACION IS NULL AND PRECIO_NEGOCIADO IS NOT NULL");
 
+            // The plans (domain PLANES FINANCIAMIENTO): payments RV_MPNC01 (1: a card surcharge), percentage RV_MPNC02.
+            base.QueryMap.Add("PlanesFinanciamiento", @"
+			SELECT RV_LOW_VALUE PLAN, RV_MEANING NOMBRE, NVL(RV_MPNC01, 1) PAGOS, NVL(RV_MPNC02, 0) PORCENTAJE
+			FROM   CG_REF_CODES WHERE RV_DOMAIN = 'PLANES FINANCIAMIENTO' ORDER BY NVL(RV_MPNC01, 1), NVL(RV_MPNC02, 0)");
+            base.QueryMap.Add("AplicarFinanciamiento", "BEGIN wms_p_aplicar_financiamiento(&&DOCUMENTO&&, &&PLAN&&, &&PAGOS&&, &&PORCENTAJE&&); END;");
+
             //******* Vales y certificados de regalo (F8 dlgCoupon, F9 FrmOpciones) ***********
             base.QueryMap.Add("FillByVale", "SELECT * FROM DOC_VALES WHERE VALE = &&VALE&&");
             // Code of a product by its number (the voucher and certificate products are parameters SPIV, SPIC).

@@ -19,6 +19,8 @@ namespace RallaTor.Tienda.MainForms.Forms
             lbMensaje.Text = Helpers.ObjToStr(CApp.GetParam("TMAP"));
             Controls.Add(lbMensaje);
             Dialogos.Preparar(this, "Mensaje antes del pago", 440, 110, null);
+            // Only Aceptar: the caller reads no answer.
+            ((Control)CancelButton).Visible = false;
             CancelButton = AcceptButton;
             CApp.TraducirForm(this);
         }

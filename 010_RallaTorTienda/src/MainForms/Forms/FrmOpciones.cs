@@ -33,7 +33,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             Dialogos.Campo(this, "Monto:", txtMonto, 12, 150);
             Dialogos.Campo(this, "A nombre de:", txtNombre, 44, 270);
             Dialogos.Campo(this, "De parte de:", txtDeParte, 76, 270);
-            StartPosition = FormStartPosition.CenterParent;
             CApp.TraducirForm(this);
         }
 

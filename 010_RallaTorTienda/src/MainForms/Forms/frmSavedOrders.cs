@@ -52,6 +52,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            if (grid.Columns.Contains("TOTAL")) grid.Columns["TOTAL"].DefaultCellStyle.Format = "n2";
             if (pedidos.Rows.Count > 0) return;
             CApp.ShowMessage("No hay pedidos grabados", "Pedidos Grabados", true);
             BeginInvoke((Action)Close);
