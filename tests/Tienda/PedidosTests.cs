@@ -229,7 +229,9 @@ namespace RallaTor.Tests.Tienda
                 Assert.Equal(new[] { "La fecha de vencimiento del vale/certificado de regalo fue el " + DateTime.Today.AddDays(-1).ToShortDateString() }, Canje(pos, "98404"));
                 Assert.Equal(new[] { "K1FOCO:1:1250" }, Lines(pos));
 
-                // 5,000 against 1,250 to pay: the order pays nothing more, a voucher of 3,750 is issued for the rest
+                // a certificate of 1,000 sold first (its voucher not saved yet); 5,000 against the 2,250 to pay: the order
+                // pays nothing more, a voucher of 2,750 (another number) is issued for the rest
+                Certificado(pos, 1000m);
                 List<decimal?> generados = new List<decimal?>();
                 using (Timer g = Answer<RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard>(d =>
                 {
@@ -237,11 +239,12 @@ namespace RallaTor.Tests.Tienda
                     generados.Add(d.ValeGenerado);
                 }))
                     Assert.Empty(Canje(pos, "98401"));
-                Assert.Equal(new[] { "K1FOCO:1:1250", "K1VALE:1:-1250" }, Lines(pos));
+                Assert.Equal(new[] { "K1FOCO:1:1250", "K1CERT:1:1000", "K1VALE:1:-2250" }, Lines(pos));
                 Assert.Equal(0m, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL);
                 DsPDV.DOC_VALESRow usado = pos.DsVale.DOC_VALES.FindByVALE(98401), saldo = pos.DsVale.DOC_VALES.FindByVALE(generados.Single().Value);
                 Assert.Equal("C|Modified", usado.ESTADO + "|" + usado.RowState);
-                Assert.Equal("E|3750|98401|D", saldo.ESTADO + "|" + saldo.MONTO.ToString("0") + "|" + saldo.VALE_PADRE + "|" + saldo.TIPO);
+                Assert.Equal("E|2750|98401|D", saldo.ESTADO + "|" + saldo.MONTO.ToString("0") + "|" + saldo.VALE_PADRE + "|" + saldo.TIPO);
+                Assert.Equal(3, pos.DsVale.DOC_VALES.Count);
                 Assert.Equal("E", Scalar("SELECT ESTADO FROM DOC_VALES WHERE VALE = 98401"));
 
                 // the same voucher again, or another with nothing left to pay
@@ -254,6 +257,18 @@ namespace RallaTor.Tests.Tienda
             }
         }
 
+        // F9 with the amount typed, to Ana from Luis, Aceptar.
+        static void Certificado(frmMainPOS pos, decimal monto)
+        {
+            using (Timer t = Answer<FrmOpciones>(f =>
+            {
+                TextEdit[] campos = f.Controls.OfType<TextEdit>().ToArray();
+                campos[0].EditValue = monto; campos[1].Text = "Ana"; campos[2].Text = "Luis";
+                f.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.DialogResult == DialogResult.None).PerformClick();
+            }))
+                Key(pos, Keys.F9);
+        }
+
         [Fact]
         public void F9_SellsAGiftCertificate_F8_RedeemsAVoucher_InvoicingIssuesTheOneAndUsesTheOther()
         {
@@ -262,13 +277,7 @@ namespace RallaTor.Tests.Tienda
             frmMainPOS pos = Pos("K1MART");
             try
             {
-                using (Timer t = Answer<FrmOpciones>(f =>
-                {
-                    TextEdit[] campos = f.Controls.OfType<TextEdit>().ToArray();
-                    campos[0].EditValue = 10000m; campos[1].Text = "Ana"; campos[2].Text = "Luis";
-                    f.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.DialogResult == DialogResult.None).PerformClick();
-                }))
-                    Key(pos, Keys.F9);
+                Certificado(pos, 10000m);
                 Assert.Equal("0", Field(pos, "GiftCard"));
                 DsPDV.DOC_VALESRow certificado = pos.DsVale.DOC_VALES.Cast<DsPDV.DOC_VALESRow>().Single();
                 Assert.Equal("A|P|10000|Ana|Luis", certificado.TIPO + "|" + certificado.ESTADO + "|" + certificado.MONTO.ToString("0") + "|" + certificado.A_NOMBRE_DE + "|" + certificado.DE_PARTE_DE);

@@ -50,6 +50,9 @@ namespace RallaTor.Tienda.Dialogs.Refunds
             DsPDV.DOC_VALESDataTable vales = Program.FrmMainPos.DsVale.DOC_VALES;
             DsPDV.DOC_VALESRow row = vales.NewDOC_VALESRow();
             row.VALE = Convert.ToDecimal(CApp.bll.GetSingleValue("NextVale", new QueryParams(), "PDV"));
+            // Vouchers of the order not saved yet (a certificate sold, another balance) hold numbers too.
+            foreach (DsPDV.DOC_VALESRow v in vales)
+                if (v.RowState != System.Data.DataRowState.Deleted && v.VALE >= row.VALE) row.VALE = v.VALE + 1;
             row.TIPO = tipoVale;
             row.ESTADO = "E";
             row.MONTO = saldo;
