@@ -319,3 +319,25 @@ SELECT d, v, m, c, t, p, f FROM (
   UNION ALL SELECT 'DOCUMENTOS TIENDA', 'VA', 'Vale por devolución', 1, 2, 'Ticket', '1') t
 WHERE NOT EXISTS (SELECT 1 FROM CG_REF_CODES r WHERE r.RV_DOMAIN = t.d AND r.RV_LOW_VALUE = t.v);
 INSERT INTO WMS_TALONARIOS_NC (CAJA, SERIE, NUMERO_DESDE, NUMERO_HASTA, ULTIMO_NUMERO, AVISO) VALUES (1, 'NC', 1, 1000, 0, 10);
+
+-- Pedidos (issue 14): bulbs three for the price of two (FOCO60, a year from today); the message before payment.
+INSERT IGNORE INTO WMS_OFERTAS_NX1 (OFERTA, TIPO, DESCRIPCION, VALIDA_DESDE, VALIDA_HASTA) VALUES
+  (1, 'NX1', 'Bombillos: 3 por el precio de 2', TRUNC(SYSDATE), ADDDATE(TRUNC(SYSDATE), 365));
+INSERT IGNORE INTO WMS_SKUS_X_OFERTA_NX1 (OFERTA, SKU, CANTIDAD, PRECIO) VALUES (1, 1003, 3, 2500);
+UPDATE CG_PARAMETERS SET VALUE = '1' WHERE PARAMETER = 'PAMP';
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
+  ('TMAP', 'Recuerde ofrecer los certificados de regalo de la tienda.', 'Mensaje antes del pago (PAMP = 1)');
+-- Vouchers: the products of a voucher redeemed on an order (SPIV) and of a gift certificate sold (SPIC); a store
+-- voucher of 5,000 to redeem (number 5001) and one already used (5002).
+INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, UNIDAD_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES
+  (1090, 'CANJEVALE', 'Canje de vale o certificado', 'UN', 1, 0), (1091, 'CERTREGALO', 'Certificado de regalo', 'UN', 1, 0);
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
+  ('SPIV', '1090', 'Producto del canje de vales'), ('SPIC', '1091', 'Producto del certificado de regalo');
+INSERT IGNORE INTO DOC_VALES (VALE, ESTADO, TIPO, SOCIO, MONTO, VENCE_EL, CREADO_POR, CREADO_EL) VALUES
+  (5001, 'E', 'D', 2, 5000, ADDDATE(TRUNC(SYSDATE), 180), 'SUPERVISOR', SYSDATE),
+  (5002, 'C', 'D', 2, 2000, ADDDATE(TRUNC(SYSDATE), 180), 'SUPERVISOR', SYSDATE);
+-- Financing plans (F10): cash, a card surcharge of 5 %, 3 and 6 payments with 10 and 18 %.
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02)
+SELECT 'PLANES FINANCIAMIENTO', v, m, p, r FROM (SELECT '1' v, 'Contado' m, 1 p, 0 r UNION ALL SELECT '2', 'Recargo tarjeta 5 %', 1, 5
+  UNION ALL SELECT '3', '3 pagos', 3, 10 UNION ALL SELECT '4', '6 pagos', 6, 18) t
+WHERE NOT EXISTS (SELECT 1 FROM CG_REF_CODES WHERE RV_DOMAIN = 'PLANES FINANCIAMIENTO');

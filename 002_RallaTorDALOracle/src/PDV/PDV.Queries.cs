@@ -27,6 +27,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadNotasCreditoQueries();
             LoadConsolidacionQueries();
             LoadDevolucionesQueries();
+            LoadPedidosQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
