@@ -24,8 +24,8 @@ namespace RallaTor.Tests.Tienda
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'K1CAJERO'",
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'K1CAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'K1CAJERO'",
-                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98401 AND 98405",
-                 "DELETE FROM DOC_VALES WHERE VALE BETWEEN 98401 AND 98405",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 96401 AND 96405",
+                 "DELETE FROM DOC_VALES WHERE VALE BETWEEN 96401 AND 96405",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('SPIV', 'SPIC')",
                  "DELETE FROM WMS_SKUS_X_OFERTA_NX1 WHERE OFERTA IN (9841, 9842)",
                  "DELETE FROM WMS_OFERTAS_NX1 WHERE OFERTA IN (9841, 9842)",
@@ -41,18 +41,18 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) SELECT 1, 'CF', 'Consumidor Final', 'X' FROM DUAL " +
                  "WHERE NOT EXISTS (SELECT 1 FROM WMS_SOCIOS WHERE SOCIO = 1)",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
-                 "(98401, 'K1MART', 'Martillo K1', 1, 4500), (98402, 'K1FOCO', 'Foco K1', 1, 1250), (98403, 'K1DEST', 'Destornillador K1', 1, 6900), " +
-                 "(98404, 'K1VALE', 'Canje de vale K1', 1, 0), (98405, 'K1CERT', 'Certificado de regalo K1', 1, 0)",
-                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('SPIV', '98404'), ('SPIC', '98405')",
+                 "(96401, 'K1MART', 'Martillo K1', 1, 4500), (96402, 'K1FOCO', 'Foco K1', 1, 1250), (96403, 'K1DEST', 'Destornillador K1', 1, 6900), " +
+                 "(96404, 'K1VALE', 'Canje de vale K1', 1, 0), (96405, 'K1CERT', 'Certificado de regalo K1', 1, 0)",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('SPIV', '96404'), ('SPIC', '96405')",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT p, v FROM (SELECT 'MDSE' p, 'NO' v UNION ALL SELECT 'UMDG', 'X') t " +
                  "WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = t.p)",
                  // vouchers: 5,000 issued; voided; used; expired yesterday
-                 "INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, MONTO, VENCE_EL) VALUES (98401, 'E', 'D', 5000, ADDDATE(TRUNC(SYSDATE), 30)), " +
-                 "(98402, 'A', 'D', 100, NULL), (98403, 'C', 'D', 100, NULL), (98404, 'E', 'D', 100, ADDDATE(TRUNC(SYSDATE), -1)), (98405, 'E', 'D', 1000, NULL)",
+                 "INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, MONTO, VENCE_EL) VALUES (96401, 'E', 'D', 5000, ADDDATE(TRUNC(SYSDATE), 30)), " +
+                 "(96402, 'A', 'D', 100, NULL), (96403, 'C', 'D', 100, NULL), (96404, 'E', 'D', 100, ADDDATE(TRUNC(SYSDATE), -1)), (96405, 'E', 'D', 1000, NULL)",
                  // three bulbs for the price of two, valid today; an offer on the hammer that ended yesterday
                  "INSERT INTO WMS_OFERTAS_NX1 (OFERTA, TIPO, DESCRIPCION, VALIDA_DESDE, VALIDA_HASTA) VALUES " +
                  "(9841, 'NX1', '3 focos por 2', ADDDATE(TRUNC(SYSDATE), -1), ADDDATE(TRUNC(SYSDATE), 30)), (9842, 'NX1', 'Martillos', ADDDATE(TRUNC(SYSDATE), -9), ADDDATE(TRUNC(SYSDATE), -1))",
-                 "INSERT INTO WMS_SKUS_X_OFERTA_NX1 (OFERTA, SKU, CANTIDAD, PRECIO) VALUES (9841, 98402, 3, 2500), (9842, 98401, 2, 5000)");
+                 "INSERT INTO WMS_SKUS_X_OFERTA_NX1 (OFERTA, SKU, CANTIDAD, PRECIO) VALUES (9841, 96402, 3, 2500), (9842, 96401, 2, 5000)");
         }
 
         public PedidosTests() : base("K1CAJERO")
@@ -150,7 +150,7 @@ namespace RallaTor.Tests.Tienda
                 Assert.Equal(0, pos.DsPedido.WMS_DOCUMENTOS.Count);
                 Assert.Equal("G|5750|2", Scalar("SELECT ESTADO || '|' || ROUND(TOTAL) || '|' || (SELECT COUNT(1) FROM WMS_SKUS_X_DOCUMENTO l " +
                                                  "WHERE l.DOCUMENTO = d.DOCUMENTO) FROM WMS_DOCUMENTOS d WHERE DOCUMENTO = " + pedido));
-                Assert.Equal("G|6900|98403", Scalar("SELECT d.ESTADO || '|' || ROUND(d.TOTAL) || '|' || l.SKU FROM WMS_DOCUMENTOS d, WMS_SKUS_X_DOCUMENTO l " +
+                Assert.Equal("G|6900|96403", Scalar("SELECT d.ESTADO || '|' || ROUND(d.TOTAL) || '|' || l.SKU FROM WMS_DOCUMENTOS d, WMS_SKUS_X_DOCUMENTO l " +
                                                      "WHERE l.DOCUMENTO = d.DOCUMENTO AND d.DOCUMENTO_PADRE2 = " + pedido));
             }
             finally
@@ -223,10 +223,10 @@ namespace RallaTor.Tests.Tienda
             frmMainPOS pos = Pos("K1FOCO");
             try
             {
-                Assert.Equal(new[] { "No se encontró el vale o certificado 98499" }, Canje(pos, "98499"));
-                Assert.Equal(new[] { "El vale o certificado 98402 está anulado" }, Canje(pos, "98402"));
-                Assert.Equal(new[] { "El vale o certificado 98403 ya fue canjeado" }, Canje(pos, "98403"));
-                Assert.Equal(new[] { "La fecha de vencimiento del vale/certificado de regalo fue el " + DateTime.Today.AddDays(-1).ToShortDateString() }, Canje(pos, "98404"));
+                Assert.Equal(new[] { "No se encontró el vale o certificado 96499" }, Canje(pos, "96499"));
+                Assert.Equal(new[] { "El vale o certificado 96402 está anulado" }, Canje(pos, "96402"));
+                Assert.Equal(new[] { "El vale o certificado 96403 ya fue canjeado" }, Canje(pos, "96403"));
+                Assert.Equal(new[] { "La fecha de vencimiento del vale/certificado de regalo fue el " + DateTime.Today.AddDays(-1).ToShortDateString() }, Canje(pos, "96404"));
                 Assert.Equal(new[] { "K1FOCO:1:1250" }, Lines(pos));
 
                 // a certificate of 1,000 sold first (its voucher not saved yet); 5,000 against the 2,250 to pay: the order
@@ -238,18 +238,18 @@ namespace RallaTor.Tests.Tienda
                     d.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.DialogResult == DialogResult.None).PerformClick();
                     generados.Add(d.ValeGenerado);
                 }))
-                    Assert.Empty(Canje(pos, "98401"));
+                    Assert.Empty(Canje(pos, "96401"));
                 Assert.Equal(new[] { "K1FOCO:1:1250", "K1CERT:1:1000", "K1VALE:1:-2250" }, Lines(pos));
                 Assert.Equal(0m, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL);
-                DsPDV.DOC_VALESRow usado = pos.DsVale.DOC_VALES.FindByVALE(98401), saldo = pos.DsVale.DOC_VALES.FindByVALE(generados.Single().Value);
+                DsPDV.DOC_VALESRow usado = pos.DsVale.DOC_VALES.FindByVALE(96401), saldo = pos.DsVale.DOC_VALES.FindByVALE(generados.Single().Value);
                 Assert.Equal("C|Modified", usado.ESTADO + "|" + usado.RowState);
-                Assert.Equal("E|2750|98401|D", saldo.ESTADO + "|" + saldo.MONTO.ToString("0") + "|" + saldo.VALE_PADRE + "|" + saldo.TIPO);
+                Assert.Equal("E|2750|96401|D", saldo.ESTADO + "|" + saldo.MONTO.ToString("0") + "|" + saldo.VALE_PADRE + "|" + saldo.TIPO);
                 Assert.Equal(3, pos.DsVale.DOC_VALES.Count);
-                Assert.Equal("E", Scalar("SELECT ESTADO FROM DOC_VALES WHERE VALE = 98401"));
+                Assert.Equal("E", Scalar("SELECT ESTADO FROM DOC_VALES WHERE VALE = 96401"));
 
                 // the same voucher again, or another with nothing left to pay
-                Assert.Equal(new[] { "El vale o certificado 98401 ya fue canjeado" }, Canje(pos, "98401"));
-                Assert.Equal(new[] { "El pedido no tiene saldo por pagar" }, Canje(pos, "98405"));
+                Assert.Equal(new[] { "El vale o certificado 96401 ya fue canjeado" }, Canje(pos, "96401"));
+                Assert.Equal(new[] { "El pedido no tiene saldo por pagar" }, Canje(pos, "96405"));
             }
             finally
             {
@@ -272,7 +272,7 @@ namespace RallaTor.Tests.Tienda
         [Fact]
         public void F9_SellsAGiftCertificate_F8_RedeemsAVoucher_InvoicingIssuesTheOneAndUsesTheOther()
         {
-            Exec("UPDATE DOC_VALES SET ESTADO = 'E' WHERE VALE = 98405");
+            Exec("UPDATE DOC_VALES SET ESTADO = 'E' WHERE VALE = 96405");
             box.Answer = text => text.Contains("intentar de nuevo") ? DialogResult.Cancel : DialogResult.OK;
             frmMainPOS pos = Pos("K1MART");
             try
@@ -281,7 +281,7 @@ namespace RallaTor.Tests.Tienda
                 Assert.Equal("0", Field(pos, "GiftCard"));
                 DsPDV.DOC_VALESRow certificado = pos.DsVale.DOC_VALES.Cast<DsPDV.DOC_VALESRow>().Single();
                 Assert.Equal("A|P|10000|Ana|Luis", certificado.TIPO + "|" + certificado.ESTADO + "|" + certificado.MONTO.ToString("0") + "|" + certificado.A_NOMBRE_DE + "|" + certificado.DE_PARTE_DE);
-                Assert.Empty(Canje(pos, "98405"));
+                Assert.Empty(Canje(pos, "96405"));
                 Assert.Equal(new[] { "K1MART:1:4500", "K1CERT:1:10000", "K1VALE:1:-1000" }, Lines(pos));
                 Assert.Equal(certificado.VALE, pos.DsPedido.TDA_DETALLE_PEDIDO[1].VALE);
                 decimal pedido = pos.Order, vale = certificado.VALE;
@@ -294,7 +294,7 @@ namespace RallaTor.Tests.Tienda
                     Key(pos, Keys.F12);
                 object factura = Scalar("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido);
                 Assert.Equal("E|" + factura + "|10000", Scalar("SELECT ESTADO || '|' || FACTURA_COBRO || '|' || ROUND(MONTO) FROM DOC_VALES WHERE VALE = " + vale));
-                Assert.Equal("C", Scalar("SELECT ESTADO FROM DOC_VALES WHERE VALE = 98405"));
+                Assert.Equal("C", Scalar("SELECT ESTADO FROM DOC_VALES WHERE VALE = 96405"));
             }
             finally
             {

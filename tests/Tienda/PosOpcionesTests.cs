@@ -28,7 +28,7 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD, VENDEDOR) VALUES ('O1CAJERO', 'Cajero O1', 'o1', 'X')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('O1CAJERO', 'O1CAJA')",
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'O1CAJA'), ('TDA_Donacion', 'O1CAJA'), " +
-                 "('TDA_RecEfectivoEmpresa', 'O1CAJA'), ('TDA_ConsultaEfectivoEmpresa', 'O1CAJA')",
+                 "('TDA_RecEfectivoEmpresa', 'O1CAJA'), ('TDA_ConsultaEfectivoEmpresa', 'O1CAJA'), ('TDA_OfferOptions', 'O1CAJA')",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
                  "(96501, 'O1MART', 'Martillo O1', 'S', 1, 4500), (96502, 'O1DONA', 'Donacion O1', 'N', 1, 0)",
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (96501, 'O1', 'Credi-E O1', 'X')",
@@ -203,6 +203,26 @@ namespace RallaTor.Tests.Tienda
                 Check();
             }
             Assert.Equal("0:Ticket", Scalar("SELECT TIPO_IMPRESION || ':' || IMPRESORA FROM WMS_GARANTIAS_X_CLASIFICACION WHERE CLASIFICACION = 96701"));
+        }
+
+        [Fact]
+        public void AltW_CrediE_LinksTheOrderToTheCrediECustomer_AgainUnlinks_AnEmptyOrderIsRefused()
+        {
+            using (frmMainPOS pos = OpenPos())
+            {
+                Key(pos, Keys.Alt | Keys.W);  // the offers are worked out again after each try, as the code does
+                Assert.Equal(new[] { "No puedes asociar el cliente si no tienes productos", "No ha ingresado ningún producto al pedido" }, box.Shown);
+
+                Type(pos, "O1MART");
+                decimal documento = pos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO;
+                Key(pos, Keys.Alt | Keys.W);
+                Assert.Equal(96501m, Convert.ToDecimal(Scalar("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
+                Assert.Equal(96501m, pos.DsPedido.WMS_DOCUMENTOS[0].SOCIO);
+
+                Key(pos, Keys.Alt | Keys.W);
+                Assert.Equal(1m, Convert.ToDecimal(Scalar("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento)));
+                Assert.Equal(2, box.Shown.Count);
+            }
         }
     }
 

@@ -68,9 +68,7 @@ namespace RallaTor.DAL.Oracle.PDV
 			WHERE  DOCUMENTO = &&DOCUMENTO&& AND SKU = &&SKU&& AND FECHA_ANULACION IS NULL AND CANTIDAD <> 0");
 
             //******* Apartado: offers and discounts taken off the order, the layaway discount ***********
-            base.QueryMap.Add("DeleteOfferToDocument", @"
-			UPDATE WMS_SKUS_X_DOCUMENTO SET TIPO_BONIFICACION = NULL, FECHA_BONIFICACION = NULL
-			WHERE  DOCUMENTO = &&DOCUMENTO&& AND TIPO_BONIFICACION IS NOT NULL");
+            // (DeleteOfferToDocument, the offers taken off the order, is in PDV.Queries.Pedidos.cs.)
             base.QueryMap.Add("DeleteDiscountToDocument", @"
 			UPDATE WMS_SKUS_X_DOCUMENTO SET DESCUENTO = NULL WHERE DOCUMENTO = &&DOCUMENTO&& AND DESCUENTO IS NOT NULL");
             // Customer (C) or employee (E) layaway discount: the percent of parameter DACL or DAEM on each line.
