@@ -785,3 +785,6 @@ CREATE PACKAGE BODY WMS_P_DOCUMENTOS AS
 END;
 //
 DELIMITER ;
+
+-- Retiros (frmRetiros, the close's F11): the numbers of the shift's cash withdrawals (WMS_RETIROS).
+CREATE SEQUENCE WMS_S_RETIRO START WITH 1;

@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RallaTor.GUI;
+using RallaTor.Tests.Data;
+using static RallaTor.Tests.Data.Database;
+using RallaTor.Tienda;
+using RallaTor.Tienda.MainForms.Forms;
+using RallaTor.Utils;
+using Xunit;
+
+namespace RallaTor.Tests.Tienda
+{
+    // The rest of the close of the shift (frmCierreJornada as the login's F10 opens it): withdrawals (F11), the
+    // summary (F10), the count of a payment type, the cashier register, the consolidated close, Credi-E and the
+    // card-terminal closing. Its own cashier, with an open shift of 10,000 and a sale paid 19,250 in cash and 5,000
+    // by card; the summary page (TJPO other than D) while a test runs.
+    public class CierreJornadaTests : ScreenTest
+    {
+        static CierreJornadaTests()
+        {
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'J2CAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'J2CAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'J2CAJERO'",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD) VALUES ('J2CAJERO', 'Cajero', 'J2', 'j2')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('J2CAJERO', 'J2CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Payments', 'J2CAJA'), ('TDA_ClosePOS', 'J2CAJA'), ('TDA_Retiros', 'J2CAJA')",
+                 "INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('MOBA', '1'), ('MOAL', '2')",
+                 "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_HIGH_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02) VALUES " +
+                 "('TIPO PAGO', '1', NULL, 'Tarjeta', NULL, NULL), ('TIPO PAGO', '3', NULL, 'Efectivo', NULL, NULL), " +
+                 "('TIPO PAGO CIERRE', '1', '1', 'Tarjeta', 1, NULL), ('MONEDA', '1', NULL, 'Colones', NULL, NULL), ('MONEDA', '2', NULL, 'Dólares', NULL, NULL)",
+                 "INSERT IGNORE INTO PAR_EQUIVALENCIAS (TIPO_UNIDAD, UNIDAD_ORIGEN, UNIDAD_DESTINO, FACTOR) VALUES ('M', '2', '1', 510)");
+        }
+
+        readonly decimal jornada;
+
+        public CierreJornadaTests() : base("J2CAJERO")
+        {
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'J2CAJERO'",
+                 "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'TJPO'",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('TJPO', 'E')");
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "J2CAJERO", "MONTO", "10000", "CAJA", Program.Caja.ToString()), "PDV");
+            jornada = Program.Jornada.Value;
+            decimal doc = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO"));
+            Exec("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, JORNADA, CAJA, TOTAL, SITUACION) VALUES (" + doc + ", 'F', " + jornada + ", " + Program.Caja + ", 24250, 1)",
+                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR) VALUES (" + doc + ", 1, 3, 19250), (" + doc + ", 2, 1, 5000)");
+        }
+
+        public override void Dispose()
+        {
+            Exec("DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'TJPO'");
+            base.Dispose();
+        }
+
+        static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+        static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
+        static void Click(frmCierreJornada f, string handler) { Call(f, handler, null, EventArgs.Empty); }
+
+        // While the code under test waits on a modal form, does what act says, once, to each one of type T shown.
+        static Timer Answer<T>(Action<T> act) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            List<T> done = new List<T>();
+            t.Tick += delegate
+            {
+                foreach (T f in Application.OpenForms.OfType<T>().ToList())
+                    if (f.Visible && !done.Contains(f)) { done.Add(f); act(f); return; }
+            };
+            t.Start();
+            return t;
+        }
+
+        static frmCierreJornada Cierre()
+        {
+            frmCierreJornada f = new frmCierreJornada();  // as the login's F10
+            f.Init(null);
+            f.Show();
+            return f;
+        }
+
+        static DataRow JornadaE(frmCierreJornada f) { return ((DataSet)Field(f, "dsArqueos1")).Tables["JORNADASE"].Rows[0]; }
+
+        [Fact]
+        public void F11_Retiros_MoreThanTheTillHoldsIsRefused_TheWithdrawalCountsInTheClose()
+        {
+            using (frmCierreJornada f = Cierre())
+            {
+                Assert.Equal(0m, Convert.ToDecimal(JornadaE(f)["TOTAL_RETIROS"]));
+                List<object> saved = new List<object>();
+                using (Timer t = Answer<frmRetiros>(r =>
+                {
+                    // the till holds 10,000 + 19,250: 30,000 is refused, 5,000 with its deposit slip is saved
+                    ((DevExpress.XtraEditors.TextEdit)Field(r, "txtDocumento")).EditValue = "D-1";
+                    ((DevExpress.XtraEditors.TextEdit)Field(r, "txtMonto")).EditValue = 30000m;
+                    saved.Add(Call(r, "Guardar"));
+                    ((DevExpress.XtraEditors.TextEdit)Field(r, "txtMonto")).EditValue = 5000m;
+                    saved.Add(Call(r, "Guardar"));
+                    r.DialogResult = DialogResult.OK;
+                }))
+                    Click(f, "btnRetiros_Click");
+                Assert.Equal(new object[] { false, true }, saved);
+                Assert.Equal(new[] { "El monto del retiro es mayor que el efectivo en caja" }, box.Shown);
+                Assert.Equal("5000.00:D-1:1:J2CAJERO", Scalar("SELECT DEPOSITO || ':' || NO_DEPOSITO || ':' || MONEDA || ':' || CREADO_POR FROM WMS_RETIROS WHERE JORNADA = " + jornada));
+                // reloaded: what the cashier hands over counts the withdrawal, the surplus too
+                Assert.Equal(5000m, Convert.ToDecimal(JornadaE(f)["TOTAL_RETIROS"]));
+                Assert.Equal(5000m, Convert.ToDecimal(JornadaE(f)["TOTAL_USUARIO"]));
+                Assert.Equal(5000m - 24250m, Convert.ToDecimal(JornadaE(f)["SOBRANTE"]));
+            }
+        }
+    }
+}
