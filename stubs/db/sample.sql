@@ -117,3 +117,6 @@ INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
 
 -- Retiros: the cashier enters the shift's cash withdrawals.
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Retiros', 'CAJA');
+
+-- Resumen de Jornada: the cashier prints the shift's summary from the close (F10).
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_ResumenJornada', 'CAJA');

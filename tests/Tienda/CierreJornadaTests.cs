@@ -110,5 +110,21 @@ namespace RallaTor.Tests.Tienda
                 Assert.Equal(5000m - 24250m, Convert.ToDecimal(JornadaE(f)["SOBRANTE"]));
             }
         }
+
+        [Fact]
+        public void F10_Resumen_ShowsAndPrintsTheCountByPaymentType_WithdrawalsAndTotal()
+        {
+            using (frmCierreJornada f = Cierre())
+            {
+                Exec("UPDATE WMS_PAGOS_X_JORNADA SET MONTO = CASE TIPO_PAGO WHEN 3 THEN 19000 WHEN 1 THEN 5000 END WHERE JORNADA = " + jornada,
+                     "INSERT INTO WMS_RETIROS (IDRETIRO, JORNADA, DEPOSITO, MONEDA) VALUES (WMS_S_RETIRO.NEXTVAL, " + jornada + ", 10, 2)");
+                List<string> lineas = null;
+                using (Timer t = Answer<frmResumenJornada>(r => { lineas = (List<string>)Call(r, "Lineas"); r.DialogResult = DialogResult.Cancel; }))
+                    Click(f, "btnImprimir_Click");
+                Assert.Equal("Resumen de Jornada", lineas[0]);
+                Assert.Equal(new[] { "Tarjeta:5,000.00", "Efectivo:19,000.00", "Retiros:5,100.00", "Total:24,000.00" },
+                    lineas.Skip(3).Select(l => l.Substring(0, 20).Trim() + ":" + l.Substring(20).Trim()));
+            }
+        }
     }
 }
