@@ -126,5 +126,22 @@ namespace RallaTor.Tests.Tienda
                     lineas.Skip(3).Select(l => l.Substring(0, 20).Trim() + ":" + l.Substring(20).Trim()));
             }
         }
+
+        [Fact]
+        public void Arqueo_TheFocusedTypesDocumentsOfTheShift_VoidedLeftOut()
+        {
+            decimal anulado = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO"));
+            Exec("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, JORNADA, CAJA, TOTAL, SITUACION) VALUES (" + anulado + ", 'F', " + jornada + ", " + Program.Caja + ", 700, 11)",
+                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR) VALUES (" + anulado + ", 1, 3, 700)");
+            using (frmCierreJornada f = Cierre())
+            {
+                DevExpress.XtraGrid.Views.Grid.GridView v = (DevExpress.XtraGrid.Views.Grid.GridView)Field(f, "gridView1");
+                for (int i = 0; i < v.RowCount; i++) if (Convert.ToDecimal(v.GetRowCellValue(i, "TIPO_PAGO")) == 3) v.FocusedRowHandle = i;
+                DataTable documentos = null;
+                using (Timer t = Answer<frmArqueoJornada>(a => { documentos = (DataTable)Field(a, "documentos"); a.DialogResult = DialogResult.Cancel; }))
+                    Click(f, "btnArqueo_Click");
+                Assert.Equal(new[] { "19250" }, documentos.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["VALOR"]).ToString("0")));
+            }
+        }
     }
 }
