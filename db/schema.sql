@@ -788,3 +788,14 @@ DELIMITER ;
 
 -- Retiros (frmRetiros, the close's F11): the numbers of the shift's cash withdrawals (WMS_RETIROS).
 CREATE SEQUENCE WMS_S_RETIRO START WITH 1;
+
+-- Registro por Cajero (frmCierreJornada, its tab): the cashiers' registers by category and their manual documents,
+-- with the shift's till, cashier and day, for its report and the store's consolidated close.
+CREATE VIEW WMS_V_REGISTRO_CAJEROS AS
+SELECT r.JORNADA, j.CAJA, j.USUARIO, TRUNC(j.FECHA_APERTURA) FECHA, r.RUBRO, CG_F_CODE_MEANING('RUBRO REGISTRO CAJERO', r.RUBRO) DESCRIPCION,
+       r.MONTO, r.CERRADO_EL
+FROM WMS_REGISTRO_CAJERO r, WMS_JORNADAS j WHERE j.JORNADA = r.JORNADA;
+CREATE VIEW WMS_V_DOCS_MANUALES AS
+SELECT m.JORNADA, j.CAJA, j.USUARIO, TRUNC(j.FECHA_APERTURA) FECHA, m.TIPO, CG_F_CODE_MEANING('TIPO DOCUMENTO MANUAL', m.TIPO) DESCRIPCION,
+       m.SERIE, m.FACTURA, m.MONTO
+FROM WMS_DOCS_MANUALES m, WMS_JORNADAS j WHERE j.JORNADA = m.JORNADA;

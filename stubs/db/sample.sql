@@ -120,3 +120,6 @@ INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Retiros', 'CAJA')
 
 -- Resumen de Jornada: the cashier prints the shift's summary from the close (F10).
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_ResumenJornada', 'CAJA');
+
+-- Registro por Cajero: the cashier saves and closes the shift's register.
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_AlmRegxCajero', 'CAJA');

@@ -31,7 +31,8 @@ namespace RallaTor.Tests.Tienda
                  "INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('MOBA', '1'), ('MOAL', '2')",
                  "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_HIGH_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02) VALUES " +
                  "('TIPO PAGO', '1', NULL, 'Tarjeta', NULL, NULL), ('TIPO PAGO', '3', NULL, 'Efectivo', NULL, NULL), " +
-                 "('TIPO PAGO CIERRE', '1', '1', 'Tarjeta', 1, NULL), ('MONEDA', '1', NULL, 'Colones', NULL, NULL), ('MONEDA', '2', NULL, 'Dólares', NULL, NULL)",
+                 "('TIPO PAGO CIERRE', '1', '1', 'Tarjeta', 1, NULL), ('MONEDA', '1', NULL, 'Colones', NULL, NULL), ('MONEDA', '2', NULL, 'Dólares', NULL, NULL), " +
+                 "('RUBRO REGISTRO CAJERO', 'DEP', NULL, 'Depósitos', NULL, NULL)",
                  "INSERT IGNORE INTO PAR_EQUIVALENCIAS (TIPO_UNIDAD, UNIDAD_ORIGEN, UNIDAD_DESTINO, FACTOR) VALUES ('M', '2', '1', 510)");
         }
 
@@ -141,6 +142,48 @@ namespace RallaTor.Tests.Tienda
                 using (Timer t = Answer<frmArqueoJornada>(a => { documentos = (DataTable)Field(a, "documentos"); a.DialogResult = DialogResult.Cancel; }))
                     Click(f, "btnArqueo_Click");
                 Assert.Equal(new[] { "19250" }, documentos.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["VALOR"]).ToString("0")));
+            }
+        }
+
+        // The tables of the report FrmReporte shows while the handler runs.
+        static List<DataTable> Reporte(frmCierreJornada f, string handler)
+        {
+            List<DataTable> tablas = null;
+            using (Timer t = Answer<FrmReporte>(r =>
+            {
+                var visor = r.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single();
+                tablas = ((CrystalDecisions.CrystalReports.Engine.ReportDocument)visor.ReportSource).Database.Tables.Select(x => (DataTable)x.DataSource).ToList();
+                r.Close();
+            }))
+                Click(f, handler);
+            return tablas;
+        }
+
+        [Fact]
+        public void RegistroPorCajero_EmptyIsNotClosed_ManualDocumentAddedAndReported_ThenClosed()
+        {
+            using (frmCierreJornada f = Cierre())
+            {
+                Click(f, "sbtnCerrarRC_Click");
+                Assert.Equal(new[] { "El registro por cajero no tiene documentos" }, box.Shown);
+                Assert.Equal("1", Scalar("SELECT CASE WHEN MAX(CERRADO_EL) IS NULL THEN '1' ELSE '0' END FROM WMS_REGISTRO_CAJERO WHERE JORNADA = " + jornada));
+
+                // F7: a manual invoice of 1,500
+                ((DevExpress.XtraVerticalGrid.Rows.EditorRow)Field(f, "rowTipo")).Properties.Value = "F";
+                ((DevExpress.XtraVerticalGrid.Rows.EditorRow)Field(f, "rowFactura")).Properties.Value = "M-7";
+                ((DevExpress.XtraVerticalGrid.Rows.EditorRow)Field(f, "rowMonto")).Properties.Value = "1500";
+                Click(f, "sbtnAgregar_Click");
+                List<DataTable> reporte = Reporte(f, "sbtnReporteRC_Click");
+                Assert.Equal(new[] { "WMS_V_REGISTRO_CAJEROS", "WMS_V_DOCS_MANUALES" }, reporte.Select(t => t.TableName));
+                Assert.Equal(new[] { "F:M-7:1500:J2CAJERO" }, reporte[1].Rows.Cast<DataRow>()
+                    .Select(r => r["TIPO"] + ":" + r["FACTURA"] + ":" + Convert.ToDecimal(r["MONTO"]).ToString("0") + ":" + r["USUARIO"]));
+
+                // F10: closed, and read-only from then on
+                box.Shown.Clear();
+                Click(f, "sbtnCerrarRC_Click");
+                Assert.Equal(new[] { "¿Desea cerrar el registro por cajero?" }, box.Shown);
+                Assert.Equal("0", CApp.bll.GetSingleValue("RegistCCerrado", Params("JORNADA", jornada.ToString()), "PDV"));
+                Assert.False(((Control)Field(f, "sbtnAgregar")).Enabled);
             }
         }
     }

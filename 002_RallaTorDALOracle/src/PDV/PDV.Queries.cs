@@ -13,6 +13,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadPagoQueries();
             LoadRetirosQueries();
             LoadArqueoQueries();
+            LoadRegCajeroQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"

@@ -49,6 +49,13 @@ namespace RallaTor.Tienda.MainForms.Forms
         private void sbtnCerrarRC_Click(object sender, EventArgs e)
         {
             if (!CApp.ValidateAccess("AlmRegxCajero", "Registro Por Cajero")) return;
+            QueryParams docs = new QueryParams();
+            docs.AddReplaceParam("JORNADA", Program.Jornada.ToString());
+            if (Convert.ToInt32(CApp.bll.GetSingleValue("DocumentosRegCajero", docs, "PDV")) == 0)
+            {
+                CApp.ShowMessage("El registro por cajero no tiene documentos", "Registro Por Cajero", true);
+                return;
+            }
             if (CApp.ShowMessage("¿Desea cerrar el registro por cajero?", "Registro Por Cajero", true, true) != System.Windows.Forms.DialogResult.OK) return;
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("JORNADA", Program.Jornada.ToString());
@@ -58,9 +65,26 @@ namespace RallaTor.Tienda.MainForms.Forms
             gcRubros.Enabled = vGridControl1.Enabled = false;
         }
 
+        /// <summary>
+        /// Report of the cashier register of the shift: its amounts by category and its manual documents (the views
+        /// WMS_V_REGISTRO_CAJEROS and WMS_V_DOCS_MANUALES), shown as the card transactions' report is.
+        /// </summary>
         private void sbtnReporteRC_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("Reporte de registro por cajero");
+            QueryParams qp = new QueryParams();
+            qp.AddReplaceParam("JORNADA", Program.Jornada.ToString());
+            System.Data.DataSet ds = new System.Data.DataSet("DSCierreConsol");
+            foreach (string vista in new[] { "WMS_V_REGISTRO_CAJEROS", "WMS_V_DOCS_MANUALES" })
+            {
+                System.Data.DataTable t = CApp.bll.getDataSet("PDV", vista, qp).Tables[0].Copy();
+                t.TableName = vista;
+                ds.Tables.Add(t);
+            }
+            CrystalDecisions.CrystalReports.Engine.ReportDocument reporte = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+            reporte.Load(CApp.ExeDir + "CRRegistroCajero.rpt");
+            reporte.SetDataSource(ds);
+            reporte.Refresh();
+            using (FrmReporte frm = new FrmReporte(reporte)) frm.ShowDialog();
         }
 
         private void btnCredCuotsEk_Click(object sender, EventArgs e)

@@ -359,8 +359,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.panelControl6.Height = 66;
             Col(this.gvRubros, this.colID, "colID", "Id", "ID");
             this.colID.Visible = false;
-            Col(this.gvRubros, this.colRUBRO, "colRUBRO", "Rubro", "RUBRO");
-            this.colRUBRO.ColumnEdit = this.repositoryItemLookUpEdit2;
+            Col(this.gvRubros, this.colRUBRO, "colRUBRO", "Rubro", "DESCRIPCION");
             this.colRUBRO.OptionsColumn.AllowEdit = false;
             Col(this.gvRubros, this.colMONTO1, "colMONTO1", "Monto", "MONTO");
             this.gcRubros.RepositoryItems.Add(this.repositoryItemLookUpEdit2);
