@@ -123,3 +123,6 @@ INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_ResumenJornada', 
 
 -- Registro por Cajero: the cashier saves and closes the shift's register.
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_AlmRegxCajero', 'CAJA');
+
+-- Diccionario: the languages the configuration offers (Idiomas.xml) by their code.
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('IDIOMA', 'ES', 'Español'), ('IDIOMA', 'EN', 'English');

@@ -14,6 +14,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadRetirosQueries();
             LoadArqueoQueries();
             LoadRegCajeroQueries();
+            LoadIdiomasQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
