@@ -145,6 +145,22 @@ namespace RallaTor.Tests.Tienda
             }
         }
 
+        [Fact]
+        public void AltE_CrediCuotas_TheShiftsCrediEPaymentsGoToTheCashiersSide()
+        {
+            decimal doc = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO"));
+            Exec("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, JORNADA, CAJA, TOTAL, SITUACION) VALUES (" + doc + ", 'F', " + jornada + ", " + Program.Caja + ", 3000, 1)",
+                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR) VALUES (" + doc + ", 1, 34, 3000)");
+            using (frmCierreJornada f = Cierre())
+            {
+                Assert.Equal(27250m, Convert.ToDecimal(JornadaE(f)["TOTAL_SISTEMA"]));
+                Call(f, "frmCierreJornada_KeyDown", f, new KeyEventArgs(Keys.Alt | Keys.E));
+                Assert.Equal(3000m, Convert.ToDecimal(JornadaE(f)["CREDICUOTAS"]));
+                Assert.Equal(3000m, Convert.ToDecimal(JornadaE(f)["TOTAL_USUARIO"]));
+                Assert.Equal(3000m - 27250m, Convert.ToDecimal(JornadaE(f)["SOBRANTE"]));
+            }
+        }
+
         // The tables of the report FrmReporte shows while the handler runs.
         static List<DataTable> Reporte(frmCierreJornada f, string handler)
         {

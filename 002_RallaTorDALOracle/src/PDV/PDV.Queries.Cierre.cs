@@ -84,7 +84,7 @@ namespace RallaTor.DAL.Oracle.PDV
 
             // Amounts of movements this database does not record (FONABE returns, top-ups and services, petty cash,
             // gift cards, Credix, credit payments and instalments): none, so zero.
-            foreach (string q in new[] { "WMS_F_FONABE", "TotalRecargas_ServP", "TotalCajaCH", "TotalGiftCard", "TotalPagoCredix", "Totalpagocredi", "TotalCrediCuotas" })
+            foreach (string q in new[] { "WMS_F_FONABE", "TotalRecargas_ServP", "TotalCajaCH", "TotalGiftCard", "TotalPagoCredix", "Totalpagocredi" })
                 base.QueryMap.Add(q, "SELECT 0 FROM DUAL");
 
             //******* Arqueos ***********

@@ -15,6 +15,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadArqueoQueries();
             LoadRegCajeroQueries();
             LoadIdiomasQueries();
+            LoadCrediCuotasQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"

@@ -87,9 +87,16 @@ namespace RallaTor.Tienda.MainForms.Forms
             using (FrmReporte frm = new FrmReporte(reporte)) frm.ShowDialog();
         }
 
+        /// <summary>
+        /// Alt+E: the Credi-E instalment payments of the shift (TotalCrediCuotas, as the expected total reads them)
+        /// go to the cashier's side of the summary, which the cashier cannot count in the till.
+        /// </summary>
         private void btnCredCuotsEk_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("Credi Cuotas en cierre de jornada");
+            QueryParams qp = new QueryParams();
+            qp.AddReplaceParam("JORNADA", Program.Jornada.ToString());
+            dsArqueos1.JORNADASE.Rows[0]["CrediCuotas"] = Convert.ToDecimal(Helpers.Nvl(CApp.bll.GetSingleValue("TotalCrediCuotas", qp, "PDV"), 0));
+            RefreshAmounts();
         }
 
         // The consolidated close (page "Cierre Consolidado") is a job of its own.
