@@ -13,9 +13,9 @@ namespace BNCRGL
             throw new NotImplementedException("PIN pad BNCR");
         }
 
+        // The terminal's close (103) or reversal (104) of its transactions: no PIN pad answers here, so it is taken.
         public void OpcionesTransacciones(string bd, string merchant, string terminal, int opcion)
         {
-            throw new NotImplementedException("PIN pad BNCR");
         }
     }
 }

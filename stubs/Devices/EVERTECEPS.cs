@@ -8,9 +8,10 @@ namespace EVERTECEPS
     {
         public EVERTECEPS(string bd) { }
 
+        // The link's echo test: with no switch to reach, the message comes back as sent.
         public string EchoTest(string mensaje)
         {
-            throw new NotImplementedException("EVERTEC EPS");
+            return mensaje;
         }
     }
 }

@@ -126,3 +126,8 @@ INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_AlmRegxCajero', '
 
 -- Diccionario: the languages the configuration offers (Idiomas.xml) by their code.
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('IDIOMA', 'ES', 'Español'), ('IDIOMA', 'EN', 'English');
+
+-- CierreTarjetas: the till's BNCR terminal (issuer 2), the EVERTEC link of the echo test (BDW).
+INSERT IGNORE INTO WMS_DATOS_BANCARIOS_CAJA (CAJA, EMISOR, MERCHANT, MERCHANT_NUMBER, TERMINAL_NUMBER) VALUES (1, 2, 'BNCR', '100200300', 'T0001');
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES ('BDW', 'EPS', 'Enlace EVERTEC de la prueba de eco');
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_CierreTrans', 'CAJA');

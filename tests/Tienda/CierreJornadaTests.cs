@@ -161,6 +161,38 @@ namespace RallaTor.Tests.Tienda
             }
         }
 
+        // F5 with the option of FrmOpcionesTrans given, accepted with its F12.
+        static Timer Opcion(string radio)
+        {
+            return Answer<FrmOpcionesTrans>(o => { ((RadioButton)Field(o, radio)).Checked = true; Call(o, "btnAceptar_Click", null, null); });
+        }
+
+        [Fact]
+        public void F5_CierreTarjetas_PendingBlocksTheClose_Report_TerminalClose103_Echo()
+        {
+            Exec("UPDATE WMS_PAGO_DOCUMENTOS SET EMISOR = 2, TARJETA = '4111' WHERE TIPO_PAGO = 1 AND DOCUMENTO IN (SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE JORNADA = " + jornada + ")",
+                 "DELETE FROM WMS_DATOS_BANCARIOS_CAJA", "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'BDW'",
+                 "INSERT INTO WMS_DATOS_BANCARIOS_CAJA (CAJA, EMISOR, MERCHANT, MERCHANT_NUMBER, TERMINAL_NUMBER) VALUES (" + Program.Caja + ", 2, 'M', '1', 'T1')",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('BDW', 'EPS')");
+            using (frmCierreJornada f = Cierre())
+            {
+                Click(f, "btnCerrarJornada_Click");
+                Assert.Equal(new[] { "Antes de cerrar la jornada, debe hacer el cierre de tarjetas" }, box.Shown);
+
+                List<DataTable> reporte;
+                using (Timer t = Opcion("rbtnRepTrans")) reporte = Reporte(f, "sbtnCierreTarj_Click");
+                Assert.Equal(new[] { "4111:5000:" }, reporte[0].Rows.Cast<DataRow>().Select(r => r["TARJETA"] + ":" + Convert.ToDecimal(r["VALOR"]).ToString("0") + ":" + r["CERRADO_EL"]));
+
+                box.Shown.Clear();
+                using (Timer t = Opcion("rbtnCierreTrans")) Click(f, "sbtnCierreTarj_Click");
+                Assert.Equal("J2CAJERO", Scalar("SELECT MIN(CERRADO_POR) FROM WMS_CIERRES_TRANS c, WMS_DOCUMENTOS d WHERE d.DOCUMENTO = c.DOCUMENTO AND d.JORNADA = " + jornada));
+                Assert.Equal(0m, Convert.ToDecimal(CApp.bll.GetSingleValue("TieneTrans", Params("CAJA", Program.Caja.ToString(), "USUARIO", "J2CAJERO"), "PDV")));
+
+                using (Timer t = Opcion("rbtnEcho")) Click(f, "sbtnCierreTarj_Click");
+                Assert.Equal("¡Prueba exitosa!", box.Shown.Last());
+            }
+        }
+
         // The tables of the report FrmReporte shows while the handler runs.
         static List<DataTable> Reporte(frmCierreJornada f, string handler)
         {

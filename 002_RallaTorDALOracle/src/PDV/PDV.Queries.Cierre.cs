@@ -115,8 +115,6 @@ namespace RallaTor.DAL.Oracle.PDV
             base.QueryMap.Add("QuitarDocManual", "DELETE FROM WMS_DOCS_MANUALES WHERE JORNADA = &&JORNADA&& AND TIPO = '&&TIPO&&' AND FACTURA = '&&FACTURA&&'");
 
             //******* Cerrar la jornada ***********
-            // Card transactions waiting for the bank's close (BNCR, an outside service): none are recorded here.
-            base.QueryMap.Add("TieneTrans", "SELECT 0 FROM DUAL");
             base.QueryMap.Add("CerrarJornada", @"
 			UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE, ESTADO = '&&ESTADO&&', CERRADA_POR = '&&USUARIO&&'
 			WHERE  JORNADA = &&JORNADA&& AND FECHA_CIERRE IS NULL");

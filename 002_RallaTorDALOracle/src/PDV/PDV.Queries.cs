@@ -16,6 +16,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadRegCajeroQueries();
             LoadIdiomasQueries();
             LoadCrediCuotasQueries();
+            LoadCierreTarjetasQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
