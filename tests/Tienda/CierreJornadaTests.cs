@@ -161,6 +161,46 @@ namespace RallaTor.Tests.Tienda
             }
         }
 
+        [Fact]
+        public void CierreConsolidado_TheDaysShifts_Saved_Reported_StoreClosedOnceNoOtherShiftIsOpen()
+        {
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE FECHA_CIERRE IS NULL AND JORNADA <> " + jornada,
+                 "DELETE FROM WMS_CIERRES_TIENDA",
+                 "INSERT INTO WMS_RETIROS (IDRETIRO, JORNADA, DEPOSITO, MONEDA, NO_DEPOSITO) VALUES (WMS_S_RETIRO.NEXTVAL, " + jornada + ", 5000, 1, 'D-9')",
+                 "INSERT INTO WMS_JORNADAS (JORNADA, CAJA, USUARIO, FECHA_APERTURA) VALUES (WMS_S_JORNADA.NEXTVAL, 99, 'J2OTRO', SYSDATE)",
+                 "INSERT INTO WMS_PAGOS_X_JORNADA (JORNADA, TIPO_PAGO, SISTEMA, MONTO) SELECT MAX(JORNADA), 3, 100, 100 FROM WMS_JORNADAS WHERE USUARIO = 'J2OTRO'");
+            using (frmCierreJornada f = Cierre())
+            {
+                Exec("UPDATE WMS_PAGOS_X_JORNADA SET MONTO = 19000 WHERE TIPO_PAGO = 3 AND JORNADA = " + jornada);
+                var tab = (DevExpress.XtraTab.XtraTabControl)Field(f, "tabJornadas");
+                tab.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Field(f, "tpAsientoV");
+                Func<string[]> movimientos = () => ((DataTable)((DevExpress.XtraGrid.GridControl)Field(f, "gcMovimientos")).DataSource).Rows.Cast<DataRow>()
+                    .Where(r => Convert.ToDecimal(r["ID"]) == 3).Select(r => Convert.ToDecimal(r["DEBE"]).ToString("0") + ":" + Convert.ToDecimal(r["HABER"]).ToString("0")).ToArray();
+                // the current shift: cash declared 19,000 against 19,250 taken, the card's 5,000 not declared
+                Assert.Equal(new[] { "19000:19250" }, movimientos());
+                Assert.Equal((-5250m).ToString("n2"), ((Label)Field(f, "lblDiferencia")).Text);
+                Assert.Equal(new[] { "D-9:5000" }, ((DataTable)((DevExpress.XtraGrid.GridControl)Field(f, "gcDepositos")).DataSource).Rows.Cast<DataRow>()
+                    .Select(r => r["NO_DEPOSITO"] + ":" + Convert.ToDecimal(r["MONTO_COLONES"]).ToString("0")));
+                // the other till's shift chosen
+                ((ComboBox)Field(f, "cbxJornadas")).SelectedItem = Scalar("SELECT MAX(JORNADA) FROM WMS_JORNADAS WHERE USUARIO = 'J2OTRO'").ToString();
+                Call(f, "DatosCierreConsolidado");
+                Assert.Equal(new[] { "100:100" }, movimientos());
+
+                ((TextBox)Field(f, "txtObservaciones")).Text = "Sin novedad";
+                Click(f, "sbtnGuardarCC_Click");
+                Assert.Equal("Sin novedad:A", Scalar("SELECT OBSERVACIONES || ':' || ESTADO FROM WMS_CIERRES_TIENDA"));
+                Assert.Equal(new[] { "WMS_V_CIERRE_CONSOLIDADO", "WMS_V_DEPOSITOS" }, Reporte(f, "sbtnReporteCC_Click").Select(t => t.TableName));
+
+                // F2: not while another till's shift is open
+                box.Shown.Clear();
+                Click(f, "sbtnCierreTienda_Click");
+                Assert.Equal(new[] { "Hay jornadas abiertas en otras cajas, no se puede cerrar la tienda" }, box.Shown);
+                Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'J2OTRO'");
+                Click(f, "sbtnCierreTienda_Click");
+                Assert.Equal("C:J2CAJERO", Scalar("SELECT ESTADO || ':' || CERRADA_POR FROM WMS_CIERRES_TIENDA"));
+            }
+        }
+
         // F5 with the option of FrmOpcionesTrans given, accepted with its F12.
         static Timer Opcion(string radio)
         {

@@ -17,6 +17,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadIdiomasQueries();
             LoadCrediCuotasQueries();
             LoadCierreTarjetasQueries();
+            LoadCierreConsolidadoQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"

@@ -99,25 +99,85 @@ namespace RallaTor.Tienda.MainForms.Forms
             RefreshAmounts();
         }
 
-        // The consolidated close (page "Cierre Consolidado") is a job of its own.
+        /// <summary>
+        /// The store's consolidated close of the day of the current shift, on the page "Cierre Consolidado": the
+        /// day's shifts of every till, what the cashiers declared (Debe) against what the system took (Haber) by
+        /// payment type and their difference, the deposits (withdrawals) and the day's observations; all the day's
+        /// shifts when "Todas las jornadas" is checked, else the one chosen (the current shift at first).
+        /// </summary>
         private void DatosCierreConsolidado()
         {
-            throw new NotImplementedException("Cierre consolidado");
+            QueryParams qp = new QueryParams();
+            qp.AddReplaceParam("JORNADA", Program.Jornada.ToString());
+            string fecha = Helpers.ObjToStr(CApp.bll.GetSingleValue("FechaJornada", qp, "PDV"));
+            qp.AddReplaceParam("FECHA", fecha);
+            label5.Text = fecha;
+            if (cbxJornadas.Items.Count == 0)
+            {
+                foreach (System.Data.DataRow r in CApp.bll.getDataSet("PDV", "JornadasDia", qp).Tables[0].Rows) cbxJornadas.Items.Add(r["JORNADA"].ToString());
+                cbxJornadas.SelectedItem = Program.Jornada.ToString();
+            }
+            qp = new QueryParams();
+            qp.AddReplaceParam("FECHA", fecha);
+            qp.AddReplaceParam("JORNADA", chbxJornada.Checked || cbxJornadas.SelectedItem == null ? "NULL" : cbxJornadas.SelectedItem.ToString());
+            System.Data.DataTable movimientos = CApp.bll.getDataSet("PDV", "WMS_V_CIERRE_CONSOLIDADO", qp).Tables[0];
+            gcMovimientos.DataSource = movimientos;
+            gcDepositos.DataSource = CApp.bll.getDataSet("PDV", "WMS_V_DEPOSITOS", qp).Tables[0];
+            decimal diferencia = 0;
+            foreach (System.Data.DataRow r in movimientos.Rows) diferencia += Convert.ToDecimal(Helpers.Nvl(r["DEBE"], 0)) - Convert.ToDecimal(Helpers.Nvl(r["HABER"], 0));
+            lblDiferencia.Text = diferencia.ToString("n2");
+            txtObservaciones.Text = Helpers.ObjToStr(CApp.bll.GetSingleValue("ObservacionesCierre", qp, "PDV"));
         }
 
+        private QueryParams DiaCierre()
+        {
+            QueryParams qp = new QueryParams();
+            qp.AddReplaceParam("JORNADA", Program.Jornada.ToString());
+            qp.AddReplaceParam("FECHA", Helpers.ObjToStr(CApp.bll.GetSingleValue("FechaJornada", qp, "PDV")));
+            qp.AddReplaceParam("USUARIO", CApp.usuario);
+            qp.AddReplaceParam("OBSERVACIONES", Helpers.scm(txtObservaciones.Text));
+            return qp;
+        }
+
+        /// <summary>Saves the day's consolidated close with its observations.</summary>
         private void sbtnGuardarCC_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("Cierre consolidado");
+            CApp.bll.ExecuteSql("GuardarCierreConsolidado", DiaCierre(), "PDV");
+            CApp.ShowMessage("Datos almacenados", "Cierre Consolidado", true);
         }
 
+        /// <summary>Report of the consolidated close as shown: its movements and deposits.</summary>
         private void sbtnReporteCC_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("Cierre consolidado");
+            System.Data.DataSet ds = new System.Data.DataSet("DSCierreConsol");
+            foreach (DevExpress.XtraGrid.GridControl g in new[] { gcMovimientos, gcDepositos })
+            {
+                System.Data.DataTable t = ((System.Data.DataTable)g.DataSource).Copy();
+                t.TableName = g == gcMovimientos ? "WMS_V_CIERRE_CONSOLIDADO" : "WMS_V_DEPOSITOS";
+                ds.Tables.Add(t);
+            }
+            CrystalDecisions.CrystalReports.Engine.ReportDocument reporte = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+            reporte.Load(CApp.ExeDir + "CRCierreConsolidado.rpt");
+            reporte.SetDataSource(ds);
+            reporte.Refresh();
+            using (FrmReporte frm = new FrmReporte(reporte)) frm.ShowDialog();
         }
 
+        /// <summary>
+        /// F2: closes the store for the day, once no other till's shift of the day is open: the consolidated close
+        /// is saved and marked closed.
+        /// </summary>
         private void sbtnCierreTienda_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("Cierre consolidado");
+            QueryParams qp = DiaCierre();
+            if (Convert.ToInt32(CApp.bll.GetSingleValue("OtrasJornadasAbiertas", qp, "PDV")) > 0)
+            {
+                CApp.ShowMessage("Hay jornadas abiertas en otras cajas, no se puede cerrar la tienda", "Cierre Consolidado", true);
+                return;
+            }
+            if (CApp.ShowMessage("¿Está seguro de cerrar la tienda?", "Cierre Consolidado", true, true) != System.Windows.Forms.DialogResult.OK) return;
+            CApp.bll.ExecuteSql("GuardarCierreConsolidado", qp, "PDV");
+            CApp.bll.ExecuteSql("CerrarTienda", qp, "PDV");
         }
     }
 }

@@ -421,7 +421,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             Col(this.gvMovimientos, this.colID1, "colID1", "Id", "ID");
             this.colID1.Visible = false;
             Col(this.gvMovimientos, this.colRUBRO1, "colRUBRO1", "Rubro", "RUBRO");
-            this.colRUBRO1.ColumnEdit = this.repositoryItemLookUpEdit3;
             Col(this.gvMovimientos, this.colDEBE, "colDEBE", "Debe", "DEBE");
             Col(this.gvMovimientos, this.colHABER, "colHABER", "Haber", "HABER");
             this.gcMovimientos.RepositoryItems.Add(this.repositoryItemLookUpEdit3);
@@ -445,6 +444,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             Add(this.panelControl11, this.txtObservaciones, "txtObservaciones", null, 10, 30, 420, 70);
             this.txtObservaciones.Multiline = true;
             Add(this.panelControl11, this.sbtnRefrescar, "sbtnRefrescar", "Refrescar", 440, 8, 130, 44);
+            this.sbtnRefrescar.Click += delegate { this.DatosCierreConsolidado(); };
             Add(this.panelControl11, this.sbtnGuardarCC, "sbtnGuardarCC", "[F12] Guardar", 576, 8, 130, 44);
             this.sbtnGuardarCC.Click += new System.EventHandler(this.sbtnGuardarCC_Click);
             Add(this.panelControl11, this.sbtnReporteCC, "sbtnReporteCC", "[F11] Reporte", 712, 8, 130, 44);
