@@ -61,6 +61,11 @@ namespace RallaTor.Tienda.MainForms.Forms
         private void Guardar()
         {
             gvTraducciones.PostEditor();
+            if (codigo == "")
+            {
+                CApp.ShowMessage("Seleccione el idioma en la configuración", Text, true);
+                return;
+            }
             foreach (DataRow r in traducciones.Rows)
             {
                 if (r.RowState != DataRowState.Modified) continue;
