@@ -60,7 +60,7 @@ namespace RallaTor.Tests.Tienda
                 using (Timer t = Answer<frmIdiomas>(d =>
                 {
                     // the screen's own phrases are in the dictionary, untranslated: "[Esc] Salir" becomes "[Esc] Exit"
-                    botones.Add(d.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Last().Text);
+                    botones.Add(d.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text.StartsWith("[Esc]")).Text);
                     if (botones.Count > 1) { d.Close(); return; }
                     DataRow salir = ((DataTable)Field(d, "traducciones")).Rows.Cast<DataRow>().Single(r => (string)r["FRASE"] == "[Esc] Salir");
                     Assert.True(salir["TRADUCCION"] is DBNull);

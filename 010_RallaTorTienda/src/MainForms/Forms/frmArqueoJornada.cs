@@ -25,20 +25,10 @@ namespace RallaTor.Tienda.MainForms.Forms
         public frmArqueoJornada()
         {
             Name = "frmArqueoJornada";
-            Text = "Arqueo de Jornada";
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(520, 380);
-            gcDocumentos.MainView = gvDocumentos;
-            gvDocumentos.GridControl = gcDocumentos;
-            gvDocumentos.OptionsBehavior.Editable = false;
-            string[] campos = { "SERIE", "Serie", "NO_DOCUMENTO", "Documento", "FECHA_EMISION", "Fecha", "VALOR", "Monto" };
-            for (int i = 0; i < campos.Length; i += 2)
-                DesignerLayout.Col(gvDocumentos, new DevExpress.XtraGrid.Columns.GridColumn(), "col" + campos[i], campos[i + 1], campos[i]);
-            gcDocumentos.SetBounds(10, 10, 500, 300);
+            Dialogos.Lista(this, "Arqueo de Jornada", gcDocumentos, gvDocumentos, 500, 300, false,
+                new[] { "SERIE", "Serie", "NO_DOCUMENTO", "Documento", "FECHA_EMISION", "Fecha", "VALOR", "Monto" });
             lblTotal.SetBounds(10, 318, 380, 20);
-            SimpleButton salir = new SimpleButton { Text = "[Esc] Salir", Bounds = new Rectangle(395, 326, 115, 44), DialogResult = DialogResult.Cancel };
-            Controls.AddRange(new Control[] { gcDocumentos, lblTotal, salir });
-            CancelButton = salir;
+            Controls.Add(lblTotal);
             CApp.TraducirForm(this);
         }
 

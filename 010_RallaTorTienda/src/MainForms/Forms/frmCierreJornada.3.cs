@@ -80,8 +80,14 @@ namespace RallaTor.Tienda.MainForms.Forms
                 t.TableName = vista;
                 ds.Tables.Add(t);
             }
+            MostrarReporte("CRRegistroCajero.rpt", ds);
+        }
+
+        // The report file with the data set's tables, shown as the card transactions' report is.
+        private static void MostrarReporte(string archivo, System.Data.DataSet ds)
+        {
             CrystalDecisions.CrystalReports.Engine.ReportDocument reporte = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
-            reporte.Load(CApp.ExeDir + "CRRegistroCajero.rpt");
+            reporte.Load(CApp.ExeDir + archivo);
             reporte.SetDataSource(ds);
             reporte.Refresh();
             using (FrmReporte frm = new FrmReporte(reporte)) frm.ShowDialog();
@@ -156,11 +162,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 t.TableName = g == gcMovimientos ? "WMS_V_CIERRE_CONSOLIDADO" : "WMS_V_DEPOSITOS";
                 ds.Tables.Add(t);
             }
-            CrystalDecisions.CrystalReports.Engine.ReportDocument reporte = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
-            reporte.Load(CApp.ExeDir + "CRCierreConsolidado.rpt");
-            reporte.SetDataSource(ds);
-            reporte.Refresh();
-            using (FrmReporte frm = new FrmReporte(reporte)) frm.ShowDialog();
+            MostrarReporte("CRCierreConsolidado.rpt", ds);
         }
 
         /// <summary>

@@ -26,22 +26,9 @@ namespace RallaTor.Tienda.MainForms.Forms
         public frmIdiomas()
         {
             Name = "frmIdiomas";
-            Text = "Diccionario";
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(620, 460);
-            KeyPreview = true;
-            gcTraducciones.MainView = gvTraducciones;
-            gvTraducciones.GridControl = gcTraducciones;
-            DesignerLayout.Col(gvTraducciones, new DevExpress.XtraGrid.Columns.GridColumn(), "colFRASE", "Frase", "FRASE");
-            DesignerLayout.Col(gvTraducciones, new DevExpress.XtraGrid.Columns.GridColumn(), "colTRADUCCION", "Traducción", "TRADUCCION");
+            Dialogos.Lista(this, "Diccionario", gcTraducciones, gvTraducciones, 600, 380, true,
+                new[] { "FRASE", "Frase", "TRADUCCION", "Traducción" }, "[F12] Guardar", Keys.F12, (Action)Guardar);
             gvTraducciones.Columns[0].OptionsColumn.AllowEdit = false;
-            gcTraducciones.SetBounds(10, 10, 600, 380);
-            SimpleButton guardar = new SimpleButton { Text = "[F12] Guardar", Bounds = new Rectangle(370, 400, 115, 50) };
-            SimpleButton salir = new SimpleButton { Text = "[Esc] Salir", Bounds = new Rectangle(495, 400, 115, 50), DialogResult = DialogResult.Cancel };
-            guardar.Click += delegate { Guardar(); };
-            Controls.AddRange(new Control[] { gcTraducciones, guardar, salir });
-            CancelButton = salir;
-            KeyDown += delegate(object s, KeyEventArgs e) { if (e.KeyCode == Keys.F12) Guardar(); };
             CApp.TraducirForm(this);
         }
 

@@ -31,21 +31,9 @@ namespace RallaTor.Tienda.MainForms.Forms
         public frmResumenJornada()
         {
             Name = "frmResumenJornada";
-            Text = "Resumen de Jornada";
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(520, 400);
-            KeyPreview = true;
-            gcResumen.MainView = gvResumen;
-            gvResumen.GridControl = gcResumen;
-            gvResumen.OptionsBehavior.Editable = false;
-            gcResumen.SetBounds(10, 10, 500, 300);
+            Dialogos.Lista(this, "Resumen de Jornada", gcResumen, gvResumen, 500, 300, false, new string[0], "[F10] Imprimir", Keys.F10, (Action)Imprimir);
             lblTotal.SetBounds(10, 318, 500, 20);
-            SimpleButton imprimir = new SimpleButton { Text = "[F10] Imprimir", Bounds = new Rectangle(270, 346, 115, 44) };
-            SimpleButton salir = new SimpleButton { Text = "[Esc] Salir", Bounds = new Rectangle(395, 346, 115, 44), DialogResult = DialogResult.Cancel };
-            imprimir.Click += delegate { Imprimir(); };
-            Controls.AddRange(new Control[] { gcResumen, lblTotal, imprimir, salir });
-            CancelButton = salir;
-            KeyDown += delegate(object s, KeyEventArgs e) { if (e.KeyCode == Keys.F10) Imprimir(); };
+            Controls.Add(lblTotal);
             CApp.TraducirForm(this);
         }
 
