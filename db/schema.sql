@@ -1205,3 +1205,43 @@ BEGIN
 END;
 //
 DELIMITER ;
+
+-- Retiros (frmRetiros, the close's F11): the numbers of the shift's cash withdrawals (WMS_RETIROS).
+CREATE SEQUENCE WMS_S_RETIRO START WITH 1;
+
+-- Registro por Cajero (frmCierreJornada, its tab): the cashiers' registers by category and their manual documents,
+-- with the shift's till, cashier and day, for its report and the store's consolidated close.
+CREATE VIEW WMS_V_REGISTRO_CAJEROS AS
+SELECT r.JORNADA, j.CAJA, j.USUARIO, TRUNC(j.FECHA_APERTURA) FECHA, r.RUBRO, CG_F_CODE_MEANING('RUBRO REGISTRO CAJERO', r.RUBRO) DESCRIPCION,
+       r.MONTO, r.CERRADO_EL
+FROM WMS_REGISTRO_CAJERO r, WMS_JORNADAS j WHERE j.JORNADA = r.JORNADA;
+CREATE VIEW WMS_V_DOCS_MANUALES AS
+SELECT m.JORNADA, j.CAJA, j.USUARIO, TRUNC(j.FECHA_APERTURA) FECHA, m.TIPO, CG_F_CODE_MEANING('TIPO DOCUMENTO MANUAL', m.TIPO) DESCRIPCION,
+       m.SERIE, m.FACTURA, m.MONTO
+FROM WMS_DOCS_MANUALES m, WMS_JORNADAS j WHERE j.JORNADA = m.JORNADA;
+
+-- CierreTarjetas (FrmOpcionesTrans, the close's F5): the till's merchant, merchant number and terminal number by
+-- card issuer (EMISOR 2: BNCR); the card payments the terminal's close (103) took, when and by whom.
+CREATE TABLE WMS_DATOS_BANCARIOS_CAJA (
+  CAJA NUMBER(10) NOT NULL, EMISOR NUMBER(10) NOT NULL, MERCHANT VARCHAR2(50), MERCHANT_NUMBER VARCHAR2(50),
+  TERMINAL_NUMBER VARCHAR2(50), PRIMARY KEY (CAJA, EMISOR)
+);
+CREATE TABLE WMS_CIERRES_TRANS (
+  DOCUMENTO NUMBER(10) NOT NULL, LINEA NUMBER(10) NOT NULL, CERRADO_EL DATE, CERRADO_POR VARCHAR2(30), PRIMARY KEY (DOCUMENTO, LINEA)
+);
+
+-- CierreConsolidado (frmCierreJornada, page "Cierre Consolidado"): by day and shift, what the cashier declared
+-- (DEBE) and what the system took (HABER) of each payment type, and the deposits (the shifts' withdrawals) in
+-- their currency and the base one; the store's close of each day (ESTADO A abierto, C cerrado).
+CREATE VIEW WMS_V_CIERRE_CONSOLIDADO AS
+SELECT TRUNC(j.FECHA_APERTURA) FECHA, p.JORNADA, p.TIPO_PAGO ID, CG_F_CODE_MEANING('TIPO PAGO', p.TIPO_PAGO) RUBRO,
+       NVL(p.MONTO, 0) DEBE, NVL(p.SISTEMA, 0) HABER
+FROM WMS_PAGOS_X_JORNADA p, WMS_JORNADAS j WHERE j.JORNADA = p.JORNADA;
+CREATE VIEW WMS_V_DEPOSITOS AS
+SELECT TRUNC(j.FECHA_APERTURA) FECHA, r.JORNADA, r.MONEDA, r.DEPOSITO MONTO,
+       ROUND(r.DEPOSITO * NVL(WMS_F_EQUIVALENCIA('M', r.MONEDA, WMS_F_MONEDA_BASE(), 1), 1), 2) MONTO_COLONES, r.NO_DEPOSITO
+FROM WMS_RETIROS r, WMS_JORNADAS j WHERE j.JORNADA = r.JORNADA;
+CREATE TABLE WMS_CIERRES_TIENDA (
+  FECHA DATE NOT NULL, OBSERVACIONES VARCHAR2(2000), ESTADO VARCHAR2(1), MODIFICADO_POR VARCHAR2(30), MODIFICADO_EL DATE,
+  CERRADA_POR VARCHAR2(30), CERRADA_EL DATE, PRIMARY KEY (FECHA)
+);

@@ -31,6 +31,7 @@ namespace BNCRGL
             total = monto;
         }
 
+        // The terminal's close (103) or reversal (104) of its transactions: no PIN pad answers here, so it is taken.
         public void OpcionesTransacciones(string bd, string merchant, string terminal, int opcion)
         {
         }

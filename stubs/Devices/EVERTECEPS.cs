@@ -8,6 +8,7 @@ namespace EVERTECEPS
     {
         public EVERTECEPS(string bd) { }
 
+        // The link's echo test: with no switch to reach, the message comes back as sent.
         public string EchoTest(string mensaje)
         {
             return mensaje;

@@ -341,3 +341,20 @@ INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPN
 SELECT 'PLANES FINANCIAMIENTO', v, m, p, r FROM (SELECT '1' v, 'Contado' m, 1 p, 0 r UNION ALL SELECT '2', 'Recargo tarjeta 5 %', 1, 5
   UNION ALL SELECT '3', '3 pagos', 3, 10 UNION ALL SELECT '4', '6 pagos', 6, 18) t
 WHERE NOT EXISTS (SELECT 1 FROM CG_REF_CODES WHERE RV_DOMAIN = 'PLANES FINANCIAMIENTO');
+
+-- Retiros: the cashier enters the shift's cash withdrawals.
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Retiros', 'CAJA');
+
+-- Resumen de Jornada: the cashier prints the shift's summary from the close (F10).
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_ResumenJornada', 'CAJA');
+
+-- Registro por Cajero: the cashier saves and closes the shift's register.
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_AlmRegxCajero', 'CAJA');
+
+-- Diccionario: the languages the configuration offers (Idiomas.xml) by their code.
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('IDIOMA', 'ES', 'Español'), ('IDIOMA', 'EN', 'English');
+
+-- CierreTarjetas: the till's BNCR terminal (issuer 2), the EVERTEC link of the echo test (BDW).
+INSERT IGNORE INTO WMS_DATOS_BANCARIOS_CAJA (CAJA, EMISOR, MERCHANT, MERCHANT_NUMBER, TERMINAL_NUMBER) VALUES (1, 2, 'BNCR', '100200300', 'T0001');
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES ('BDW', 'EPS', 'Enlace EVERTEC de la prueba de eco');
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_CierreTrans', 'CAJA');

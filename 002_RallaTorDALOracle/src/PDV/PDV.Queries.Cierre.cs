@@ -83,8 +83,8 @@ namespace RallaTor.DAL.Oracle.PDV
 			SELECT SUM(TOTAL) FROM WMS_DOCUMENTOS WHERE JORNADA = &&JORNADA&& AND APARTADO = 'X' AND SITUACION = 11");
 
             // Amounts of movements this database does not record (top-ups and services, petty cash, gift cards,
-            // Credix, credit payments and instalments): none, so zero. (FONABE returns: PDV.Queries.PosOpciones.cs.)
-            foreach (string q in new[] { "TotalRecargas_ServP", "TotalCajaCH", "TotalGiftCard", "TotalPagoCredix", "Totalpagocredi", "TotalCrediCuotas" })
+            // Credix, credit payments): none, so zero. (FONABE returns: PDV.Queries.PosOpciones.cs.)
+            foreach (string q in new[] { "TotalRecargas_ServP", "TotalCajaCH", "TotalGiftCard", "TotalPagoCredix", "Totalpagocredi" })
                 base.QueryMap.Add(q, "SELECT 0 FROM DUAL");
 
             //******* Arqueos ***********
@@ -115,8 +115,6 @@ namespace RallaTor.DAL.Oracle.PDV
             base.QueryMap.Add("QuitarDocManual", "DELETE FROM WMS_DOCS_MANUALES WHERE JORNADA = &&JORNADA&& AND TIPO = '&&TIPO&&' AND FACTURA = '&&FACTURA&&'");
 
             //******* Cerrar la jornada ***********
-            // Card transactions waiting for the bank's close (BNCR, an outside service): none are recorded here.
-            base.QueryMap.Add("TieneTrans", "SELECT 0 FROM DUAL");
             base.QueryMap.Add("CerrarJornada", @"
 			UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE, ESTADO = '&&ESTADO&&', CERRADA_POR = '&&USUARIO&&'
 			WHERE  JORNADA = &&JORNADA&& AND FECHA_CIERRE IS NULL");

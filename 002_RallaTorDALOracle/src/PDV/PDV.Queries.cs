@@ -28,6 +28,13 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadConsolidacionQueries();
             LoadDevolucionesQueries();
             LoadPedidosQueries();
+            LoadRetirosQueries();
+            LoadArqueoQueries();
+            LoadRegCajeroQueries();
+            LoadIdiomasQueries();
+            LoadCrediCuotasQueries();
+            LoadCierreTarjetasQueries();
+            LoadCierreConsolidadoQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
