@@ -165,3 +165,20 @@ UPDATE WMS_TALONARIOS SET RESOLUCION = 'DGT-R-033-2019', FECHA_RESOLUCION = TO_D
 INSERT IGNORE INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, NOMBRE) VALUES (120, 'ARQU', 'XRArqueo', 'Arqueo de caja');
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC01) VALUES
   ('DOCUMENTOS POS', 'ARQU', 'Arqueo de caja', 1, 120, 'ARQUEOS'), ('TIPO PAGO', '35', 'Tarjeta 3', NULL, NULL, NULL);
+-- PagoServicios: the till's service payments (Alt+R, module IPagoServ); the store's provider settings (Polinet terminal
+-- T0000001, the amounts allowed per operator, the Claro Nicaragua minimum and dollar rates), the operators and the
+-- providers each one sells through.
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_IPagoServ', 'CAJA');
+INSERT INTO WMS_PARAM_PAGO_SERV (USUARIO, PROVINCIA, CANTON, DISTRITO, COD_PREPAGO, TERMINAL_ID, USUARIO_PN, CLAVE_PN, COD_TIENDA,
+  COD_TERCERO, COD_QCARGA, RANGO_QCARGA, MIN_MOV, MAX_MOV, MIN_ICE, MAX_ICE, MIN_FM, MAX_FM, USUARIO_SISTEMA, ALO_USUARIO, ALO_ENTIDAD,
+  ALO_CLAVE, COD_PAGOOL, BN_BANCO, BN_AGENCIA, BN_CANAL, ALO_SUCURSAL, HMAS_USUARIO, HMAS_CLAVE, HMAS_MINIMO, HMAS_DOLAR_VENTA,
+  HMAS_DOLAR_COMPRA)
+SELECT NULL, 'San José', 'Central', 'Carmen', 'PRE001', 'T0000001', 'tienda', 'tienda', 'T001', '3101', 'Q001', '1000;2000;5000',
+  '500', '50000', '500', '50000', '500', '50000', 'CAJERO', 'alo', 'ENT01', 'alo', 'P001', '151', '1', '7', 'Central', 'hmas', 'hmas',
+  '5', '540', '530' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM WMS_PARAM_PAGO_SERV);
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+  ('OPERADORES TELEFONIA', '01', 'ICE'), ('OPERADORES TELEFONIA', '02', 'FMóvil'), ('OPERADORES TELEFONIA', '03', 'Tuyo'),
+  ('OPERADORES TELEFONIA', '04', 'Claro'), ('OPERADORES TELEFONIA', '05', 'Movistar'),
+  ('PROV_ICE', '01', 'Alo Prepago'), ('PROV_ICE', '02', 'Polinet'), ('PROV_ICE', '03', 'QCarga'), ('PROV_ICE', '04', 'Pago local'),
+  ('PROV_FULL', '01', 'Alo Prepago'), ('PROV_FULL', '03', 'QCarga'), ('PROV_TUYO', '01', 'Alo Prepago'), ('PROV_TUYO', '02', 'Polinet'),
+  ('PROV_CLARO', '03', 'QCarga'), ('PROV_MOVISTAR', '03', 'QCarga');

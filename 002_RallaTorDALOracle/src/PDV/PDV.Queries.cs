@@ -11,6 +11,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadCierreQueries();
             LoadDescuentosQueries();
             LoadPagoQueries();
+            LoadPagoServiciosQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"

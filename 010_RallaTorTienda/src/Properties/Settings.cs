@@ -39,6 +39,10 @@ namespace RallaTor.Tienda.Properties
         [ApplicationScopedSetting, DefaultSettingValue("7001")]
         public string PolinetPort { get { return (string)this["PolinetPort"]; } }
 
+        /// <summary>Milliseconds the Polinet ISO channel waits to connect and for a reply.</summary>
+        [ApplicationScopedSetting, DefaultSettingValue("30000")]
+        public string PolinetTimeout { get { return (string)this["PolinetTimeout"]; } }
+
         /// <summary>Page the Western Union panel shows for a money transfer.</summary>
         [ApplicationScopedSetting, DefaultSettingValue("http://127.0.0.1:8088/WesternUnion")]
         public string WesternUnionUrl { get { return (string)this["WesternUnionUrl"]; } }

@@ -23,7 +23,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         // Address of the Polinet ISO channel (CanalTCP).
         String host = Properties.Settings.Default.PolinetHost;
         String port = Properties.Settings.Default.PolinetPort;
-        String timeout = "30000";
+        String timeout = Properties.Settings.Default.PolinetTimeout;
         public int contSald = 3;
         private enum emAccion { N =0, I =1, M =2, E =3, C, R, RR } // Nuevo, Insertar, Modificar, Eliminar, Consultar, Reversar, Reversar incompletos
 

@@ -36,9 +36,53 @@ namespace RallaTor.Tienda.MainForms.Forms
             throw new NotImplementedException("Recarga pago local (servicio WSPAGOOL)");
         }
 
+        /// <summary>
+        /// Sells airtime through Polinet over the ISO channel: after the echo (HayConexionPN), a 0200 request with
+        /// the phone (2), the amount in cents (4), the trace number (11), local time and date (12, 13), the
+        /// external reference (37), the terminal (41), the store's code (42) and the operator (60). The request is
+        /// kept for reconciliation; an approved reply (39 "00") is recorded and its receipt printed.
+        /// </summary>
         private void RecargarPN(string cod, string usuario, string sucursal, string compania, string telefono, string monto)
         {
-            throw new NotImplementedException("Recarga Polinet (canal ISO TCP)");
+            try
+            {
+                if (!HayConexionPN())
+                {
+                    CApp.ShowMessage("No hay Conexion con el Servidor de Puntos Naranja en este Momento", "ERROR", true);
+                    BitacoraIntentosE(id, "Sin conexion con Polinet");
+                    return;
+                }
+                LlenarSecuencias();
+                DateTime fecha = DateTime.Now;
+                string oper = compania == "ICE" ? "01" : "03";
+                ISOMsg Peticion = new ISOMsg();
+                Peticion.setString(0, "0200");
+                Peticion.setString(2, telefono);
+                Peticion.setString(3, "000000");
+                Peticion.setString(4, Formato(Convert.ToInt64(decimal.Parse(monto) * 100).ToString(), 12));
+                Peticion.setString(11, Formato(NumSec, 6));
+                Peticion.setString(12, fecha.ToString("HHmmss"));
+                Peticion.setString(13, fecha.ToString("MMdd"));
+                Peticion.setString(37, Formato(RefExt, 12));
+                Peticion.setString(41, terminalId);
+                Peticion.setString(42, cod);
+                Peticion.setString(60, compania);
+                RegistroConcilPN(Peticion, monto, telefono, oper, "02", compania, sucursal);
+                ISOMsg Respuesta = new CanalTCP(host, port, timeout).Send(Peticion);
+                if (Respuesta == null || Respuesta.getString(39) != "00")
+                {
+                    CApp.ShowMessage("No fue posible realizar la transacción", "ERROR", true);
+                    BitacoraIntentosE(id, "Polinet: " + (Respuesta == null ? "sin respuesta" : Respuesta.getString(39)));
+                    return;
+                }
+                BitacoraIntentosC(id);
+                RegistroBDPN(Respuesta, monto, telefono, oper, "02", fecha);
+            }
+            catch (Exception ex)
+            {
+                CApp.ShowMessage(ex.Message, "ERROR", true);
+                BitacoraIntentosE(id, Convert.ToString(ex.Message));
+            }
         }
 
         /// <summary>Prints the receipt of a document in the store's default format.</summary>
