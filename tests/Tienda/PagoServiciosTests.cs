@@ -107,5 +107,30 @@ namespace RallaTor.Tests.Tienda
             Assert.Equal(0m, Scalar("SELECT COUNT(1) FROM WMS_RECARGAS WHERE JORNADA = " + jornada));
             Assert.Equal("E", Scalar("SELECT MAX(ESTADO) FROM WMS_BITACORA_PAGO_SERV WHERE USUARIO = 'S1CAJERO' AND TELEFONO = '8888123'"));
         }
+
+        // The switch does not answer on the configured port: the echo fails and the sale is not attempted.
+        [Fact]
+        public void AltR_Polinet_SwitchNotAnsweringOnTheConfiguredPort_SaysSo_AndRecordsNothing()
+        {
+            System.Configuration.SettingsBase ajustes = (System.Configuration.SettingsBase)typeof(frmPagoServicios).Assembly
+                .GetType("RallaTor.Tienda.Properties.Settings").GetProperty("Default").GetValue(null);
+            System.Net.Sockets.TcpListener libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            libre.Start();
+            string puerto = ajustes["PolinetPort"].ToString();
+            ajustes["PolinetPort"] = ((System.Net.IPEndPoint)libre.LocalEndpoint).Port.ToString();
+            libre.Stop();
+            try
+            {
+                decimal jornada = Recargar("01", "02", "88885678", "1000");
+
+                Assert.Equal(new[] { "No hay Conexion con el Servidor de Puntos Naranja en este Momento" }, box.Shown);
+                Assert.Equal(0m, Scalar("SELECT COUNT(1) FROM WMS_RECARGAS WHERE JORNADA = " + jornada));
+                Assert.Equal(0m, Scalar("SELECT COUNT(1) FROM WMS_TELEF_CONCILIACION WHERE INF_PARTIC = '88885678'"));
+            }
+            finally
+            {
+                ajustes["PolinetPort"] = puerto;
+            }
+        }
     }
 }
