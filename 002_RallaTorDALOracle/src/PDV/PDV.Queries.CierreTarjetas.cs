@@ -9,9 +9,7 @@ namespace RallaTor.DAL.Oracle.PDV
         /// </summary>
         private void LoadCierreTarjetasQueries()
         {
-            base.QueryMap["HayDatos"] = "SELECT COUNT(1) FROM WMS_DATOS_BANCARIOS_CAJA WHERE CAJA = &&CAJA&& AND EMISOR = &&EMISOR&&";
-            base.QueryMap["ObtDatosB"] = @"
-			SELECT MERCHANT, MERCHANT_NUMBER, TERMINAL_NUMBER FROM WMS_DATOS_BANCARIOS_CAJA WHERE CAJA = &&CAJA&& AND EMISOR = &&EMISOR&&";
+            // (The till's terminal data, HayDatos and ObtDatosB, are the card payment's: PDV.Queries.MediosPago.cs.)
             base.QueryMap.Add("TieneTrans", @"
 			SELECT COUNT(1) FROM WMS_PAGO_DOCUMENTOS p, WMS_DOCUMENTOS d, WMS_JORNADAS j
 			WHERE  d.DOCUMENTO = p.DOCUMENTO AND j.JORNADA = d.JORNADA AND d.CAJA = &&CAJA&& AND j.USUARIO = '&&USUARIO&&'

@@ -35,6 +35,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadCrediCuotasQueries();
             LoadCierreTarjetasQueries();
             LoadCierreConsolidadoQueries();
+            LoadPagoServiciosQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
