@@ -145,3 +145,14 @@ INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('DACL', '5', 'Descuento de apartado de cliente (%)'), ('DAEM', '10', 'Descuento de apartado de empleado (%)');
 -- the frying pan's classification (Hogar) issues a warranty when invoiced (frmGarantias)
 INSERT IGNORE INTO WMS_GARANTIAS_X_CLASIFICACION (CLASIFICACION, TIPO_IMPRESION, IMPRESION, FORMATO) VALUES (3, '1', 1, 'GAR');
+
+-- Puntos: the points and gift-card service (stubs/Puntos, its cards in stubs/Puntos/tarjetas.txt) answers at URPT
+-- (./start sets its port), company EMPT, branch SUPT; one point per colón (FAPT), points earned from invoices of
+-- 1,000 on (MIPT); the payment screen's Mis Puntos (16); the till pays with points.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
+  ('URPT', 'http://127.0.0.1:4307/', 'URL base del servicio de puntos (termina en /)'),
+  ('EMPT', '1', 'Codigo de empresa en el servicio de puntos'), ('SUPT', '1', 'Codigo de sucursal en el servicio de puntos'),
+  ('FAPT', '1', 'Puntos por unidad de moneda'), ('MIPT', '1000', 'Monto minimo de factura que acumula puntos');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+  ('TIPO PAGO', '16', 'Mis Puntos');
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_PagarconPTS', 'CAJA');

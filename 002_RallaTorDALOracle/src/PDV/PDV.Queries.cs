@@ -12,6 +12,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadDescuentosQueries();
             LoadPagoQueries();
             LoadMediosPagoQueries();
+            LoadPuntosQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"

@@ -118,7 +118,18 @@ namespace RallaTor.Tienda.MainForms.Forms
         /// </summary>
         private string MisPuntos(string documento, string tarjeta)
         {
-            throw new NotImplementedException("Servicio Mis Puntos: detalle de la factura para ws_carga_transaccion_detalle.php");
+            string detalle = "";
+            foreach (DsPDV.WMS_DOCUMENTOSRow doc in DsFactura.WMS_DOCUMENTOS)
+                if (doc.DOCUMENTO.ToString() == documento)
+                    detalle = "&monto_factura=" + doc.TOTAL.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            int linea = 0;
+            foreach (DataRow l in DsFactura.WMS_SKUS_X_DOCUMENTO)
+                if (l.RowState != DataRowState.Deleted && l["DOCUMENTO"].ToString() == documento)
+                {
+                    linea++;
+                    detalle += "&sku_" + linea + "=" + l["SKU"] + "&cantidad_" + linea + "=" + Helpers.ObjToStr(l["CANTIDAD"]).Replace(',', '.');
+                }
+            return detalle == "" ? "" : detalle + "&lineas=" + linea;
         }
 
         /// <summary>

@@ -1,0 +1,126 @@
+// Stands in for the loyalty points and gift-card web service (the "Mis Puntos" PHP pages that the payment
+// screen, frmNumTarjeta, frmTarjCli, frmAfiliacion, FrmCambCatTarj and FrmNumGiftCard call): no such service
+// here. An HttpListener on 127.0.0.1 answers the form-urlencoded POSTs to <base URL><page> in the reply shape
+// each caller parses, and keeps the cards, their points and the gift-card balances in memory, seeded from the
+// file given as second argument. Points earned on an invoice are one per 100 of its amount.
+// Usage: mono Puntos.exe PORT [tarjetas.txt]
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Web;
+
+namespace Puntos
+{
+    public static class Program
+    {
+        // The cardholder's data in the order consultar_informacion.php lists it (items 1 to 16).
+        static readonly string[] Datos = { "nombre", "apellido1", "apellido2", "fecha_nacimiento", "correo", "telefono_oficina",
+            "telefono_casa", "telefono_movil", "distrito", "provincia", "canton", "genero", "nacionalidad", "cedula", "categoria", "numero_tarjeta" };
+
+        class Tarjeta
+        {
+            public Dictionary<string, string> Datos = new Dictionary<string, string>();
+            public decimal Acumulados, Redimidos;
+            public decimal Disponibles { get { return Acumulados - Redimidos; } }
+        }
+
+        class Regalo
+        {
+            public decimal Saldo;
+            public bool Activa;
+        }
+
+        static readonly Dictionary<string, Tarjeta> tarjetas = new Dictionary<string, Tarjeta>();
+        static readonly Dictionary<string, Regalo> regalos = new Dictionary<string, Regalo>();
+        // Redemptions by master id: card, points, invoice.
+        static readonly Dictionary<string, string[]> redenciones = new Dictionary<string, string[]>();
+
+        public static void Main(string[] args)
+        {
+            if (args.Length > 1)
+                foreach (string linea in File.ReadAllLines(args[1]))
+                {
+                    string[] c = linea.Split('|');
+                    if (c[0] == "puntos")
+                    {
+                        Tarjeta t = new Tarjeta { Acumulados = decimal.Parse(c[6]), Redimidos = decimal.Parse(c[7]) };
+                        t.Datos["numero_tarjeta"] = c[1]; t.Datos["cedula"] = c[2]; t.Datos["nombre"] = c[3];
+                        t.Datos["apellido1"] = c[4]; t.Datos["apellido2"] = c[5]; t.Datos["categoria"] = c[8];
+                        tarjetas[c[1]] = t;
+                    }
+                    else if (c[0] == "regalo")
+                        regalos[c[1]] = new Regalo { Saldo = decimal.Parse(c[2]), Activa = c[3] == "S" };
+                }
+            HttpListener http = new HttpListener();
+            http.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
+            http.Start();
+            while (true)
+            {
+                HttpListenerContext ctx = http.GetContext();
+                string respuesta;
+                try
+                {
+                    string cuerpo = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                    var p = HttpUtility.ParseQueryString(cuerpo);
+                    lock (tarjetas) respuesta = Atender(ctx.Request.Url.AbsolutePath.TrimStart('/'), p);
+                }
+                catch (Exception ex)
+                {
+                    respuesta = "99 " + ex.Message;
+                }
+                byte[] b = Encoding.UTF8.GetBytes(respuesta);
+                ctx.Response.ContentType = "text/html; charset=utf-8";
+                ctx.Response.OutputStream.Write(b, 0, b.Length);
+                ctx.Response.Close();
+            }
+        }
+
+        static decimal Numero(string s)
+        {
+            return decimal.Parse(s.Replace(',', '.'), CultureInfo.InvariantCulture);
+        }
+
+        static string Atender(string pagina, System.Collections.Specialized.NameValueCollection p)
+        {
+            string numero = p["numero_tarjeta"] ?? "";
+            Tarjeta t;
+            tarjetas.TryGetValue(numero, out t);
+            Regalo r;
+            regalos.TryGetValue(numero, out r);
+            switch (pagina)
+            {
+                case "consultar_puntos.php":
+                    if (t == null) return "20 Tarjeta no registrada";
+                    return t.Acumulados + " " + t.Redimidos + " " + t.Disponibles + " 10 OK " + t.Datos["categoria"];
+                case "consultar_informacion.php":
+                    if (p["consulta_cedula"] == "1")
+                        t = tarjetas.Values.FirstOrDefault(x => x.Datos["cedula"] == numero);
+                    if (t == null) return "20 No hay datos para " + numero;
+                    return "<br>" + string.Join("<br>", Datos.Select(d => d + "=" + (t.Datos.ContainsKey(d) ? t.Datos[d] : "")));
+                case "redimir_puntos.php":
+                    if (t == null) return "20 Tarjeta no registrada";
+                    decimal puntos = Numero(p["puntos"]);
+                    if (puntos <= 0 || puntos > t.Disponibles) return "30 Puntos insuficientes: disponibles " + t.Disponibles;
+                    t.Redimidos += puntos;
+                    string id = (redenciones.Count + 1).ToString();
+                    redenciones[id] = new[] { numero, puntos.ToString(), p["numero_factura"] };
+                    return "10 OK " + t.Disponibles + " " + id;
+                case "redimir_puntos_update.php":
+                    if (!redenciones.ContainsKey(p["id_maestro"] ?? "")) return "20 Redencion no registrada";
+                    redenciones[p["id_maestro"]][2] = p["numero_factura"];
+                    return "10 OK";
+                case "ws_carga_transaccion_detalle.php":
+                    if (t == null) return "20 Tarjeta no registrada";
+                    decimal ganados = Math.Floor(Numero(p["monto_factura"]) / 100);
+                    t.Acumulados += ganados;
+                    return "10=" + ganados;
+                default:
+                    return "40 Pagina no existe: " + pagina;
+            }
+        }
+    }
+}

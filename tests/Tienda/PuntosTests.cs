@@ -1,0 +1,162 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using RallaTor.GUI;
+using static RallaTor.Tests.Data.Database;
+using RallaTor.Tienda;
+using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Controls;
+using RallaTor.Tienda.MainForms.Forms;
+using RallaTor.Tienda.MainForms.Forms.MisPuntos;
+using Xunit;
+
+namespace RallaTor.Tests.Tienda
+{
+    // Mis Puntos at the payment screen (Alt+O in frmPayments as F12 in the POS opens it): the card is looked up in
+    // the points stand-in that tests/run starts (PUNTOS_URL, cards of stubs/Puntos/tarjetas.txt), part of the
+    // invoice is paid with points, the points are redeemed and the invoice earns its own; an unknown card.
+    public class PuntosTests : ScreenTest
+    {
+        static readonly string Url = Environment.GetEnvironmentVariable("PUNTOS_URL") ?? "http://127.0.0.1:4307/";
+
+        static PuntosTests()
+        {
+            Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'PTCAJERO'",
+                 "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'PTCAJA'",
+                 "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'PTCAJERO'",
+                 "DELETE FROM WMS_SKUS WHERE SKU = 98181",
+                 "DELETE FROM WMS_INVENTARIOS WHERE SKU = 98181",
+                 "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('URPT', 'EMPT', 'SUPT', 'FAPT', 'MIPT', 'DPTS')",
+                 "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('PTCAJERO', 'Cajero', 'PT', 'pt', 'X')",
+                 "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('PTCAJERO', 'PTCAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'PTCAJA'), ('TDA_Payments', 'PTCAJA'), ('TDA_PagarconPTS', 'PTCAJA')",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('URPT', '" + Url + "'), ('EMPT', '1'), ('SUPT', '1'), ('FAPT', '1'), ('MIPT', '1000'), ('DPTS', 'N')",
+                 "INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('MDSE', 'NO')",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
+                 "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('MONEDA', '1', 'Colones'), ('TIPO PAGO', '3', 'Efectivo'), ('TIPO PAGO', '16', 'Mis Puntos')",
+                 "INSERT IGNORE INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (1, 'CF', 'Consumidor Final', 'X')",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (98181, 'PTMESA', 'Mesa PT', 'X', 1, 5000)",
+                 "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 98181, 1000)");
+        }
+
+        readonly bool crearModulos = CApp.CreateModules;
+
+        public PuntosTests() : base("PTCAJERO")
+        {
+            CApp.CreateModules = true;
+            box.Answer = text => text.Contains("intentar de nuevo") ? DialogResult.Cancel : DialogResult.OK;
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'PTCAJERO'");
+        }
+
+        public override void Dispose()
+        {
+            CApp.CreateModules = crearModulos;
+            base.Dispose();
+        }
+
+        // The stand-in's points of the card: accumulated, redeemed, available.
+        static string Puntos(string tarjeta)
+        {
+            using (WebClient w = new WebClient())
+            {
+                w.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+                string[] r = w.UploadString(Url + "consultar_puntos.php", "numero_tarjeta=" + tarjeta).Split(' ');
+                return string.Join("|", r.Take(3).Select(x => decimal.Parse(x, System.Globalization.CultureInfo.InvariantCulture).ToString("0")));
+            }
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, Any).Invoke(o, args);
+        }
+
+        // Runs a step once on the first shown form of type T (a modal dialog runs its own message loop).
+        static Timer On<T>(Action<T> step) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Stop();
+                step(f);
+            };
+            t.Start();
+            return t;
+        }
+
+        // Two tables (10,000) to the final consumer; at the payment screen Alt+O with the card, `puntos` paid with
+        // points, the rest in cash, and the invoice; returns the order.
+        decimal Vender(string tarjeta, decimal puntos)
+        {
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "PTCAJERO", "MONTO", "5000", "CAJA", Program.Caja.ToString()), "PDV");
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            try
+            {
+                pos.pos.ctlAddSkus1.txtCantidad.EditValue = 2m;
+                pos.pos.ctlAddSkus1.txtSku.Text = "PTMESA";
+                pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
+                decimal pedido = pos.Order;
+                using (On<frmPayments>(f =>
+                {
+                    using (On<frmNumTarjeta>(n =>
+                    {
+                        Field<TextBox>(n, "txtTarjet").Text = tarjeta;
+                        Call(n, "btnTarjeta_Click", null, null);
+                    }))
+                        Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.Alt | Keys.O));
+                    ctlPoints ctl = Field<ctlPoints>(f, "cPoints");
+                    ctl.rowMONTO.Properties.Value = puntos;
+                    Call(f, "btnAgregarPago_Click", null, null);
+                    Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.F3));
+                    Field<ctlCash>(f, "csh").AgregarPago(null, 10000m - Convert.ToDecimal(f.rowAbonado.Properties.Value));
+                    f.btnFacturar_Click(null, null);
+                    if (f.Visible) f.Close();
+                }))
+                    Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(Keys.F12));
+                return pedido;
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        static string Row(string sql)
+        {
+            return PagoTests.Row(sql);
+        }
+
+        [Fact]
+        public void AltO_PaysPartWithPoints_TheCardsBalanceGoesDownByTheRedeemed_TheInvoiceEarnsItsPoints()
+        {
+            const string tarjeta = "60000000000000000001";
+            string[] antes = Puntos(tarjeta).Split('|');
+            decimal pedido = Vender(tarjeta, 500m);
+            Assert.Contains(box.Shown, m => m.Contains("Cliente: Ana Mora Puntos: " + antes[2]));
+            string factura = Row("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido);
+            Assert.Equal(tarjeta, Row("SELECT TARJETA1 FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido));
+            Assert.Equal("16|500|" + tarjeta, Row("SELECT p.TIPO_PAGO, p.VALOR, p.TARJETA FROM WMS_PAGO_DOCUMENTOS p, WMS_DOCUMENTOS r " +
+                                                   "WHERE p.DOCUMENTO = r.DOCUMENTO AND r.DOCUMENTO_PADRE = " + factura + " AND p.TIPO_PAGO = 16"));
+            // 500 redeemed, 100 earned by the 10,000 invoice (one per 100)
+            Assert.Equal((decimal.Parse(antes[0]) + 100) + "|" + (decimal.Parse(antes[1]) + 500) + "|" + (decimal.Parse(antes[2]) - 400), Puntos(tarjeta));
+            Assert.Equal("1|100", Row("SELECT COUNT(ID_MAESTRO), SUM(PUNTOS_GANADOS) FROM WMS_PUNTOS_X_DOCUMENTO WHERE DOCUMENTO = " + factura));
+        }
+
+        [Fact]
+        public void AltO_UnknownCard_ShowsTheServicesAnswer_LogsIt_NoPointsToPayWith()
+        {
+            Vender("69999999999999999999", 1000m);
+            Assert.Contains(box.Shown, m => m.Contains("No hay datos para 69999999999999999999"));
+            Assert.Contains(box.Shown, m => m.Contains("Supera el Saldo de Puntos Disponibles"));
+            Assert.NotNull(Row("SELECT ERROR FROM WMS_BITACORA_ERRORES_WS WHERE ERROR LIKE '%consultar_informacion.php%69999999999999999999%'"));
+        }
+    }
+}
