@@ -801,9 +801,13 @@ CREATE TABLE WMS_LOG_TARJETAS (
 CREATE SEQUENCE WMS_S_TR_TARJ START WITH 1;
 
 -- Puntos (Mis Puntos and gift cards at the payment screen): the points of each invoice (the service's id of the
--- redemption, the points earned), the log of the service's errors and the timing of each call to it.
+-- redemption, the points earned), the gift-card amounts spent on each receipt, the log of the service's errors and
+-- the timing of each call to it.
 CREATE TABLE WMS_PUNTOS_X_DOCUMENTO (
   DOCUMENTO NUMBER(10) NOT NULL, ID_MAESTRO VARCHAR2(30), PUNTOS_GANADOS NUMBER(14,2), FECHA DATE
+);
+CREATE TABLE WMS_GIFTCARD_X_DOCUMENTO (
+  DOCUMENTO NUMBER(10) NOT NULL, TARJETA VARCHAR2(20), VALOR NUMBER(14,2), ID_MAESTRO VARCHAR2(30), FECHA DATE
 );
 CREATE TABLE WMS_BITACORA_ERRORES_WS (
   ERROR VARCHAR2(4000), WSERV VARCHAR2(300), FECHA DATE

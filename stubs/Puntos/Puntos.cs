@@ -1,7 +1,7 @@
 // Stands in for the loyalty points and gift-card web service (the "Mis Puntos" PHP pages that the payment
 // screen, frmNumTarjeta, frmTarjCli, frmAfiliacion, FrmCambCatTarj and FrmNumGiftCard call): no such service
 // here. An HttpListener on 127.0.0.1 answers the form-urlencoded POSTs to <base URL><page> in the reply shape
-// each caller parses, and keeps the cards, their points and the gift-card balances in memory, seeded from the
+// each caller parses, and keeps the cards, their points and the gift-card balances (looked up and spent) in memory, seeded from the
 // file given as second argument. Points earned on an invoice are one per 100 of its amount.
 // Usage: mono Puntos.exe PORT [tarjetas.txt]
 using System;
@@ -36,7 +36,7 @@ namespace Puntos
 
         static readonly Dictionary<string, Tarjeta> tarjetas = new Dictionary<string, Tarjeta>();
         static readonly Dictionary<string, Regalo> regalos = new Dictionary<string, Regalo>();
-        // Redemptions by master id: card, points, invoice.
+        // Redemptions of points and of gift-card balance by master id: card, points or amount, invoice.
         static readonly Dictionary<string, string[]> redenciones = new Dictionary<string, string[]>();
 
         public static void Main(string[] args)
@@ -118,6 +118,19 @@ namespace Puntos
                     decimal ganados = Math.Floor(Numero(p["monto_factura"]) / 100);
                     t.Acumulados += ganados;
                     return "10=" + ganados;
+                case "consultar_tarjeta_regalo.inc.php":
+                    if (r == null || !r.Activa) return "20 Tarjeta de regalo no activa";
+                    return numero + " S " + r.Saldo + " 10 OK";
+                case "redimir_monto_tarjeta_regalo.inc.php":
+                    if (r == null || !r.Activa) return "20 Tarjeta de regalo no activa";
+                    decimal monto = Numero(p["monto"]);
+                    if (monto <= 0 || monto > r.Saldo) return "30 Saldo insuficiente: disponible " + r.Saldo;
+                    r.Saldo -= monto;
+                    string idRegalo = (redenciones.Count + 1).ToString();
+                    redenciones[idRegalo] = new[] { numero, monto.ToString(), p["numero_factura"] };
+                    return "10 OK " + r.Saldo + " " + idRegalo;
+                case "redimir_monto_tarjeta_regalo_update.php":
+                    goto case "redimir_puntos_update.php";
                 default:
                     return "40 Pagina no existe: " + pagina;
             }

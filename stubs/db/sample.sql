@@ -148,11 +148,13 @@ INSERT IGNORE INTO WMS_GARANTIAS_X_CLASIFICACION (CLASIFICACION, TIPO_IMPRESION,
 
 -- Puntos: the points and gift-card service (stubs/Puntos, its cards in stubs/Puntos/tarjetas.txt) answers at URPT
 -- (./start sets its port), company EMPT, branch SUPT; one point per colón (FAPT), points earned from invoices of
--- 1,000 on (MIPT); the payment screen's Mis Puntos (16); the till pays with points.
+-- 1,000 on (MIPT); gift cards of 20 digits (LGC); the payment screen's Mis Puntos (16) and Gift Card (14); the till
+-- pays with points.
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('URPT', 'http://127.0.0.1:4307/', 'URL base del servicio de puntos (termina en /)'),
   ('EMPT', '1', 'Codigo de empresa en el servicio de puntos'), ('SUPT', '1', 'Codigo de sucursal en el servicio de puntos'),
-  ('FAPT', '1', 'Puntos por unidad de moneda'), ('MIPT', '1000', 'Monto minimo de factura que acumula puntos');
+  ('FAPT', '1', 'Puntos por unidad de moneda'), ('MIPT', '1000', 'Monto minimo de factura que acumula puntos'),
+  ('LGC', '20', 'Largo del numero de tarjeta de regalo');
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
-  ('TIPO PAGO', '16', 'Mis Puntos');
+  ('TIPO PAGO', '16', 'Mis Puntos'), ('TIPO PAGO', '14', 'Gift Card');
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_PagarconPTS', 'CAJA');

@@ -9,6 +9,7 @@ using RallaTor.Tienda;
 using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Controls;
 using RallaTor.Tienda.MainForms.Forms;
+using RallaTor.Tienda.MainForms.Forms.GiftCard;
 using RallaTor.Tienda.MainForms.Forms.MisPuntos;
 using Xunit;
 
@@ -28,14 +29,14 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'PTCAJERO'",
                  "DELETE FROM WMS_SKUS WHERE SKU = 98181",
                  "DELETE FROM WMS_INVENTARIOS WHERE SKU = 98181",
-                 "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('URPT', 'EMPT', 'SUPT', 'FAPT', 'MIPT', 'DPTS')",
+                 "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('URPT', 'EMPT', 'SUPT', 'FAPT', 'MIPT', 'DPTS', 'LGC')",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('PTCAJERO', 'Cajero', 'PT', 'pt', 'X')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('PTCAJERO', 'PTCAJA')",
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'PTCAJA'), ('TDA_Payments', 'PTCAJA'), ('TDA_PagarconPTS', 'PTCAJA')",
-                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('URPT', '" + Url + "'), ('EMPT', '1'), ('SUPT', '1'), ('FAPT', '1'), ('MIPT', '1000'), ('DPTS', 'N')",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('URPT', '" + Url + "'), ('EMPT', '1'), ('SUPT', '1'), ('FAPT', '1'), ('MIPT', '1000'), ('DPTS', 'N'), ('LGC', '20')",
                  "INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('MDSE', 'NO')",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
-                 "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('MONEDA', '1', 'Colones'), ('TIPO PAGO', '3', 'Efectivo'), ('TIPO PAGO', '16', 'Mis Puntos')",
+                 "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('MONEDA', '1', 'Colones'), ('TIPO PAGO', '3', 'Efectivo'), ('TIPO PAGO', '16', 'Mis Puntos'), ('TIPO PAGO', '14', 'Gift Card')",
                  "INSERT IGNORE INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) VALUES (1, 'CF', 'Consumidor Final', 'X')",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (98181, 'PTMESA', 'Mesa PT', 'X', 1, 5000)",
                  "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 98181, 1000)");
@@ -56,13 +57,14 @@ namespace RallaTor.Tests.Tienda
             base.Dispose();
         }
 
-        // The stand-in's points of the card: accumulated, redeemed, available.
-        static string Puntos(string tarjeta)
+        // The stand-in's points of the card: accumulated, redeemed, available; a gift card's balance.
+        static string Puntos(string tarjeta, string pagina = "consultar_puntos.php")
         {
             using (WebClient w = new WebClient())
             {
                 w.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
-                string[] r = w.UploadString(Url + "consultar_puntos.php", "numero_tarjeta=" + tarjeta).Split(' ');
+                string[] r = w.UploadString(Url + pagina, "numero_tarjeta=" + tarjeta).Split(' ');
+                if (pagina != "consultar_puntos.php") return decimal.Parse(r[2], System.Globalization.CultureInfo.InvariantCulture).ToString("0");
                 return string.Join("|", r.Take(3).Select(x => decimal.Parse(x, System.Globalization.CultureInfo.InvariantCulture).ToString("0")));
             }
         }
@@ -92,9 +94,9 @@ namespace RallaTor.Tests.Tienda
             return t;
         }
 
-        // Two tables (10,000) to the final consumer; at the payment screen Alt+O with the card, `puntos` paid with
-        // points, the rest in cash, and the invoice; returns the order.
-        decimal Vender(string tarjeta, decimal puntos)
+        // Two tables (10,000) to the final consumer; at the payment screen Alt+O (Mis Puntos) or Alt+G (gift card)
+        // with the card, `monto` paid with it, the rest in cash, and the invoice; returns the order.
+        decimal Vender(string tarjeta, decimal monto, bool regalo = false)
         {
             CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "PTCAJERO", "MONTO", "5000", "CAJA", Program.Caja.ToString()), "PDV");
             frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
@@ -106,14 +108,13 @@ namespace RallaTor.Tests.Tienda
                 decimal pedido = pos.Order;
                 using (On<frmPayments>(f =>
                 {
-                    using (On<frmNumTarjeta>(n =>
-                    {
-                        Field<TextBox>(n, "txtTarjet").Text = tarjeta;
-                        Call(n, "btnTarjeta_Click", null, null);
-                    }))
-                        Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.Alt | Keys.O));
-                    ctlPoints ctl = Field<ctlPoints>(f, "cPoints");
-                    ctl.rowMONTO.Properties.Value = puntos;
+                    using (regalo ? On<FrmNumGiftCard>(n => { Field<TextBox>(n, "txtTarjet").Text = tarjeta; Call(n, "btnAsigCli_Click", null, null); })
+                                  : On<frmNumTarjeta>(n => { Field<TextBox>(n, "txtTarjet").Text = tarjeta; Call(n, "btnTarjeta_Click", null, null); }))
+                        Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.Alt | (regalo ? Keys.G : Keys.O)));
+                    if (regalo)
+                        Field<ctlGiftCard>(f, "cGiftCard").rowMONTO.Properties.Value = monto;
+                    else
+                        Field<ctlPoints>(f, "cPoints").rowMONTO.Properties.Value = monto;
                     Call(f, "btnAgregarPago_Click", null, null);
                     Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.F3));
                     Field<ctlCash>(f, "csh").AgregarPago(null, 10000m - Convert.ToDecimal(f.rowAbonado.Properties.Value));
@@ -157,6 +158,28 @@ namespace RallaTor.Tests.Tienda
             Assert.Contains(box.Shown, m => m.Contains("No hay datos para 69999999999999999999"));
             Assert.Contains(box.Shown, m => m.Contains("Supera el Saldo de Puntos Disponibles"));
             Assert.NotNull(Row("SELECT ERROR FROM WMS_BITACORA_ERRORES_WS WHERE ERROR LIKE '%consultar_informacion.php%69999999999999999999%'"));
+        }
+    
+        [Fact]
+        public void AltG_GiftCard_BalanceShown_PaysPartOfTheInvoice_TheCardsBalanceGoesDown()
+        {
+            const string tarjeta = "70000000000000000001";
+            decimal antes = decimal.Parse(Puntos(tarjeta, "consultar_tarjeta_regalo.inc.php"));
+            decimal pedido = Vender(tarjeta, 3000m, true);
+            Assert.Contains(box.Shown, m => m.Contains("Saldo Disponible: " + antes));
+            string factura = Row("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido);
+            Assert.Equal("14|3000|" + tarjeta, Row("SELECT p.TIPO_PAGO, p.VALOR, p.TARJETA FROM WMS_PAGO_DOCUMENTOS p, WMS_DOCUMENTOS r " +
+                                                   "WHERE p.DOCUMENTO = r.DOCUMENTO AND r.DOCUMENTO_PADRE = " + factura + " AND p.TIPO_PAGO = 14"));
+            Assert.Equal((antes - 3000).ToString("0"), Puntos(tarjeta, "consultar_tarjeta_regalo.inc.php"));
+            Assert.NotNull(Row("SELECT g.ID_MAESTRO FROM WMS_GIFTCARD_X_DOCUMENTO g, WMS_DOCUMENTOS r WHERE g.DOCUMENTO = r.DOCUMENTO AND r.DOCUMENTO_PADRE = " + factura));
+        }
+
+        [Fact]
+        public void AltG_GiftCardNotActive_NoBalance_ThePaymentIsRefused()
+        {
+            Vender("70000000000000000002", 1000m, true);
+            Assert.Contains(box.Shown, m => m.Contains("Saldo Disponible: 0"));
+            Assert.Contains(box.Shown, m => m.Contains("supera el saldo de la tarjeta"));
         }
     }
 }

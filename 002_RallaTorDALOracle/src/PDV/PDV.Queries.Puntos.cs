@@ -3,7 +3,7 @@ namespace RallaTor.DAL.Oracle.PDV
     public partial class PDV
     {
         /// <summary>
-        /// Puntos: the loyalty points card of an order (frmNumTarjeta, Alt+O in frmPayments), the points redeemed and
+        /// Puntos: the loyalty points card of an order (frmNumTarjeta, Alt+O in frmPayments), the gift card spent, the points redeemed and
         /// earned on an invoice and the card's category (btnFacturar_Click, FrmCambCatTarj) and the logs of the points service's calls.
         /// </summary>
         private void LoadPuntosQueries()
@@ -19,6 +19,11 @@ namespace RallaTor.DAL.Oracle.PDV
 			INSERT INTO WMS_PUNTOS_X_DOCUMENTO (DOCUMENTO, ID_MAESTRO, FECHA) VALUES (&&pDOCUMENTO&&, '&&pIDMAESTRO&&', SYSDATE)");
             base.QueryMap.Add("WMS_IPtsFACTURA", @"
 			INSERT INTO WMS_PUNTOS_X_DOCUMENTO (DOCUMENTO, PUNTOS_GANADOS, FECHA) VALUES (&&pDOCUMENTO&&, &&pPTSGANA&&, SYSDATE)");
+
+            // The service's id of a gift-card amount spent on a receipt.
+            base.QueryMap.Add("WMS_AIDGIFTCARD", @"
+			INSERT INTO WMS_GIFTCARD_X_DOCUMENTO (DOCUMENTO, TARJETA, VALOR, ID_MAESTRO, FECHA)
+			VALUES (&&pDOCUMENTO&&, '&&pTARJETA&&', &&pVALOR&&, '&&pIDMAESTRO&&', SYSDATE)");
 
             // Name of the customer of the card whose birthday is today; "0" when none.
             base.QueryMap.Add("CUMPLEPTS", @"
