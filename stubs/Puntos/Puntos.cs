@@ -118,6 +118,10 @@ namespace Puntos
                     decimal ganados = Math.Floor(Numero(p["monto_factura"]) / 100);
                     t.Acumulados += ganados;
                     return "10=" + ganados;
+                case "cambio_tipo_tarjeta.php":
+                    if (t == null) return "20 Tarjeta no registrada";
+                    t.Datos["categoria"] = p["id_tipo_tarjeta"];
+                    return "10 OK " + t.Datos["categoria"];
                 case "consultar_tarjeta_regalo.inc.php":
                     if (r == null || !r.Activa) return "20 Tarjeta de regalo no activa";
                     return numero + " S " + r.Saldo + " 10 OK";

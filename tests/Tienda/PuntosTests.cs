@@ -28,6 +28,8 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'PTCAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'PTCAJERO'",
                  "DELETE FROM WMS_SKUS WHERE SKU = 98181",
+                 "DELETE FROM PTS_CATEGORIAS",
+                 "INSERT INTO PTS_CATEGORIAS (ID_TIPO, MONTO_MINIMO) VALUES (2, 25000)",
                  "DELETE FROM WMS_INVENTARIOS WHERE SKU = 98181",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('URPT', 'EMPT', 'SUPT', 'FAPT', 'MIPT', 'DPTS', 'LGC')",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('PTCAJERO', 'Cajero', 'PT', 'pt', 'X')",
@@ -180,6 +182,25 @@ namespace RallaTor.Tests.Tienda
             Vender("70000000000000000002", 1000m, true);
             Assert.Contains(box.Shown, m => m.Contains("Saldo Disponible: 0"));
             Assert.Contains(box.Shown, m => m.Contains("supera el saldo de la tarjeta"));
+        }
+    
+        [Fact]
+        public void Invoicing_TheCardsInvoicesReachTheNextCategory_FrmCambCatTarjRaisesItInTheServiceAndTheStore()
+        {
+            const string tarjeta = "60000000000000000002";
+            // earlier invoices of the card for 20,000; this one of 10,000 passes the 25,000 of category 2
+            Exec("UPDATE WMS_DOCUMENTOS SET TARJETA1 = NULL WHERE TARJETA1 = '" + tarjeta + "'", "DELETE FROM PTS_TARJETAS WHERE TARJETA = '" + tarjeta + "'",
+                 "DELETE FROM WMS_DOCUMENTOS WHERE DOCUMENTO = 98181",
+                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SOCIO, TOTAL, TARJETA1) VALUES (98181, 'F', 1, 20000, '" + tarjeta + "')");
+            using (On<FrmCambCatTarj>(c => Call(c, "sBtnSubirNivel_Click", null, null)))
+                Vender(tarjeta, 0m);
+            Assert.Contains(box.Shown, m => m.Contains("Cambio de categoría realizado con éxito"));
+            Assert.Equal("2|", Row("SELECT ID_TIPO, ID_TIPO_NUEVO FROM PTS_TARJETAS WHERE TARJETA = '" + tarjeta + "'"));
+            using (WebClient w = new WebClient())
+            {
+                w.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+                Assert.EndsWith(" 10 OK 2", w.UploadString(Url + "consultar_puntos.php", "numero_tarjeta=" + tarjeta));
+            }
         }
     }
 }
