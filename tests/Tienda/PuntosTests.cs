@@ -17,7 +17,8 @@ namespace RallaTor.Tests.Tienda
 {
     // Mis Puntos at the payment screen (Alt+O in frmPayments as F12 in the POS opens it): the card is looked up in
     // the points stand-in that tests/run starts (PUNTOS_URL, cards of stubs/Puntos/tarjetas.txt), part of the
-    // invoice is paid with points, the points are redeemed and the invoice earns its own; an unknown card.
+    // invoice is paid with points, the points are redeemed and the invoice earns its own; an unknown card; a gift card
+    // (Alt+G) spent, one not active; the card's category raised at invoicing; the card linked in the POS (Alt+F).
     public class PuntosTests : ScreenTest
     {
         static readonly string Url = Environment.GetEnvironmentVariable("PUNTOS_URL") ?? "http://127.0.0.1:4307/";
@@ -200,6 +201,28 @@ namespace RallaTor.Tests.Tienda
             {
                 w.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
                 Assert.EndsWith(" 10 OK 2", w.UploadString(Url + "consultar_puntos.php", "numero_tarjeta=" + tarjeta));
+            }
+        }
+    
+        [Fact]
+        public void POS_AltF_ClienteFrecuente_LinksTheCardToTheOrder_ShowsItsPoints()
+        {
+            const string tarjeta = "60000000000000000001";
+            string disponibles = Puntos(tarjeta).Split('|')[2];
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "PTCAJERO", "MONTO", "5000", "CAJA", Program.Caja.ToString()), "PDV");
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            try
+            {
+                pos.pos.ctlAddSkus1.txtSku.Text = "PTMESA";
+                pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
+                using (On<frmTarjCli>(t => { Field<TextBox>(t, "txtTarjet").Text = tarjeta; Call(t, "btnAsigCli_Click", null, null); }))
+                    Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(Keys.Alt | Keys.F));
+                Assert.Contains(box.Shown, m => m.Contains("Cliente: Ana Mora Puntos: " + disponibles));
+                Assert.Equal(tarjeta, Row("SELECT TARJETA1 FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pos.Order));
+            }
+            finally
+            {
+                pos.Dispose();
             }
         }
     }
