@@ -27,7 +27,7 @@ namespace RallaTor.Tests.Tienda
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID IN ('D1CAJERO', 'D1SUPER')",
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'D1CAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO IN ('D1CAJERO', 'D1SUPER', 'D1SINLIM')",
-                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98301 AND 98304",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98311 AND 98314",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD, VENDEDOR, DESCUENTO_AUTORIZADO) VALUES " +
                  "('D1CAJERO', 'Cajero D1', 'd1caj', 'X', 10), ('D1SUPER', 'Supervisor D1', 'd1sup', NULL, 50), ('D1SINLIM', 'Sin limite', 'd1sin', NULL, NULL)",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('D1CAJERO', 'D1CAJA')",
@@ -35,8 +35,8 @@ namespace RallaTor.Tests.Tienda
                  "('TDA_DocumentDiscount', 'D1CAJA'), ('TDA_LineDiscount', 'D1CAJA')",
                  // cost 2700 / minimum price 6000 / cost 100 / priced in currency 97, with a minimum of 2 of it
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE, COSTO_PROMEDIO, PRECIO_MINIMO) VALUES " +
-                 "(98301, 'D1MART', 'Martillo D1', 1, 4500, 2700, NULL), (98302, 'D1DEST', 'Destornilladores D1', 1, 6900, NULL, 6000), " +
-                 "(98303, 'D1FOCO', 'Foco D1', 1, 1250, 100, NULL), (98304, 'D1CAJA', 'Caja D1', 97, 10, NULL, 2)");
+                 "(98311, 'D1MART', 'Martillo D1', 1, 4500, 2700, NULL), (98312, 'D1DEST', 'Destornilladores D1', 1, 6900, NULL, 6000), " +
+                 "(98313, 'D1FOCO', 'Foco D1', 1, 1250, 100, NULL), (98314, 'D1CAJA', 'Caja D1', 97, 10, NULL, 2)");
         }
 
         public DescuentosTests() : base("D1CAJERO")
@@ -172,8 +172,8 @@ namespace RallaTor.Tests.Tienda
         public void CreateDiscount_AnAmountIsSharedByWeight_ToTheCent_APercentAccumulates_ALineDiscountReplacesOnlyItsOwn()
         {
             // three lines of 100, a kit's component at price 0, a voided line and a return
-            string doc = Order(new object[] { 98303, 1, 100 }, new object[] { 98303, 1, 100 }, new object[] { 98303, 1, 100 },
-                               new object[] { 98303, 1, 0 }, new object[] { 98303, 1, 100 }, new object[] { 98303, -1, 100, 5 });
+            string doc = Order(new object[] { 98313, 1, 100 }, new object[] { 98313, 1, 100 }, new object[] { 98313, 1, 100 },
+                               new object[] { 98313, 1, 0 }, new object[] { 98313, 1, 100 }, new object[] { 98313, -1, 100, 5 });
             Exec("UPDATE WMS_SKUS_X_DOCUMENTO SET FECHA_ANULACION = SYSDATE WHERE LINEA = 5 AND DOCUMENTO = " + doc);
 
             Discount(doc, "null", "M", "100", "0");
@@ -203,7 +203,7 @@ namespace RallaTor.Tests.Tienda
             Exec("INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
                  "DELETE FROM PAR_EQUIVALENCIAS WHERE TIPO_UNIDAD = 'M' AND UNIDAD_ORIGEN = '97'",
                  "INSERT INTO PAR_EQUIVALENCIAS (TIPO_UNIDAD, UNIDAD_ORIGEN, UNIDAD_DESTINO, FACTOR) SELECT 'M', '97', VALUE, 510 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA'");
-            string doc = Order(new object[] { 98301, 1, 4500 }, new object[] { 98302, 1, 6900 }, new object[] { 98303, 2, 1250 }, new object[] { 98304, 1, 5100 });
+            string doc = Order(new object[] { 98311, 1, 4500 }, new object[] { 98312, 1, 6900 }, new object[] { 98313, 2, 1250 }, new object[] { 98314, 1, 5100 });
             Func<string, string, string, Tuple<int, string>> under = (linea, tipo, descuento) =>
             {
                 QueryParams qp = Params("DOCUMENTO", doc, "LINEA", linea, "TIPO", tipo, "DESCUENTO", descuento);
@@ -235,7 +235,7 @@ namespace RallaTor.Tests.Tienda
         [Fact]
         public void AutorizaDiscount_MarksTheDiscountedLines_PrecioCosto_BillsAtTheLinesOrTheProductsCost()
         {
-            string doc = Order(new object[] { 98301, 1, 4500, 450 }, new object[] { 98302, 1, 6900 }, new object[] { 98303, 2, 1250, 10 });
+            string doc = Order(new object[] { 98311, 1, 4500, 450 }, new object[] { 98312, 1, 6900 }, new object[] { 98313, 2, 1250, 10 });
             CApp.bll.ExecuteSql("AutorizaDiscount", Params("PDOCUMENTO", doc, "PUSUARIO", "D1SUPER", "PLINEA", "null"), "PDV");
             CApp.bll.ExecuteSql("AutorizaDiscount", Params("PDOCUMENTO", doc, "PUSUARIO", "D1CAJERO", "PLINEA", "3"), "PDV");
             Func<int, string, object> col = (l, c) => Scalar("SELECT " + c + " FROM WMS_SKUS_X_DOCUMENTO WHERE LINEA = " + l + " AND DOCUMENTO = " + doc);
