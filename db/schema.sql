@@ -1028,12 +1028,11 @@ CREATE SEQUENCE TDA_S_SESION START WITH 1;
 
 -- Devoluciones (POS F7, dlgRefundInvoice, dlgRefundType, frmCoupons): the invoices' lines as the return dialog reads
 -- them (price per unit net of its discount; DISPONIBLE what the line sold less what return documents took back);
--- the tills' credit-note books; the loyalty service's error log; the refund of an order.
+-- the tills' credit-note books; the refund of an order.
 CREATE TABLE WMS_TALONARIOS_NC (
   CAJA NUMBER(10) NOT NULL, SERIE VARCHAR2(5), NUMERO_DESDE NUMBER(10), NUMERO_HASTA NUMBER(10), ULTIMO_NUMERO NUMBER(10),
   AVISO NUMBER(10), PRIMARY KEY (CAJA)
 );
-CREATE TABLE WMS_BITACORA_AFILIACION (FECHA DATE, ERROR VARCHAR2(400), SERVICIO VARCHAR2(400));
 CREATE VIEW TDA_V_DATOS_FACTURA AS
 SELECT d.DOCUMENTO, d.SERIE, d.NO_DOCUMENTO, d.SOCIO, s.SOCIO_ALTERNO, s.NOMBRE, s.NIT, d.FECHA_EMISION,
        DATEDIFF(SYSDATE, d.FECHA_EMISION) DIAS_FACTURA, l.SKU, k.SKU_ALTERNO, k.DESCRIPCION, l.CANTIDAD,
@@ -1274,6 +1273,41 @@ BEGIN
   VALUES (p_documento, p_caja, p_usuario, p_total, p_jornada, p_comision, p_idtrans, p_telefono, p_proveedor, p_operador, SYSDATE,
           p_fecha, 0);
   INSERT INTO WMS_MOVIMIENTOS_CAJA (TIPO, JORNADA, MONTO) VALUES ('RECARGAS', p_jornada, p_total);
+END;
+//
+DELIMITER ;
+
+-- Puntos (Mis Puntos and gift cards at the payment screen): the points of each invoice (the service's id of the
+-- redemption, the points earned), the gift-card amounts spent on each receipt, the log of the service's errors and
+-- the timing of each call to it.
+CREATE TABLE WMS_PUNTOS_X_DOCUMENTO (
+  DOCUMENTO NUMBER(10) NOT NULL, ID_MAESTRO VARCHAR2(30), PUNTOS_GANADOS NUMBER(14,2), FECHA DATE
+);
+CREATE TABLE WMS_GIFTCARD_X_DOCUMENTO (
+  DOCUMENTO NUMBER(10) NOT NULL, TARJETA VARCHAR2(20), VALOR NUMBER(14,2), ID_MAESTRO VARCHAR2(30), FECHA DATE
+);
+CREATE TABLE WMS_BITACORA_ERRORES_WS (
+  ERROR VARCHAR2(4000), WSERV VARCHAR2(300), FECHA DATE
+);
+CREATE TABLE WMS_BITACORA_TIEMPOS_WS (
+  ID NUMBER(10) NOT NULL, DOCUMENTO VARCHAR2(30), WS VARCHAR2(200), INICIO DATE, FIN DATE, PRIMARY KEY (ID)
+);
+CREATE SEQUENCE WMS_S_BITACORA_TIEMPOS START WITH 1;
+-- The cards' categories: a card rises to the highest category (PTS_CATEGORIAS) whose minimum its invoices reach;
+-- PTS_TARJETAS keeps the card's category in the store and the new one still to confirm (FrmCambCatTarj).
+CREATE TABLE PTS_CATEGORIAS (ID_TIPO NUMBER(5) NOT NULL, MONTO_MINIMO NUMBER(14,2), PRIMARY KEY (ID_TIPO));
+CREATE TABLE PTS_TARJETAS (
+  TARJETA VARCHAR2(20) NOT NULL, ID_TIPO NUMBER(5), ID_TIPO_NUEVO NUMBER(5), MODIFICADO_EL DATE, PRIMARY KEY (TARJETA)
+);
+DELIMITER //
+CREATE PROCEDURE PTS_P_SUBIR_CLI_CAT(p_tarjeta VARCHAR2) AS
+  v_nuevo NUMBER;
+BEGIN
+  SELECT MAX(c.ID_TIPO) INTO v_nuevo FROM PTS_CATEGORIAS c
+   WHERE c.MONTO_MINIMO <= (SELECT NVL(SUM(f.TOTAL), 0) FROM WMS_DOCUMENTOS f LEFT JOIN WMS_DOCUMENTOS o ON o.DOCUMENTO = f.DOCUMENTO_PADRE
+                             WHERE f.TIPO_DOCUMENTO = 'F' AND f.ANULADA_EL IS NULL AND NVL(f.TARJETA1, o.TARJETA1) = p_tarjeta);
+  INSERT IGNORE INTO PTS_TARJETAS (TARJETA) VALUES (p_tarjeta);
+  UPDATE PTS_TARJETAS SET ID_TIPO_NUEVO = CASE WHEN v_nuevo > NVL(ID_TIPO, -1) THEN v_nuevo END WHERE TARJETA = p_tarjeta;
 END;
 //
 DELIMITER ;

@@ -374,3 +374,18 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
   ('PROV_ICE', '01', 'Alo Prepago'), ('PROV_ICE', '02', 'Polinet'), ('PROV_ICE', '03', 'QCarga'), ('PROV_ICE', '04', 'Pago local'),
   ('PROV_FULL', '01', 'Alo Prepago'), ('PROV_FULL', '03', 'QCarga'), ('PROV_TUYO', '01', 'Alo Prepago'), ('PROV_TUYO', '02', 'Polinet'),
   ('PROV_CLARO', '03', 'QCarga'), ('PROV_MOVISTAR', '03', 'QCarga');
+
+-- Puntos: the points and gift-card service (stubs/Puntos, its cards in stubs/Puntos/tarjetas.txt) answers at URPT
+-- (./start sets its port), company EMPT, branch SUPT; one point per colón (FAPT), points earned from invoices of
+-- 1,000 on (MIPT); gift cards of 20 digits (LGC); the payment screen's Mis Puntos (16) and Gift Card (14); the till
+-- pays with points.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
+  ('URPT', 'http://127.0.0.1:4307/', 'URL base del servicio de puntos (termina en /)'),
+  ('EMPT', '1', 'Codigo de empresa en el servicio de puntos'), ('SUPT', '1', 'Codigo de sucursal en el servicio de puntos'),
+  ('FAPT', '1', 'Puntos por unidad de moneda'), ('MIPT', '1000', 'Monto minimo de factura que acumula puntos'),
+  ('LGC', '20', 'Largo del numero de tarjeta de regalo');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+  ('TIPO PAGO', '16', 'Mis Puntos'), ('TIPO PAGO', '14', 'Gift Card');
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_PagarconPTS', 'CAJA');
+-- cards rise to category 2 once their invoices reach 50,000 (the points service is told, FrmCambCatTarj)
+INSERT IGNORE INTO PTS_CATEGORIAS (ID_TIPO, MONTO_MINIMO) VALUES (2, 50000);

@@ -30,6 +30,7 @@ namespace RallaTor.Tests.Tienda
         {
             CApp.idioma = idioma;
             File.Delete(Database.Dir + "English.xml");
+            LoginTests.WriteLoginFiles();
             base.Dispose();
         }
 

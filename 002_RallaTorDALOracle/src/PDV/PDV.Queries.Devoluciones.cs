@@ -124,12 +124,6 @@ namespace RallaTor.DAL.Oracle.PDV
 			HAVING COUNT(1) > 0");
             // Points of the service per point of the store (parameter FAAL, 1 when unset).
             base.QueryMap.Add("C_FactorAlm", "SELECT NVL(TO_NUMBER(CG_F_PARAMETER_VALUE('FAAL')), 1) FROM DUAL");
-            // The points the service took back come off the order's customer.
-            base.QueryMap.Add("WMS_IPtsFACTURA", @"
-			UPDATE WMS_SOCIOS SET PUNTOS = NVL(PUNTOS, 0) - &&pPTSGANA&&
-			WHERE  SOCIO = (SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = &&pDOCUMENTO&&)");
-            base.QueryMap.Add("WMS_P_BITAC_E_AFIL", @"
-			INSERT INTO WMS_BITACORA_AFILIACION (FECHA, ERROR, SERVICIO) VALUES (SYSDATE, '&&pError&&', '&&pWServ&&')");
         }
     }
 }

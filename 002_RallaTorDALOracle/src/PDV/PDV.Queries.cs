@@ -36,6 +36,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadCierreTarjetasQueries();
             LoadCierreConsolidadoQueries();
             LoadPagoServiciosQueries();
+            LoadPuntosQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
