@@ -375,7 +375,7 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
   ('PROV_FULL', '01', 'Alo Prepago'), ('PROV_FULL', '03', 'QCarga'), ('PROV_TUYO', '01', 'Alo Prepago'), ('PROV_TUYO', '02', 'Polinet'),
   ('PROV_CLARO', '03', 'QCarga'), ('PROV_MOVISTAR', '03', 'QCarga');
 
--- Puntos: the points and gift-card service (stubs/Puntos, its cards in stubs/Puntos/tarjetas.txt) answers at URPT
+-- Puntos: the points and gift-card service (stubs/Servicios, its cards in stubs/Servicios/tarjetas.txt) answers at URPT
 -- (./start sets its port), company EMPT, branch SUPT; one point per colón (FAPT), points earned from invoices of
 -- 1,000 on (MIPT); gift cards of 20 digits (LGC); the payment screen's Mis Puntos (16) and Gift Card (14); the till
 -- pays with points.

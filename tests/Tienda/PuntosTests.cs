@@ -16,7 +16,7 @@ using Xunit;
 namespace RallaTor.Tests.Tienda
 {
     // Mis Puntos at the payment screen (Alt+O in frmPayments as F12 in the POS opens it): the card is looked up in
-    // the points stand-in that tests/run starts (PUNTOS_URL, cards of stubs/Puntos/tarjetas.txt), part of the
+    // the points stand-in that tests/run starts (PUNTOS_URL, cards of stubs/Servicios/tarjetas.txt), part of the
     // invoice is paid with points, the points are redeemed and the invoice earns its own; an unknown card; a gift card
     // (Alt+G) spent, one not active; the card's category raised at invoicing; the card linked in the POS (Alt+F).
     public class PuntosTests : ScreenTest

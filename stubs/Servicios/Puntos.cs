@@ -3,7 +3,7 @@
 // here. An HttpListener on 127.0.0.1 answers the form-urlencoded POSTs to <base URL><page> in the reply shape
 // each caller parses, and keeps the cards, their points and the gift-card balances (looked up and spent) in memory, seeded from the
 // file given as second argument. Points earned on an invoice are one per 100 of its amount.
-// Usage: mono Puntos.exe PORT [tarjetas.txt]
+// Usage: mono Servicios.exe PORT [tarjetas.txt]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -65,15 +65,15 @@ namespace Puntos
                 try
                 {
                     string cuerpo = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                    var p = HttpUtility.ParseQueryString(cuerpo);
-                    lock (tarjetas) respuesta = Atender(ctx.Request.Url.AbsolutePath.TrimStart('/'), p);
+                    string ruta = ctx.Request.Url.AbsolutePath.TrimStart('/');
+                    lock (tarjetas) respuesta = ruta.EndsWith(".php") ? Atender(ruta, HttpUtility.ParseQueryString(cuerpo)) : Soap.Atender(ruta, cuerpo);
                 }
                 catch (Exception ex)
                 {
                     respuesta = "99 " + ex.Message;
                 }
                 byte[] b = Encoding.UTF8.GetBytes(respuesta);
-                ctx.Response.ContentType = "text/html; charset=utf-8";
+                ctx.Response.ContentType = respuesta.StartsWith("<?xml") ? "text/xml; charset=utf-8" : "text/html; charset=utf-8";
                 ctx.Response.OutputStream.Write(b, 0, b.Length);
                 ctx.Response.Close();
             }
