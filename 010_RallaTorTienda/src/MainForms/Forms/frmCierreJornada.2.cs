@@ -436,15 +436,20 @@ namespace RallaTor.Tienda.MainForms.Forms
             datos.AddReplaceParam("JORNADA", Program.Jornada.ToString());
             // The report covers the highest count number of the day. If there is none, 0 is used.
             decimal MaxArqueo = Convert.ToDecimal(Helpers.Nvl(CApp.bll.GetSingleValue("MaxArqueo", datos, "Reports"), 0));
+            ImprimirArqueo(MaxArqueo, Program.Jornada, Program.Caja);
+        }
 
+        /// <summary>Prints cash count MaxArqueo of a shift and till (report ARQU); ReImpresiones prints one again.</summary>
+        internal static void ImprimirArqueo(decimal MaxArqueo, decimal? jornada, decimal? caja)
+        {
             RallaTor.Model.Reports.dsArqueos ds = new RallaTor.Model.Reports.dsArqueos();
             Hashtable tables = new Hashtable();
 
             QueryParams datos1 = new QueryParams();
             QueryParams datos2 = new QueryParams();
             datos1.AddReplaceParam("ARQUEO", MaxArqueo.ToString());
-            datos1.AddReplaceParam("CAJA", Program.Caja.ToString());
-            datos1.AddReplaceParam("JORNADA", Program.Jornada.ToString());
+            datos1.AddReplaceParam("CAJA", caja.ToString());
+            datos1.AddReplaceParam("JORNADA", jornada.ToString());
 
 
             tables.Add(ds.WMS_ARQUEOS.TableName, datos1);

@@ -14,9 +14,10 @@ using static RallaTor.Tienda.MainForms.Forms.DesignerLayout;
 namespace RallaTor.Tienda.MainForms.Forms
 {
     /// <summary>
-    /// ReImpresiones (login Alt+F2): finds a printed invoice, credit note or voucher by its number (or the last
-    /// month's ones) and prints it again the way the payment screen prints it (frmPayments.printInvoice, the credit
-    /// note's ticket of DOCUMENTOS TIENDA 'NC', the voucher's printCoupon); the format marks it as a copy.
+    /// ReImpresiones (login Alt+F2): finds a printed invoice, credit note, voucher or closed cash count by its number
+    /// (a cash count also by its shift's; or the last month's ones) and prints it again the way the payment screen
+    /// prints it (frmPayments.printInvoice, the credit note's ticket of DOCUMENTOS TIENDA 'NC', the voucher's
+    /// printCoupon) or the close of the shift prints the count (report ARQU); the format marks it as a copy.
     /// </summary>
     public class frmRePrinting : frmBase
     {
@@ -37,6 +38,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             rgTipo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("F", "Factura"));
             rgTipo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("N", "Nota de crédito"));
             rgTipo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("V", "Vale"));
+            rgTipo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("A", "Arqueo"));
             rgTipo.EditValue = "F";
             Add(this, rgTipo, "rgTipo", null, 12, 8, 420, 30);
             rgTipo.EditValueChanged += delegate { Buscar(); };
@@ -55,6 +57,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             Col(gvDocumentos, new GridColumn(), "colCliente", "Cliente", "NOMBRE");
             Col(gvDocumentos, new GridColumn(), "colTotal", "Total", "TOTAL");
             Col(gvDocumentos, new GridColumn(), "colImpresiones", "Impresiones", "IMPRESIONES");
+            Col(gvDocumentos, new GridColumn(), "colJornada", "Jornada", "JORNADA");
             foreach (GridColumn c in gvDocumentos.Columns)
                 if (c.FieldName == "TOTAL")
                 { c.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric; c.DisplayFormat.FormatString = "n2"; }
@@ -109,6 +112,9 @@ namespace RallaTor.Tienda.MainForms.Forms
                     }
                     frmPayments.imprimirNCTicket(documento, codigo.DOMAINS[0].RV_MPCC00, Convert.ToInt32(codigo.DOMAINS[0].RV_MPNC02),
                                                  Convert.ToInt64(codigo.DOMAINS[0].RV_MPCC02));
+                    break;
+                case "A":
+                    frmCierreJornada.ImprimirArqueo(documento, Convert.ToDecimal(d["JORNADA"]), Convert.ToDecimal(d["CAJA"]));
                     break;
                 default:
                     frmPayments.printCoupon(documento);
