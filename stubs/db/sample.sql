@@ -389,3 +389,6 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_PagarconPTS', 'CAJA');
 -- cards rise to category 2 once their invoices reach 50,000 (the points service is told, FrmCambCatTarj)
 INSERT IGNORE INTO PTS_CATEGORIAS (ID_TIPO, MONTO_MINIMO) VALUES (2, 50000);
+
+-- Vouchers BCR (FrmBCROpcs, from F3 Anulaciones and Alt+F2 ReImpresiones): the card voucher's print format (VOO).
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC02) VALUES ('DOCUMENTOS TIENDA', 'VOO', 'Voucher de tarjeta', '1');

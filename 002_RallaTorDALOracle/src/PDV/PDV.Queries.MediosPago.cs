@@ -17,15 +17,14 @@ namespace RallaTor.DAL.Oracle.PDV
 			SELECT MERCHANT, TERMINAL, MERCHANT_NUMBER FROM WMS_TERMINALES_TARJETA WHERE CAJA = &&CAJA&& AND EMISOR = 2");
 
             base.QueryMap.Add("Sig_Id_tr_tarj", "SELECT WMS_S_TR_TARJ.NEXTVAL FROM DUAL");
-            // A transaction is logged Pendiente before the terminal runs it, then closed with its result.
+            // A transaction is logged Pendiente before the terminal runs it, then closed with its result and card data.
             base.QueryMap.Add("Ini_Log_Tarjetas", @"
 			INSERT INTO WMS_LOG_TARJETAS (ID_TR_TARJ, CAJA, TIPO, USUARIO, MONTO, ESTADO, EMISOR, JORNADA, FECHA)
 			VALUES (&&ID_TR_TARJ&&, &&CAJA&&, '&&TIPO&&', '&&USUARIO&&', &&MONTO&&, '&&ESTADO&&', &&EMISOR&&, &&JORNADA&&, SYSDATE)");
             base.QueryMap.Add("Ini_Log_Tarjetas_Anul", @"
-			INSERT INTO WMS_LOG_TARJETAS (ID_TR_TARJ, DOCUMENTO, CAJA, TIPO, USUARIO, MONTO, ESTADO, EMISOR, JORNADA, TARJETA,
-			                              AUTORIZACION, REFERENCIA, FECHA)
+			INSERT INTO WMS_LOG_TARJETAS (ID_TR_TARJ, DOCUMENTO, CAJA, TIPO, USUARIO, MONTO, ESTADO, EMISOR, JORNADA, FECHA)
 			VALUES (&&ID_TR_TARJ&&, TO_NUMBER('&&DOCUMENTO&&'), &&CAJA&&, '&&TIPO&&', '&&USUARIO&&', &&MONTO&&, '&&ESTADO&&', &&EMISOR&&,
-			        &&JORNADA&&, '&&TARJETA&&', '&&AUTORIZACION&&', '&&REFERENCIA&&', SYSDATE)");
+			        &&JORNADA&&, SYSDATE)");
             base.QueryMap.Add("Fin_Log_Tarjetas", @"
 			UPDATE WMS_LOG_TARJETAS SET TARJETA = '&&TARJETA&&', AUTORIZACION = '&&AUTORIZACION&&', REFERENCIA = '&&REFERENCIA&&',
 			       ESTADO = '&&ESTADO&&', ERRORES = '&&ERRORES&&'

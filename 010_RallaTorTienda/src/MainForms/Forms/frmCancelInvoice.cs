@@ -109,6 +109,8 @@ namespace RallaTor.Tienda.MainForms.Forms
             {
                 CApp.bll.ExecuteSql("AnularFactura", qp, "PDV");
                 CApp.ShowMessage("Factura anulada", Text, true);
+                if (Convert.ToInt32(factura["VOUCHERS_BCR"]) > 0)  // its BCR card sales are voided at the terminal
+                    using (FrmBCROpcs bcr = new FrmBCROpcs("A")) bcr.ShowDialog();
             }
             catch (Exception ex)
             {

@@ -99,6 +99,8 @@ namespace RallaTor.Tienda.MainForms.Forms
             {
                 case "F":
                     frmPayments.printInvoice(documento, Helpers.ObjToStr(d["SUBTIPO_DOCUMENTO"]));
+                    if (Convert.ToInt32(d["VOUCHERS_BCR"]) > 0)  // and its BCR card vouchers
+                        using (FrmBCROpcs bcr = new FrmBCROpcs("R")) bcr.ShowDialog();
                     break;
                 case "N":
                     QueryParams qp = new QueryParams();
