@@ -392,3 +392,10 @@ INSERT IGNORE INTO PTS_CATEGORIAS (ID_TIPO, MONTO_MINIMO) VALUES (2, 50000);
 
 -- Vouchers BCR (FrmBCROpcs, from F3 Anulaciones and Alt+F2 ReImpresiones): the card voucher's print format (VOO).
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC02) VALUES ('DOCUMENTOS TIENDA', 'VOO', 'Voucher de tarjeta', '1');
+
+-- Devoluciones, the region step: goods returned to be picked up (reception Aviso) ask for the address and the region,
+-- chosen (frmRegionGeografica) among the regions under classification CRG.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES ('CRG', '9100', 'Clasificacion raiz de las regiones geograficas');
+INSERT IGNORE INTO WMS_CLASIFICACIONES (CLASIFICACION, PADRE, DESCRIPCION) VALUES
+  (9100, NULL, 'Regiones'), (9101, 9100, 'Gran Área Metropolitana'), (9102, 9101, 'San José'), (9103, 9101, 'Heredia'),
+  (9104, 9100, 'Zona Norte'), (9105, 9104, 'San Carlos');
