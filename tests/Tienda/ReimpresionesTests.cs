@@ -58,7 +58,7 @@ namespace RallaTor.Tests.Tienda
             using (frmRePrinting f = new frmRePrinting())  // as the login's Alt+F2
             {
                 f.Init(null);
-                Field<DevExpress.XtraEditors.RadioGroup>(f, "rgTipo").EditValue = "A";
+                Field<DevExpress.XtraEditors.RadioGroup>(f, "rgTipo").EditValue = "ARQ";
                 Field<DevExpress.XtraEditors.TextEdit>(f, "txtNumero").EditValue = jornada;
                 f.Buscar();
                 DataRow arqueo = f.Documentos.Rows.Cast<DataRow>().Single();  // the open count is not printed yet

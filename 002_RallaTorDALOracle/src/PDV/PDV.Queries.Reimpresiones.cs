@@ -4,7 +4,7 @@ namespace RallaTor.DAL.Oracle.PDV
     {
         /// <summary>
         /// ReImpresiones (frmRePrinting, login Alt+F2): the printed documents of a kind (F invoices, N credit notes,
-        /// V vouchers, A closed cash counts, by their number or their shift's) with the number given, or the last
+        /// V vouchers, ARQ closed cash counts, by their number or their shift's) with the number given, or the last
         /// month's when none is given; VOUCHERS_BCR the BCR card sales that paid the document.
         /// </summary>
         private void LoadReimpresionesQueries()
@@ -27,7 +27,7 @@ namespace RallaTor.DAL.Oracle.PDV
 			       (SELECT SUM(t.TOTAL * NVL(t.TASA_CAMBIO, 1)) FROM WMS_V_DETALLE_ARQUEOS t WHERE t.ARQUEO = a.ARQUEO),
 			       NULL, NULL, a.JORNADA, j.CAJA, 0
 			FROM   WMS_ARQUEOS a JOIN WMS_JORNADAS j ON j.JORNADA = a.JORNADA
-			WHERE  '&&TIPO&&' = 'A' AND a.ESTADO = 'C'
+			WHERE  '&&TIPO&&' = 'ARQ' AND a.ESTADO = 'C'
 			AND    (a.ARQUEO || '' = '&&NUMERO&&' OR a.JORNADA || '' = '&&NUMERO&&'
 			        OR '&&NUMERO&&' IS NULL AND a.CREADO_EL >= TRUNC(SYSDATE) - INTERVAL '30' DAY)
 			ORDER BY 4 DESC, 1 DESC");

@@ -38,7 +38,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             rgTipo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("F", "Factura"));
             rgTipo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("N", "Nota de crédito"));
             rgTipo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("V", "Vale"));
-            rgTipo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("A", "Arqueo"));
+            rgTipo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("ARQ", "Arqueo"));
             rgTipo.EditValue = "F";
             Add(this, rgTipo, "rgTipo", null, 12, 8, 420, 30);
             rgTipo.EditValueChanged += delegate { Buscar(); };
@@ -115,7 +115,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                     frmPayments.imprimirNCTicket(documento, codigo.DOMAINS[0].RV_MPCC00, Convert.ToInt32(codigo.DOMAINS[0].RV_MPNC02),
                                                  Convert.ToInt64(codigo.DOMAINS[0].RV_MPCC02));
                     break;
-                case "A":
+                case "ARQ":
                     frmCierreJornada.ImprimirArqueo(documento, Convert.ToDecimal(d["JORNADA"]), Convert.ToDecimal(d["CAJA"]));
                     break;
                 default:
