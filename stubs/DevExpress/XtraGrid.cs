@@ -191,7 +191,15 @@ namespace DevExpress.XtraGrid
                 var rows = Rows;
                 return rows != null && rows.Count > 0 ? 0 : GridView.InvalidRowHandle;
             }
-            set { var m = Manager; if (m != null && value >= 0 && value < m.Count) m.Position = value; }
+            set
+            {
+                var m = Manager;
+                if (m == null || value < 0 || value >= m.Count) return;
+                // Mono's DataGridView scrolls to its new current row through the rows it displays, and reads row -1 when it
+                // displays none (a grid not laid out yet, on a hidden tab): the position is moved all the same.
+                try { m.Position = value; }
+                catch (ArgumentOutOfRangeException) when (Grid.DisplayedRowCount(false) == 0) { PositionChanged(null, EventArgs.Empty); }
+            }
         }
 
         internal object RowAt(int handle)
