@@ -135,11 +135,16 @@ namespace RallaTor.Tests.Tienda
         }
 
         [Fact]
-        public void Arqueo_TheFocusedTypesDocumentsOfTheShift_VoidedLeftOut()
+        public void Arqueo_TheFocusedTypesDocumentsOfTheShift_AReceiptAsTheInvoiceItPays_VoidedLeftOut()
         {
             decimal anulado = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO"));
+            decimal factura = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO")), recibo = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO"));
             Exec("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, JORNADA, CAJA, TOTAL, SITUACION) VALUES (" + anulado + ", 'F', " + jornada + ", " + Program.Caja + ", 700, 11)",
-                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR) VALUES (" + anulado + ", 1, 3, 700)");
+                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR) VALUES (" + anulado + ", 1, 3, 700)",
+                 // as the payment screen saves an invoice: its payments on a receipt whose parent it is
+                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, JORNADA, CAJA, TOTAL, SITUACION) VALUES (" + factura + ", 'F', 'HF', 95601, " + jornada + ", " + Program.Caja + ", 1000, 3)",
+                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, DOCUMENTO_PADRE, JORNADA, CAJA, TOTAL) VALUES (" + recibo + ", 'R', " + factura + ", " + jornada + ", " + Program.Caja + ", 1000)",
+                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR) VALUES (" + recibo + ", 1, 3, 1000)");
             using (frmCierreJornada f = Cierre())
             {
                 DevExpress.XtraGrid.Views.Grid.GridView v = (DevExpress.XtraGrid.Views.Grid.GridView)Field(f, "gridView1");
@@ -147,7 +152,7 @@ namespace RallaTor.Tests.Tienda
                 DataTable documentos = null;
                 using (Timer t = Answer<frmArqueoJornada>(a => { documentos = (DataTable)Field(a, "documentos"); a.DialogResult = DialogResult.Cancel; }))
                     Click(f, "btnArqueo_Click");
-                Assert.Equal(new[] { "19250" }, documentos.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["VALOR"]).ToString("0")));
+                Assert.Equal(new[] { "::19250", "HF:95601:1000" }, documentos.Rows.Cast<DataRow>().Select(r => r["SERIE"] + ":" + r["NO_DOCUMENTO"] + ":" + Convert.ToDecimal(r["VALOR"]).ToString("0")));
             }
         }
 
