@@ -95,12 +95,10 @@ namespace RallaTor.Tienda.MainForms.Forms
 
         /// <summary>
         /// Alt+E: the Credi-E instalment payments of the shift (TotalCrediCuotas, as the expected total reads them)
-        /// go to the cashier's side of the summary, which the cashier cannot count in the till; only the summary page
-        /// (TJPO other than D) has that side, as the withdrawals reload it.
+        /// go to the cashier's side of the summary, which the cashier cannot count in the till.
         /// </summary>
         private void btnCredCuotsEk_Click(object sender, EventArgs e)
         {
-            if (!tpJornadasE.PageVisible) return;
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("JORNADA", Program.Jornada.ToString());
             dsArqueos1.JORNADASE.Rows[0]["CrediCuotas"] = Convert.ToDecimal(Helpers.Nvl(CApp.bll.GetSingleValue("TotalCrediCuotas", qp, "PDV"), 0));
