@@ -87,7 +87,12 @@ namespace DevExpress.XtraReports.UI
                 float y = e.MarginBounds.Top, h = font.GetHeight(e.Graphics);
                 while (nextLine < lines.Count && y + h <= e.MarginBounds.Bottom)
                 {
-                    e.Graphics.DrawString(lines[nextLine++], font, Brushes.Black, e.MarginBounds.Left, y);
+                    // a line wider than the page goes on in the next, cut between its values
+                    string line = lines[nextLine];
+                    int cut = line.Length, space;
+                    while (e.Graphics.MeasureString(line.Substring(0, cut), font).Width > e.MarginBounds.Width && (space = line.LastIndexOf(' ', cut - 1)) > 0) cut = space;
+                    if (cut < line.Length) lines[nextLine] = line.Substring(cut).TrimStart(); else nextLine++;
+                    e.Graphics.DrawString(line.Substring(0, cut), font, Brushes.Black, e.MarginBounds.Left, y);
                     y += h;
                 }
             }

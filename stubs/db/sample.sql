@@ -389,3 +389,12 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_PagarconPTS', 'CAJA');
 -- cards rise to category 2 once their invoices reach 50,000 (the points service is told, FrmCambCatTarj)
 INSERT IGNORE INTO PTS_CATEGORIAS (ID_TIPO, MONTO_MINIMO) VALUES (2, 50000);
+-- Reportes (configuration F10): the store's reports its menu lists (RV_HIGH_VALUE), previewed: the sales indicators
+-- and the sales by category.
+INSERT IGNORE INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, NOMBRE) VALUES
+  (130, 'INDI', 'XRIndicadores', 'Indicadores de venta'), (131, 'VXCA', 'XRVentaCategoria', 'Venta por categoría');
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_DESCRIPTION, RV_HIGH_VALUE, RV_MPNC01, RV_MPNC02, RV_MPCC00)
+SELECT 'DOCUMENTOS POS', t.c, t.m, t.d, t.h, 1, t.i, 'X' FROM (
+  SELECT 'INDI' c, 'Indicadores de venta' m, 'Venta bruta, impuesto, venta neta, descuentos, anulaciones y ajustes' d, '1' h, 130 i FROM DUAL
+  UNION ALL SELECT 'VXCA', 'Venta por categoría', 'Venta neta por categoría y día de la semana', '2', 131 FROM DUAL) t
+WHERE NOT EXISTS (SELECT 1 FROM CG_REF_CODES r WHERE r.RV_DOMAIN = 'DOCUMENTOS POS' AND r.RV_LOW_VALUE = t.c);
