@@ -91,7 +91,7 @@ namespace RallaTor.Tienda.Reportes
                 Dialogos.Campo(f, "Desde:", desde, 12, 178);
                 Dialogos.Campo(f, "Hasta:", hasta, 40, 178);
                 Dialogos.Campo(f, "Tienda:", bodega, 68, 178);
-                Dialogos.Campo(f, "Nivel de clasificación:", nivel, 96, 178);
+                Dialogos.Campo(f, "Clasificación (1-5):", nivel, 96, 178);
                 CApp.TraducirForm(f);
                 if (f.ShowDialog(this) != DialogResult.OK) return null;
             }
