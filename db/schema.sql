@@ -953,16 +953,14 @@ DELIMITER ;
 -- at the till: a receipt (R) of the shift with the customer's identification and the credit's operation, and its
 -- cash payment, which the close of the shift counts.
 DELIMITER //
-CREATE PROCEDURE WMS_P_PAGO_CUOTAS(p_empresa VARCHAR2, p_identificacion VARCHAR2, p_operacion VARCHAR2,
+CREATE PROCEDURE WMS_P_PAGO_CUOTAS(p_documento NUMBER, p_empresa VARCHAR2, p_identificacion VARCHAR2, p_operacion VARCHAR2,
                                    p_monto NUMBER, p_jornada NUMBER, p_caja NUMBER, p_usuario VARCHAR2) AS
-  v_documento NUMBER;
 BEGIN
-  v_documento := NEXTVAL(WMS_S_DOCUMENTO);
   INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SUBTIPO_DOCUMENTO, NO_DOCUMENTO, FECHA_EMISION, SITUACION, JORNADA,
                               CAJA, SOCIO, TOTAL, OBSERVACIONES, CREADO_POR, CREADO_EL)
-  VALUES (v_documento, 'R', p_empresa, p_operacion, SYSDATE, 3, p_jornada, p_caja,
+  VALUES (p_documento, 'R', p_empresa, p_operacion, SYSDATE, 3, p_jornada, p_caja,
           TO_NUMBER(CG_F_PARAMETER_VALUE('NSCF')), p_monto, p_identificacion, p_usuario, SYSDATE);
-  INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR, FECHA) VALUES (v_documento, 1, 3, p_monto, SYSDATE);
+  INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR, FECHA) VALUES (p_documento, 1, 3, p_monto, SYSDATE);
 END;
 //
 DELIMITER ;

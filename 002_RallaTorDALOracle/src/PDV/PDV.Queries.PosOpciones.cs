@@ -38,7 +38,7 @@ namespace RallaTor.DAL.Oracle.PDV
 
             //******* Cuotas (FrmPagoCuots, FrmPagoCuotsI, FrmPagoCuotsM) ***********
             base.QueryMap.Add("PagoCuotas", @"
-			BEGIN WMS_P_PAGO_CUOTAS('&&EMPRESA&&', '&&IDENTIFICACION&&', '&&OPERACION&&', &&MONTO&&, &&JORNADA&&, &&CAJA&&, '&&USUARIO&&'); END;");
+			BEGIN WMS_P_PAGO_CUOTAS(&&DOCUMENTO&&, '&&EMPRESA&&', '&&IDENTIFICACION&&', '&&OPERACION&&', &&MONTO&&, &&JORNADA&&, &&CAJA&&, '&&USUARIO&&'); END;");
 
             //******* Devoluciones FONABE (frmDevolFONABE) ***********
             // Cash paid out of the till for FONABE: a return document (D, subtype FB) of the shift with the student's
@@ -47,7 +47,7 @@ namespace RallaTor.DAL.Oracle.PDV
             base.QueryMap.Add("DevolucionFONABE", @"
 			INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SUBTIPO_DOCUMENTO, NO_DOCUMENTO, FECHA_EMISION, SITUACION,
 			                            JORNADA, CAJA, SOCIO, TOTAL, OBSERVACIONES, CREADO_POR, CREADO_EL)
-			VALUES (WMS_S_DOCUMENTO.NEXTVAL, 'D', '&&EMPRESA&&', '&&OPERACION&&', SYSDATE, 3, &&JORNADA&&, &&CAJA&&,
+			VALUES (&&DOCUMENTO&&, 'D', '&&EMPRESA&&', '&&OPERACION&&', SYSDATE, 3, &&JORNADA&&, &&CAJA&&,
 			        TO_NUMBER(CG_F_PARAMETER_VALUE('NSCF')), &&MONTO&&, '&&IDENTIFICACION&&', '&&USUARIO&&', SYSDATE)");
             base.QueryMap.Add("WMS_F_FONABE", @"
 			SELECT NVL(SUM(TOTAL), 0) FROM WMS_DOCUMENTOS

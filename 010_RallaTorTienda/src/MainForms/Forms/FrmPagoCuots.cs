@@ -11,7 +11,7 @@ namespace RallaTor.Tienda.MainForms.Forms
     /// <summary>
     /// Pago Cuotas Credito Ekono (POS Alt+Q), and the base of the other outside credits' instalments (Instacredit,
     /// Multicréditos) and of the FONABE returns: the customer's identification, the operation and the amount,
-    /// recorded in the shift by the PDV query given (PagoCuotas: a receipt paid in cash).
+    /// recorded in the shift by the PDV query given (PagoCuotas: a receipt paid in cash) and printed as a receipt.
     /// </summary>
     public class FrmPagoCuots : frmBase
     {
@@ -44,7 +44,9 @@ namespace RallaTor.Tienda.MainForms.Forms
                 CApp.ShowMessage("Digite el monto", Text, true);
                 return false;
             }
+            long documento = Convert.ToInt64(CApp.GetSequence("WMS_S_DOCUMENTO"));
             QueryParams qp = new QueryParams();
+            qp.AddReplaceParam("DOCUMENTO", documento.ToString());
             qp.AddReplaceParam("EMPRESA", empresa);
             qp.AddReplaceParam("IDENTIFICACION", Helpers.ObjToStr(txtIdentificacion.EditValue));
             qp.AddReplaceParam("OPERACION", Helpers.ObjToStr(txtOperacion.EditValue));
@@ -53,6 +55,8 @@ namespace RallaTor.Tienda.MainForms.Forms
             qp.AddReplaceParam("CAJA", Program.Caja.ToString());
             qp.AddReplaceParam("USUARIO", CApp.usuario);
             CApp.bll.ExecuteSql(consulta, qp, "PDV");
+            // its receipt, printed as the store's receipts (RP) are
+            frmPayments.printReceipt(documento);
             return true;
         }
     }

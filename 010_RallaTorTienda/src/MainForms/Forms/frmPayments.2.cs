@@ -298,7 +298,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         /// Imprime un recibo de un documento.
         /// </summary>
         /// <param name="documento">Codigo del recibo a imprimir</param>
-        private void printReceipt(long documento)
+        internal static void printReceipt(long documento)
         {
             QueryParams pArgs2 = new QueryParams();
             // The value carries its own quotes to add a second condition, so the query matches the
