@@ -23,7 +23,6 @@ namespace RallaTor.Tienda.Reportes
     {
         GridControl gcReportes = new GridControl();
         GridView gvReportes = new GridView();
-        DsWmsDoctos reportes;
 
         public frmReportes()
         {
@@ -38,7 +37,7 @@ namespace RallaTor.Tienda.Reportes
             base.Init(pArgs);
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam(QueryParams.PredefinedTags.AllToolbarsTag, " AND MENU IS NOT NULL ORDER BY MENU, CODIGO");
-            reportes = (DsWmsDoctos)CApp.bll.getTypedDataSet(typeof(DsWmsDoctos), "WMS_V_POSDOCTOS", qp);
+            DsWmsDoctos reportes = (DsWmsDoctos)CApp.bll.getTypedDataSet(typeof(DsWmsDoctos), "WMS_V_POSDOCTOS", qp);
             gcReportes.DataSource = reportes.WMS_V_POSDOCTOS;
         }
 
