@@ -1272,6 +1272,9 @@ BEGIN
                             FECHA_PROVEEDOR, IMPRESIONES)
   VALUES (p_documento, p_caja, p_usuario, p_total, p_jornada, p_comision, p_idtrans, p_telefono, p_proveedor, p_operador, SYSDATE,
           p_fecha, 0);
+  -- the till's document of the top-up (type S), that its receipt prints
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, FECHA_EMISION, JORNADA, CAJA, USUARIO1, TOTAL, OBSERVACIONES, CREADO_POR, CREADO_EL)
+  VALUES (p_documento, 'S', SYSDATE, p_jornada, p_caja, p_usuario, p_total, 'Recarga ' || p_telefono || ' ' || p_idtrans, p_usuario, SYSDATE);
   INSERT INTO WMS_MOVIMIENTOS_CAJA (TIPO, JORNADA, MONTO) VALUES ('RECARGAS', p_jornada, p_total);
 END;
 //

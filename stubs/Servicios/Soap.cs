@@ -9,6 +9,10 @@ namespace Puntos
         {
             switch (ruta)
             {
+                case "consultasocket": return AloPrepago.AtenderSocket(cuerpo);
+                case "aloprepago/Recargas": return AloPrepago.Atender(cuerpo);
+                case "WSQCARGA/ws_consultasocket": return QCarga.Atender(cuerpo);
+                case "WSPAGOOL/ws_pagool": return Pagool.Atender(cuerpo);
                 default:
                     return "40 Servicio no existe: " + ruta;
             }

@@ -23,6 +23,12 @@ namespace RallaTor.Tienda.Properties
         [ApplicationScopedSetting, DefaultSettingValue("http://127.0.0.1:8088/WSQCARGA/ws_consultasocket")]
         public string Tienda_WSQCARGA_ws_consultasocket { get { return (string)this["Tienda_WSQCARGA_ws_consultasocket"]; } }
 
+        [ApplicationScopedSetting, DefaultSettingValue("http://127.0.0.1:8088/aloprepago/Recargas")]
+        public string Tienda_com_aloprepago_www_Recargas { get { return (string)this["Tienda_com_aloprepago_www_Recargas"]; } }
+
+        [ApplicationScopedSetting, DefaultSettingValue("http://127.0.0.1:8088/WSPAGOOL/ws_pagool")]
+        public string Tienda_WSPAGOOL_ws_pagool { get { return (string)this["Tienda_WSPAGOOL_ws_pagool"]; } }
+
         [ApplicationScopedSetting, DefaultSettingValue("http://127.0.0.1:8088/AloExpress/INTEGRACIONSP")]
         public string Tienda_Aloprepago_AloExpress_INTEGRACIONSP { get { return (string)this["Tienda_Aloprepago_AloExpress_INTEGRACIONSP"]; } }
 

@@ -20,20 +20,75 @@ namespace RallaTor.Tienda.MainForms.Forms
             gridCtrlAguaPend.DataSource = null;
         }
 
-        // The sale requests of these providers are not known from the code yet.
+        /// <summary>
+        /// Sells airtime through Alo Prepago: once its consultasocket service answers (HayConexion), the sale goes to its
+        /// www service with the store's entity, user and key; a sale in state "2" is recorded and its receipt printed.
+        /// </summary>
         private void RecargarAlo(string cod, string usuario, string sucursal, string compania, string telefono, string monto, string canton, string provincia, string distrito)
         {
-            throw new NotImplementedException("Recarga Alo Prepago (servicio aloprepago.www)");
+            VenderServicio(delegate
+            {
+                if (!HayConexion())
+                {
+                    CApp.ShowMessage("No hay Conexion con el Servidor de Alo Prepago en este Momento", "ERROR", true);
+                    BitacoraIntentosE(id, "Sin conexion con Alo Prepago");
+                    return;
+                }
+                com.aloprepago.www.TransaccionOutput resp = new com.aloprepago.www.Recargas().Transaccion(new com.aloprepago.www.TransaccionInput
+                {
+                    Entidad = varAloEnt, Usuario = varAloUsr, Clave = varAloClav, CodigoPrepago = cod, UsuarioSistema = usuario, Sucursal = sucursal,
+                    Compania = compania, Telefono = telefono, Monto = monto, Provincia = provincia, Canton = canton, Distrito = distrito
+                });
+                BitacoraIntentosC(id);
+                RegistroBD(resp, monto, telefono, OperadorSel(), "01");
+            });
         }
 
+        /// <summary>Sells airtime through QCarga (ws_consultasocket.VentaTiempoAire); a sale with its id is recorded and printed.</summary>
         private void RecargarQCarga(string cod, string usuario, string sucursal, string compania, string telefono, string monto, string canton, string provincia, string distrito)
         {
-            throw new NotImplementedException("Recarga QCarga (servicio WSQCARGA)");
+            VenderServicio(delegate
+            {
+                WSQCARGA.RespuestaVentaTiempoAire resp = new WSQCARGA.ws_consultasocket().VentaTiempoAire(cod, usuario, sucursal, compania, telefono, monto, provincia, canton, distrito);
+                RegistroBDQCarga(resp, monto, telefono, OperadorSel(), "03");
+                if (resp.idTrans != null) BitacoraIntentosC(id);
+            });
         }
 
+        /// <summary>Sells airtime through the local payment service (ws_pagool.VentaTiempoAire); a sale with its id is recorded and printed.</summary>
         private void RecargarPagool(string cod, string usuario, string sucursal, string compania, string telefono, string monto, string canton, string provincia, string distrito)
         {
-            throw new NotImplementedException("Recarga pago local (servicio WSPAGOOL)");
+            VenderServicio(delegate
+            {
+                WSPAGOOL.VentaTiempoAire resp = new WSPAGOOL.ws_pagool().VentaTiempoAire(cod, usuario, sucursal, compania, telefono, monto, provincia, canton, distrito);
+                RegistroBDPagool(resp, monto, telefono, OperadorSel(), "04");
+                if (resp.idTrans != null) BitacoraIntentosC(id);
+            });
+        }
+
+        /// <summary>Runs an airtime sale; a service's refusal (its fault's detail) or any error is shown and logged on the attempt.</summary>
+        private void VenderServicio(Action venta)
+        {
+            try
+            {
+                venta();
+            }
+            catch (System.Web.Services.Protocols.SoapException ex)
+            {
+                CApp.ShowMessage(Convert.ToString(ex.Detail.FirstChild.Value), "ERROR", true);
+                BitacoraIntentosE(id, "Soap:" + Convert.ToString(ex.Detail.FirstChild.Value));
+            }
+            catch (Exception ex)
+            {
+                CApp.ShowMessage(ex.Message, "ERROR", true);
+                BitacoraIntentosE(id, Convert.ToString(ex.Message));
+            }
+        }
+
+        /// <summary>The code (01-05) of the operator chosen.</summary>
+        private string OperadorSel()
+        {
+            return Convert.ToString(iCBoxServ.Properties.Items[iCBoxServ.SelectedIndex].Value);
         }
 
         /// <summary>
