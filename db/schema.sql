@@ -1314,3 +1314,24 @@ BEGIN
 END;
 //
 DELIMITER ;
+
+-- ClaroNicaragua
+-- Claro Nicaragua top-ups (HablaMas) of the service payments: the attempts log, and the top-up as a receipt of the
+-- till in WMS_RECARGAS (provider HM, operator Claro) in colones at the dollar rate, with its dollars.
+CREATE SEQUENCE WMS_S_LOG_HABLAMAS START WITH 1;
+CREATE TABLE WMS_BITACORA_HABLAMAS (
+  ID NUMBER(10), JORNADA NUMBER(10), TELEFONO VARCHAR2(20), TELEFONO_CLIENTE VARCHAR2(20), MONTO_DOLARES NUMBER(14,2),
+  DOLARES_DISPONIBLES NUMBER(14,2), PAGA_CON VARCHAR2(20), VUELTO VARCHAR2(20), MONEDA VARCHAR2(1), DOLAR_COMPRA NUMBER(14,2),
+  DOLAR_VENTA NUMBER(14,2), FECHA DATE, ESTADO VARCHAR2(1), ERROR VARCHAR2(2000), COD_STATE VARCHAR2(10), NUMBER_TRANS VARCHAR2(40),
+  DOCUMENTO NUMBER(10));
+ALTER TABLE WMS_RECARGAS ADD (MONEDA VARCHAR2(1), TASA_CAMBIO NUMBER(14,2), MONTO_DOLARES NUMBER(14,2));
+DELIMITER //
+CREATE PROCEDURE WMS_P_RECIBOHABLAMAS(p_id NUMBER, p_documento NUMBER, p_caja NUMBER, p_usuario VARCHAR2, p_total NUMBER,
+  p_jornada NUMBER, p_idtrans VARCHAR2, p_telefono VARCHAR2, p_moneda VARCHAR2, p_tasa NUMBER) AS
+BEGIN
+  wms_p_recarga_celular(p_documento, p_caja, p_usuario, p_total * p_tasa, p_jornada, 0, p_idtrans, p_telefono, 'HM', '04', NULL);
+  UPDATE WMS_RECARGAS SET MONEDA = p_moneda, TASA_CAMBIO = p_tasa, MONTO_DOLARES = p_total WHERE DOCUMENTO = p_documento;
+  UPDATE WMS_BITACORA_HABLAMAS SET ESTADO = 'C', DOCUMENTO = p_documento WHERE ID = p_id;
+END;
+//
+DELIMITER ;

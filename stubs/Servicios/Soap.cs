@@ -13,6 +13,7 @@ namespace Puntos
                 case "aloprepago/Recargas": return AloPrepago.Atender(cuerpo);
                 case "WSQCARGA/ws_consultasocket": return QCarga.Atender(cuerpo);
                 case "WSPAGOOL/ws_pagool": return Pagool.Atender(cuerpo);
+                case "HablaMas/WSgenericRT": return HablaMas.Atender(cuerpo);
                 default:
                     return "40 Servicio no existe: " + ruta;
             }

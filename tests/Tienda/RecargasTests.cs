@@ -45,7 +45,16 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ALINEACION) VALUES " +
                  "(95, 1, 1, 'Recarga HC', 'Courier New', 8, 3), (95, 2, 809, NULL, 'Courier New', 8, 3)",
                  "INSERT INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO, TAMAÑO, TIPO_LETRA, ALINEACIONE, ANCHOE, TAMAÑOE, TIPO_LETRAE) VALUES " +
-                 "(95, 1, 1, 1, 200, NULL, 8, 'Courier New', 1, 200, 8, 'Courier New'), (95, 2, 1, 1, 200, 'TOTAL: ', 8, 'Courier New', 1, 200, 8, 'Courier New')");
+                 "(95, 1, 1, 1, 200, NULL, 8, 'Courier New', 1, 200, 8, 'Courier New'), (95, 2, 1, 1, 200, 'TOTAL: ', 8, 'Courier New', 1, 200, 8, 'Courier New')",
+                 // the Claro Nicaragua receipt (RHM): the same lines under another heading, format 96
+                 "DELETE FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 96",
+                 "DELETE FROM PAR_COLUMNAS_FORMATO WHERE IMPRESION = 96",
+                 "INSERT INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ALINEACION) " +
+                 "SELECT 96, SECUENCIA, VARIABLE, CASE VARIABLE WHEN 1 THEN 'Recarga HC Nicaragua' END, TIPO_LETRA, TAMAÑO, ALINEACION FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 95",
+                 "INSERT INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO, TAMAÑO, TIPO_LETRA, ALINEACIONE, ANCHOE, TAMAÑOE, TIPO_LETRAE) " +
+                 "SELECT 96, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO, TAMAÑO, TIPO_LETRA, ALINEACIONE, ANCHOE, TAMAÑOE, TIPO_LETRAE FROM PAR_COLUMNAS_FORMATO WHERE IMPRESION = 95",
+                 "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES " +
+                 "('DOCUMENTOS TIENDA', 'RHM', 'Recarga Claro Nicaragua', 1, 2, 'Ticket', '96')");
         }
 
         public RecargasTests() : base("HCCAJERO")
@@ -124,11 +133,11 @@ namespace RallaTor.Tests.Tienda
             };
         }
 
-        static string[] Impresos(string[] antes, int cuantos)
+        static string[] Impresos(string[] antes, int cuantos, string cola = "TICKET")
         {
             string[] nuevos = new string[0];
             for (int i = 0; i < 100 && nuevos.Length < cuantos; i++, System.Threading.Thread.Sleep(100))
-                nuevos = Directory.GetFiles(PrintedDir, "TICKET-*.txt").Except(antes).Select(File.ReadAllText)
+                nuevos = Directory.GetFiles(PrintedDir, cola + "-*.txt").Except(antes).Select(File.ReadAllText)
                     .Select(x => string.Join("|", x.Split('\r', '\n').Select(l => l.Trim()).Where(l => l != ""))).Where(x => x.StartsWith("Recarga HC")).ToArray();
             return nuevos;
         }
@@ -136,7 +145,7 @@ namespace RallaTor.Tests.Tienda
         [Fact]
         public void AltR_AloQCargaAndPagoLocal_SellTheTopUp_RecordItWithTheServicesIdAndCommission_AndPrintItsReceipt()
         {
-            string[] antes = Directory.GetFiles(PrintedDir, "TICKET-*.txt");
+            string[] antes = Directory.GetFiles(PrintedDir, "*.txt");
             decimal jornada = EnPagoServicios(Recarga("02", "01", "88880001", "1000"), Recarga("04", "03", "88880002", "2000"), Recarga("01", "04", "88880003", "700"));
 
             Assert.Empty(box.Shown);
@@ -158,6 +167,86 @@ namespace RallaTor.Tests.Tienda
             Assert.Equal(new[] { "Número de teléfono inválido: 8888123 (debe tener 8 dígitos)", "Monto no permitido", "Monto no permitido", "Monto no permitido" }, box.Shown);
             Assert.Equal(0m, Scalar("SELECT COUNT(1) FROM WMS_RECARGAS WHERE JORNADA = " + jornada));
             Assert.Equal("E", Scalar("SELECT ESTADO FROM WMS_BITACORA_PAGO_SERV WHERE ID_INT = (SELECT MAX(ID_INT) FROM WMS_BITACORA_PAGO_SERV WHERE TELEFONO = '8888123')"));
+        }
+
+        // Alt+R the shift's receipts, F11 reprints the one chosen, Alt+C the cash count (CR_ArqRecarga2 of the program's
+        // folder, through the report stand-in): its sales and their total.
+        [Fact]
+        public void AltR_TheShiftsReport_ReprintOfAReceipt_AndTheCashCount_ShowTheShiftsTopUps()
+        {
+            int filas = 0;
+            CrystalDecisions.CrystalReports.Engine.ReportDocument arqueo = null;
+            string[] antes = Directory.GetFiles(PrintedDir, "*.txt");
+            decimal jornada = EnPagoServicios(Recarga("01", "01", "88880011", "1000"), Recarga("01", "04", "88880012", "600"), f =>
+            {
+                Tecla(f, Keys.Alt | Keys.R);
+                filas = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1").RowCount;
+                Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1").FocusedRowHandle = 1;
+                Tecla(f, Keys.F11);
+                Tecla(f, Keys.Alt | Keys.C);
+                arqueo = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").ReportSource;
+            });
+
+            Assert.Empty(box.Shown);
+            Assert.Equal(2, filas);
+            Assert.Equal("1 2", Scalar("SELECT GROUP_CONCAT(IMPRESIONES ORDER BY DOCUMENTO SEPARATOR ' ') FROM WMS_RECARGAS WHERE JORNADA = " + jornada));
+            Assert.Equal(new[] { "Recarga HC|TOTAL: 1000.00", "Recarga HC|TOTAL: 600.00", "Recarga HC|TOTAL: 600.00" }, Impresos(antes, 3).OrderBy(x => x));
+            Assert.Equal(CApp.ExeDir + "CR_ArqRecarga2.rpt", arqueo.FileName);
+            System.Data.DataTable ventas = (System.Data.DataTable)arqueo.Database.Tables[0].DataSource, total = (System.Data.DataTable)arqueo.Database.Tables[1].DataSource;
+            Assert.Equal("88880011 1000 50|88880012 600 30", string.Join("|", ventas.Rows.Cast<System.Data.DataRow>().Select(r => r[1] + " " + Convert.ToDecimal(r[2]).ToString("0") + " " + r[3])));
+            Assert.Equal(jornada + " " + Program.Caja + " 1600", string.Join(" ", total.Rows[0].ItemArray.Take(3)));
+        }
+
+        // Tops up a Nicaraguan phone (Alt+N, F9) paid in colones (the first tab) or in dollars: dollars available or paid,
+        // phone, dollars to top up, paid in colones.
+        static Action<frmPagoServicios> RecargaNicaragua(bool colones, string disponible, string telefono, string dolares, string pagaColones = "")
+        {
+            return f =>
+            {
+                Tecla(f, Keys.Alt | Keys.N);
+                TabControl tab = Campo<TabControl>(f, "tabCtrlRecNic");
+                tab.SelectedIndex = colones ? 0 : 1;
+                Campo<Control>(f, colones ? "txtMontDoldispNic" : "txtpagDolNic").Text = disponible;
+                Campo<Control>(f, colones ? "txttelNicCol" : "txttelnicdol").Text = telefono;
+                Campo<Control>(f, colones ? "txtMontRecDolNic" : "txtrecDolDolNic").Text = dolares;
+                if (colones) Campo<Control>(f, "txtPagaCnCol").Text = pagaColones;
+                Tecla(f, Keys.F9);
+            };
+        }
+
+        // Claro Nicaragua: 10 dollars paid with 6,000 colones at 530 (change 700), 12 dollars paid in dollars; each recorded
+        // as the till's receipt in colones, its receipt printed (RHM) and both in the top-ups' report (CR_RecNic).
+        [Fact]
+        public void AltN_ClaroNicaragua_TopUpsInColonesAndInDollars_AreRecordedAtTheRate_PrintTheirReceipt_AndMakeTheReport()
+        {
+            CrystalDecisions.CrystalReports.Engine.ReportDocument reporte = null;
+            string[] antes = Directory.GetFiles(PrintedDir, "*.txt");
+            decimal jornada = EnPagoServicios(RecargaNicaragua(true, "20", "88887777", "10", "6000"), RecargaNicaragua(false, "20", "88886666", "12"), f =>
+            {
+                typeof(frmPagoServicios).GetMethod("sBtnRepRecNic_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                reporte = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").ReportSource;
+            });
+
+            Assert.Empty(box.Shown);
+            Assert.Equal("50588886666 12.00 6360.00 2 04 HM 1|50588887777 10.00 5300.00 1 04 HM 1", Scalar("SELECT GROUP_CONCAT(TELEFONO || ' ' || MONTO_DOLARES || ' ' || " +
+                "TOTAL || ' ' || MONEDA || ' ' || OPERADOR || ' ' || PROVEEDOR || ' ' || IMPRESIONES ORDER BY TELEFONO SEPARATOR '|') FROM WMS_RECARGAS WHERE JORNADA = " + jornada));
+            Assert.Equal("6000 700.00 C", Scalar("SELECT PAGA_CON || ' ' || VUELTO || ' ' || ESTADO FROM WMS_BITACORA_HABLAMAS WHERE TELEFONO = '88887777' AND JORNADA = " + jornada));
+            Assert.Equal(new[] { "Recarga HC Nicaragua|TOTAL: 5300.00", "Recarga HC Nicaragua|TOTAL: 6360.00" }, Impresos(antes, 2, "CUENTAS").OrderBy(x => x));
+            Assert.Equal(CApp.ExeDir + "CR_RecNic.rpt", reporte.FileName);
+            System.Data.DataTable recargas = (System.Data.DataTable)reporte.Database.Tables[1].DataSource;
+            Assert.Equal("50588887777 5300 10|50588886666 6360 12", string.Join("|", recargas.Rows.Cast<System.Data.DataRow>().Select(r => r[1] + " " + r[2] + " " + r[3])));
+        }
+
+        // Claro Nicaragua: dollars below the store's minimum (5: the screen's message) and a phone of 7 digits (the
+        // service's state 2): nothing recorded.
+        [Fact]
+        public void AltN_ClaroNicaragua_AnAmountBelowTheMinimum_OrAPhoneOfTheWrongLength_SaysSo_AndRecordsNothing()
+        {
+            decimal jornada = EnPagoServicios(RecargaNicaragua(true, "20", "88887777", "3", "2000"), RecargaNicaragua(false, "20", "8888666", "10"));
+
+            Assert.Equal(new[] { "El monto mínimo de la recarga es de: 5", "Error al realizar la recarga :2" }, box.Shown);
+            Assert.Equal(0m, Scalar("SELECT COUNT(1) FROM WMS_RECARGAS WHERE JORNADA = " + jornada));
+            Assert.Equal("2", Scalar("SELECT COD_STATE FROM WMS_BITACORA_HABLAMAS WHERE ID = (SELECT MAX(ID) FROM WMS_BITACORA_HABLAMAS WHERE TELEFONO = '8888666')"));
         }
     }
 }

@@ -50,14 +50,15 @@ namespace RallaTor.DAL.Oracle.PDV
 			        &&pTiempoResp&&, '&&pInf_Partic&&')");
             base.QueryMap.Add("WMS_P_RECARGIMPRESIONES", "UPDATE WMS_RECARGAS SET IMPRESIONES = NVL(IMPRESIONES, 0) + 1 WHERE DOCUMENTO = &&DOCUMENTO&&");
 
-            // The shift's receipts (columns 6 and 7 hidden) and its cash count (6 columns, the amount third).
+            // The shift's receipts (columns 6 and 7 hidden) and its airtime cash count (6 columns, the amount third; Claro Nicaragua's
+            // top-ups, provider HM, have their own).
             base.QueryMap.Add("C_REPORTE_RECIBOS", @"
 			SELECT r.DOCUMENTO, r.TELEFONO, CG_F_CODE_MEANING('OPERADORES TELEFONIA', r.OPERADOR) OPERADOR, r.TOTAL, r.ID_TRANS, r.FECHA,
 			       r.PROVEEDOR, r.IMPRESIONES
 			FROM   WMS_RECARGAS r WHERE r.JORNADA = &&pJornada&& AND r.CAJA = &&pCaja&& ORDER BY r.DOCUMENTO");
             base.QueryMap.Add("C_REPORTE_RECIBOS_ARQ", @"
 			SELECT r.DOCUMENTO, r.TELEFONO, r.TOTAL, r.COMISION, CG_F_CODE_MEANING('OPERADORES TELEFONIA', r.OPERADOR) OPERADOR, r.ID_TRANS
-			FROM   WMS_RECARGAS r WHERE r.JORNADA = &&pJornada&& AND r.CAJA = &&pCaja&& ORDER BY r.DOCUMENTO");
+			FROM   WMS_RECARGAS r WHERE r.JORNADA = &&pJornada&& AND r.CAJA = &&pCaja&& AND r.PROVEEDOR <> 'HM' ORDER BY r.DOCUMENTO");
         }
     }
 }

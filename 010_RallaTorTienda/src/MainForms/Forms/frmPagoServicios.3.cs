@@ -593,9 +593,8 @@ namespace RallaTor.Tienda.MainForms.Forms
 
             CR_ArqRecarga2 cr = new CR_ArqRecarga2();
             dsArqRecarga2 ds = new dsArqRecarga2();
-            // The report definition is loaded from this fixed relative path. A missing file fails
-            // here before any data is bound.
-            cr.Load("C\\brateto\\POS Retail 8.0.0\\CR_ArqRecarga2.rpt");
+            // The report definition is loaded from the program's folder.
+            cr.Load(CApp.ExeDir + "CR_ArqRecarga2.rpt");
 
             Int64 Total = 0;
 

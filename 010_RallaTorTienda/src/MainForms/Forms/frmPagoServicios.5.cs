@@ -417,7 +417,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
             RallaTor.Tienda.Reportes.CR_RecNic Reporte = new RallaTor.Tienda.Reportes.CR_RecNic();
             RallaTor.Tienda.Reportes.dsArqRecNic data = new RallaTor.Tienda.Reportes.dsArqRecNic();
-            Reporte.Load(@"C:\brateto\POS Retail 8.0.0\CR_RecNic.rpt");
+            Reporte.Load(CApp.ExeDir + "CR_RecNic.rpt");
             Int64 suma = 0;
             foreach (System.Data.DataRow datos in Tabla.Tables[0].Rows)
             {

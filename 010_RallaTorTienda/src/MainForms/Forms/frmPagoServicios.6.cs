@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Globalization;
 using System.Windows.Forms;
 using RallaTor.GUI;
@@ -165,20 +164,19 @@ namespace RallaTor.Tienda.MainForms.Forms
         }
 
         /// <summary>
-        /// Writes the print text of a document (GENERAR_IMPRESION_POS) and runs imprimir.bat of the program
-        /// folder on it; the file is named after the user when parameter TTXT is "U", else after the document.
+        /// Prints the document in the given text format of the store's print formats (Impresion), on the printer given,
+        /// else on Impresion's own (Cuentas), the way the store's text printing (imprimir.bat) printed it.
         /// </summary>
         private static void imprimirDocumentoDOS(long documento, string impresora, long formato)
         {
-            QueryParams qp = new QueryParams();
-            qp.AddReplaceParam("DOCUMENTO", documento.ToString());
-            qp.AddReplaceParam("FORMATO", formato.ToString());
-            qp.AddReplaceParam("USUARIO", CApp.usuario);
-            CApp.bll.ExecuteSql("GENERAR_IMPRESION_POS", qp, "PDV");
-            string archivo = (Helpers.ObjToStr(CApp.GetParam("TTXT")) == "U" ? CApp.usuario : documento.ToString()) + ".txt";
-            ProcessStartInfo bat = new ProcessStartInfo(System.IO.Path.Combine(Application.StartupPath, "imprimir.bat"), archivo);
-            bat.WindowStyle = ProcessWindowStyle.Hidden;
-            Process.Start(bat);
+            Impresion.Impresion impresion = new Impresion.Impresion();
+            impresion.Conexion = CApp.bll.ConnectionString;
+            impresion.Formato.TipoFormato = Impresion.TipoFormato.TXT;
+            if (!string.IsNullOrEmpty(impresora)) impresion.Formato.Impresora = impresora;
+            impresion.Formato.Llave1 = documento;
+            impresion.Formato.CodigoFormato = formato;
+            impresion.Formato.Copias = 1;
+            impresion.ImprimirDocumento();
         }
 
         private void ArqJornadaWU()
