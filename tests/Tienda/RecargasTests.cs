@@ -197,37 +197,36 @@ namespace RallaTor.Tests.Tienda
             Assert.Equal(jornada + " " + Program.Caja + " 1600", string.Join(" ", total.Rows[0].ItemArray.Take(3)));
         }
 
-        // Tops up a Nicaraguan phone (Alt+N, F9) paid in colones (the first tab) or in dollars: dollars available or paid,
-        // phone, dollars to top up, paid in colones.
-        static Action<frmPagoServicios> RecargaNicaragua(bool colones, string disponible, string telefono, string dolares, string pagaColones = "")
+        // Tops up a Nicaraguan phone (Alt+N, F9) paid in colones (the first tab) or in dollars: paid (colones or dollars),
+        // phone, dollars to top up.
+        static Action<frmPagoServicios> RecargaNicaragua(bool colones, string paga, string telefono, string dolares)
         {
             return f =>
             {
                 Tecla(f, Keys.Alt | Keys.N);
-                TabControl tab = Campo<TabControl>(f, "tabCtrlRecNic");
-                tab.SelectedIndex = colones ? 0 : 1;
-                Campo<Control>(f, colones ? "txtMontDoldispNic" : "txtpagDolNic").Text = disponible;
+                Campo<TabControl>(f, "tabCtrlRecNic").SelectedIndex = colones ? 0 : 1;
+                Campo<Control>(f, colones ? "txtPagaCnCol" : "txtpagDolNic").Text = paga;
                 Campo<Control>(f, colones ? "txttelNicCol" : "txttelnicdol").Text = telefono;
                 Campo<Control>(f, colones ? "txtMontRecDolNic" : "txtrecDolDolNic").Text = dolares;
-                if (colones) Campo<Control>(f, "txtPagaCnCol").Text = pagaColones;
                 Tecla(f, Keys.F9);
             };
         }
 
         // Claro Nicaragua: 10 dollars paid with 6,000 colones at 530 (change 700), 12 dollars paid in dollars; each recorded
-        // as the till's receipt in colones, its receipt printed (RHM) and both in the top-ups' report (CR_RecNic).
+        // as the till's receipt in colones, its receipt printed (RHM) and both in the top-ups' report (CR_RecNic). 5,000
+        // colones do not pay 10 dollars.
         [Fact]
         public void AltN_ClaroNicaragua_TopUpsInColonesAndInDollars_AreRecordedAtTheRate_PrintTheirReceipt_AndMakeTheReport()
         {
             CrystalDecisions.CrystalReports.Engine.ReportDocument reporte = null;
             string[] antes = Directory.GetFiles(PrintedDir, "*.txt");
-            decimal jornada = EnPagoServicios(RecargaNicaragua(true, "20", "88887777", "10", "6000"), RecargaNicaragua(false, "20", "88886666", "12"), f =>
+            decimal jornada = EnPagoServicios(RecargaNicaragua(true, "6000", "88887777", "10"), RecargaNicaragua(false, "20", "88886666", "12"), RecargaNicaragua(true, "5000", "88885555", "10"), f =>
             {
                 typeof(frmPagoServicios).GetMethod("sBtnRepRecNic_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
                 reporte = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1").ReportSource;
             });
 
-            Assert.Empty(box.Shown);
+            Assert.Equal(new[] { "El monto a recargar no puede ser mayor al disponible" }, box.Shown);
             Assert.Equal("50588886666 12.00 6360.00 2 04 HM 1|50588887777 10.00 5300.00 1 04 HM 1", Scalar("SELECT GROUP_CONCAT(TELEFONO || ' ' || MONTO_DOLARES || ' ' || " +
                 "TOTAL || ' ' || MONEDA || ' ' || OPERADOR || ' ' || PROVEEDOR || ' ' || IMPRESIONES ORDER BY TELEFONO SEPARATOR '|') FROM WMS_RECARGAS WHERE JORNADA = " + jornada));
             Assert.Equal("6000 700.00 C", Scalar("SELECT PAGA_CON || ' ' || VUELTO || ' ' || ESTADO FROM WMS_BITACORA_HABLAMAS WHERE TELEFONO = '88887777' AND JORNADA = " + jornada));
@@ -242,7 +241,7 @@ namespace RallaTor.Tests.Tienda
         [Fact]
         public void AltN_ClaroNicaragua_AnAmountBelowTheMinimum_OrAPhoneOfTheWrongLength_SaysSo_AndRecordsNothing()
         {
-            decimal jornada = EnPagoServicios(RecargaNicaragua(true, "20", "88887777", "3", "2000"), RecargaNicaragua(false, "20", "8888666", "10"));
+            decimal jornada = EnPagoServicios(RecargaNicaragua(true, "2000", "88887777", "3"), RecargaNicaragua(false, "20", "8888666", "10"));
 
             Assert.Equal(new[] { "El monto mínimo de la recarga es de: 5", "Error al realizar la recarga :2" }, box.Shown);
             Assert.Equal(0m, Scalar("SELECT COUNT(1) FROM WMS_RECARGAS WHERE JORNADA = " + jornada));

@@ -256,9 +256,12 @@ namespace RallaTor.Tienda.MainForms.Forms
                 CargarReporte2(Convert.ToString(gridView1.GetRowCellValue(fila, "DOCUMENTO")));
         }
 
-        // Change for a Claro Nicaragua top-up, in colones, at the HablaMas dollar rate.
+        // What a Claro Nicaragua top-up paid in colones allows (whole dollars at the HablaMas rate) and its change.
         private void txtPagaCnCol_EditValueChanged(object sender, EventArgs e)
         {
+            decimal paga, tasa;
+            if (decimal.TryParse(txtPagaCnCol.Text, out paga) && decimal.TryParse(varHMasDolarCompra, out tasa) && tasa > 0)
+                txtMontDoldispNic.Text = Math.Floor(paga / tasa).ToString(CultureInfo.CurrentCulture);
             txtvueltoColNic.Text = Vuelto(txtPagaCnCol.Text, txtMontRecDolNic.Text, true);
         }
 
