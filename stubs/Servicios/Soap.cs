@@ -11,8 +11,8 @@ namespace Puntos
             {
                 case "consultasocket": return AloPrepago.AtenderSocket(cuerpo);
                 case "aloprepago/Recargas": return AloPrepago.Atender(cuerpo);
-                case "WSQCARGA/ws_consultasocket": return QCarga.Atender(cuerpo);
-                case "WSPAGOOL/ws_pagool": return Pagool.Atender(cuerpo);
+                case "WSQCARGA/ws_consultasocket": return TiempoAire.Atender("QC", cuerpo);
+                case "WSPAGOOL/ws_pagool": return TiempoAire.Atender("PL", cuerpo);
                 case "HablaMas/WSgenericRT": return HablaMas.Atender(cuerpo);
                 default:
                     return "40 Servicio no existe: " + ruta;
