@@ -1270,6 +1270,9 @@ BEGIN
                             FECHA_PROVEEDOR, IMPRESIONES)
   VALUES (p_documento, p_caja, p_usuario, p_total, p_jornada, p_comision, p_idtrans, p_telefono, p_proveedor, p_operador, SYSDATE,
           p_fecha, 0);
+  -- the till's document of the top-up (type S), that its receipt prints
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, FECHA_EMISION, JORNADA, CAJA, USUARIO1, TOTAL, OBSERVACIONES, CREADO_POR, CREADO_EL)
+  VALUES (p_documento, 'S', SYSDATE, p_jornada, p_caja, p_usuario, p_total, 'Recarga ' || p_telefono || ' ' || p_idtrans, p_usuario, SYSDATE);
   INSERT INTO WMS_MOVIMIENTOS_CAJA (TIPO, JORNADA, MONTO) VALUES ('RECARGAS', p_jornada, p_total);
 END;
 //
@@ -1343,3 +1346,24 @@ FROM (SELECT TRUNC(d.FECHA_EMISION) FECHA, l.BODEGA, l.SKU,
                 JOIN WMS_CLASIFICACIONES c ON c.CLASIFICACION = x.CLASIFICACION WHERE x.SKU = l.SKU AND c.SKUS = 'X') RAMA
       FROM WMS_DOCUMENTOS d JOIN WMS_SKUS_X_DOCUMENTO l ON l.DOCUMENTO = d.DOCUMENTO
       WHERE d.TIPO_DOCUMENTO = 'F' AND d.NO_DOCUMENTO IS NOT NULL AND d.ANULADA_EL IS NULL AND l.FECHA_ANULACION IS NULL) v;
+
+-- ClaroNicaragua
+-- Claro Nicaragua top-ups (HablaMas) of the service payments: the attempts log, and the top-up as a receipt of the
+-- till in WMS_RECARGAS (provider HM, operator Claro) in colones at the dollar rate, with its dollars.
+CREATE SEQUENCE WMS_S_LOG_HABLAMAS START WITH 1;
+CREATE TABLE WMS_BITACORA_HABLAMAS (
+  ID NUMBER(10), JORNADA NUMBER(10), TELEFONO VARCHAR2(20), TELEFONO_CLIENTE VARCHAR2(20), MONTO_DOLARES NUMBER(14,2),
+  DOLARES_DISPONIBLES NUMBER(14,2), PAGA_CON VARCHAR2(20), VUELTO VARCHAR2(20), MONEDA VARCHAR2(1), DOLAR_COMPRA NUMBER(14,2),
+  DOLAR_VENTA NUMBER(14,2), FECHA DATE, ESTADO VARCHAR2(1), ERROR VARCHAR2(2000), COD_STATE VARCHAR2(10), NUMBER_TRANS VARCHAR2(40),
+  DOCUMENTO NUMBER(10));
+ALTER TABLE WMS_RECARGAS ADD (MONEDA VARCHAR2(1), TASA_CAMBIO NUMBER(14,2), MONTO_DOLARES NUMBER(14,2));
+DELIMITER //
+CREATE PROCEDURE WMS_P_RECIBOHABLAMAS(p_id NUMBER, p_documento NUMBER, p_caja NUMBER, p_usuario VARCHAR2, p_total NUMBER,
+  p_jornada NUMBER, p_idtrans VARCHAR2, p_telefono VARCHAR2, p_moneda VARCHAR2, p_tasa NUMBER) AS
+BEGIN
+  wms_p_recarga_celular(p_documento, p_caja, p_usuario, p_total * p_tasa, p_jornada, 0, p_idtrans, p_telefono, 'HM', '04', NULL);
+  UPDATE WMS_RECARGAS SET MONEDA = p_moneda, TASA_CAMBIO = p_tasa, MONTO_DOLARES = p_total WHERE DOCUMENTO = p_documento;
+  UPDATE WMS_BITACORA_HABLAMAS SET ESTADO = 'C', DOCUMENTO = p_documento WHERE ID = p_id;
+END;
+//
+DELIMITER ;

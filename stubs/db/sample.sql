@@ -408,3 +408,17 @@ SELECT 'DOCUMENTOS POS', t.c, t.m, t.d, t.h, 1, t.i, 'X' FROM (
   SELECT 'INDI' c, 'Indicadores de venta' m, 'Venta bruta, impuesto, venta neta, descuentos, anulaciones y ajustes' d, '1' h, 130 i FROM DUAL
   UNION ALL SELECT 'VXCA', 'Venta por categoría', 'Venta neta por categoría y día de la semana', '2', 131 FROM DUAL) t
 WHERE NOT EXISTS (SELECT 1 FROM CG_REF_CODES r WHERE r.RV_DOMAIN = 'DOCUMENTOS POS' AND r.RV_LOW_VALUE = t.c);
+
+-- ClaroNicaragua: the receipt of a Claro Nicaragua top-up (DOCUMENTOS TIENDA RHM, format 4, printed by Impresion on its
+-- own printer, Cuentas): the store, the date, the cashier and the total in colones.
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES
+  ('DOCUMENTOS TIENDA', 'RHM', 'Recarga Claro Nicaragua', 1, 2, 'Ticket', '4');
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ALINEACION) VALUES
+  (4, 10, 1, 'Comercial de Ejemplo S.A.', 'Courier New', 8, 3), (4, 20, 1, 'RECARGA CLARO NICARAGUA', 'Courier New', 8, 3),
+  (4, 30, 802, NULL, 'Courier New', 8, 3), (4, 40, 819, NULL, 'Courier New', 8, 3), (4, 50, 809, NULL, 'Courier New', 8, 3);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO, TAMAÑO, TIPO_LETRA, ALINEACIONE, ANCHOE,
+  TAMAÑOE, TIPO_LETRAE)
+SELECT IMPRESION, SECUENCIA, 1, CASE WHEN VARIABLE = 1 THEN 2 ELSE 1 END, 200,
+       CASE VARIABLE WHEN 802 THEN 'Fecha: ' WHEN 819 THEN 'Cajero: ' WHEN 809 THEN 'TOTAL: ' END, 8, 'Courier New',
+       CASE WHEN VARIABLE = 1 THEN 2 ELSE 1 END, 200, 8, 'Courier New'
+  FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 4;

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Globalization;
 using System.Windows.Forms;
 using RallaTor.GUI;
@@ -20,20 +19,75 @@ namespace RallaTor.Tienda.MainForms.Forms
             gridCtrlAguaPend.DataSource = null;
         }
 
-        // The sale requests of these providers are not known from the code yet.
+        /// <summary>
+        /// Sells airtime through Alo Prepago: once its consultasocket service answers (HayConexion), the sale goes to its
+        /// www service with the store's entity, user and key; a sale in state "2" is recorded and its receipt printed.
+        /// </summary>
         private void RecargarAlo(string cod, string usuario, string sucursal, string compania, string telefono, string monto, string canton, string provincia, string distrito)
         {
-            throw new NotImplementedException("Recarga Alo Prepago (servicio aloprepago.www)");
+            VenderServicio(delegate
+            {
+                if (!HayConexion())
+                {
+                    CApp.ShowMessage("No hay Conexion con el Servidor de Alo Prepago en este Momento", "ERROR", true);
+                    BitacoraIntentosE(id, "Sin conexion con Alo Prepago");
+                    return;
+                }
+                com.aloprepago.www.TransaccionOutput resp = new com.aloprepago.www.Recargas().Transaccion(new com.aloprepago.www.TransaccionInput
+                {
+                    Entidad = varAloEnt, Usuario = varAloUsr, Clave = varAloClav, CodigoPrepago = cod, UsuarioSistema = usuario, Sucursal = sucursal,
+                    Compania = compania, Telefono = telefono, Monto = monto, Provincia = provincia, Canton = canton, Distrito = distrito
+                });
+                BitacoraIntentosC(id);
+                RegistroBD(resp, monto, telefono, OperadorSel(), "01");
+            });
         }
 
+        /// <summary>Sells airtime through QCarga (ws_consultasocket.VentaTiempoAire); a sale with its id is recorded and printed.</summary>
         private void RecargarQCarga(string cod, string usuario, string sucursal, string compania, string telefono, string monto, string canton, string provincia, string distrito)
         {
-            throw new NotImplementedException("Recarga QCarga (servicio WSQCARGA)");
+            VenderServicio(delegate
+            {
+                WSQCARGA.RespuestaVentaTiempoAire resp = new WSQCARGA.ws_consultasocket().VentaTiempoAire(cod, usuario, sucursal, compania, telefono, monto, provincia, canton, distrito);
+                RegistroBDQCarga(resp, monto, telefono, OperadorSel(), "03");
+                if (resp.idTrans != null) BitacoraIntentosC(id);
+            });
         }
 
+        /// <summary>Sells airtime through the local payment service (ws_pagool.VentaTiempoAire); a sale with its id is recorded and printed.</summary>
         private void RecargarPagool(string cod, string usuario, string sucursal, string compania, string telefono, string monto, string canton, string provincia, string distrito)
         {
-            throw new NotImplementedException("Recarga pago local (servicio WSPAGOOL)");
+            VenderServicio(delegate
+            {
+                WSPAGOOL.VentaTiempoAire resp = new WSPAGOOL.ws_pagool().VentaTiempoAire(cod, usuario, sucursal, compania, telefono, monto, provincia, canton, distrito);
+                RegistroBDPagool(resp, monto, telefono, OperadorSel(), "04");
+                if (resp.idTrans != null) BitacoraIntentosC(id);
+            });
+        }
+
+        /// <summary>Runs an airtime sale; a service's refusal (its fault's detail) or any error is shown and logged on the attempt.</summary>
+        private void VenderServicio(Action venta)
+        {
+            try
+            {
+                venta();
+            }
+            catch (System.Web.Services.Protocols.SoapException ex)
+            {
+                CApp.ShowMessage(Convert.ToString(ex.Detail.FirstChild.Value), "ERROR", true);
+                BitacoraIntentosE(id, "Soap:" + Convert.ToString(ex.Detail.FirstChild.Value));
+            }
+            catch (Exception ex)
+            {
+                CApp.ShowMessage(ex.Message, "ERROR", true);
+                BitacoraIntentosE(id, Convert.ToString(ex.Message));
+            }
+        }
+
+        /// <summary>The code (01-05) of the operator chosen.</summary>
+        private string OperadorSel()
+        {
+            return Convert.ToString(iCBoxServ.Properties.Items[iCBoxServ.SelectedIndex].Value);
         }
 
         /// <summary>
@@ -110,20 +164,19 @@ namespace RallaTor.Tienda.MainForms.Forms
         }
 
         /// <summary>
-        /// Writes the print text of a document (GENERAR_IMPRESION_POS) and runs imprimir.bat of the program
-        /// folder on it; the file is named after the user when parameter TTXT is "U", else after the document.
+        /// Prints the document in the given text format of the store's print formats (Impresion), on the printer given,
+        /// else on Impresion's own (Cuentas), the way the store's text printing (imprimir.bat) printed it.
         /// </summary>
         private static void imprimirDocumentoDOS(long documento, string impresora, long formato)
         {
-            QueryParams qp = new QueryParams();
-            qp.AddReplaceParam("DOCUMENTO", documento.ToString());
-            qp.AddReplaceParam("FORMATO", formato.ToString());
-            qp.AddReplaceParam("USUARIO", CApp.usuario);
-            CApp.bll.ExecuteSql("GENERAR_IMPRESION_POS", qp, "PDV");
-            string archivo = (Helpers.ObjToStr(CApp.GetParam("TTXT")) == "U" ? CApp.usuario : documento.ToString()) + ".txt";
-            ProcessStartInfo bat = new ProcessStartInfo(System.IO.Path.Combine(Application.StartupPath, "imprimir.bat"), archivo);
-            bat.WindowStyle = ProcessWindowStyle.Hidden;
-            Process.Start(bat);
+            Impresion.Impresion impresion = new Impresion.Impresion();
+            impresion.Conexion = CApp.bll.ConnectionString;
+            impresion.Formato.TipoFormato = Impresion.TipoFormato.TXT;
+            if (!string.IsNullOrEmpty(impresora)) impresion.Formato.Impresora = impresora;
+            impresion.Formato.Llave1 = documento;
+            impresion.Formato.CodigoFormato = formato;
+            impresion.Formato.Copias = 1;
+            impresion.ImprimirDocumento();
         }
 
         private void ArqJornadaWU()
@@ -203,9 +256,12 @@ namespace RallaTor.Tienda.MainForms.Forms
                 CargarReporte2(Convert.ToString(gridView1.GetRowCellValue(fila, "DOCUMENTO")));
         }
 
-        // Change for a Claro Nicaragua top-up, in colones, at the HablaMas dollar rate.
+        // What a Claro Nicaragua top-up paid in colones allows (whole dollars at the HablaMas rate) and its change.
         private void txtPagaCnCol_EditValueChanged(object sender, EventArgs e)
         {
+            decimal paga, tasa;
+            if (decimal.TryParse(txtPagaCnCol.Text, out paga) && decimal.TryParse(varHMasDolarCompra, out tasa) && tasa > 0)
+                txtMontDoldispNic.Text = Math.Floor(paga / tasa).ToString(CultureInfo.CurrentCulture);
             txtvueltoColNic.Text = Vuelto(txtPagaCnCol.Text, txtMontRecDolNic.Text, true);
         }
 
