@@ -9,6 +9,7 @@ namespace Puntos
         {
             switch (ruta)
             {
+                case "bncr/Convenios": return Bncr.Atender(cuerpo);
                 default:
                     return "40 Servicio no existe: " + ruta;
             }

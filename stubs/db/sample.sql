@@ -389,3 +389,8 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_PagarconPTS', 'CAJA');
 -- cards rise to category 2 once their invoices reach 50,000 (the points service is told, FrmCambCatTarj)
 INSERT IGNORE INTO PTS_CATEGORIAS (ID_TIPO, MONTO_MINIMO) VALUES (2, 50000);
+
+-- ServiciosBN: BNCR bills (Alt+R, Servicios) are paid through the bank's service (stubs/Servicios, Bncr.cs, its agreements
+-- and bills in stubs/Servicios/convenios.txt) as bank 151, agency 1, channel 7 (WMS_PARAM_PAGO_SERV); reversing a payment
+-- takes the supervisor (RevBNServ).
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_RevBNServ', 'SUPERVISOR');

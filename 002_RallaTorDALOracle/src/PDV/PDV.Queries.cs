@@ -36,6 +36,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadCierreTarjetasQueries();
             LoadCierreConsolidadoQueries();
             LoadPagoServiciosQueries();
+            LoadServiciosBNQueries();
             LoadPuntosQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.

@@ -20,6 +20,13 @@ namespace RallaTor.Tienda.Properties
         [ApplicationScopedSetting, DefaultSettingValue("http://127.0.0.1:8088/bncr/Convenios")]
         public string Tienda_cr_fi_bncr_wservices_Convenios { get { return (string)this["Tienda_cr_fi_bncr_wservices_Convenios"]; } }
 
+        /// <summary>User and password the store signs in to the BNCR bill-payment service with.</summary>
+        [ApplicationScopedSetting, DefaultSettingValue("")]
+        public string BNUsuario { get { return (string)this["BNUsuario"]; } }
+
+        [ApplicationScopedSetting, DefaultSettingValue("")]
+        public string BNClave { get { return (string)this["BNClave"]; } }
+
         [ApplicationScopedSetting, DefaultSettingValue("http://127.0.0.1:8088/WSQCARGA/ws_consultasocket")]
         public string Tienda_WSQCARGA_ws_consultasocket { get { return (string)this["Tienda_WSQCARGA_ws_consultasocket"]; } }
 

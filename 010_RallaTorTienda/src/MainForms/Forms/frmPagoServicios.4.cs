@@ -287,7 +287,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             {
 
                 Convenios wservicio = new Convenios();
-                wservicio.Credentials = new NetworkCredential("<SERVICE_USER>", "<SERVICE_PASSWORD>");
+                wservicio.Credentials = new NetworkCredential(varBNUsr, varBNpwd);
                 ReversarPagoServicioReq PRevReq = new ReversarPagoServicioReq();
                 ReversarPagoServicioRes PRevRes = new ReversarPagoServicioRes();
                 PRevReq.nCodConvenio = Req.nCodConvenio;
@@ -361,7 +361,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         {
             string sAutoriza = CApp.Sup != null ? CApp.Sup : CApp.usuario;
             Convenios wservicio = new Convenios();
-            wservicio.Credentials = new NetworkCredential("<SERVICE_USER>", "<SERVICE_PASSWORD>");
+            wservicio.Credentials = new NetworkCredential(varBNUsr, varBNpwd);
             ConsultarTransaccionReq CReq = new ConsultarTransaccionReq();
             ConsultarTransaccionRes CRes = new ConsultarTransaccionRes();
             CReq.dtFecha = DateTime.Now;

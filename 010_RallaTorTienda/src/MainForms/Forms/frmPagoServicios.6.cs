@@ -147,27 +147,9 @@ namespace RallaTor.Tienda.MainForms.Forms
             sBtnRecNic.Visible = false;
             sBtnRecNic.Enabled = false;
             AccionBNServ = emAccion.N;
-        }
-
-        // Consulting and paying BN bills (institutions, agreements, pending bills) is not written yet.
-        private void iCBoxAgua_Inst_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("Pago de servicios BNCR");
-        }
-
-        private void iCBoxAgua_Conv_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("Pago de servicios BNCR");
-        }
-
-        private void btnConsAgua_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("Pago de servicios BNCR");
-        }
-
-        private void sbtnPagar_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("Pago de servicios BNCR");
+            panel3.Visible = true;
+            panel4.Visible = false;
+            if (iCBoxAgua_Inst.Properties.Items.Count == 0) LlenarInstituciones();
         }
 
         private void gridCtrlAguaPend_Click(object sender, EventArgs e)

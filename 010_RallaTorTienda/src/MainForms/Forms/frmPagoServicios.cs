@@ -271,11 +271,11 @@ namespace RallaTor.Tienda.MainForms.Forms
         private string varMinFM = string.Empty;
         private string varMaxFM = string.Empty;
         /// <summary>
-        /// Pairs with varBNpwd below. Both start empty, so any use before they are loaded sends
-        /// empty strings.
+        /// Pairs with varBNpwd below: the BNCR service's user and password, from the program's
+        /// settings (BNUsuario, BNClave).
         /// </summary>
-        private string varBNUsr = string.Empty;
-        private string varBNpwd = string.Empty;
+        private string varBNUsr = Properties.Settings.Default.BNUsuario;
+        private string varBNpwd = Properties.Settings.Default.BNClave;
         /// <summary>
         /// The varHMas fields form one group with the two rate fields that follow. The rates are
         /// also text and need parsing before any arithmetic.
