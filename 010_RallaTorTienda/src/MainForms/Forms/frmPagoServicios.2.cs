@@ -30,6 +30,9 @@ namespace RallaTor.Tienda.MainForms.Forms
         public frmPagoServicios()
         {
             InitializeComponent();
+            // The Western Union page works only once opened (sBtnEnvio_Click): a browser without an engine (Mono) fails
+            // whenever the screen is disabled behind a message.
+            ((Control)webBrwsr).Enabled = false;
         }
 
         private void frmPagoServicios_Load(object sender, EventArgs e)

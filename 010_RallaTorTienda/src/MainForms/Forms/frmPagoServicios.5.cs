@@ -468,6 +468,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             sbtnImprimir.Visible = false;
 
             Uri URL = new Uri(Properties.Settings.Default.WesternUnionUrl);
+            ((Control)webBrwsr).Enabled = true;
             webBrwsr.Url = URL;
             webBrwsr.Navigate(URL);
         }
