@@ -1340,6 +1340,9 @@ CREATE PROCEDURE WMS_P_RECIBOBNSERV(p_documento NUMBER, p_caja NUMBER, p_usuario
 BEGIN
   INSERT INTO WMS_BN_SERVICIOS (DOCUMENTO, CAJA, USUARIO, TOTAL, JORNADA, COMPROBANTE, PROVEEDOR, OPERADOR, FECHA)
   VALUES (p_documento, p_caja, p_usuario, p_total, p_jornada, p_comprobante, p_proveedor, p_operador, SYSDATE);
+  -- the till's document of the payment (type S), that its receipt prints
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, FECHA_EMISION, JORNADA, CAJA, USUARIO1, TOTAL, OBSERVACIONES, CREADO_POR, CREADO_EL)
+  VALUES (p_documento, 'S', SYSDATE, p_jornada, p_caja, p_usuario, p_total, 'Servicio BN ' || p_comprobante, p_usuario, SYSDATE);
   INSERT INTO WMS_MOVIMIENTOS_CAJA (TIPO, JORNADA, MONTO) VALUES ('BNSERVICIOS', p_jornada, p_total);
 END;
 //
@@ -1349,6 +1352,26 @@ BEGIN
   INSERT INTO WMS_MOVIMIENTOS_CAJA (TIPO, JORNADA, MONTO)
   SELECT 'BNSERVICIOS', JORNADA, -TOTAL FROM WMS_BN_SERVICIOS WHERE COMPROBANTE = p_comprobante AND REVERSADO_EL IS NULL;
   UPDATE WMS_BN_SERVICIOS SET REVERSADO_POR = p_usuario, REVERSADO_EL = SYSDATE WHERE COMPROBANTE = p_comprobante AND REVERSADO_EL IS NULL;
+END;
+//
+DELIMITER ;
+
+-- WesternUnion
+-- The Western Union sends (E) and payments (P) each cashier makes on Western Union's page, and their receipts: the
+-- till's document (type S) of the transaction's total (a send with its charge), printed and counted.
+CREATE TABLE WMS_WU_TRANSACCIONES (
+  ID VARCHAR2(20) NOT NULL, TIPO VARCHAR2(1), USUARIO VARCHAR2(30), FECHA DATE, REMITENTE VARCHAR2(100), BENEFICIARIO VARCHAR2(100),
+  PAIS VARCHAR2(40), MONTO NUMBER(14,2), CARGO NUMBER(14,2), DOCUMENTO NUMBER(10), CAJA NUMBER(10), JORNADA NUMBER(10),
+  IMPRESIONES NUMBER(5), PRIMARY KEY (ID));
+DELIMITER //
+CREATE PROCEDURE WU_P_RECIBO(p_tipo VARCHAR2, p_id VARCHAR2, p_documento NUMBER, p_caja NUMBER, p_usuario VARCHAR2, p_jornada NUMBER) AS
+BEGIN
+  UPDATE WMS_WU_TRANSACCIONES SET DOCUMENTO = p_documento, CAJA = p_caja, JORNADA = p_jornada, IMPRESIONES = 0
+   WHERE ID = p_id AND TIPO = p_tipo AND DOCUMENTO IS NULL;
+  INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, FECHA_EMISION, JORNADA, CAJA, USUARIO1, TOTAL, OBSERVACIONES, CREADO_POR, CREADO_EL)
+  SELECT p_documento, 'S', SYSDATE, p_jornada, p_caja, p_usuario, MONTO + NVL(CARGO, 0),
+         CASE p_tipo WHEN 'E' THEN 'Envío' ELSE 'Pago' END || ' Western Union ' || ID, p_usuario, SYSDATE
+    FROM WMS_WU_TRANSACCIONES WHERE ID = p_id AND DOCUMENTO = p_documento;
 END;
 //
 DELIMITER ;

@@ -394,3 +394,20 @@ INSERT IGNORE INTO PTS_CATEGORIAS (ID_TIPO, MONTO_MINIMO) VALUES (2, 50000);
 -- and bills in stubs/Servicios/convenios.txt) as bank 151, agency 1, channel 7 (WMS_PARAM_PAGO_SERV); reversing a payment
 -- takes the supervisor (RevBNServ).
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_RevBNServ', 'SUPERVISOR');
+
+-- WesternUnion: the cashier's sends and payments made on Western Union's page (Alt+R, Alt+W, Comprobantes) waiting for
+-- their receipt (DOCUMENTOS TIENDA RWU, format 191, printed by Impresion on its own printer, Cuentas).
+INSERT IGNORE INTO WMS_WU_TRANSACCIONES (ID, TIPO, USUARIO, FECHA, REMITENTE, BENEFICIARIO, PAIS, MONTO, CARGO) VALUES
+  ('4410029876', 'E', 'CAJERO', SYSDATE, 'Marta Rojas Brenes', 'José Rojas', 'Nicaragua', 50000, 4500),
+  ('7730015542', 'P', 'CAJERO', SYSDATE, 'Luis Castro', 'Elena Castro Vega', 'Estados Unidos', 120000, NULL);
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES
+  ('DOCUMENTOS TIENDA', 'RWU', 'Comprobante Western Union', 1, 2, 'Ticket', '191');
+INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ALINEACION) VALUES
+  (191, 10, 1, 'Comercial de Ejemplo S.A.', 'Courier New', 8, 3), (191, 20, 1, 'COMPROBANTE WESTERN UNION', 'Courier New', 8, 3),
+  (191, 30, 802, NULL, 'Courier New', 8, 3), (191, 40, 819, NULL, 'Courier New', 8, 3), (191, 50, 809, NULL, 'Courier New', 8, 3);
+INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO, TAMAÑO, TIPO_LETRA, ALINEACIONE, ANCHOE,
+  TAMAÑOE, TIPO_LETRAE)
+SELECT IMPRESION, SECUENCIA, 1, CASE WHEN VARIABLE = 1 THEN 2 ELSE 1 END, 200,
+       CASE VARIABLE WHEN 802 THEN 'Fecha: ' WHEN 819 THEN 'Cajero: ' WHEN 809 THEN 'TOTAL: ' END, 8, 'Courier New',
+       CASE WHEN VARIABLE = 1 THEN 2 ELSE 1 END, 200, 8, 'Courier New'
+  FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 191;

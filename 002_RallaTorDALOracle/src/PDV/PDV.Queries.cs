@@ -37,6 +37,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadCierreConsolidadoQueries();
             LoadPagoServiciosQueries();
             LoadServiciosBNQueries();
+            LoadWesternUnionQueries();
             LoadPuntosQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.

@@ -399,7 +399,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             DataSet ds = CApp.bll.getDataSet("PDV", "C_REPORTE_BNSERV_ARQ", MyParams);
             RallaTor.Tienda.Reportes.CR_ArqServicios myreport = new RallaTor.Tienda.Reportes.CR_ArqServicios();
             RallaTor.Tienda.Reportes.dsArqServicios dsArqServicios = new RallaTor.Tienda.Reportes.dsArqServicios();
-            myreport.Load(@"C\sampleshop\POS Retail 8.0.0\CR_ArqServicios.rpt");
+            myreport.Load(CApp.ExeDir + "CR_ArqServicios.rpt");
             // The total adds up the third column of the query as whole numbers. For example, rows
             // of 1500 and 2500 give 4000.
             long total = 0;

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Globalization;
 using System.Windows.Forms;
 using RallaTor.GUI;
@@ -110,25 +109,31 @@ namespace RallaTor.Tienda.MainForms.Forms
         }
 
         /// <summary>
-        /// Writes the print text of a document (GENERAR_IMPRESION_POS) and runs imprimir.bat of the program
-        /// folder on it; the file is named after the user when parameter TTXT is "U", else after the document.
+        /// Prints the document in the given text format of the store's print formats (Impresion), on the printer given,
+        /// else on Impresion's own (Cuentas), the way the store's text printing (imprimir.bat) printed it.
         /// </summary>
         private static void imprimirDocumentoDOS(long documento, string impresora, long formato)
         {
-            QueryParams qp = new QueryParams();
-            qp.AddReplaceParam("DOCUMENTO", documento.ToString());
-            qp.AddReplaceParam("FORMATO", formato.ToString());
-            qp.AddReplaceParam("USUARIO", CApp.usuario);
-            CApp.bll.ExecuteSql("GENERAR_IMPRESION_POS", qp, "PDV");
-            string archivo = (Helpers.ObjToStr(CApp.GetParam("TTXT")) == "U" ? CApp.usuario : documento.ToString()) + ".txt";
-            ProcessStartInfo bat = new ProcessStartInfo(System.IO.Path.Combine(Application.StartupPath, "imprimir.bat"), archivo);
-            bat.WindowStyle = ProcessWindowStyle.Hidden;
-            Process.Start(bat);
+            Impresion.Impresion impresion = new Impresion.Impresion();
+            impresion.Conexion = CApp.bll.ConnectionString;
+            impresion.Formato.TipoFormato = Impresion.TipoFormato.TXT;
+            if (!string.IsNullOrEmpty(impresora)) impresion.Formato.Impresora = impresora;
+            impresion.Formato.Llave1 = documento;
+            impresion.Formato.CodigoFormato = formato;
+            impresion.Formato.Copias = 1;
+            impresion.ImprimirDocumento();
         }
 
         private void ArqJornadaWU()
         {
-            throw new NotImplementedException("Arqueo Western Union");
+            // The shift's Western Union receipts (WU_DATOS_REIMP) shown by the report viewer.
+            QueryParams prm = new QueryParams();
+            prm.AddReplaceParam("pUsuario", CApp.usuario);
+            prm.AddReplaceParam("pJornada", Program.Jornada.ToString());
+            CrystalDecisions.CrystalReports.Engine.ReportDocument reporte = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+            reporte.SetDataSource(CApp.bll.getDataSet("PDV", "WU_DATOS_REIMP", prm));
+            crystalReportViewer1.ReportSource = reporte;
+            crystalReportViewer1.Refresh();
         }
 
         /// <summary>Switches to the BN bill-payment ("Servicios") panel.</summary>
@@ -178,9 +183,17 @@ namespace RallaTor.Tienda.MainForms.Forms
             sbtnImprimir.Enabled = gridView1.GetSelectedRows().Length > 0;
         }
 
-        /// <summary>Reprints the receipts selected in the shift report (column DOCUMENTO).</summary>
+        /// <summary>Reprints the receipts selected in the shift report (column DOCUMENTO), or in Western Union's.</summary>
         private void sbtnImprimir_Click(object sender, EventArgs e)
         {
+            if (pnlWesternUnion.Visible)
+            {
+                // the Western Union receipts selected (their table: 1 sends, 2 payments)
+                foreach (int fila in gridView9.GetSelectedRows())
+                    ImpFactWesternUnion(Convert.ToInt64(gridView9.GetRowCellValue(fila, "DOCUMENTO")), Convert.ToInt32(gridView9.GetRowCellValue(fila, "TABLA")));
+                LlenarComprobImpr();
+                return;
+            }
             foreach (int fila in gridView1.GetSelectedRows())
                 CargarReporte2(Convert.ToString(gridView1.GetRowCellValue(fila, "DOCUMENTO")));
         }

@@ -11,11 +11,12 @@ using Xunit;
 namespace RallaTor.Tests.Tienda
 {
     // BNCR bills in the service payments (POS Alt+R, Alt+E Servicios), against the bank's stand-in (stubs/Servicios,
-    // Bncr.cs, its agreements and bills in convenios.txt) at the port tests/run starts it on. Its own cashier, who may
-    // reverse, with the store's bank, agency and channel.
-    public class ServiciosBNTests : ScreenTest
+    // Bncr.cs, its agreements and bills in convenios.txt) at the port tests/run starts it on, and the receipts of Western
+    // Union's transactions (Alt+W). Its own cashier, who may reverse, with the store's bank, agency and channel, and the
+    // Western Union receipt's format (954).
+    public class ServiciosBNWesternUnionTests : ScreenTest
     {
-        static ServiciosBNTests()
+        static ServiciosBNWesternUnionTests()
         {
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'HDCAJERO'",
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'HDCAJA'",
@@ -25,14 +26,24 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('HDCAJERO', 'HDCAJA')",
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'HDCAJA'), ('TDA_Payments', 'HDCAJA'), ('TDA_IPagoServ', 'HDCAJA'), " +
                  "('TDA_RevBNServ', 'HDCAJA')",
-                 "INSERT INTO WMS_PARAM_PAGO_SERV (USUARIO, BN_BANCO, BN_AGENCIA, BN_CANAL, HMAS_MINIMO) VALUES ('HDCAJERO', '151', '1', '7', '5')");
+                 "INSERT INTO WMS_PARAM_PAGO_SERV (USUARIO, BN_BANCO, BN_AGENCIA, BN_CANAL, HMAS_MINIMO) VALUES ('HDCAJERO', '151', '1', '7', '5')",
+                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'RWU'",
+                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) " +
+                 "VALUES ('DOCUMENTOS TIENDA', 'RWU', 'Comprobante Western Union', 1, 2, 'Ticket', '954')",
+                 "DELETE FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 954",
+                 "INSERT INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ALINEACION) VALUES " +
+                 "(954, 10, 1, 'COMPROBANTE WESTERN UNION', 'Courier New', 8, 3), (954, 20, 809, NULL, 'Courier New', 8, 3)",
+                 "DELETE FROM PAR_COLUMNAS_FORMATO WHERE IMPRESION = 954",
+                 "INSERT INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO, TAMAÑO, TIPO_LETRA, ALINEACIONE, " +
+                 "ANCHOE, TAMAÑOE, TIPO_LETRAE) VALUES (954, 10, 1, 1, 200, NULL, 8, 'Courier New', 1, 200, 8, 'Courier New'), " +
+                 "(954, 20, 1, 1, 200, 'TOTAL: ', 8, 'Courier New', 1, 200, 8, 'Courier New')");
         }
 
         readonly System.Configuration.SettingsBase ajustes = (System.Configuration.SettingsBase)typeof(frmPagoServicios).Assembly
             .GetType("RallaTor.Tienda.Properties.Settings").GetProperty("Default").GetValue(null);
         readonly object url;
 
-        public ServiciosBNTests() : base("HDCAJERO")
+        public ServiciosBNWesternUnionTests() : base("HDCAJERO")
         {
             Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'HDCAJERO'");
             url = ajustes["Tienda_cr_fi_bncr_wservices_Convenios"];
@@ -55,6 +66,21 @@ namespace RallaTor.Tests.Tienda
         // institution, its first agreement and key, types the key and consults (F1); then the steps; returns the shift.
         decimal Servicios(string institucion, string llave, Action<frmPagoServicios> pasos)
         {
+            return Pantalla(f =>
+            {
+                Tecla(f, Keys.Alt | Keys.E);
+                var inst = Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "iCBoxAgua_Inst");
+                inst.SelectedIndex = inst.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().ToList()
+                    .FindIndex(i => Convert.ToString(i.Value) == institucion);
+                Campo<Control>(f, "txtLlave").Text = llave;
+                Tecla(f, Keys.F1);
+                pasos(f);
+            });
+        }
+
+        // Opens the service payments from the POS (Alt+R) on a shift of its own and takes the steps; returns the shift.
+        decimal Pantalla(Action<frmPagoServicios> pasos)
+        {
             CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "HDCAJERO", "MONTO", "5000", "CAJA", Program.Caja.ToString()), "PDV");
             frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
             Exception error = null;
@@ -64,16 +90,7 @@ namespace RallaTor.Tests.Tienda
                 frmPagoServicios f = Application.OpenForms.OfType<frmPagoServicios>().FirstOrDefault(x => x.Modal && x.Visible);
                 if (f == null) return;
                 t.Stop();
-                try
-                {
-                    Tecla(f, Keys.Alt | Keys.E);
-                    var inst = Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "iCBoxAgua_Inst");
-                    inst.SelectedIndex = inst.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().ToList()
-                        .FindIndex(i => Convert.ToString(i.Value) == institucion);
-                    Campo<Control>(f, "txtLlave").Text = llave;
-                    Tecla(f, Keys.F1);
-                    pasos(f);
-                }
+                try { pasos(f); }
                 catch (Exception ex) { error = ex; }
                 f.Close();
             };
@@ -134,5 +151,38 @@ namespace RallaTor.Tests.Tienda
             Assert.Equal(new[] { "No hay recibos pendientes para la llave 95400", "Consulte y seleccione los recibos a pagar" }, box.Shown);
             Assert.Equal(0m, Scalar("SELECT COUNT(1) FROM WMS_BN_SERV_REQ WHERE JORNADA = " + jornada));
         }
-    }
+
+        // A Western Union send of the cashier's gets its receipt (Alt+W, Comprobantes, Envío): the till's document of its
+        // amount and charge, printed once; a second time it is refused; the shift's receipts reprint it (F11).
+        [Fact]
+        public void AltW_WesternUnionSend_GetsItsPrintedReceiptOnce_AndReprints()
+        {
+            Exec("DELETE FROM WMS_WU_TRANSACCIONES WHERE ID = '95400'",
+                 "INSERT INTO WMS_WU_TRANSACCIONES (ID, TIPO, USUARIO, FECHA, REMITENTE, BENEFICIARIO, PAIS, MONTO, CARGO) " +
+                 "VALUES ('95400', 'E', 'HDCAJERO', SYSDATE, 'Remitente HD', 'Beneficiario HD', 'Nicaragua', 50000, 4500)");
+            string salida = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER"))), "out");
+            string[] antes = System.IO.Directory.GetFiles(salida, "CUENTAS-*.txt");
+            int envios = -1;
+            decimal jornada = Pantalla(f =>
+            {
+                Tecla(f, Keys.Alt | Keys.W);
+                Llamar(f, "sBtnComprbt_Click", EventArgs.Empty);
+                envios = Campo<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView7").RowCount;
+                Llamar(f, "sBtnCompEnvioWU_Click", EventArgs.Empty);
+                Llamar(f, "sBtnCompEnvioWU_Click", EventArgs.Empty);
+                Llamar(f, "sBtn_Click", EventArgs.Empty);
+                Tecla(f, Keys.F11);
+            });
+
+            Assert.Equal(1, envios);
+            Assert.Equal(new[] { "El pago ya fue facturado, favor verifique en el reporte" }, box.Shown);
+            Assert.Equal("S 54500.0000 2", Scalar("SELECT d.TIPO_DOCUMENTO || ' ' || d.TOTAL || ' ' || w.IMPRESIONES FROM WMS_WU_TRANSACCIONES w " +
+                "JOIN WMS_DOCUMENTOS d ON d.DOCUMENTO = w.DOCUMENTO WHERE w.ID = '95400' AND w.JORNADA = " + jornada));
+            string[] impresos = null;
+            for (int i = 0; i < 100 && (impresos == null || impresos.Length < 2); i++, System.Threading.Thread.Sleep(100))
+                impresos = System.IO.Directory.GetFiles(salida, "CUENTAS-*.txt").Except(antes).Select(System.IO.File.ReadAllText)
+                    .Where(x => x.Contains("COMPROBANTE WESTERN UNION") && x.Contains("TOTAL: 54500")).ToArray();
+            Assert.Equal(2, impresos.Length);
+        }
+}
 }
