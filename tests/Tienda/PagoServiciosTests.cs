@@ -17,6 +17,9 @@ namespace RallaTor.Tests.Tienda
     {
         static PagoServiciosTests()
         {
+            // the switch's stand-in listens where tests/run started it (POLINET_PORT)
+            ((System.Configuration.SettingsBase)typeof(frmPagoServicios).Assembly.GetType("RallaTor.Tienda.Properties.Settings").GetProperty("Default")
+                .GetValue(null))["PolinetPort"] = Environment.GetEnvironmentVariable("POLINET_PORT") ?? "7001";
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'S1CAJERO'",
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'S1CAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'S1CAJERO'",
