@@ -256,6 +256,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             gridCtrlAguaPend.DataSource = null;
             txtmonto.Text = string.Empty;
+            txtICEMES.Text = string.Empty;
         }
     }
 }
