@@ -14,6 +14,7 @@ namespace Puntos
                 case "WSQCARGA/ws_consultasocket": return TiempoAire.Atender("QC", cuerpo);
                 case "WSPAGOOL/ws_pagool": return TiempoAire.Atender("PL", cuerpo);
                 case "HablaMas/WSgenericRT": return HablaMas.Atender(cuerpo);
+                case "bncr/Convenios": return Bncr.Atender(cuerpo);
                 default:
                     return "40 Servicio no existe: " + ruta;
             }

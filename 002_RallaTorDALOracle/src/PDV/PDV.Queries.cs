@@ -36,6 +36,8 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadCierreTarjetasQueries();
             LoadCierreConsolidadoQueries();
             LoadPagoServiciosQueries();
+            LoadServiciosBNQueries();
+            LoadWesternUnionQueries();
             LoadPuntosQueries();
             LoadClaroNicaraguaQueries();
             //******* Consola de precios (frmPricesConsole) ***********

@@ -181,7 +181,14 @@ namespace RallaTor.Tienda.MainForms.Forms
 
         private void ArqJornadaWU()
         {
-            throw new NotImplementedException("Arqueo Western Union");
+            // The shift's Western Union receipts (WU_DATOS_REIMP) shown by the report viewer.
+            QueryParams prm = new QueryParams();
+            prm.AddReplaceParam("pUsuario", CApp.usuario);
+            prm.AddReplaceParam("pJornada", Program.Jornada.ToString());
+            CrystalDecisions.CrystalReports.Engine.ReportDocument reporte = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+            reporte.SetDataSource(CApp.bll.getDataSet("PDV", "WU_DATOS_REIMP", prm));
+            crystalReportViewer1.ReportSource = reporte;
+            crystalReportViewer1.Refresh();
         }
 
         /// <summary>Switches to the BN bill-payment ("Servicios") panel.</summary>
@@ -200,27 +207,9 @@ namespace RallaTor.Tienda.MainForms.Forms
             sBtnRecNic.Visible = false;
             sBtnRecNic.Enabled = false;
             AccionBNServ = emAccion.N;
-        }
-
-        // Consulting and paying BN bills (institutions, agreements, pending bills) is not written yet.
-        private void iCBoxAgua_Inst_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("Pago de servicios BNCR");
-        }
-
-        private void iCBoxAgua_Conv_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("Pago de servicios BNCR");
-        }
-
-        private void btnConsAgua_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("Pago de servicios BNCR");
-        }
-
-        private void sbtnPagar_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("Pago de servicios BNCR");
+            panel3.Visible = true;
+            panel4.Visible = false;
+            if (iCBoxAgua_Inst.Properties.Items.Count == 0) LlenarInstituciones();
         }
 
         private void gridCtrlAguaPend_Click(object sender, EventArgs e)
@@ -249,9 +238,17 @@ namespace RallaTor.Tienda.MainForms.Forms
             sbtnImprimir.Enabled = gridView1.GetSelectedRows().Length > 0;
         }
 
-        /// <summary>Reprints the receipts selected in the shift report (column DOCUMENTO).</summary>
+        /// <summary>Reprints the receipts selected in the shift report (column DOCUMENTO), or in Western Union's.</summary>
         private void sbtnImprimir_Click(object sender, EventArgs e)
         {
+            if (pnlWesternUnion.Visible)
+            {
+                // the Western Union receipts selected (their table: 1 sends, 2 payments)
+                foreach (int fila in gridView9.GetSelectedRows())
+                    ImpFactWesternUnion(Convert.ToInt64(gridView9.GetRowCellValue(fila, "DOCUMENTO")), Convert.ToInt32(gridView9.GetRowCellValue(fila, "TABLA")));
+                LlenarComprobImpr();
+                return;
+            }
             foreach (int fila in gridView1.GetSelectedRows())
                 CargarReporte2(Convert.ToString(gridView1.GetRowCellValue(fila, "DOCUMENTO")));
         }
