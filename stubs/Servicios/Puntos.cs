@@ -1,7 +1,8 @@
 // Stands in for the loyalty points and gift-card web service (the "Mis Puntos" PHP pages that the payment
 // screen, frmNumTarjeta, frmTarjCli, frmAfiliacion, FrmCambCatTarj and FrmNumGiftCard call): no such service
 // here. An HttpListener on 127.0.0.1 answers the form-urlencoded POSTs to <base URL><page> in the reply shape
-// each caller parses, and keeps the cards, their points and the gift-card balances (looked up and spent) in memory, seeded from the
+// each caller parses, and keeps the cards (enrolled, their holder's data modified, replaced), their points and the gift-card
+// balances (looked up and spent) in memory, seeded from the
 // file given as second argument. Points earned on an invoice are one per 100 of its amount.
 // Usage: mono Servicios.exe PORT [tarjetas.txt]
 using System;
@@ -84,6 +85,18 @@ namespace Puntos
             return decimal.Parse(s.Replace(',', '.'), CultureInfo.InvariantCulture);
         }
 
+        // The cardholder's data as afiliacion.php (sufijo "") and modificacion_tarjetahabiente.php (most fields "_th") send it.
+        static void Guardar(Tarjeta t, System.Collections.Specialized.NameValueCollection p, string sufijo)
+        {
+            string[,] campos = { { "nombre", "nombre" }, { "apellido1", "apellido1" }, { "apellido2", "apellido2" }, { "cedula", "cedula" },
+                { "fecha_nacimiento", "fecha" }, { "correo", sufijo == "" ? "correo" : "email" }, { "genero", "genero" } };
+            for (int i = 0; i < campos.GetLength(0); i++)
+                t.Datos[campos[i, 0]] = p[campos[i, 1] + sufijo] ?? "";
+            t.Datos["provincia"] = p["localidad"] ?? ""; t.Datos["canton"] = p["ciudad"] ?? ""; t.Datos["distrito"] = p["distrito"] ?? "";
+            t.Datos["telefono_oficina"] = p["tel_oficina_th"] ?? ""; t.Datos["telefono_casa"] = p["tel_casa_th"] ?? "";
+            t.Datos["telefono_movil"] = p["tel_movil_th"] ?? "";
+        }
+
         static string Atender(string pagina, System.Collections.Specialized.NameValueCollection p)
         {
             string numero = p["numero_tarjeta"] ?? "";
@@ -101,6 +114,27 @@ namespace Puntos
                         t = tarjetas.Values.FirstOrDefault(x => x.Datos["cedula"] == numero);
                     if (t == null) return "20 No hay datos para " + numero;
                     return "<br>" + string.Join("<br>", Datos.Select(d => d + "=" + (t.Datos.ContainsKey(d) ? t.Datos[d] : "")));
+                case "afiliacion.php":
+                    if (numero.Length != 20) return "30 Numero de tarjeta invalido: " + numero;
+                    if (t != null) return "30 Tarjeta ya afiliada: " + numero;
+                    if (tarjetas.Values.Any(x => x.Datos["cedula"] == p["cedula"])) return "30 Cedula ya afiliada con otra tarjeta: " + p["cedula"];
+                    t = new Tarjeta();
+                    t.Datos["numero_tarjeta"] = numero; t.Datos["categoria"] = "1";
+                    Guardar(t, p, "");
+                    tarjetas[numero] = t;
+                    return "10 OK " + numero;
+                case "modificacion_tarjetahabiente.php":
+                    if (t == null) return "20 Tarjeta no registrada";
+                    Guardar(t, p, "_th");
+                    return "10 OK " + numero;
+                case "reemplazo_tarjeta.php":
+                    string nueva = p["numero_nueva_tarjeta"] ?? "";
+                    if (t == null) return "20 Tarjeta no registrada";
+                    if (nueva.Length != 20 || tarjetas.ContainsKey(nueva)) return "30 Tarjeta nueva invalida o ya registrada: " + nueva;
+                    tarjetas.Remove(numero);
+                    t.Datos["numero_tarjeta"] = nueva;
+                    tarjetas[nueva] = t;
+                    return "10 OK " + nueva;
                 case "redimir_puntos.php":
                     if (t == null) return "20 Tarjeta no registrada";
                     decimal puntos = Numero(p["puntos"]);

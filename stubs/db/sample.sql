@@ -389,3 +389,19 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_PagarconPTS', 'CAJA');
 -- cards rise to category 2 once their invoices reach 50,000 (the points service is told, FrmCambCatTarj)
 INSERT IGNORE INTO PTS_CATEGORIAS (ID_TIPO, MONTO_MINIMO) VALUES (2, 50000);
+-- Afiliacion (login Alt+F6): the provinces (San José by default) with some of their cantons and districts, two
+-- associations, the store's cardholders of the points service's sample cards; the cashier modifies data, replaces
+-- cards and links Credi-E customers, the supervisor allows an enrolment without phone or e-mail.
+INSERT IGNORE INTO WMS_PROVINCIAS (PROVINCIA, POR_DEFECTO) VALUES ('Alajuela', 'N'), ('Cartago', 'N'), ('Guanacaste', 'N'),
+  ('Heredia', 'N'), ('Limón', 'N'), ('Puntarenas', 'N'), ('San José', 'S');
+INSERT IGNORE INTO WMS_DISTRITOS (PROVINCIA, CANTON, DISTRITO) VALUES ('San José', 'Central', 'Carmen'),
+  ('San José', 'Central', 'Merced'), ('San José', 'Escazú', 'San Rafael'), ('Alajuela', 'Central', 'San José'),
+  ('Cartago', 'Central', 'Oriental'), ('Heredia', 'Central', 'Mercedes'), ('Guanacaste', 'Liberia', 'Liberia'),
+  ('Puntarenas', 'Central', 'Puntarenas'), ('Limón', 'Central', 'Limón');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPCC01) VALUES
+  ('ASOCIACIONES', '1', 'Asociación Solidarista Ferretera', 'ASF'), ('ASOCIACIONES', '2', 'Asociación de Educadores', 'ADE');
+INSERT IGNORE INTO WMS_CLIENTES_PUNTOS (TARJETA, CEDULA, NOMBRE, APELLIDO1, APELLIDO2, PERTENECE_A, CREADO_EL) VALUES
+  ('60000000000000000001', '1-0101-0101', 'Ana', 'Mora', 'Solis', 'MisPts', SYSDATE),
+  ('60000000000000000002', '2-0202-0202', 'Luis', 'Rojas', 'Vega', 'MisPts', SYSDATE);
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_ModDatsAfi', 'CAJA'), ('TDA_RePlasAfi', 'CAJA'),
+  ('TDA_TARJPTSCREDIE', 'CAJA'), ('TDA_AFI_TEL', 'SUPERVISOR'), ('TDA_AFI_CORREO', 'SUPERVISOR');

@@ -37,6 +37,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadCierreConsolidadoQueries();
             LoadPagoServiciosQueries();
             LoadPuntosQueries();
+            LoadAfiliacionQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
