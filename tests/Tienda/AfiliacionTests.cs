@@ -208,6 +208,37 @@ namespace RallaTor.Tests.Tienda
         }
 
         [Fact]
+        public void AltF6_SubirNivel_RaisesTheCardsCategory_TheHistoryListsTheChange()
+        {
+            string tarjeta = Tarjeta(5);
+            Afiliado(tarjeta, Cedula(6), 0m);
+            Exec("INSERT IGNORE INTO PTS_CATEGORIAS (ID_TIPO, MONTO_MINIMO) VALUES (2, 25000)", "DELETE FROM WMS_DOCUMENTOS WHERE DOCUMENTO = 95101",
+                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SOCIO, TOTAL, TARJETA1) VALUES (95101, 'F', 1, 100000, '" + tarjeta + "')");
+            System.Data.DataTable historial = null;
+            Assert.True(Afiliacion(f =>
+            {
+                Click(f, "sBtnSNivel_Click");
+                Set(f, "txttarjsubnvl", tarjeta);
+                Timer t = new Timer { Interval = 100 };
+                t.Tick += delegate
+                {
+                    FrmCambCatTarj c = Application.OpenForms.OfType<FrmCambCatTarj>().FirstOrDefault(x => x.Visible);
+                    if (c == null) return;
+                    t.Stop();
+                    Click(c, "sBtnSubirNivel_Click");
+                    c.Close();
+                };
+                t.Start();
+                Click(f, "sBtnSubirNivel_Click");
+                t.Dispose();
+                historial = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(f, "grcCatTarj").DataSource;
+            }));
+            Assert.Contains("Cambio de categoría realizado con éxito", box.Shown);
+            Assert.Equal("|2|Subida de categoría", string.Join("|", historial.Rows[0]["ANTERIOR"], historial.Rows[0]["NUEVO"], historial.Rows[0]["MOVIMIENTO"]));
+            Assert.EndsWith(" 10 OK 2", Post("consultar_puntos.php", "numero_tarjeta=" + tarjeta));
+        }
+
+        [Fact]
         public void AltF6_PointsSystemOutOfService_DPTS_S_TheModuleDoesNotOpen()
         {
             Exec("UPDATE CG_PARAMETERS SET VALUE = 'S' WHERE PARAMETER = 'DPTS'");

@@ -4,7 +4,8 @@ namespace RallaTor.DAL.Oracle.PDV
     {
         /// <summary>
         /// Afiliacion (login Alt+F6, frmAfiliacion): the cardholder's address lists, the store's points cardholders
-        /// (enrolled, modified, their card replaced, their Credi-E customer) and the associations they belong to.
+        /// (enrolled, modified, their card replaced, their Credi-E customer), the associations they belong to and the
+        /// history of their card's category.
         /// </summary>
         private void LoadAfiliacionQueries()
         {
@@ -56,6 +57,10 @@ namespace RallaTor.DAL.Oracle.PDV
 			WHERE NOT EXISTS (SELECT 1 FROM WMS_ASOCIACIONES_CLIENTE WHERE CEDULA = '&&pCEDULA&&' AND SOCIO = '&&pSOCIO&&')");
             base.QueryMap.Add("WMS_EASOCli", @"
 			DELETE FROM WMS_ASOCIACIONES_CLIENTE WHERE CEDULA = '&&pCEDULA&&' AND SOCIO = '&&pSOCIO&&'");
+
+            // The card's category changes (panel Subir Nivel), the latest first.
+            base.QueryMap.Add("HistCategoriaTarjeta", @"
+			SELECT FECHA, ANTERIOR, NUEVO, MOVIMIENTO FROM PTS_HISTORIAL_CATEGORIAS WHERE TARJETA = '&&pTARJETA&&' ORDER BY FECHA DESC");
 
             // The Credi-E customer (NIT) of the card; linked by the user (an empty NIT unlinks it).
             base.QueryMap.Add("WMS_CLITARJPTSCREDIE", @"

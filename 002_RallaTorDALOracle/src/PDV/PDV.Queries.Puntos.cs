@@ -30,11 +30,10 @@ namespace RallaTor.DAL.Oracle.PDV
 			SELECT NVL(MIN(NOMBRE), '0') FROM WMS_SOCIOS
 			WHERE  TARJETA1 = '&&pTARJETA&&' AND TO_CHAR(FECHA_NACIMIENTO, 'DDMM') = TO_CHAR(SYSDATE, 'DDMM')");
 
-            // The card's category: recalculated from its invoices; the new one to confirm (-1 when none); confirmed.
+            // The card's category: recalculated from its invoices; the new one to confirm (-1 when none); confirmed (and kept in its history).
             base.QueryMap.Add("PTS_P_SUBIR_CLI_CAT", "BEGIN pts_p_subir_cli_cat('&&pTARJETA&&'); END;");
             base.QueryMap.Add("PTS_F_ACTTIPO", "SELECT NVL(MAX(ID_TIPO_NUEVO), -1) ID_TIPO FROM PTS_TARJETAS WHERE TARJETA = '&&pTARJETA&&'");
-            base.QueryMap.Add("PTS_P_ACT_HISTIPCLI", @"
-			UPDATE PTS_TARJETAS SET ID_TIPO = &&pTIPO&&, ID_TIPO_NUEVO = NULL, MODIFICADO_EL = SYSDATE WHERE TARJETA = '&&pTARJETA&&'");
+            base.QueryMap.Add("PTS_P_ACT_HISTIPCLI", "BEGIN pts_p_act_histipcli('&&pTARJETA&&', &&pTIPO&&); END;");
 
             // Errors of the points service; the timing of its calls (opened, then closed by id).
             base.QueryMap.Add("WMS_P_BITAC_E_AFIL", @"
