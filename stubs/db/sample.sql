@@ -405,3 +405,6 @@ INSERT IGNORE INTO WMS_CLIENTES_PUNTOS (TARJETA, CEDULA, NOMBRE, APELLIDO1, APEL
   ('60000000000000000002', '2-0202-0202', 'Luis', 'Rojas', 'Vega', 'MisPts', SYSDATE);
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_ModDatsAfi', 'CAJA'), ('TDA_RePlasAfi', 'CAJA'),
   ('TDA_TARJPTSCREDIE', 'CAJA'), ('TDA_AFI_TEL', 'SUPERVISOR'), ('TDA_AFI_CORREO', 'SUPERVISOR');
+-- Asociaciones (payment screen Alt+A): part of the invoice paid by the customer's association with its slip number; above
+-- the customer's credit the supervisor allows it.
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('TIPO PAGO', '31', 'Asociaciones');

@@ -125,7 +125,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 					ctlas.Vgc.PostEditor();
 					ctlas.Vgc.UpdateFocusedRecord();
 					ctlas.Vgc.FocusFirst();
-					ctlas.AgregarPago(ctlas.rowBoleta.Properties.Value.ToString());
+					ctlas.AgregarPago(Helpers.ObjToStr(ctlas.rowBoleta.Properties.Value));
 					break;
 				case 32:
 					ctlCredix ctrl = (ctlCredix)panelControl3.Controls["ctlCredix"];
