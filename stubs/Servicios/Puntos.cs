@@ -3,7 +3,7 @@
 // here. An HttpListener on 127.0.0.1 answers the form-urlencoded POSTs to <base URL><page> in the reply shape
 // each caller parses, and keeps the cards (enrolled, their holder's data modified, replaced), their points and the gift-card
 // balances (looked up and spent) in memory, seeded from the
-// file given as second argument. Points earned on an invoice are one per 100 of its amount.
+// file given as second argument. Points earned on an invoice are one per 100 of its amount; a refund takes back the points it is sent.
 // Usage: mono Servicios.exe PORT [tarjetas.txt]
 using System;
 using System.Collections.Generic;
@@ -152,6 +152,12 @@ namespace Puntos
                     decimal ganados = Math.Floor(Numero(p["monto_factura"]) / 100);
                     t.Acumulados += ganados;
                     return "10=" + ganados;
+                case "ws_devolucion.inc.php":
+                    if (t == null) return "20 Tarjeta no registrada";
+                    decimal devueltos = Numero(p["puntos"]);
+                    if (devueltos <= 0 || devueltos > t.Disponibles) return "30 Puntos insuficientes: disponibles " + t.Disponibles;
+                    t.Acumulados -= devueltos;
+                    return "10 OK " + t.Disponibles;
                 case "cambio_tipo_tarjeta.php":
                     if (t == null) return "20 Tarjeta no registrada";
                     t.Datos["categoria"] = p["id_tipo_tarjeta"];
