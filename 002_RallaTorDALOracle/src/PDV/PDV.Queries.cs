@@ -40,6 +40,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadWesternUnionQueries();
             LoadPuntosQueries();
             LoadClaroNicaraguaQueries();
+            LoadAfiliacionQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"
