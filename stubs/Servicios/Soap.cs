@@ -9,6 +9,9 @@ namespace Puntos
         {
             switch (ruta)
             {
+                case "credix/WsService": return Credix.Atender(cuerpo);
+                case "wsGenesis/Service": return Genesis.Atender(cuerpo);
+                case "AloExpress/INTEGRACIONSP": return AloExpress.Atender(cuerpo);
                 default:
                     return "40 Servicio no existe: " + ruta;
             }

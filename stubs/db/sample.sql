@@ -389,3 +389,15 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_PagarconPTS', 'CAJA');
 -- cards rise to category 2 once their invoices reach 50,000 (the points service is told, FrmCambCatTarj)
 INSERT IGNORE INTO PTS_CATEGORIAS (ID_TIPO, MONTO_MINIMO) VALUES (2, 50000);
+-- Credix, Credi-E and Monedero Aló: the services' stand-in (stubs/Servicios, accounts in stubs/Servicios/tarjetas.txt)
+-- with the store's users (Credix USRC/PWDC, Genesis USRG/PWDG, Aló Express entity ENTM, user USRM, password PWDM);
+-- the payment screen's Credix (32, Alt+C), Monedero Aló (33, Alt+M) and Credi-E (34, Alt+E), and their voids.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
+  ('USRC', 'CREDIX', 'Usuario del servicio Credix'), ('PWDC', 'credix', 'Clave del servicio Credix'),
+  ('USRG', 'GENESIS', 'Usuario del servicio Genesis (Credi-E)'), ('PWDG', 'genesis', 'Clave del servicio Genesis (Credi-E)'),
+  ('ENTM', '1', 'Entidad en Alo Express (Monedero)'), ('USRM', 'ALO', 'Usuario de Alo Express (Monedero)'),
+  ('PWDM', 'alo', 'Clave de Alo Express (Monedero)');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+  ('TIPO PAGO', '32', 'Credix'), ('TIPO PAGO', '33', 'Monedero Aló'), ('TIPO PAGO', '34', 'Credi-E');
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Credix', 'CAJA'), ('TDA_Monedero', 'CAJA'),
+  ('TDA_CredicuotasEk', 'CAJA'), ('TDA_AnlrCrdx', 'CAJA'), ('TDA_AnlrMA', 'CAJA');

@@ -37,6 +37,9 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadCierreConsolidadoQueries();
             LoadPagoServiciosQueries();
             LoadPuntosQueries();
+            LoadCredixQueries();
+            LoadCrediEQueries();
+            LoadMonederoQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"

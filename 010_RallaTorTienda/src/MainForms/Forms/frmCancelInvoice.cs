@@ -109,12 +109,23 @@ namespace RallaTor.Tienda.MainForms.Forms
             {
                 CApp.bll.ExecuteSql("AnularFactura", qp, "PDV");
                 CApp.ShowMessage("Factura anulada", Text, true);
+                PagosExternos(factura["DOCUMENTO"].ToString(), "A");
             }
             catch (Exception ex)
             {
                 CApp.ShowMessage(ex.Message, Text, false);
             }
             Clear();
+        }
+
+        /// <summary>Opens the void ("A") or reprint ("R") screen of the invoice's Credix and Monedero Aló payments.</summary>
+        internal static void PagosExternos(string documento, string modo)
+        {
+            QueryParams qp = new QueryParams();
+            qp.AddReplaceParam("DOCUMENTO", documento);
+            foreach (DataRow pago in CApp.bll.getDataSet("PDV", "PagosExternosFactura", qp).Tables[0].Rows)
+                using (Form f = Convert.ToInt32(pago[0]) == 32 ? (Form)new Credix.FrmAnulrCdx(modo) : new Monedero.FrmAnulrMnd(modo))
+                    f.ShowDialog();
         }
     }
 }

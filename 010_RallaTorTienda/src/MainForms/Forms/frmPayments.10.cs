@@ -138,7 +138,24 @@ namespace RallaTor.Tienda.MainForms.Forms
         /// </summary>
         private bool Crear_Pago_CREDICUOTSEK(string refSec)
         {
-            throw new NotImplementedException("Servicio Genesis (CrediCuotas Ekono): confirmar el pago " + refSec);
+            QueryParams param = new QueryParams();
+            param.AddReplaceParam("pREFERENCIA", refSec);
+            DataTable consulta = CApp.bll.getDataSet("PDV", "C_CREDITOEK_APROBADA", param).Tables[0];
+            if (consulta.Rows.Count == 0)
+            {
+                CApp.ShowMessage("No hay un crédito aprobado con la referencia " + refSec, "Error CrediCuotas Ekono", false);
+                return false;
+            }
+            System.Xml.XmlNode datos = new RallaTor.Tienda.wsGenesis.Service().CrearPago(consulta.Rows[0][0].ToString(),
+                Convert.ToDecimal(consulta.Rows[0][1]).ToString(System.Globalization.CultureInfo.InvariantCulture), refSec, varUSRG, varPWDG).SelectSingleNode("/datos");
+            if (datos == null || Helpers.ObjToStr(datos.SelectSingleNode("err_cod_est")?.InnerText) != "1")
+            {
+                CApp.ShowMessage(datos?.SelectSingleNode("err_descripcion")?.InnerText ?? "No se obtiene datos", "Error CrediCuotas Ekono", false);
+                return false;
+            }
+            param.AddReplaceParam("pCONFIRMACION", datos.SelectSingleNode("desc_estado").InnerText);
+            CApp.bll.ExecuteSql("WMS_P_CREDITOEK_PAGO", param, "PDV");
+            return true;
         }
 
         /// <summary>True when the sale carries a gift card to activate or recharge (set by frmMainPOS).</summary>

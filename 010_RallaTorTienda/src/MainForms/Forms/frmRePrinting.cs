@@ -96,6 +96,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             {
                 case "F":
                     frmPayments.printInvoice(documento, Helpers.ObjToStr(d["SUBTIPO_DOCUMENTO"]));
+                    frmCancelInvoice.PagosExternos(documento.ToString(), "R");
                     break;
                 case "N":
                     QueryParams qp = new QueryParams();
