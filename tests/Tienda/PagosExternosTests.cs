@@ -130,7 +130,7 @@ namespace RallaTor.Tests.Tienda
                         Call(f, "btnAgregarPago_Click", null, null);
                     if (Convert.ToDecimal(f.rowAbonado.Properties.Value) >= 10000m)
                         f.btnFacturar_Click(null, null);
-                    if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                    if (f.Visible) f.Close();
                 }))
                     Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(Keys.F12));
                 if (errores.Count > 0) throw new AggregateException(errores.ToArray());

@@ -124,6 +124,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("MONEDA", "MONEDA", 138, DevExpress.Utils.FormatType.None, "", false, DevExpress.Utils.HorzAlignment.Near, DevExpress.Data.ColumnSortOrder.None),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("DESCRIPCION", "Moneda", 195, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FACTOR", "Tasa", 118, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Far)});
+            this.lueMoneda.DataSource = this.dsPDV1.TDA_V_MONEDAS;
             this.lueMoneda.DisplayMember = "DESCRIPCION";
             this.lueMoneda.HideSelection = false;
             this.lueMoneda.ImmediatePopup = true;

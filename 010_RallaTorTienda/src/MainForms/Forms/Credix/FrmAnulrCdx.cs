@@ -236,8 +236,9 @@ namespace RallaTor.Tienda.MainForms.Forms.Credix
 
         private void btnCancelar_Click(object sender, EventArgs e)
         {
-            // Closing disposes the form directly, and Escape routes here as well.
-            Dispose();
+            // Escape routes here as well. Closed, not disposed: a modal form that disposes itself
+            // leaves its owner disabled under Mono.
+            Close();
         }
 
         private void btnReimprimir_Click(object sender, EventArgs e)

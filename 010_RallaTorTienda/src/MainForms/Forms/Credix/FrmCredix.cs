@@ -59,7 +59,6 @@ namespace RallaTor.Tienda.MainForms.Forms.Credix
             }
             txtCvv.UseSystemPasswordChar = true;
             txtPin.UseSystemPasswordChar = true;
-            txtCuotas.Text = "1";
             SimpleButton btnAutorizar = Add(this, new SimpleButton(), "btnAutorizar", "[F5] Autorizar", 150, 240, 120, 35);
             btnAutorizar.Click += delegate { Autorizar(); };
             SimpleButton btnSalir = Add(this, new SimpleButton(), "btnSalir", "[Esc] Salir", 280, 240, 120, 35);
@@ -70,6 +69,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Credix
                 else if (e.KeyCode == Keys.Escape) { exito = false; Close(); }
             };
             CApp.TraducirForm(this);
+            txtCuotas.Text = "1";
         }
 
         /// <summary>User and password of the Credix service: the first row of C_PC.</summary>

@@ -147,9 +147,9 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
 
         private void btnCancelar_Click(object sender, EventArgs e)
         {
-            // Disposing the form closes it. The form has no ControlBox, so this and Esc are the
-            // ways out.
-            base.Dispose();
+            // The form has no ControlBox, so this and Esc are the ways out. Closed, not disposed:
+            // a modal form that disposes itself leaves its owner disabled under Mono.
+            base.Close();
         }
 
         private void btnReimprimir_Click(object sender, EventArgs e)

@@ -323,7 +323,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             {
                 CApp.ShowMessage(e.Message, "ERROR", true);
             }
-            this.Dispose();
+            this.Close();
 
         }
 
@@ -587,7 +587,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
         private void btnSalir_Click(object sender, EventArgs e)
         {
             exito = false;
-            this.Dispose();
+            this.Close();
         }
 
         private void sBtnConsCredito_Click(object sender, EventArgs e)

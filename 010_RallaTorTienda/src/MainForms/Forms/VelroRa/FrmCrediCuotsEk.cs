@@ -55,7 +55,7 @@ namespace RallaTor.Tienda.MainForms.Forms.VelroRa
         private void btnSalir_Click(object sender, EventArgs e)
         {
             exito = false;
-            Dispose();
+            Close();
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace RallaTor.Tienda.MainForms.Forms.VelroRa
         /// </summary>
         private void btnAcptr_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
 
         private void btnConsCli_Click(object sender, EventArgs e)
@@ -426,13 +426,13 @@ namespace RallaTor.Tienda.MainForms.Forms.VelroRa
             if (e.KeyCode == Keys.Escape)
             {
                 exito = false;
-                Dispose();
+                Close();
             }
 
             // F5 mirrors Aceptar and leaves exito untouched.
             if (e.KeyCode == Keys.F5)
             {
-                Dispose();
+                Close();
             }
             if (e.Modifiers == Keys.Alt)
             {
