@@ -193,8 +193,9 @@ namespace RallaTor.Tests.Tienda
         [Fact]
         public void AltC_Credix_RefusedForTheCardsCredit_ShowsTheServicesMessage_NoPayment()
         {
-            decimal pedido = Vender<FrmCredix>(Keys.C, c => Credix(c, "4000000000000002", "456"));
-            Assert.Contains("Transacción rechazada por Credix: Fondos insuficientes: disponible 1000.00", box.Shown);
+            decimal pedido = Vender<FrmCredix>(Keys.C, c => { Call(c, "Autorizar"); Credix(c, "4000000000000002", "456"); });
+            Assert.Equal(new[] { "Ingrese la tarjeta con su vencimiento y CVV, o el PIN Credix",
+                                 "Transacción rechazada por Credix: Fondos insuficientes: disponible 1000.00" }, box.Shown.Skip(box.Shown.Count - 2));
             Assert.Null(Factura(pedido));
             Assert.Equal("|51|Fondos insuficientes: disponible 1000.00", Row("SELECT AUTORIZACION, RESPUESTA FROM WMS_TRANS_CREDIX WHERE DOCUMENTO = " + pedido));
         }
