@@ -37,7 +37,7 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('HBCAJERO', 'Cajero', 'HB', 'hb', 'X')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('HBCAJERO', 'HBCAJA')",
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'HBCAJA'), ('TDA_Payments', 'HBCAJA'), ('TDA_Credix', 'HBCAJA'), " +
-                 "('TDA_Monedero', 'HBCAJA'), ('TDA_CredicuotasEk', 'HBCAJA'), ('TDA_AnlrCrdx', 'HBCAJA'), ('TDA_AnlrMA', 'HBCAJA'), ('TDA_CancelInvoice', 'HBCAJA')",
+                 "('TDA_Monedero', 'HBCAJA'), ('TDA_CredicuotasEk', 'HBCAJA'), ('TDA_AnlrCrdx', 'HBCAJA'), ('TDA_AnlrMA', 'HBCAJA'), ('TDA_CancelInvoice', 'HBCAJA'), ('TDA_ReImpresiones', 'HBCAJA')",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('USRC', 'CREDIX'), ('PWDC', 'credix'), ('USRG', 'GENESIS'), ('PWDG', 'genesis'), " +
                  "('ENTM', '1'), ('USRM', 'ALO'), ('PWDM', 'alo')",
                  "INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('MDSE', 'NO')",
@@ -158,27 +158,33 @@ namespace RallaTor.Tests.Tienda
                        "WHERE a.DOCUMENTO = " + factura + " AND p.DOCUMENTO = a.RECIBO AND p.TIPO_PAGO = " + tipo);
         }
 
-        // The login's F3 with the invoice voided; `pago` works on the void screen of its outside payment that it opens.
-        void AnularEnF3(string factura, Action<Form> pago)
+        // The login's module (F3 Anulaciones, Alt+F2 ReImpresiones) with `trabajo` done on its screen; `pago` works on the
+        // void or reprint screen of the invoice's outside payment that it opens.
+        void EnLogin<T>(string modulo, Action<T> trabajo, Action<Form> pago) where T : Form
         {
             using (On<Form>(pago, x => x is FrmAnulrCdx || x is FrmAnulrMnd))
-            using (On<frmCancelInvoice>(c =>
+            using (On<T>(c => { trabajo(c); c.DialogResult = DialogResult.Cancel; }))
+            using (frmLogin login = new frmLogin())
+            {
+                login.Show();
+                Application.DoEvents();
+                login.ButtonPressed = modulo;
+                Field<DevExpress.XtraEditors.TextEdit>(login, "txtPassword").EditValue = "hb";
+                typeof(frmLogin).GetMethod("checkSecurity", Any, null, Type.EmptyTypes, null).Invoke(login, null);
+            }
+            if (errores.Count > 0) throw new AggregateException(errores.ToArray());
+        }
+
+        // F3 with the invoice voided for its first reason.
+        void AnularEnF3(string factura, Action<Form> pago)
+        {
+            EnLogin<frmCancelInvoice>("Anulaciones", c =>
             {
                 DevExpress.XtraGrid.Views.Grid.GridView v = Field<DevExpress.XtraGrid.Views.Grid.GridView>(c, "gvFacturas");
                 v.FocusedRowHandle = c.Facturas.Rows.IndexOf(c.Facturas.Rows.Cast<System.Data.DataRow>().First(r => r["DOCUMENTO"].ToString() == factura));
                 Field<DevExpress.XtraEditors.LookUpEdit>(c, "cmbMotivo").EditValue = "1";
                 c.Anular();
-                c.DialogResult = DialogResult.Cancel;
-            }))
-            using (frmLogin login = new frmLogin())
-            {
-                login.Show();
-                Application.DoEvents();
-                login.ButtonPressed = "Anulaciones";
-                Field<DevExpress.XtraEditors.TextEdit>(login, "txtPassword").EditValue = "hb";
-                typeof(frmLogin).GetMethod("checkSecurity", Any, null, Type.EmptyTypes, null).Invoke(login, null);
-            }
-            if (errores.Count > 0) throw new AggregateException(errores.ToArray());
+            }, pago);
         }
 
         static void Credix(FrmCredix c, string tarjeta, string cvv)
@@ -209,6 +215,17 @@ namespace RallaTor.Tests.Tienda
             string autorizacion = Row("SELECT AUTORIZACION FROM WMS_TRANS_CREDIX WHERE DOCUMENTO = " + pedido);
             Assert.Contains("Transacción aprobada, autorización " + autorizacion, box.Shown);
             Assert.Equal(factura, Row("SELECT FACTURA FROM WMS_V_TRANSCREDIX WHERE DOCUMENTO = " + pedido));
+
+            // Alt+F2 reprints the invoice and opens the Credix screen to reprint its voucher, not to void it
+            string reimpresion = null;
+            Exec("UPDATE WMS_DOCUMENTOS SET SERIE = 'HB', NO_DOCUMENTO = '" + factura + "' WHERE DOCUMENTO = " + factura);  // the test till has no invoice book
+            EnLogin<frmRePrinting>("ReImpresiones", r =>
+            {
+                Field<DevExpress.XtraEditors.TextEdit>(r, "txtNumero").EditValue = "HB-" + factura;
+                r.Buscar();
+                r.Reimprimir();
+            }, f => { reimpresion = Field<Control>(f, "btnReimprimir").Visible + "|" + Field<Control>(f, "sbtnAnular").Visible; f.Close(); });
+            Assert.Equal("True|False", reimpresion);
 
             AnularEnF3(factura, f => { Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvVouchers").FocusedRowHandle = 0; Call(f, "sbtnAnular_Click", null, null); Call(f, "btnCancelar_Click", null, null); });
             Assert.Equal("HBCAJERO|00|Transaccion anulada", Row("SELECT ANULADA_POR, RESP_ANULACION FROM WMS_TRANS_CREDIX WHERE DOCUMENTO = " + pedido));
