@@ -50,6 +50,7 @@ namespace RallaTor.Tests.Tienda
         }
 
         readonly bool crearModulos = CApp.CreateModules;
+        readonly object[] estadoLogin = { CApp.EventLog, CApp.SolutionModule };
         readonly ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(Program).Assembly.GetType("RallaTor.Tienda.Properties.Settings")
             .GetProperty("Default", BindingFlags.Static | BindingFlags.Public).GetValue(null);
         readonly List<object> direcciones = new List<object>();
@@ -78,6 +79,8 @@ namespace RallaTor.Tests.Tienda
             for (int i = 0; i < Servicios.Length; i += 2) settings[Servicios[i]] = direcciones[i / 2];
             if (crearC) Directory.Delete("C:", true);
             CApp.CreateModules = crearModulos;
+            CApp.EventLog = (RallaTor.Controls.LLEventLog)estadoLogin[0];
+            CApp.SolutionModule = (string)estadoLogin[1];
             base.Dispose();
         }
 
