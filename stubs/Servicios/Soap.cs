@@ -15,6 +15,9 @@ namespace Puntos
                 case "WSPAGOOL/ws_pagool": return TiempoAire.Atender("PL", cuerpo);
                 case "HablaMas/WSgenericRT": return HablaMas.Atender(cuerpo);
                 case "bncr/Convenios": return Bncr.Atender(cuerpo);
+                case "credix/WsService": return Credix.Atender(cuerpo);
+                case "wsGenesis/Service": return Genesis.Atender(cuerpo);
+                case "AloExpress/INTEGRACIONSP": return AloExpress.Atender(cuerpo);
                 default:
                     return "40 Servicio no existe: " + ruta;
             }

@@ -463,3 +463,15 @@ INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_ModDatsAfi', 'CAJ
 -- Asociaciones (payment screen Alt+A): part of the invoice paid by the customer's association with its slip number; above
 -- the customer's credit the supervisor allows it.
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('TIPO PAGO', '31', 'Asociaciones');
+-- Credix, Credi-E and Monedero Aló: the services' stand-in (stubs/Servicios, accounts in stubs/Servicios/tarjetas.txt)
+-- with the store's users (Credix USRC/PWDC, Genesis USRG/PWDG, Aló Express entity ENTM, user USRM, password PWDM);
+-- the payment screen's Credix (32, Alt+C), Monedero Aló (33, Alt+M) and Credi-E (34, Alt+E), and their voids.
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
+  ('USRC', 'CREDIX', 'Usuario del servicio Credix'), ('PWDC', 'credix', 'Clave del servicio Credix'),
+  ('USRG', 'GENESIS', 'Usuario del servicio Genesis (Credi-E)'), ('PWDG', 'genesis', 'Clave del servicio Genesis (Credi-E)'),
+  ('ENTM', '1', 'Entidad en Alo Express (Monedero)'), ('USRM', 'ALO', 'Usuario de Alo Express (Monedero)'),
+  ('PWDM', 'alo', 'Clave de Alo Express (Monedero)');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
+  ('TIPO PAGO', '32', 'Credix'), ('TIPO PAGO', '33', 'Monedero Aló'), ('TIPO PAGO', '34', 'Credi-E');
+INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Credix', 'CAJA'), ('TDA_Monedero', 'CAJA'),
+  ('TDA_CredicuotasEk', 'CAJA'), ('TDA_AnlrCrdx', 'CAJA'), ('TDA_AnlrMA', 'CAJA');

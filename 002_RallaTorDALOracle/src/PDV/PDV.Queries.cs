@@ -41,6 +41,9 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadPuntosQueries();
             LoadClaroNicaraguaQueries();
             LoadAfiliacionQueries();
+            LoadCredixQueries();
+            LoadCrediEQueries();
+            LoadMonederoQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"

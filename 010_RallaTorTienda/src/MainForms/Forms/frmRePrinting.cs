@@ -101,6 +101,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                     frmPayments.printInvoice(documento, Helpers.ObjToStr(d["SUBTIPO_DOCUMENTO"]));
                     if (Convert.ToInt32(d["VOUCHERS_BCR"]) > 0)  // and its BCR card vouchers
                         using (FrmBCROpcs bcr = new FrmBCROpcs("R")) bcr.ShowDialog();
+                    frmCancelInvoice.PagosExternos(documento.ToString(), "R");
                     break;
                 case "N":
                     QueryParams qp = new QueryParams();
