@@ -18,14 +18,14 @@ namespace Puntos
         class Monedero { public string Cedula, Asociacion, Nombre, Codigo; public decimal Saldo; }
         class Recibo { public Monedero Monedero; public decimal Monto; public string Referencia; public bool Pagado, Reversado; }
 
-        static readonly List<string[]> asociaciones = Sobre.Lineas("asociacion").ToList();
-        static readonly List<Monedero> monederos = Sobre.Lineas("monedero").Select(c => new Monedero
+        static readonly List<string[]> asociaciones = SoapMensaje.Lineas("asociacion").ToList();
+        static readonly List<Monedero> monederos = SoapMensaje.Lineas("monedero").Select(c => new Monedero
             { Cedula = c[1], Asociacion = c[2], Nombre = c[3], Saldo = decimal.Parse(c[4], CultureInfo.InvariantCulture), Codigo = c[5] }).ToList();
         static readonly Dictionary<string, Recibo> recibos = new Dictionary<string, Recibo>();
 
         public static string Atender(string cuerpo)
         {
-            XElement llamada = Sobre.Llamada(cuerpo);
+            XElement llamada = SoapMensaje.Operacion(cuerpo);
             XNamespace ns = llamada.Name.Namespace;
             Func<string, string> p = ruta => (string)ruta.Split('/').Aggregate((IEnumerable<XElement>)new[] { llamada },
                 (e, n) => e.Elements().Where(x => x.Name.LocalName == n)).FirstOrDefault() ?? "";
@@ -92,7 +92,7 @@ namespace Puntos
                     r.Referencia = p("InfoServicio/Referencia");
                     descripcion = "Pago aplicado";
                 }
-                return Sobre.Envolver(new XElement(ns + "PagarServicioResult", new XElement(ns + "ErrorCodigo", codigo),
+                return SoapMensaje.Envolver(new XElement(ns + "PagarServicioResult", new XElement(ns + "ErrorCodigo", codigo),
                     new XElement(ns + "ErrorDesc", descripcion)).ToString(SaveOptions.DisableFormatting));
             }
             else if (metodo == "ReversarServicio")
@@ -113,7 +113,7 @@ namespace Puntos
             {
                 codigo = "40"; descripcion = "Operación no existe: " + metodo;
             }
-            return Sobre.Envolver(new XElement(ns + (metodo + "Result"), new XElement(ns + "ErrorCodigo", codigo), new XElement(ns + "ErrorDes", descripcion),
+            return SoapMensaje.Envolver(new XElement(ns + (metodo + "Result"), new XElement(ns + "ErrorCodigo", codigo), new XElement(ns + "ErrorDes", descripcion),
                 datos.Count > 0 ? new XElement(ns + "infoServicios", datos) : null).ToString(SaveOptions.DisableFormatting));
         }
     }

@@ -14,7 +14,6 @@ namespace Puntos
     static class Bncr
     {
         static readonly XNamespace ns = "http://bncr.fi.cr/WSIConvenios/";
-        static readonly XNamespace soap = "http://schemas.xmlsoap.org/soap/envelope/";
 
         class Convenio
         {
@@ -67,7 +66,7 @@ namespace Puntos
 
         public static string Atender(string cuerpo)
         {
-            XElement op = XDocument.Parse(cuerpo).Descendants(soap + "Body").Elements().First();
+            XElement op = SoapMensaje.Operacion(cuerpo);
             XElement req = op.Elements().First();
             Func<string, string> v = n => (string)req.Elements().FirstOrDefault(e => e.Name.LocalName == n) ?? "";
             Func<string, int> i = n => v(n) == "" ? 0 : int.Parse(v(n));
@@ -169,8 +168,7 @@ namespace Puntos
                     throw new InvalidOperationException("Operación no existe: " + op.Name.LocalName);
             }
             XElement respuesta = new XElement(ns + (op.Name.LocalName + "Response"), new XElement(ns + (op.Name.LocalName + "Result"), r));
-            return "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + new XElement(soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", soap.NamespaceName),
-                new XElement(soap + "Body", respuesta)).ToString(SaveOptions.DisableFormatting);
+            return SoapMensaje.Envolver(respuesta.ToString(SaveOptions.DisableFormatting));
         }
 
         static decimal Numero(string s) { return decimal.Parse(s, System.Globalization.CultureInfo.InvariantCulture); }

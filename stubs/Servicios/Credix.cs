@@ -6,7 +6,6 @@
 // give the credit back. The user and password must be those of the sample store (C_PC).
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -17,13 +16,13 @@ namespace Puntos
         class Cuenta { public string Tarjeta, Vence, Cvv, Pin; public decimal Disponible; }
         class Autorizacion { public Cuenta Cuenta; public decimal Importe; public bool Anulada; }
 
-        static readonly List<Cuenta> cuentas = Sobre.Lineas("credix").Select(c => new Cuenta
+        static readonly List<Cuenta> cuentas = SoapMensaje.Lineas("credix").Select(c => new Cuenta
             { Tarjeta = c[1], Vence = c[2], Cvv = c[3], Pin = c[4], Disponible = decimal.Parse(c[5]) * 100 }).ToList();
         static readonly Dictionary<string, Autorizacion> autorizaciones = new Dictionary<string, Autorizacion>();
 
         public static string Atender(string cuerpo)
         {
-            XElement llamada = Sobre.Llamada(cuerpo);
+            XElement llamada = SoapMensaje.Operacion(cuerpo);
             Func<string, string> p = n => (string)llamada.Elements().FirstOrDefault(e => e.Name.LocalName == n) ?? "";
             string metodo = llamada.Name.LocalName, respuesta;
             if (p("user") != "CREDIX" || p("pass") != "credix")
@@ -64,32 +63,8 @@ namespace Puntos
             }
             else
                 respuesta = "40|Operacion no existe: " + metodo;
-            return Sobre.Envolver("<tns:" + metodo + "Response xmlns:tns=\"" + llamada.Name.NamespaceName + "\"><return xsi:type=\"xsd:string\">"
+            return SoapMensaje.Envolver("<tns:" + metodo + "Response xmlns:tns=\"" + llamada.Name.NamespaceName + "\"><return xsi:type=\"xsd:string\">"
                                   + System.Security.SecurityElement.Escape(respuesta) + "</return></tns:" + metodo + "Response>");
-        }
-    }
-
-    // The SOAP envelope of the stand-ins' calls and replies, and their lines of the cards file.
-    static class Sobre
-    {
-        // The call: the first element of the envelope's Body.
-        public static XElement Llamada(string cuerpo)
-        {
-            return XDocument.Parse(cuerpo).Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
-        }
-
-        public static string Envolver(string contenido)
-        {
-            return "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\" "
-                 + "xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"><soap:Body>"
-                 + contenido + "</soap:Body></soap:Envelope>";
-        }
-
-        // The fields of the lines of this kind in the cards file (the program's second argument).
-        public static IEnumerable<string[]> Lineas(string tipo)
-        {
-            string[] args = Environment.GetCommandLineArgs();
-            return args.Length > 2 ? File.ReadAllLines(args[2]).Select(l => l.Split('|')).Where(c => c[0] == tipo).ToList() : new List<string[]>();
         }
     }
 }

@@ -16,13 +16,13 @@ namespace Puntos
     {
         class Cliente { public string Nombre; public decimal Saldo; public int Plazo; }
 
-        static readonly Dictionary<string, Cliente> clientes = Sobre.Lineas("credie").ToDictionary(c => c[1],
+        static readonly Dictionary<string, Cliente> clientes = SoapMensaje.Lineas("credie").ToDictionary(c => c[1],
             c => new Cliente { Nombre = c[2], Saldo = decimal.Parse(c[3], CultureInfo.InvariantCulture), Plazo = int.Parse(c[4]) });
         static readonly HashSet<string> pagadas = new HashSet<string>();
 
         public static string Atender(string cuerpo)
         {
-            XElement llamada = Sobre.Llamada(cuerpo);
+            XElement llamada = SoapMensaje.Operacion(cuerpo);
             Func<string, string> p = n => (string)llamada.Elements().FirstOrDefault(e => e.Name.LocalName == n) ?? "";
             string metodo = llamada.Name.LocalName;
             Cliente c;
@@ -65,7 +65,7 @@ namespace Puntos
             else
                 Error(datos, "Operacion no existe: " + metodo);
             XNamespace ns = llamada.Name.Namespace;
-            return Sobre.Envolver(new XElement(ns + (metodo + "Response"), new XElement(ns + (metodo + "Result"), datos)).ToString(SaveOptions.DisableFormatting));
+            return SoapMensaje.Envolver(new XElement(ns + (metodo + "Response"), new XElement(ns + (metodo + "Result"), datos)).ToString(SaveOptions.DisableFormatting));
         }
 
         static void Error(XElement datos, string descripcion)

@@ -1,5 +1,8 @@
 // Reads the call out of a SOAP envelope and writes the reply or fault that the program's proxies (System.Web.Services
 // clients) read: document/literal (the result's fields under <Op>Result) or RPC/encoded (under <return>).
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Security;
 using System.Xml.Linq;
@@ -37,6 +40,19 @@ namespace Puntos
             string op = operacion.Name.LocalName;
             return string.Format(Sobre, "<ns:" + op + "Response xmlns:ns=\"" + operacion.Name.NamespaceName + "\" soap:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\">" +
                 "<return xsi:type=\"ns:" + tipo + "\">" + Campos(campos, true) + "</return></ns:" + op + "Response>");
+        }
+
+        /// <summary>The envelope around a reply's body.</summary>
+        public static string Envolver(string contenido)
+        {
+            return string.Format(Sobre, contenido);
+        }
+
+        /// <summary>The fields of the lines of this kind in the cards file (the program's second argument).</summary>
+        public static IEnumerable<string[]> Lineas(string tipo)
+        {
+            string[] args = Environment.GetCommandLineArgs();
+            return args.Length > 2 ? File.ReadAllLines(args[2]).Select(l => l.Split('|')).Where(c => c[0] == tipo).ToList() : new List<string[]>();
         }
 
         /// <summary>A fault whose detail is the text the program shows.</summary>
