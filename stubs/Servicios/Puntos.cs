@@ -2,7 +2,7 @@
 // screen, frmNumTarjeta, frmTarjCli, frmAfiliacion, FrmCambCatTarj and FrmNumGiftCard call): no such service
 // here. An HttpListener on 127.0.0.1 answers the form-urlencoded POSTs to <base URL><page> in the reply shape
 // each caller parses, and keeps the cards (enrolled, their holder's data modified, replaced), their points and the gift-card
-// balances (looked up and spent) in memory, seeded from the
+// balances (looked up, spent, a card activated with its amount or recharged) in memory, seeded from the
 // file given as second argument. Points earned on an invoice are one per 100 of its amount; a refund takes back the points it is sent.
 // Usage: mono Servicios.exe PORT [tarjetas.txt]
 using System;
@@ -175,6 +175,17 @@ namespace Puntos
                     return "10 OK " + r.Saldo + " " + idRegalo;
                 case "redimir_monto_tarjeta_regalo_update.php":
                     goto case "redimir_puntos_update.php";
+                case "activar_tarjeta_regalo.inc.php":
+                case "ws_recarga_tarjeta_regalo.php":
+                    if (r == null) return "20 Tarjeta de regalo no registrada";
+                    if (r.Activa != (pagina == "ws_recarga_tarjeta_regalo.php")) return r.Activa ? "30 Tarjeta de regalo ya activa" : "20 Tarjeta de regalo no activa";
+                    decimal carga = Numero(p["monto"]);
+                    if (carga <= 0) return "30 Monto invalido: " + carga;
+                    r.Saldo = (r.Activa ? r.Saldo : 0) + carga;
+                    r.Activa = true;
+                    string idCarga = (redenciones.Count + 1).ToString();
+                    redenciones[idCarga] = new[] { numero, carga.ToString(), p["numero_factura"] };
+                    return "10 OK " + r.Saldo + " " + idCarga;
                 default:
                     return "40 Pagina no existe: " + pagina;
             }

@@ -20,7 +20,7 @@ namespace RallaTor.DAL.Oracle.PDV
             base.QueryMap.Add("WMS_IPtsFACTURA", @"
 			INSERT INTO WMS_PUNTOS_X_DOCUMENTO (DOCUMENTO, PUNTOS_GANADOS, FECHA) VALUES (&&pDOCUMENTO&&, &&pPTSGANA&&, SYSDATE)");
 
-            // The service's id of a gift-card amount spent on a receipt.
+            // The service's id of a gift-card amount spent on a receipt, or loaded on an invoice (a card activated or recharged).
             base.QueryMap.Add("WMS_AIDGIFTCARD", @"
 			INSERT INTO WMS_GIFTCARD_X_DOCUMENTO (DOCUMENTO, TARJETA, VALOR, ID_MAESTRO, FECHA)
 			VALUES (&&pDOCUMENTO&&, '&&pTARJETA&&', &&pVALOR&&, '&&pIDMAESTRO&&', SYSDATE)");

@@ -452,8 +452,7 @@ namespace RallaTor.Tienda.MainForms
                                     {
                                         if (pmt == null) pmt = new frmPayments();
                                         // GiftCard is copied onto the reused payments form on
-                                        // every checkout, so a certificate issued earlier in the
-                                        // session goes with it.
+                                        // every checkout, so the gift card of this order (F9; newOrder clears it) goes with it.
                                         pmt.GiftCard = GiftCard;
                                         pmt.Init(null);
                                         pmt.ShowDialog(this);

@@ -312,6 +312,7 @@ namespace RallaTor.Tienda.MainForms
                 DsPedido.AcceptChanges();
                 DsVale.Clear();
                 DsVale.AcceptChanges();
+                GiftCard = "";
                 Program.FrmMainPos.pos.ctlAddSkus1.Clear();
                 // Leaves refund mode if it was on. The button style, the quantity sign and
                 // refundEnabled are reset together.

@@ -147,32 +147,60 @@ namespace RallaTor.Tienda.MainForms.Forms
             return !string.IsNullOrEmpty(GiftCard) && GiftCard != "0";
         }
 
-        /// <summary>Activates, before invoicing, the gift card sold in this order.</summary>
+        /// <summary>Id of the service's activation or recharge of the order's gift card (its id_maestro).</summary>
+        private string idGiftCard;
+
+        /// <summary>Activates, before invoicing, the gift card sold in this order (GiftCard "A|card|amount").</summary>
         private void ActGiftCardsPTS()
         {
-            if (HayGiftCard())
-                throw new NotImplementedException("Servicio de tarjetas de regalo: activar_tarjeta_regalo.inc.php");
+            if (HayGiftCard() && GiftCard.StartsWith("A|"))
+                idGiftCard = GiftCardPTS("activar_tarjeta_regalo.inc.php");
         }
 
-        /// <summary>Recharges, before invoicing, the gift card of this order.</summary>
+        /// <summary>Recharges, before invoicing, the gift card of this order (GiftCard "R|card|amount").</summary>
         private void RecGiftCardsPTS()
         {
-            if (HayGiftCard())
-                throw new NotImplementedException("Servicio de tarjetas de regalo: ws_recarga_tarjeta_regalo.php");
+            if (HayGiftCard() && GiftCard.StartsWith("R|"))
+                idGiftCard = GiftCardPTS("ws_recarga_tarjeta_regalo.php");
         }
 
-        /// <summary>Online activation of the invoice's gift card.</summary>
+        /// <summary>
+        /// Sends the order's card and amount to the gift-card page; returns the service's id of the movement
+        /// ("10 OK balance id"). Any other answer throws its text, which stops invoicing.
+        /// </summary>
+        private string GiftCardPTS(string pagina)
+        {
+            string[] datos = GiftCard.Split('|');
+            string parametros = "url_respuesta=" + varUrlPts + "prueba_respuesta.php" + "&tipo_respuesta=1" + "&cod_empresa=" + varCodemprPts + "&cod_sucursal=" + varCodsucPts + "&numero_tarjeta=" + datos[1] + "&monto=" + datos[2];
+            string[] respuesta = RequestPOST(varUrlPts + pagina, parametros).Trim().Split(' ');
+            if (respuesta[0] != "10")
+                throw new Exception("T:" + datos[1] + "," + string.Join(" ", respuesta));
+            return respuesta[3];
+        }
+
+        /// <summary>Online activation of the invoice's gift card: the card, amount and service id kept with the invoice.</summary>
         private void ActGiftCardsFact()
         {
-            if (HayGiftCard())
-                throw new NotImplementedException("Servicio de tarjetas de regalo: activación de la factura");
+            if (HayGiftCard() && GiftCard.StartsWith("A|"))
+                GiftCardFact();
         }
 
-        /// <summary>Online recharge of the invoice's gift card.</summary>
+        /// <summary>Online recharge of the invoice's gift card: the card, amount and service id kept with the invoice.</summary>
         private void RecGiftCardsFact()
         {
-            if (HayGiftCard())
-                throw new NotImplementedException("Servicio de tarjetas de regalo: recarga de la factura");
+            if (HayGiftCard() && GiftCard.StartsWith("R|"))
+                GiftCardFact();
+        }
+
+        private void GiftCardFact()
+        {
+            string[] datos = GiftCard.Split('|');
+            QueryParams parms = new QueryParams();
+            parms.AddReplaceParam("pDOCUMENTO", DsFactura.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
+            parms.AddReplaceParam("pTARJETA", datos[1]);
+            parms.AddReplaceParam("pVALOR", datos[2]);
+            parms.AddReplaceParam("pIDMAESTRO", idGiftCard);
+            CApp.bll.ExecuteSql("WMS_AIDGIFTCARD", parms, "PDV");
         }
 
         /// <summary>
