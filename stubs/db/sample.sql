@@ -463,3 +463,6 @@ INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_ModDatsAfi', 'CAJ
 -- Asociaciones (payment screen Alt+A): part of the invoice paid by the customer's association with its slip number; above
 -- the customer's credit the supervisor allows it.
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('TIPO PAGO', '31', 'Asociaciones');
+-- Gift cards (POS F9): the certificate's product, which an electronic gift card's line also uses, has stock to be sold.
+INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) SELECT 1, 1091, 1000 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM WMS_INVENTARIOS WHERE BODEGA = 1 AND SKU = 1091);
