@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RallaTor.GUI;
 using static RallaTor.Tests.Data.Database;
+using static RallaTor.Tests.Tienda.PantallaPos;
 using RallaTor.Tienda;
 using RallaTor.Tienda.MainForms;
 using RallaTor.Tienda.MainForms.Controls;
@@ -52,7 +53,7 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('URPT', '" + Url + "'), ('EMPT', '1'), ('SUPT', '1'), ('LGC', '20'), ('SPIC', '95801')",
                  "UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'HHCAJERO'");
             CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "HHCAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
-            pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            pos = Pos();
         }
 
         public override void Dispose()
@@ -74,44 +75,25 @@ namespace RallaTor.Tests.Tienda
             }
         }
 
-        static Timer On<T>(Action<T> step) where T : Form
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += delegate
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                t.Stop();
-                step(f);
-            };
-            t.Start();
-            return t;
-        }
-
-        void Key(Form f, string handler, Keys k)
-        {
-            f.GetType().GetMethod(handler, Any).Invoke(f, new object[] { f, new KeyEventArgs(k) });
-        }
-
         // F9 with the card (emitir A: activate, R: recharge) and the amount, then F12 paid in cash and invoiced; returns the order.
         decimal Vender(string emitir, string tarjeta, decimal monto)
         {
-            using (On<FrmOpciones>(f =>
+            using (Answer<FrmOpciones>(f =>
             {
                 TextEdit[] campos = f.Controls.OfType<TextEdit>().ToArray();
                 campos[0].EditValue = monto; campos[3].Text = tarjeta;
                 f.Controls.OfType<RadioGroup>().Single().EditValue = emitir;
-                f.Controls.OfType<SimpleButton>().First(b => b.DialogResult == DialogResult.None).PerformClick();
+                Aceptar(f);
             }))
-                Key(pos, "frmMainPOS_KeyDown", Keys.F9);
+                Key(pos, Keys.F9);
             decimal pedido = pos.Order;
-            using (On<frmPayments>(f =>
+            using (Answer<frmPayments>(f =>
             {
-                ((ctlCash)typeof(frmPayments).GetField("csh", Any).GetValue(f)).AgregarPago(null, monto);
+                ((ctlCash)Field(f, "csh")).AgregarPago(null, monto);
                 f.btnFacturar_Click(null, null);
                 if (f.Visible) f.Close();
             }))
-                Key(pos, "frmMainPOS_KeyDown", Keys.F12);
+                Key(pos, Keys.F12);
             return pedido;
         }
 
