@@ -475,3 +475,6 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
   ('TIPO PAGO', '32', 'Credix'), ('TIPO PAGO', '33', 'Monedero Aló'), ('TIPO PAGO', '34', 'Credi-E');
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Credix', 'CAJA'), ('TDA_Monedero', 'CAJA'),
   ('TDA_CredicuotasEk', 'CAJA'), ('TDA_AnlrCrdx', 'CAJA'), ('TDA_AnlrMA', 'CAJA');
+-- Gift cards (POS F9): the certificate's product, which an electronic gift card's line also uses, has stock to be sold.
+INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) SELECT 1, 1091, 1000 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM WMS_INVENTARIOS WHERE BODEGA = 1 AND SKU = 1091);
