@@ -57,7 +57,7 @@ namespace RallaTor.Tests.Tienda
                 Timer t = new Timer { Interval = 100 };
                 t.Tick += delegate
                 {
-                    frmPayments f = Application.OpenForms.OfType<frmPayments>().FirstOrDefault(x => x.Visible);
+                    frmPayments f = Application.OpenForms.OfType<frmPayments>().FirstOrDefault(x => x.Modal && x.Visible);
                     if (f == null) return;
                     t.Stop();
                     Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.Alt | Keys.A));
