@@ -44,6 +44,7 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadCredixQueries();
             LoadCrediEQueries();
             LoadMonederoQueries();
+            LoadVouchersQueries();
             //******* Consola de precios (frmPricesConsole) ***********
             // Producto por código o código de barras, con su precio en moneda base y alterna.
             base.QueryMap.Add("GetSkus", @"

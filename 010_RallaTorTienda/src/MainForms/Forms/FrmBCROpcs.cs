@@ -573,7 +573,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             QueryParams qp = new QueryParams();
             if (mapPath != string.Empty)
             {
-                System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo(mapPath + "\\imprimir.bat ");
+                System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo(mapPath + "/imprimir.bat");
                 procStartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 string text = "";
                 string st = Helpers.ObjToStr(CApp.GetParam("TTXT"));

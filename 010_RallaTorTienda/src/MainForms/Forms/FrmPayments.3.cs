@@ -43,7 +43,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             if (Aux != String.Empty)
             {
                 //LLamado del ejecutable con sus respectivos parametros 
-                System.Diagnostics.ProcessStartInfo starta = new System.Diagnostics.ProcessStartInfo(Aux + @"\" + BatName);
+                System.Diagnostics.ProcessStartInfo starta = new System.Diagnostics.ProcessStartInfo(Aux + @"/" + BatName);
                 // The batch runs hidden so no console window covers the payment screen.
                 starta.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 String lParam1 = "";

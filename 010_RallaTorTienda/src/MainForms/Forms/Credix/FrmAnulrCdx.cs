@@ -312,7 +312,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Credix
             var qp = new Utils.QueryParams();
             if (sDir != string.Empty)
             {
-                ProcessStartInfo oPSI = new ProcessStartInfo(sDir + "\\imprimir.bat ");
+                ProcessStartInfo oPSI = new ProcessStartInfo(sDir + "/imprimir.bat");
                 oPSI.WindowStyle = ProcessWindowStyle.Hidden;
                 string archivo = "";
                 string ttx = RallaTor.Utils.Helpers.ObjToStr(RallaTor.GUI.CApp.GetParam("TTXT"));

@@ -226,7 +226,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             QueryParams parameters = new QueryParams();
             if (pApp != string.Empty)
             {
-                ProcessStartInfo info = new ProcessStartInfo(pApp + @"\imprimir.bat ");
+                ProcessStartInfo info = new ProcessStartInfo(pApp + @"/imprimir.bat");
                 info.WindowStyle = ProcessWindowStyle.Hidden;
                 string str2 = "";
                 string s = Helpers.ObjToStr(CApp.GetParam("TTXT"));

@@ -519,7 +519,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
 
             if (app_dir != String.Empty)
             {
-                var imprimir = new ProcessStartInfo(app_dir + @"\imprimir.bat ");
+                var imprimir = new ProcessStartInfo(app_dir + @"/imprimir.bat");
 
                 imprimir.WindowStyle = ProcessWindowStyle.Hidden;
 
