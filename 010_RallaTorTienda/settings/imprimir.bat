@@ -12,4 +12,4 @@ mariadb --no-defaults -urallator -prallator -h127.0.0.1 -P"${DB_PORT:-3307}" ral
   echo '/Encoding ISOLatin1Encoding dup length array copy dup 45 /hyphen put def currentdict end /V exch definefont'
   echo '9 scalefont setfont /y 780 def /l { 20 y moveto show /y y 11 sub def } def'
   sed 's/[\\()]/\\&/g; s/.*/(&) l/' "$f" | iconv -f UTF-8 -t ISO-8859-1//TRANSLIT
-  echo showpage; } | lp -d TICKET
+  echo showpage; } | lp -d TICKET >/dev/null
