@@ -59,20 +59,6 @@ namespace RallaTor.Tests.Tienda
             }
         }
 
-        static Timer On<T>(Action<T> step) where T : Form
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += delegate
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Modal && x.Visible);
-                if (f == null) return;
-                t.Stop();
-                step(f);
-            };
-            t.Start();
-            return t;
-        }
-
         static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, Any).Invoke(o, args); }
         static void Key(frmMainPOS pos, Keys key) { Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(key)); }
 

@@ -52,21 +52,6 @@ namespace RallaTor.Tests.Tienda
             CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "R1CAJERO", "MONTO", "20000", "CAJA", Program.Caja.ToString()), "PDV");
         }
 
-        // Runs a step once on the first modal T shown.
-        static Timer On<T>(Action<T> step) where T : Form
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += delegate
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Modal && x.Visible);
-                if (f == null) return;
-                t.Stop();
-                step(f);
-            };
-            t.Start();
-            return t;
-        }
-
         static object Call(object o, string method, params object[] args)
         {
             return o.GetType().GetMethod(method, Any).Invoke(o, args);

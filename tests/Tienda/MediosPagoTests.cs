@@ -75,21 +75,6 @@ namespace RallaTor.Tests.Tienda
             return PagoTests.Row(sql);
         }
 
-        // Runs a step once on the first shown form of type T (a modal dialog runs its own message loop, so timers fire).
-        static Timer On<T>(Action<T> step) where T : Form
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += delegate
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                t.Stop();
-                step(f);
-            };
-            t.Start();
-            return t;
-        }
-
         static void Key(Form f, string handler, Keys key)
         {
             f.GetType().GetMethod(handler, Any).Invoke(f, new object[] { f, new KeyEventArgs(key) });

@@ -82,21 +82,6 @@ namespace RallaTor.Tests.Tienda
             o.GetType().GetMethod(method, Any).Invoke(o, args);
         }
 
-        // Runs a step once on the first shown form of type T (a modal dialog runs its own message loop).
-        static Timer On<T>(Action<T> step) where T : Form
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += delegate
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                t.Stop();
-                step(f);
-            };
-            t.Start();
-            return t;
-        }
-
         // Two tables (10,000) to the final consumer; at the payment screen Alt+O (Mis Puntos) or Alt+G (gift card)
         // with the card, `monto` paid with it, the rest in cash, and the invoice; returns the order.
         decimal Vender(string tarjeta, decimal monto, bool regalo = false)

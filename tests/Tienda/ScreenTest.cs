@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OracleClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -61,6 +62,22 @@ namespace RallaTor.Tests.Tienda
             Program.FrmMainPos = (frmMainPOS)saved[6]; Program.FrmLogin = (frmLogin)saved[7];
         }
 
+
+        // Runs a step once on the first form of type T shown as a dialog (its own message loop runs the timer); a
+        // step run on a dialog still being shown, before its loop, loses its close.
+        protected static Timer On<T>(Action<T> step) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Modal && x.Visible);
+                if (f == null) return;
+                t.Stop();
+                step(f);
+            };
+            t.Start();
+            return t;
+        }
 
         protected static QueryParams Params(params string[] kv)
         {
