@@ -26,7 +26,8 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM WMS_PARAM_PAGO_SERV WHERE USUARIO = 'S1CAJERO'",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD) VALUES ('S1CAJERO', 'Cajero', 'S1', 's1')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('S1CAJERO', 'S1CAJA')",
-                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'S1CAJA'), ('TDA_Payments', 'S1CAJA'), ('TDA_IPagoServ', 'S1CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'S1CAJA'), ('TDA_Payments', 'S1CAJA'), ('TDA_IPagoServ', 'S1CAJA'), " +
+                 "('TDA_CuotsCreditoEKO', 'S1CAJA'), ('TDA_ClosePOS', 'S1CAJA')",
                  "INSERT INTO WMS_PARAM_PAGO_SERV (USUARIO, COD_PREPAGO, TERMINAL_ID, MIN_ICE, MAX_ICE, USUARIO_SISTEMA, HMAS_MINIMO, HMAS_DOLAR_COMPRA) " +
                  "VALUES ('S1CAJERO', 'S1PRE', 'S1TERM', '500', '50000', 'S1CAJERO', '5', '530')",
                  "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('OPERADORES TELEFONIA', '01', 'ICE'), " +
@@ -109,6 +110,31 @@ namespace RallaTor.Tests.Tienda
             Assert.Equal(new[] { "Digite el número telefónico", "Digite el Monto", "No fue posible realizar la transacción" }, box.Shown);
             Assert.Equal(0m, Scalar("SELECT COUNT(1) FROM WMS_RECARGAS WHERE JORNADA = " + jornada));
             Assert.Equal("E", Scalar("SELECT MAX(ESTADO) FROM WMS_BITACORA_PAGO_SERV WHERE USUARIO = 'S1CAJERO' AND TELEFONO = '8888123'"));
+        }
+
+        // The close (login F10) expects in the till what the shift took besides sales: an airtime sale and an instalment.
+        [Fact]
+        public void F10_TotalSistema_CountsTheShiftsAirtimeSaleAndInstalmentOnce()
+        {
+            Recargar("01", "02", "88884321", "1000");
+            CApp.MainForm = null;  // the sale screen opened again, as the login's Facturación does
+            using (frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false))
+            using (Timer t = PosOpcionesTests.OnModal<FrmPagoCuots>(d =>
+            {
+                var edits = d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().ToArray();
+                edits[0].EditValue = "1-0234-0567"; edits[1].EditValue = "S1EK-1"; edits[2].EditValue = 15000m;
+                d.AcceptButton.PerformClick();
+            }))
+            {
+                PosOpcionesTests.Key(pos, Keys.Alt | Keys.Q);
+                PosOpcionesTests.Check();
+            }
+            using (frmCierreJornada f = new frmCierreJornada())  // as the login's F10
+            {
+                f.Init(null);
+                f.Show();
+                Assert.Equal(16000m, Convert.ToDecimal(((DevExpress.XtraVerticalGrid.Rows.EditorRow)typeof(frmCierreJornada).GetField("rowTotalS", Any).GetValue(f)).Properties.Value));
+            }
         }
 
         // The switch does not answer on the configured port: the echo fails and the sale is not attempted.

@@ -288,7 +288,9 @@ namespace RallaTor.Tests.Tienda
                         "SELECT TOTAL FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'R' AND JORNADA = " + jornada + " AND SUBTIPO_DOCUMENTO = '" + r[0] +
                         "' AND NO_DOCUMENTO = '" + r[1] + "' AND OBSERVACIONES = '" + r[2] + "'")));
                 }
-                Assert.Equal(25500.5m, Convert.ToDecimal(Scalar("SELECT EFECTIVO FROM WMS_V_EFECTIVO_CAJA WHERE JORNADA = " + jornada)));
+                // the close counts them as the credits' instalments, not again as the till's cash
+                Assert.Equal(25500.5m, Convert.ToDecimal(CApp.bll.GetSingleValue("Totalpagocredi", Params("JORNADA", jornada.ToString()), "PDV")));
+                Assert.Null(Scalar("SELECT EFECTIVO FROM WMS_V_EFECTIVO_CAJA WHERE JORNADA = " + jornada));
             }
         }
 

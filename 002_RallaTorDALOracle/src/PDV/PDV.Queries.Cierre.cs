@@ -82,10 +82,20 @@ namespace RallaTor.DAL.Oracle.PDV
             base.QueryMap.Add("ApartadosAnulados", @"
 			SELECT SUM(TOTAL) FROM WMS_DOCUMENTOS WHERE JORNADA = &&JORNADA&& AND APARTADO = 'X' AND SITUACION = 11");
 
-            // Amounts of movements this database does not record (top-ups and services, petty cash, gift cards,
-            // Credix, credit payments): none, so zero. (FONABE returns: PDV.Queries.PosOpciones.cs.)
-            foreach (string q in new[] { "TotalRecargas_ServP", "TotalCajaCH", "TotalGiftCard", "TotalPagoCredix", "Totalpagocredi" })
-                base.QueryMap.Add(q, "SELECT 0 FROM DUAL");
+            // The shift's other movements, from the sources Reports' dsArqueos.JORNADASE reads: top-ups, bank services and
+            // Claro Nicaragua's top-ups, petty cash, gift-card and Credix payments, the outside credits' instalments.
+            // (FONABE returns: PDV.Queries.PosOpciones.cs.)
+            base.QueryMap.Add("TotalRecargas_ServP", @"
+			SELECT (SELECT NVL(SUM(MONTO), 0) FROM WMS_V_RECARGAS2 WHERE JORNADA = &&JORNADA&&)
+			     + (SELECT NVL(SUM(MONTO), 0) FROM WMS_V_BNSERVICIOS WHERE JORNADA = &&JORNADA&&)
+			     + (SELECT NVL(SUM(MONTO), 0) FROM WMS_V_RECARGSNIC WHERE JORNADA = &&JORNADA&&) FROM DUAL");
+            base.QueryMap.Add("TotalCajaCH", "SELECT NVL(SUM(MONTO), 0) FROM WMS_V_CAJACHICA WHERE JORNADA = &&JORNADA&&");
+            base.QueryMap.Add("TotalGiftCard", "SELECT NVL(SUM(MONTO), 0) FROM WMS_V_GIFTCARD WHERE JORNADA = &&JORNADA&&");
+            base.QueryMap.Add("TotalPagoCredix", "SELECT NVL(SUM(MONTO), 0) FROM WMS_V_CREDIX WHERE JORNADA = &&JORNADA&&");
+            base.QueryMap.Add("Totalpagocredi", @"
+			SELECT (SELECT NVL(SUM(MONTO_CANCELADO), 0) FROM WMS_CREDITOEK_PAGOS WHERE JORNADA = &&JORNADA&&)
+			     + (SELECT NVL(SUM(MONTO_CANCELADO), 0) FROM WMS_INSTACREDIT_PAGOS WHERE JORNADA = &&JORNADA&&)
+			     + (SELECT NVL(SUM(MONTO_CANCELADO), 0) FROM WMS_MULTICRED_PAGOS WHERE JORNADA = &&JORNADA&&) FROM DUAL");
 
             //******* Arqueos ***********
             base.QueryMap.Add("ArqueosA", "SELECT COUNT(1) FROM WMS_ARQUEOS WHERE JORNADA = &&JORNADA&& AND ESTADO = 'A'");
