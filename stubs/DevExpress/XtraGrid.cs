@@ -68,6 +68,7 @@ namespace DevExpress.XtraGrid
         BaseView mainView;
         bool initializing, syncing;
         CurrencyManager manager;
+        DataTable table;
         int lastRow = int.MinValue;
         BaseEdit editor;
         int editorRow;
@@ -147,10 +148,16 @@ namespace DevExpress.XtraGrid
             var m = Manager;
             if (m == manager) return;
             if (manager != null) manager.PositionChanged -= PositionChanged;
+            if (table != null) table.TableClearing -= EndEdit;
             manager = m;
+            table = m != null && m.List is DataView ? ((DataView)m.List).Table : null;
             if (manager != null) manager.PositionChanged += PositionChanged;
+            if (table != null) table.TableClearing += EndEdit;
             PositionChanged(null, EventArgs.Empty);
         }
+
+        // As the real grid: the open edit ends, its value posted, before the rows it edits are cleared.
+        void EndEdit(object sender, EventArgs e) { CloseEditor(true); }
 
         void PositionChanged(object sender, EventArgs e)
         {

@@ -132,6 +132,31 @@ namespace RallaTor.Tests.Tienda
             }
         }
 
+        // F12 with the cash's Monto still being edited: the edit is ended before the payments are read again.
+        [Fact]
+        public void F12_WithAMontoBeingEdited_SavesAndShowsTheShiftsPaymentsAgain()
+        {
+            ShiftWithASale();
+            using (frmCierreJornada f = new frmCierreJornada())  // as the login's F10
+            {
+                f.Init(null);
+                f.Show();
+                DevExpress.XtraGrid.Views.Grid.GridView v = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1");
+                DataGridView grid = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("Grid", Any).GetValue(Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1"));
+                int efectivo = Enumerable.Range(0, v.RowCount).Single(i => Convert.ToDecimal(v.GetRowCellValue(i, "TIPO_PAGO")) == 3);
+                grid.CurrentCell = grid.Rows[efectivo].Cells["colMONTO"];
+                grid.BeginEdit(true);
+                Application.DoEvents();
+                grid.Controls.OfType<DevExpress.XtraEditors.BaseEdit>().Single().EditValue = 19000m;
+                typeof(frmCierreJornada).GetMethod("frmCierreJornada_KeyDown", Any).Invoke(f, new object[] { f, new KeyEventArgs(Keys.F12) });
+                Application.DoEvents();
+                Assert.Empty(box.Shown);
+                Assert.Empty(grid.Controls.OfType<DevExpress.XtraEditors.BaseEdit>());
+                Assert.Equal(Field<DsPDV>(f, "dsPDV1").RET_V_DETALLE_PAGOS_X_JORNADA.Count, grid.Rows.Count);
+                Assert.Equal(19250m, Convert.ToDecimal(v.GetRowCellValue(efectivo, "SISTEMA")));
+            }
+        }
+
         [Fact]
         public void ActualizarJornada_OneRowPerType_KeepsTheCount_SystemLeavesOutVoidedAndOtherShifts()
         {
