@@ -434,7 +434,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             string[] sm = new string[3];
             sm[0] = Program.Jornada.ToString();
             sm[1] = Program.Caja.ToString();
-            sm[2] = string.Empty;
+            sm[2] = suma.ToString();
             data.Tables[0].Rows.Add(sm);
 
             Reporte.SetDataSource(data);
