@@ -67,6 +67,9 @@ namespace RallaTor.Tests.Tienda
             return t;
         }
 
+        // the reports the list shows once the runs are done
+        string[] lista;
+
         // Opens Reportes from the configuration as F10 does, prints the report of the code given with each set of
         // parameters (from, to, level) in turn and returns the lines of the new pages printed on ARQUEOS (a row
         // wider than the page goes on in the next line).
@@ -90,6 +93,7 @@ namespace RallaTor.Tests.Tienda
                 var gv = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(frmReportes).GetField("gvReportes", Any).GetValue(d);
                 gv.FocusedRowHandle = Enumerable.Range(0, gv.RowCount).Single(i => (string)gv.GetRowCellValue(i, "CODIGO") == codigo);
                 foreach (object[] v in parametros) typeof(frmReportes).GetMethod("Imprimir", Any).Invoke(d, null);
+                lista = Enumerable.Range(0, gv.RowCount).Select(i => (string)gv.GetRowCellValue(i, "CODIGO")).ToArray();
                 d.Close();
                 return true;
             }))
@@ -106,10 +110,11 @@ namespace RallaTor.Tests.Tienda
         }
 
         [Fact]
-        public void F10_Reportes_PrintsTheChosenReportWithTheParametersAsked()
+        public void F10_Reportes_PrintsTheChosenReportWithTheParametersAsked_TheListKeepsItsReports()
         {
             string[] lineas = Imprimir("HGIN", new object[] { new DateTime(2001, 1, 1), new DateTime(2001, 1, 31), 1 });
             Assert.Empty(box.Shown);
+            Assert.Contains("HGVC", lista);  // not only the report just run
             // gross 2,500 in 2 invoices, tax 200 in 1, net 2,200 in 2, discount 100 in 1, voided 300 in 1, no adjustments
             Assert.Equal("2500 2 200 1 2200 2 100 1 300 1 0 0", string.Join(" ", lineas));
         }

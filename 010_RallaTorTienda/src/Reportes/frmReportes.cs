@@ -38,7 +38,7 @@ namespace RallaTor.Tienda.Reportes
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam(QueryParams.PredefinedTags.AllToolbarsTag, " AND MENU IS NOT NULL ORDER BY MENU, CODIGO");
             DsWmsDoctos reportes = (DsWmsDoctos)CApp.bll.getTypedDataSet(typeof(DsWmsDoctos), "WMS_V_POSDOCTOS", qp);
-            gcReportes.DataSource = reportes.WMS_V_POSDOCTOS;
+            gcReportes.DataSource = reportes.WMS_V_POSDOCTOS.Copy();
         }
 
         /// <summary>Asks the focused report's parameters and runs it as its document is set up.</summary>
