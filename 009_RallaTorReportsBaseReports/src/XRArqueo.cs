@@ -1,3 +1,4 @@
+using System.Data;
 using DevExpress.XtraReports.UI;
 using RallaTor.Model.Reports;
 
@@ -16,16 +17,23 @@ namespace RallaTor.Reports.BaseReports
 
 		public XRArqueo() {
 			DataSource = dsArqueos1;
-			lblTienda = Label( "WMS_V_DATOS_TIENDA.NOMBRE", "WMS_V_DATOS_TIENDA.DIRECCION", "WMS_V_DATOS_TIENDA.TELEFONOS" );
-			lblArqueo = Label( "WMS_ARQUEOS.ARQUEO", "WMS_ARQUEOS.JORNADA", "WMS_ARQUEOS.CREADO_POR", "WMS_ARQUEOS.DESCRIPCION_ESTADO" );
-			lblDetalle = Label( "WMS_DETALLE_ARQUEOS.DENOMINACION", "WMS_DETALLE_ARQUEOS.CANTIDAD", "WMS_DETALLE_ARQUEOS.TOTAL" );
-			lblTotales = Label( "JORNADASE.EFECTIVOMB", "JORNADASE.TOTAL_RETIROS", "JORNADASE.TOTAL_USUARIO", "JORNADASE.TOTAL_SISTEMA", "JORNADASE.SOBRANTE" );
+			// What was counted: the count's cash and what the cashier declared (withdrawals, cards ...); the
+			// difference is that less what the system expects.
+			DataTable jornada = dsArqueos1.JORNADASE;
+			jornada.Columns.Add( "EFECTIVOMB", typeof( decimal ) );
+			jornada.Columns.Add( "CONTADO", typeof( decimal ), "ISNULL(EFECTIVOMB, 0) + ISNULL(CONVERT(TOTAL_USUARIO, 'System.Decimal'), 0)" );
+			jornada.Columns.Add( "DIFERENCIA", typeof( decimal ), "CONTADO - ISNULL(TOTAL_SISTEMA, 0)" );
+			lblTienda = Label( "WMS_V_DATOS_TIENDA.NOMBRE", "{0}", "WMS_V_DATOS_TIENDA.DIRECCION", "{0}", "WMS_V_DATOS_TIENDA.TELEFONOS", "{0}" );
+			lblArqueo = Label( "WMS_ARQUEOS.ARQUEO", "Arqueo {0}", "WMS_ARQUEOS.CREADO_POR", "Usuario {0}", "WMS_ARQUEOS.DESCRIPCION_ESTADO", "Estado {0}" );
+			lblDetalle = Label( "WMS_DETALLE_ARQUEOS.DENOMINACION", "{0}", "WMS_DETALLE_ARQUEOS.CANTIDAD", "{0:0}", "WMS_DETALLE_ARQUEOS.TOTAL", "{0:n2}" );
+			lblTotales = Label( "JORNADASE.CONTADO", "Contado {0:n2}", "JORNADASE.TOTAL_SISTEMA", "Esperado {0:n2}", "JORNADASE.DIFERENCIA", "Diferencia {0:n2}" );
 		}
 
-		private XRLabel Label( params string[] campos ) {
+		// Each field with its format (its label and the value).
+		private XRLabel Label( params string[] camposYFormatos ) {
 			XRLabel label = new XRLabel();
-			foreach ( string campo in campos )
-				label.DataBindings.Add( new XRBinding( "Text", dsArqueos1, campo ) );
+			for ( int i = 0; i < camposYFormatos.Length; i += 2 )
+				label.DataBindings.Add( new XRBinding( "Text", dsArqueos1, camposYFormatos[ i ], camposYFormatos[ i + 1 ] ) );
 			return label;
 		}
 	}

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraReports: a report prints its bound values as plain text lines; the designer form only holds values.
+// Stand-in for DevExpress.XtraReports: a report prints its bound values (in a binding's format) as plain text lines; the designer form only holds values.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,7 +14,9 @@ namespace DevExpress.XtraReports.UI
     public class XRBinding
     {
         public XRBinding(string propertyName, object dataSource, string dataMember) { PropertyName = propertyName; DataSource = dataSource; DataMember = dataMember; }
+        public XRBinding(string propertyName, object dataSource, string dataMember, string formatString) : this(propertyName, dataSource, dataMember) { FormatString = formatString; }
         public string PropertyName { get; private set; }
+        public string FormatString { get; set; }
         public object DataSource { get; private set; }
         public string DataMember { get; private set; }
     }
@@ -109,6 +111,7 @@ namespace DevExpress.XtraReports.UI
             var result = new List<string>();
             var tables = new List<DataTable>();
             var columns = new Dictionary<DataTable, List<DataColumn>>();
+            var formats = new Dictionary<DataColumn, string>();
             for (var t = GetType(); t != typeof(XtraReport); t = t.BaseType)
                 foreach (var field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
@@ -127,6 +130,7 @@ namespace DevExpress.XtraReports.UI
                         if (col == null) continue;
                         if (!columns.ContainsKey(col.Table)) { tables.Add(col.Table); columns[col.Table] = new List<DataColumn>(); }
                         if (!columns[col.Table].Contains(col)) columns[col.Table].Add(col);
+                        if (!string.IsNullOrEmpty(b.FormatString)) formats[col] = b.FormatString;
                     }
                 }
             foreach (var table in tables)
@@ -134,7 +138,7 @@ namespace DevExpress.XtraReports.UI
                 {
                     if (row.RowState == DataRowState.Deleted) continue;
                     var values = new List<string>();
-                    foreach (var col in columns[table]) values.Add(Convert.ToString(row[col]));
+                    foreach (var col in columns[table]) values.Add(formats.ContainsKey(col) ? string.Format(formats[col], row[col]) : Convert.ToString(row[col]));
                     result.Add(string.Join("  ", values));
                 }
             return result;

@@ -71,7 +71,7 @@ namespace RallaTor.Tests.Tienda
                 reporte = Directory.GetFiles(dir, "ARQUEOS-*.txt").Except(antes).Select(File.ReadAllText).FirstOrDefault(x => x.Trim() != "");
             Assert.NotNull(reporte);
             Assert.Contains("95501", reporte);
-            Assert.Contains("30000", reporte);
+            Assert.Contains("30,000.00", reporte);
             Assert.Empty(box.Shown);
         }
     }
