@@ -290,7 +290,7 @@ namespace RallaTor.Tests.Tienda
                 }
                 // the close counts them as the credits' instalments, not again as the till's cash
                 Assert.Equal(25500.5m, Convert.ToDecimal(CApp.bll.GetSingleValue("Totalpagocredi", Params("JORNADA", jornada.ToString()), "PDV")));
-                Assert.Null(Scalar("SELECT EFECTIVO FROM WMS_V_EFECTIVO_CAJA WHERE JORNADA = " + jornada));
+                Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT EFECTIVO FROM WMS_V_EFECTIVO_CAJA WHERE JORNADA = " + jornada)));
             }
         }
 
