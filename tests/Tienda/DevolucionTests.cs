@@ -194,7 +194,7 @@ namespace RallaTor.Tests.Tienda
         }
 
         [Fact]
-        public void F6_AnotherStoresInvoice_TheLineGoesInWithoutInvoice_NetOfTax_F12_Cash_TheStockBackInThatStore()
+        public void F6_AnotherStoresInvoice_TheLineGoesInWithoutInvoice_AtThePriceTypedWithItsTax_F12_Cash_RefundsThatPrice_TheStockBackInThatStore()
         {
             frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
             try
@@ -208,12 +208,12 @@ namespace RallaTor.Tests.Tienda
                     ((IButtonControl)f.AcceptButton).PerformClick();
                 }))
                     Assert.True(Devolver(pos, "R1FOCO", d => Call(d, "sbtnOtraTiend_Click", null, null)));
-                Assert.Equal("-1|1000|120|2|", Row("SELECT CANTIDAD, PRECIO_UNITARIO, IMPUESTO, BODEGA, DOCUMENTO_PADRE3 FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + pos.Order));
+                Assert.Equal("-1|1120|120|2|", Row("SELECT CANTIDAD, PRECIO_UNITARIO, IMPUESTO, BODEGA, DOCUMENTO_PADRE3 FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + pos.Order));
                 decimal pedido = pos.Order;
 
                 using (On<dlgRefundType>(d => Call(d, "dlgRefundType_KeyDown", d, new KeyEventArgs(Keys.F10))))
                     Key(pos, Keys.F12);
-                Assert.Equal("1000|D", Row("SELECT TOTAL, TIPO_PAGO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'D' AND DOCUMENTO_PADRE = " + pedido));
+                Assert.Equal("1120|D", Row("SELECT TOTAL, TIPO_PAGO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'D' AND DOCUMENTO_PADRE = " + pedido));
                 Assert.Equal((antes == null ? 0 : Convert.ToDecimal(antes)) + 1, Convert.ToDecimal(Scalar("SELECT EXISTENCIA FROM WMS_INVENTARIOS WHERE BODEGA = 2 AND SKU = 98402")));
             }
             finally

@@ -13,7 +13,7 @@ namespace RallaTor.Tienda.Dialogs.Refunds
     /// "Devoluciones entre tiendas": the return of a product invoiced in another store, whose invoice is not in this
     /// store's database. The cashier types the invoice (series, number), the store that sold it, its date and the
     /// price paid; within DVFD days of that date the line goes back with the surface of dlgRefundInvoice: no
-    /// document or line (0), the price split into net and tax (GetTaxesByCode), the store as the stock's
+    /// document or line (0), the price paid as the line's price with the tax it holds (GetTaxesByCode), the store as the stock's
     /// warehouse, the invoice's date as the goods' date, the reason chosen and the cashier as salesperson.
     /// </summary>
     public class dlgRefundInvoiceOT : frmBase
@@ -103,8 +103,8 @@ namespace RallaTor.Tienda.Dialogs.Refunds
                 CApp.ShowMessage("El producto no fue encontrado", "Devoluciones", true);
                 return false;
             }
-            PrecioUnitario = precio / (Convert.ToDecimal(impuesto) / 100 + 1);
-            Impuesto = precio - PrecioUnitario;
+            PrecioUnitario = precio;
+            Impuesto = precio - precio / (Convert.ToDecimal(impuesto) / 100 + 1);
             Bodega = Convert.ToDecimal(lueTienda.EditValue);
             Entrega = fecha;
             MotivoDevolucion = lueMotivo.EditValue == null || lueMotivo.EditValue == DBNull.Value ? (decimal?)null : Convert.ToDecimal(lueMotivo.EditValue);
