@@ -27,11 +27,23 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98401 AND 98402",
                  "DELETE FROM WMS_INVENTARIOS WHERE SKU BETWEEN 98401 AND 98402",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('DVFD', 'PVCF')",
+                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'VA'",
+                 "DELETE FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 984",
+                 "DELETE FROM PAR_COLUMNAS_FORMATO WHERE IMPRESION = 984",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('R1CAJERO', 'Cajero', 'R1', 'r1', 'X')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('R1CAJERO', 'R1CAJA')",
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'R1CAJA'), ('TDA_Payments', 'R1CAJA'), " +
                  "('TDA_RefundInvoice', 'R1CAJA'), ('TDA_FindInvoice', 'R1CAJA'), ('TDA_DevolEfectivo', 'R1CAJA'), " +
-                 "('TDA_DEV_EFECTIVO', 'R1CAJA'), ('TDA_DEV_VALE', 'R1CAJA'), ('TDA_DevolETiendas', 'R1CAJA')",
+                 "('TDA_DEV_EFECTIVO', 'R1CAJA'), ('TDA_DEV_VALE', 'R1CAJA'), ('TDA_DevolETiendas', 'R1CAJA'), ('TDA_DEV_ACREDITAR', 'R1CAJA')",
+                 // the refund voucher (VA) printed on the ticket printer in the voucher format: its number, name and amount
+                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES " +
+                 "('DOCUMENTOS TIENDA', 'VA', 'Vale por devolución', 1, 2, 'Ticket', '984')",
+                 "INSERT INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ALINEACION) VALUES " +
+                 "(984, 1, 1, 'VALE R1', 'Courier New', 8, 3), (984, 2, 30, NULL, 'Courier New', 8, 3), (984, 3, 31, NULL, 'Courier New', 8, 3), " +
+                 "(984, 4, 34, NULL, 'Courier New', 8, 3)",
+                 "INSERT INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO, TAMAÑO, TIPO_LETRA, ALINEACIONE, ANCHOE, TAMAÑOE, TIPO_LETRAE) " +
+                 "SELECT 984, SECUENCIA, 1, 1, 200, CASE VARIABLE WHEN 30 THEN 'Vale No. ' WHEN 31 THEN 'A nombre de: ' WHEN 34 THEN 'Monto: ' END, 8, " +
+                 "'Courier New', 1, 200, 8, 'Courier New' FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 984",
                  // returns within 30 days; vouchers also for the final consumer
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('DVFD', '30'), ('PVCF', 'S')",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT p, v FROM (SELECT 'MOBA' p, '1' v UNION ALL SELECT 'MDSE', 'NO' UNION ALL SELECT 'UMDG', 'X') t " +
@@ -161,7 +173,7 @@ namespace RallaTor.Tests.Tienda
         }
 
         [Fact]
-        public void F12_Voucher_IssuesTheVoucherForTheAmount_WithTheRefund()
+        public void F12_Voucher_IssuesTheVoucherForTheAmount_WithTheRefund_PrintsItInTheVoucherFormat()
         {
             frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
             try
@@ -170,6 +182,7 @@ namespace RallaTor.Tests.Tienda
                 string factura = Vender(pos, "R1FOCO", 2);
                 Assert.True(Devolver(pos, "R1FOCO", d => { Factura(d, factura); Call(d, "btnAceptar_Click", null, null); }));
                 decimal pedido = pos.Order;
+                string[] impresos = System.IO.Directory.GetFiles(TicketTests.PrintedDir, "TICKET-*.txt");
                 using (On<frmCoupons>(f =>
                 {
                     Assert.Equal(1250m.ToString("n2"), ((Control)typeof(frmCoupons).GetField("txtMonto", Any).GetValue(f)).Text);
@@ -184,6 +197,7 @@ namespace RallaTor.Tests.Tienda
                 string vale = Row("SELECT VALE FROM DOC_VALES WHERE DEVOLUCION = " + devolucion);
                 Assert.Equal("E|D|1250|Ana O'Neil|" + Program.Jornada, Row("SELECT ESTADO, TIPO, MONTO, A_NOMBRE_DE, JORNADA FROM DOC_VALES WHERE VALE = " + vale));
                 Assert.Equal("6|-1250|" + vale, Row("SELECT TIPO_PAGO, VALOR, VALE FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = " + devolucion));
+                Assert.Equal(new[] { "VALE R1", "Vale No. " + vale, "A nombre de: Ana O'Neil", "Monto: 1250.00" }, TicketTests.Printed(impresos, "Vale No. " + vale));
                 Assert.Equal(antes - 1, Stock(98402));
                 Assert.Equal(0, pos.DsPedido.WMS_DOCUMENTOS.Count);
             }

@@ -69,7 +69,17 @@ namespace RallaTor.Tests.Tienda
             base.Dispose();
         }
 
-        static string PrintedDir { get { return Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER"))), "out"); } }
+        internal static string PrintedDir { get { return Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER"))), "out"); } }
+
+        // The lines (spaces folded) of the first job the printer stand-in wrote on TICKET, other than the files before,
+        // holding the text given; null when none comes.
+        internal static string[] Printed(string[] antes, string texto)
+        {
+            string ticket = null;
+            for (int i = 0; i < 100 && ticket == null; i++, System.Threading.Thread.Sleep(100))
+                ticket = Directory.GetFiles(PrintedDir, "TICKET-*.txt").Except(antes).Select(File.ReadAllText).FirstOrDefault(x => x.Contains(texto));
+            return ticket == null ? null : ticket.Split('\r', '\n').Select(l => string.Join(" ", l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))).Where(l => l != "").ToArray();
+        }
 
         // Sells the hammer and two bulbs, pays 25,000 in cash and invoices, with the invoice printed on the printer
         // given; returns the invoice's number.
@@ -117,11 +127,7 @@ namespace RallaTor.Tests.Tienda
 
             Assert.NotEqual("", factura);
             Assert.Empty(box.Shown);
-            string ticket = null;
-            for (int i = 0; i < 100 && ticket == null; i++, System.Threading.Thread.Sleep(100))
-                ticket = Directory.GetFiles(PrintedDir, "TICKET-*.txt").Except(antes).Select(File.ReadAllText).FirstOrDefault(x => x.Contains(factura));
-            Assert.NotNull(ticket);
-            string[] lineas = ticket.Split('\r', '\n').Select(l => string.Join(" ", l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))).Where(l => l != "").ToArray();
+            string[] lineas = Printed(antes, factura);
             Assert.Equal(new[] { "Ferreteria T1", "Factura: " + factura, "Cant Producto Precio Importe", "1.00 Martillo T1 4500.00 4500.00",
                 "2.00 Foco T1 1250.00 2500.00", "TOTAL: 7000.00", "Efectivo 25000.00", "Vuelto: 18000.00" }, lineas);
         }
