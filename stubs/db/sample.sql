@@ -293,7 +293,7 @@ SELECT WMS_S_DOCUMENTO.NEXTVAL, 'F', 'A', n, 1, SYSDATE - INTERVAL d DAY, SYSDAT
        1, 1, 'CAJERO', SYSDATE - INTERVAL d DAY
 FROM (SELECT '9001' n, 20 d, 50000 t FROM DUAL UNION ALL SELECT '9002', 10, 30000 FROM DUAL) f;
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES
-  ('DOCUMENTOS TIENDA', 'RP', 'Recibo', 1, 2, 'Ticket', '1'), ('DOCUMENTOS TIENDA', 'NC', 'Nota de crédito', 1, 2, 'Ticket', '1'),
+  ('DOCUMENTOS TIENDA', 'RP', 'Recibo', 1, 2, 'Ticket', '1'), ('DOCUMENTOS TIENDA', 'NC', 'Nota de crédito', 1, 2, 'Ticket', '3'),
   ('TIPO NOTA CREDITO', '1', 'Precio mal cobrado', NULL, NULL, NULL, NULL), ('TIPO NOTA CREDITO', '2', 'Descuento posterior', NULL, NULL, NULL, NULL),
   ('TIPO NOTA CREDITO', '3', 'Producto dañado', NULL, NULL, NULL, NULL);
 
@@ -314,7 +314,7 @@ SELECT d, v, m, c, t, p, f FROM (
   UNION ALL SELECT 'MOTIVO DEVOLUCION POS', '2', 'No era lo que buscaba', NULL, NULL, NULL, NULL
   UNION ALL SELECT 'TIPO RECEPCION', '1', 'Normal', NULL, NULL, NULL, NULL
   UNION ALL SELECT 'TIPO RECEPCION', '2', 'Aviso (recoger)', NULL, NULL, NULL, NULL
-  UNION ALL SELECT 'DOCUMENTOS TIENDA', 'NC', 'Nota de crédito', 1, 2, 'Ticket', '1'
+  UNION ALL SELECT 'DOCUMENTOS TIENDA', 'NC', 'Nota de crédito', 1, 2, 'Ticket', '3'
   UNION ALL SELECT 'DOCUMENTOS TIENDA', 'CP', 'Comprobante de pago', 1, 2, 'Ticket', '1'
   UNION ALL SELECT 'DOCUMENTOS TIENDA', 'VA', 'Vale por devolución', 1, 2, 'Ticket', '2') t
 WHERE NOT EXISTS (SELECT 1 FROM CG_REF_CODES r WHERE r.RV_DOMAIN = t.d AND r.RV_LOW_VALUE = t.v);

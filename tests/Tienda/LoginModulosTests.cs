@@ -18,7 +18,8 @@ namespace RallaTor.Tests.Tienda
 {
     // The login's modules F7 Pagos Anticipados, F8 Cobro de Facturas, Alt+F1 Consolidación and Alt+F3 Notas de Crédito,
     // each opened through frmLogin's dispatch (checkSecurity → Action) by a cashier with an open shift, and worked
-    // on as the cashier does while it is shown modally. Its own cashier, customer and invoices on credit.
+    // on as the cashier does while it is shown modally. Its own cashier, customer and invoices on credit; the credit note
+    // printed on the ticket printer in its format 921.
     public class LoginModulosTests : ScreenTest
     {
         const decimal Socio = 99211;
@@ -38,7 +39,15 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
                  "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN IN ('TIPO NOTA CREDITO', 'DOCUMENTOS TIENDA') AND RV_LOW_VALUE IN ('91', 'NC')",
                  "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES " +
-                 "('TIPO NOTA CREDITO', '91', 'Precio mal cobrado W1', NULL, NULL, NULL, NULL), ('DOCUMENTOS TIENDA', 'NC', 'Nota', 1, 2, 'W1Ticket', '1')",
+                 "('TIPO NOTA CREDITO', '91', 'Precio mal cobrado W1', NULL, NULL, NULL, NULL), ('DOCUMENTOS TIENDA', 'NC', 'Nota', 1, 2, 'Ticket', '921')",
+                 "DELETE FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 921",
+                 "DELETE FROM PAR_COLUMNAS_FORMATO WHERE IMPRESION = 921",
+                 "INSERT INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ALINEACION) VALUES " +
+                 "(921, 1, 1, 'NOTA W1', 'Courier New', 8, 3), (921, 2, 813, NULL, 'Courier New', 8, 3), (921, 3, 829, NULL, 'Courier New', 8, 3), " +
+                 "(921, 4, 809, NULL, 'Courier New', 8, 3)",
+                 "INSERT INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO, TAMAÑO, TIPO_LETRA, ALINEACIONE, ANCHOE, TAMAÑOE, TIPO_LETRAE) " +
+                 "SELECT 921, SECUENCIA, 1, 1, 200, CASE VARIABLE WHEN 813 THEN 'Nota de credito: ' WHEN 829 THEN 'Factura: ' WHEN 809 THEN 'TOTAL: ' END, 8, " +
+                 "'Courier New', 1, 200, 8, 'Courier New' FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 921",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MDSE', 'NO' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MDSE')");
             File.WriteAllText(Database.Dir + "Conexiones.xml", "<Conexiones><Conexion><Nombre>" + Database.Conn
                 + "</Nombre><Descripcion>Pruebas</Descripcion></Conexion><ConexionDefault><Default>" + Database.Conn
@@ -207,9 +216,12 @@ namespace RallaTor.Tests.Tienda
         }
 
         [Fact]
-        public void AltF3_CreditNoteLowersTheBalance_IsListedAndPrinted_RefusesMoreThanTheBalance()
+        public void AltF3_CreditNoteLowersTheBalance_IsListed_NumberedFromTheBook_PrintedInItsFormat_RefusesMoreThanTheBalance()
         {
             Factura(992111, "W1-3", 30000, 30000);
+            string[] antes = Directory.GetFiles(TicketTests.PrintedDir, "TICKET-*.txt");
+            Exec("DELETE FROM WMS_TALONARIOS_NC WHERE CAJA = " + Program.Caja,
+                 "INSERT INTO WMS_TALONARIOS_NC (CAJA, SERIE, NUMERO_DESDE, NUMERO_HASTA, ULTIMO_NUMERO, AVISO) VALUES (" + Program.Caja + ", 'W1N', 1, 100, 40, 1)");
             DataTable notas = null;
             var pasos = new Dictionary<Type, Action<Form>>
             {
@@ -228,11 +240,15 @@ namespace RallaTor.Tests.Tienda
                     n.DialogResult = DialogResult.Cancel;
                 },
             };
-            using (new OnModal(pasos))
-                Modulo("NotasdeCredito");
+            try
+            {
+                using (new OnModal(pasos))
+                    Modulo("NotasdeCredito");
+            }
+            finally { Exec("DELETE FROM WMS_TALONARIOS_NC WHERE CAJA = " + Program.Caja); }
 
-            Assert.Equal("El monto de la nota de crédito es mayor al saldo de la factura", box.Shown[0]);
-            Assert.Contains("W1Ticket", box.Shown[1]);  // printed on the NC printer (there is none here)
+            Assert.Equal(new[] { "El monto de la nota de crédito es mayor al saldo de la factura" }, box.Shown);
+            Assert.Equal(new[] { "NOTA W1", "Nota de credito: W1N-41", "Factura: W1-W1-3", "TOTAL: 12000.00" }, TicketTests.Printed(antes, "W1N-41"));
             Assert.Equal(18000m, Saldo(992111));
             DataRow nota = notas.Rows.Cast<DataRow>().Single();
             Assert.Equal("W1-3:12000:12000:Precio mal cobrado W1", nota["FACTURA"] + ":" + Convert.ToDecimal(nota["TOTAL"]).ToString("0") + ":" +
