@@ -1057,17 +1057,19 @@ BEGIN
 END;
 //
 -- The refund of the order's returned lines (quantity below zero), as one transaction: the return document (type D,
--- child of the order, numbered from the till's credit-note book, its invoice as second parent; balance in the
--- customer's favour when credited, p_tipo C) with the lines in returned units; the stock back into each line's
--- warehouse (the invoice line's when it has none); the order's lines invoiced and the order invoiced (SITUACION 4);
--- a payment row of minus the amount by p_tipo: T cheque (4), D cash (3), C credit note (24), V voucher (6), the
--- voucher (DOC_VALES type D, issued: E) made for the amount.
+-- child of the order, numbered from the till's credit-note book, its invoice as second parent; credited, p_tipo C, it
+-- lowers the invoice's balance, what exceeds it left in the customer's favour) with the lines in returned units; the
+-- stock back into each line's warehouse (the invoice line's when it has none); the order's lines invoiced and the
+-- order invoiced (SITUACION 4); a payment row of minus the amount by p_tipo: T cheque (4), D cash (3), C credit note
+-- (24), V voucher (6), the voucher (DOC_VALES type D, issued: E) made for the amount.
 CREATE PROCEDURE TDA_P_PROCESAR_PEDIDO(p_documento NUMBER, p_tipo VARCHAR2) AS
-  v_dev NUMBER; v_monto NUMBER; v_factura NUMBER; v_vale NUMBER;
+  v_dev NUMBER; v_monto NUMBER; v_factura NUMBER; v_vale NUMBER; v_abono NUMBER;
 BEGIN
   START TRANSACTION;
   SELECT NVL(-SUM(CANTIDAD * PRECIO_UNITARIO - NVL(DESCUENTO, 0)), 0), MIN(DOCUMENTO_PADRE3) INTO v_monto, v_factura
     FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = p_documento AND CANTIDAD < 0 AND FECHA_ANULACION IS NULL;
+  SELECT NVL(MIN(LEAST(v_monto, SALDO)), 0) INTO v_abono FROM WMS_DOCUMENTOS WHERE DOCUMENTO = v_factura AND SALDO > 0 AND p_tipo = 'C';
+  UPDATE WMS_DOCUMENTOS SET SALDO = SALDO - v_abono WHERE DOCUMENTO = v_factura AND v_abono > 0;
   SELECT WMS_S_DOCUMENTO.NEXTVAL INTO v_dev FROM DUAL;
   UPDATE WMS_TALONARIOS_NC SET ULTIMO_NUMERO = ULTIMO_NUMERO + 1
    WHERE CAJA = (SELECT CAJA FROM WMS_DOCUMENTOS WHERE DOCUMENTO = p_documento);
@@ -1075,7 +1077,7 @@ BEGIN
                               TIPO_DOCUMENTO_PADRE, SERIE_PADRE, NO_DOCUMENTO_PADRE, FECHA_EMISION, SITUACION, JORNADA, CAJA,
                               SOCIO, USUARIO1, CREADO_POR, CREADO_EL, TOTAL, SALDO, TIPO_PAGO, MOTIVO_DEVOLUCION, FORMATO_NOTA_CREDITO)
   SELECT v_dev, 'D', t.SERIE, t.ULTIMO_NUMERO, p.DOCUMENTO, f.DOCUMENTO, f.TIPO_DOCUMENTO, f.SERIE, f.NO_DOCUMENTO, SYSDATE, 3,
-         p.JORNADA, p.CAJA, p.SOCIO, p.USUARIO1, p.CREADO_POR, SYSDATE, v_monto, CASE WHEN p_tipo = 'C' THEN v_monto ELSE 0 END,
+         p.JORNADA, p.CAJA, p.SOCIO, p.USUARIO1, p.CREADO_POR, SYSDATE, v_monto, CASE WHEN p_tipo = 'C' THEN v_monto - v_abono ELSE 0 END,
          p_tipo, (SELECT MIN(MOTIVO_DEVOLUCION) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = p_documento AND CANTIDAD < 0),
          p.FORMATO_NOTA_CREDITO
     FROM WMS_DOCUMENTOS p LEFT JOIN WMS_TALONARIOS_NC t ON t.CAJA = p.CAJA LEFT JOIN WMS_DOCUMENTOS f ON f.DOCUMENTO = v_factura

@@ -15,7 +15,8 @@ using static RallaTor.Tests.Data.Database;
 namespace RallaTor.Tests.Tienda
 {
     // Returns (POS F7, then the product: dlgRefundInvoice) of goods sold and invoiced through frmPayments, settled
-    // with F12 (dlgRefundType): in cash, with a voucher (frmCoupons); and the mistakes the return dialog refuses.
+    // with F12 (dlgRefundType): in cash, with a voucher (frmCoupons, printed in its
+    // voucher format 984), as credit to an invoice on credit (98410); and the mistakes the return dialog refuses.
     // Its own cashier, product, till book and shift.
     public class DevolucionTests : ScreenTest
     {
@@ -229,6 +230,29 @@ namespace RallaTor.Tests.Tienda
                     Key(pos, Keys.F12);
                 Assert.Equal("1120|D", Row("SELECT TOTAL, TIPO_PAGO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'D' AND DOCUMENTO_PADRE = " + pedido));
                 Assert.Equal((antes == null ? 0 : Convert.ToDecimal(antes)) + 1, Convert.ToDecimal(Scalar("SELECT EXISTENCIA FROM WMS_INVENTARIOS WHERE BODEGA = 2 AND SKU = 98402")));
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        [Fact]
+        public void F12_F11_TheReturnOfAnInvoiceOnCredit_IsCreditedToItsBalance()
+        {
+            Exec("DELETE FROM WMS_DOCUMENTOS WHERE DOCUMENTO = 98410", "DELETE FROM WMS_SKUS_X_DOCUMENTO WHERE 98410 IN (DOCUMENTO, DOCUMENTO_PADRE3)",
+                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, FECHA_EMISION, SITUACION, CAJA, SOCIO, TOTAL, SALDO) " +
+                 "VALUES (98410, 'F', 'R1C', '1', SYSDATE, 3, 1, 1, 9000, 9000)",
+                 "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITARIO, BODEGA) VALUES (98410, 1, 98401, 2, 4500, 1)");
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            try
+            {
+                Assert.True(Devolver(pos, "R1MART", d => { Factura(d, "R1C|1"); Call(d, "btnAceptar_Click", null, null); }));
+                decimal pedido = pos.Order;
+                using (On<dlgRefundType>(d => Call(d, "dlgRefundType_KeyDown", d, new KeyEventArgs(Keys.F11))))
+                    Key(pos, Keys.F12);
+                Assert.Equal("4500|C", Row("SELECT TOTAL, TIPO_PAGO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'D' AND DOCUMENTO_PADRE = " + pedido));
+                Assert.Equal("4500", Row("SELECT SALDO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = 98410"));
             }
             finally
             {
