@@ -256,6 +256,39 @@ namespace RallaTor.Tests.Tienda
         }
 
         [Fact]
+        public void F8_PaidWithF4Anticipos_TheReceiptHasTheAdvancesPaymentLine()
+        {
+            Factura(992131, "W1-7", 20000, 20000);
+            Exec("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, SOCIO, FECHA_EMISION, TOTAL, SALDO, SITUACION) " +
+                 "VALUES (992132, 'A', 'W1A', '1', 99211, SYSDATE, 15000, 15000, 3)");
+            var pasos = new Dictionary<Type, Action<Form>>
+            {
+                [typeof(frmPagoCredito)] = f =>
+                {
+                    frmPagoCredito c = (frmPagoCredito)f;
+                    c.Cliente(Socio, "Cliente W1");
+                    c.Marcar(992131, true);
+                    c.txtMonto.EditValue = 10000m;
+                    c.Cobrar();
+                    c.DialogResult = DialogResult.Cancel;
+                },
+                [typeof(frmPayments)] = f =>
+                {
+                    typeof(frmPayments).GetMethod("btnAnticipos_Click", Any).Invoke(f, new object[] { null, null });
+                    ((ctlPagosAnticipados)typeof(frmPayments).GetField("pga", Any).GetValue(f)).AgregarPago(null, 10000m);
+                    ((frmPayments)f).btnFacturar_Click(null, null);
+                },
+            };
+            using (new OnModal(pasos))
+                Modulo("CobroFacturas");
+
+            Assert.Equal(10000m, Saldo(992131));
+            Assert.Equal(5000m, Saldo(992132));
+            Assert.Equal("15:10000", Scalar("SELECT GROUP_CONCAT(TIPO_PAGO || ':' || FLOOR(VALOR) SEPARATOR ',') FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = " +
+                "(SELECT MIN(RECIBO) FROM DOC_ABONO_DOCUMENTOS WHERE DOCUMENTO = 992131)"));
+        }
+
+        [Fact]
         public void AltF1_ConsolidatesTheInvoicesMarkedIntoOneDocument_RefusesFewerThanTwo()
         {
             Factura(992121, "W1-4", 10000, 10000);

@@ -319,7 +319,7 @@ namespace RallaTor.Tests.Tienda
             });
             Assert.Empty(box.Shown);
             Assert.EndsWith("|5000|0|98171", Factura(pedido));
-            Assert.Equal(new[] { "3|2000" }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR"));
+            Assert.Equal(new[] { "3|2000", "15|3000" }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR"));
             Assert.Equal("0", Row("SELECT SALDO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = 98171"));
         }
 

@@ -87,6 +87,7 @@ namespace RallaTor.BLL.PDV
                 // PAGO_ANTICIPADO are ignored.
                 p.AddReplaceParam("FACTURA", DsRecibo.PAGO_ANTICIPADO[0].FACTURA.ToString());
                 p.AddReplaceParam("MONTO", DsRecibo.PAGO_ANTICIPADO[0].MONTO.ToString());
+                p.AddReplaceParam("RECIBO", DsRecibo.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
                 bll.ExecuteSql("CobrarPagoAnticipado", p, "PDV");
                 
             }

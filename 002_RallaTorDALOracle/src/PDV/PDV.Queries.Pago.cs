@@ -158,9 +158,14 @@ namespace RallaTor.DAL.Oracle.PDV
 			UPDATE DOC_VALES SET ESTADO = 'E', JORNADA = (SELECT JORNADA FROM WMS_DOCUMENTOS WHERE DOCUMENTO = &&RECIBO&&)
 			WHERE  VALE_PADRE IN (SELECT VALE FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = &&RECIBO&& AND VALE IS NOT NULL)");
 
-            // An advance payment used on the invoice: its balance goes down by the amount.
+            // An advance payment used on the invoice: its balance goes down by the amount, and the receipt gets its
+            // payment line (type 15, advance) as the other payments do.
             base.QueryMap.Add("CobrarPagoAnticipado", @"
-			UPDATE WMS_DOCUMENTOS SET SALDO = SALDO - &&MONTO&& WHERE DOCUMENTO = &&FACTURA&& AND TIPO_DOCUMENTO IN ('A', 'R')");
+			BEGIN
+			  UPDATE WMS_DOCUMENTOS SET SALDO = SALDO - &&MONTO&& WHERE DOCUMENTO = &&FACTURA&& AND TIPO_DOCUMENTO IN ('A', 'R');
+			  INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR, PAGADO, FECHA, CREADO_EL)
+			  SELECT &&RECIBO&&, NVL(MAX(LINEA), 0) + 1, 15, &&MONTO&&, &&MONTO&&, SYSDATE, SYSDATE FROM WMS_PAGO_DOCUMENTOS WHERE DOCUMENTO = &&RECIBO&&;
+			END;");
 
             // Tax exemption: customers exempt or not (MDSE = SI marks the invoice of a customer who is not), and
             // the invoice of an exempt customer carries no tax.
