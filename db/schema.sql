@@ -1181,7 +1181,8 @@ DELIMITER ;
 DELIMITER //
 -- Financing or card surcharge (F10, plan of domain PLANES FINANCIAMIENTO): the sale lines lose any surcharge they
 -- had and, with a percentage, go up by it (their price before it kept in PRECIO_NEGOCIADO); the order keeps the
--- plan, its percentage, payments, the instalment (the cents left over on the last one) and the first due date.
+-- plan, its percentage, payments and, with more than one payment, the instalment (the cents left over on the last
+-- one) and the first due date.
 CREATE PROCEDURE WMS_P_APLICAR_FINANCIAMIENTO(p_documento NUMBER, p_plan NUMBER, p_pagos NUMBER, p_porcentaje NUMBER) AS
   v_total NUMBER;
 BEGIN
@@ -1195,8 +1196,8 @@ BEGIN
     FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = p_documento AND FECHA_ANULACION IS NULL;
   UPDATE WMS_DOCUMENTOS
      SET TOTAL = v_total, ESCENARIO_FINANCIERA = p_plan, PCT_RECARGO = p_porcentaje, PORCENTAJE_INTERES = p_porcentaje,
-         CANTIDAD_PAGOS = p_pagos, CUOTAS = ROUND(v_total / p_pagos, 2),
-         ULTIMA_CUOTA = v_total - ROUND(v_total / p_pagos, 2) * (p_pagos - 1),
+         CANTIDAD_PAGOS = p_pagos, CUOTAS = CASE WHEN p_pagos > 1 THEN ROUND(v_total / p_pagos, 2) END,
+         ULTIMA_CUOTA = CASE WHEN p_pagos > 1 THEN v_total - ROUND(v_total / p_pagos, 2) * (p_pagos - 1) END,
          FECHA_PRIMERA_CUOTA = CASE WHEN p_pagos > 1 THEN ADD_MONTHS(TRUNC(SYSDATE), 1) END
    WHERE DOCUMENTO = p_documento;
 END;

@@ -346,5 +346,32 @@ namespace RallaTor.Tests.Tienda
                 pos.Dispose();
             }
         }
+
+        [Fact]
+        public void F10_ThreePaymentsThenContado_LeavesNoInstalments_TheInvoicePrintsNoPromissoryNote()
+        {
+            box.Answer = text => text.Contains("intentar de nuevo") ? DialogResult.Cancel : DialogResult.OK;
+            frmMainPOS pos = Pos("K1DEST");
+            try
+            {
+                decimal pedido = pos.Order;
+                Financiar(pos, "9841");
+                Financiar(pos, "9840");
+                Assert.True(pos.DsPedido.WMS_DOCUMENTOS[0].IsCUOTASNull());
+                using (Timer t = Answer<frmPayments>(f =>
+                {
+                    ((RallaTor.Tienda.MainForms.Controls.ctlCash)typeof(frmPayments).GetField("csh", Any).GetValue(f)).AgregarPago(null, 6900m);
+                    f.btnFacturar_Click(null, null);
+                }))
+                    Key(pos, Keys.F12);
+                Assert.DoesNotContain(box.Shown, m => m.Contains("pagaré"));
+                Assert.Equal(1m, Convert.ToDecimal(Scalar("SELECT COUNT(1) FROM WMS_DOCUMENTOS WHERE CUOTAS IS NULL AND ULTIMA_CUOTA IS NULL " +
+                                                          "AND TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido)));
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
     }
 }
