@@ -327,10 +327,10 @@ INSERT IGNORE INTO WMS_SKUS_X_OFERTA_NX1 (OFERTA, SKU, CANTIDAD, PRECIO) VALUES 
 UPDATE CG_PARAMETERS SET VALUE = '1' WHERE PARAMETER = 'PAMP';
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('TMAP', 'Recuerde ofrecer los certificados de regalo de la tienda.', 'Mensaje antes del pago (PAMP = 1)');
--- Vouchers: the products of a voucher redeemed on an order (SPIV) and of a gift certificate sold (SPIC); a store
--- voucher of 5,000 to redeem (number 5001) and one already used (5002).
-INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, UNIDAD_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES
-  (1090, 'CANJEVALE', 'Canje de vale o certificado', 'UN', 1, 0), (1091, 'CERTREGALO', 'Certificado de regalo', 'UN', 1, 0);
+-- Vouchers: the products of a voucher redeemed on an order (SPIV) and of a gift certificate sold (SPIC), no stock items;
+-- a store voucher of 5,000 to redeem (number 5001) and one already used (5002).
+INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, UNIDAD_INVENTARIO, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES
+  (1090, 'CANJEVALE', 'Canje de vale o certificado', 'UN', 'N', 1, 0), (1091, 'CERTREGALO', 'Certificado de regalo', 'UN', 'N', 1, 0);
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('SPIV', '1090', 'Producto del canje de vales'), ('SPIC', '1091', 'Producto del certificado de regalo');
 INSERT IGNORE INTO DOC_VALES (VALE, ESTADO, TIPO, SOCIO, MONTO, VENCE_EL, CREADO_POR, CREADO_EL) VALUES
