@@ -166,15 +166,15 @@ INSERT IGNORE INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, NOMBRE) VALU
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC01) VALUES
   ('DOCUMENTOS POS', 'ARQU', 'Arqueo de caja', 1, 120, 'ARQUEOS'), ('TIPO PAGO', '35', 'Tarjeta 3', NULL, NULL, NULL);
 
--- MediosPago: the payment types of the payment screen (4 cheque, 5 credit, 6 vouchers, 10 deposit, 12 exemption,
--- 15 advances, 25 transfer, 30 layaway); card issuers (EMISOR), banks (BANCOS), authorisation means, the
+-- MediosPago: the payment types of the payment screen (4 cheque, 5 credit, 6 vouchers, 8 prompt payment, 10 deposit,
+-- 12 exemption, 15 advances, 24 gift certificates, 25 transfer, 30 layaway); card issuers (EMISOR), banks (BANCOS), authorisation means, the
 -- till's card terminals; the card is charged through FrmEmisor (EMI 2); manual invoices dated up to 5 days
 -- back (DIFM), layaways due in 30 days (PLAP); María López pays by cheque and on credit (limit 50,000, 30
 -- days) and has an advance of 10,000.
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
-  ('TIPO PAGO', '4', 'Cheque'), ('TIPO PAGO', '5', 'Crédito'), ('TIPO PAGO', '6', 'Vales'),
+  ('TIPO PAGO', '4', 'Cheque'), ('TIPO PAGO', '5', 'Crédito'), ('TIPO PAGO', '6', 'Vales'), ('TIPO PAGO', '8', 'Pronto pago'),
   ('TIPO PAGO', '10', 'Depósito'), ('TIPO PAGO', '12', 'Exención'), ('TIPO PAGO', '15', 'Anticipo'),
-  ('TIPO PAGO', '25', 'Transferencia'), ('TIPO PAGO', '30', 'Apartado'),
+  ('TIPO PAGO', '24', 'Certificado de regalo'), ('TIPO PAGO', '25', 'Transferencia'), ('TIPO PAGO', '30', 'Apartado'),
   ('EMISOR', '1', 'Credomatic'), ('EMISOR', '2', 'Banco Nacional de Costa Rica'), ('EMISOR', '3', 'Banco de Costa Rica'),
   ('BANCOS', '1', 'Banco Nacional de Costa Rica'), ('BANCOS', '2', 'Banco de Costa Rica'),
   ('MEDIO AUTORIZACION', 'T', 'Teléfono'), ('MEDIO AUTORIZACION', 'W', 'Web');
