@@ -232,9 +232,24 @@ namespace DevExpress.XtraEditors.Repository
         }
         internal bool AcceptKey(char c)
         {
+            if (!char.IsControl(c) && Mask.MaskType == MaskType.RegEx && !string.IsNullOrEmpty(Mask.EditMask)) return RegExHasPlaceFor(c);
             if (!Numeric || char.IsControl(c) || char.IsDigit(c)) return true;
             var nf = CultureInfo.CurrentCulture.NumberFormat;
             return c == '-' || nf.NumberDecimalSeparator.IndexOf(c) >= 0 || nf.NumberGroupSeparator.IndexOf(c) >= 0;
+        }
+        // A RegEx mask lets through only the characters its pattern has a place for (one of its literals, character
+        // classes or escapes), as the real mask refuses the others as they are typed.
+        bool RegExHasPlaceFor(char c)
+        {
+            string p = Mask.EditMask;
+            for (int i = 0, j; i < p.Length; i = j + 1)
+            {
+                j = p[i] == '\\' ? i + 1 : p[i] == '[' ? p.IndexOf(']', Math.Min(i + 2, p.Length)) : p[i] == '{' ? p.IndexOf('}', i) : i;
+                if (j < 0 || j >= p.Length) return true;
+                if ("(){}|?*+^$".IndexOf(p[i]) >= 0) continue;
+                try { if (Regex.IsMatch(c.ToString(), "^" + p.Substring(i, j - i + 1) + "$")) return true; } catch (ArgumentException) { return true; }
+            }
+            return false;
         }
         internal bool IsValidText(string t)
         {

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using RallaTor.GUI;
 using RallaTor.Tests.Data;
+using RallaTor.Utils;
 using static RallaTor.Tests.Data.Database;
 using RallaTor.Tienda;
 using RallaTor.Tienda.MainForms;
@@ -345,6 +346,38 @@ namespace RallaTor.Tests.Tienda
             Assert.Empty(box.Shown);
             Assert.EndsWith("|10000|0|1", Factura(pedido));
             Assert.Equal(new[] { "10|4000|1||A1", "25|6000|1|CR-100|A2" }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR, p.BANCO, p.CUENTA_BANCARIA, p.AUTORIZACION"));
+        }
+
+        // Alt+F9: the account typed as written on the slip (its letters refused, as the cheque number's mask allows only
+        // digits), Tab to the Nombre and Autorización rows; what is typed in them goes on the transfer's line.
+        [Fact]
+        public void AltF9_Transfer_AccountThenNameAndAuthorisationByTab_GoOnItsLine()
+        {
+            string regex = Program.regexCheque;
+            Program.regexCheque = "[0-9]+";  // the login's CHEQUE pattern of the settings
+            decimal pedido = Vender(1, 1, f =>
+            {
+                Key(f, "frmPayments_KeyDown", Keys.Alt | Keys.F9);
+                ctlBankTransfer trs = Field<ctlBankTransfer>(f, "cBanktranfer");
+                Fila(trs, "rowBANCO").Properties.Value = "1";
+                trs.Vgc.FocusedRow = Fila(trs, "rowCUENTA");
+                foreach (string texto in new[] { "CR-300", "Ana Mora", "A-9" })
+                {
+                    Control caja = f.ActiveControl;
+                    while (caja is ContainerControl && ((ContainerControl)caja).ActiveControl != null) caja = ((ContainerControl)caja).ActiveControl;
+                    foreach (char c in texto)
+                    {
+                        KeyPressEventArgs e = new KeyPressEventArgs(c);
+                        typeof(Control).GetMethod("OnKeyPress", Any).Invoke(caja, new object[] { e });
+                        if (!e.Handled) ((TextBox)caja).SelectedText = c.ToString();
+                    }
+                    f.SelectNextControl(caja, true, true, true, true);
+                }
+                trs.AgregarPago(Helpers.ObjToStr(trs.rowAUTORIZACION.Properties.Value));
+                f.btnFacturar_Click(null, null);
+            });
+            Program.regexCheque = regex;
+            Assert.Equal(new[] { "25|300|Ana Mora|A-9" }, Pagos(pedido, "p.TIPO_PAGO, p.CUENTA_BANCARIA, p.NOMBRE_CUENTA, p.AUTORIZACION"));
         }
 
         [Fact]

@@ -220,6 +220,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             docRow.BANCO = pBanco;
             docRow.TASA_CAMBIO = pRate;
             docRow.AUTORIZACION = pAutorizacion;
+            docRow.NOMBRE_CUENTA = Helpers.ObjToStr(editorRow1.Properties.Value);
             if (pCurrency.HasValue)
                 docRow.MONEDA = pCurrency.Value;
             docRow.VALOR_MONEDA = pCurrencyValue;
