@@ -281,6 +281,14 @@ INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPN
 -- Constancia de regalo (Alt+F4): the gift receipt (CREG) prints XRConstanciaRegalo, previewed first.
 INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, DESCRIPCION, NOMBRE) VALUES (102, 'CREG', 'XRConstanciaRegalo', 'Constancia de regalo', 'Constancia de regalo');
 INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC00) VALUES ('DOCUMENTOS POS', 'CREG', 'Constancia de regalo', 1, 102, 'X');
+-- Vales y pagarés (frmPayments after invoicing): a voucher or gift certificate (VALE) prints XRVale, the promissory note
+-- of an invoice in instalments (PAGARE, F10's plans of more than one payment) XRPagare, both on the printer TICKET; a
+-- voucher's print error is shown (OBMP 1; unset, the vouchers are not printed).
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES ('OBMP', '1', 'Mostrar los errores de impresión de vales');
+INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, DESCRIPCION, NOMBRE) VALUES
+  (103, 'VALE', 'XRVale', 'Vale o certificado de regalo', 'Vale'), (104, 'PAGARE', 'XRPagare', 'Pagaré', 'Pagaré');
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC01) VALUES
+  ('DOCUMENTOS POS', 'VALE', 'Vale', 1, 103, 'TICKET'), ('DOCUMENTOS POS', 'PAGARE', 'Pagaré', 1, 104, 'TICKET');
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_RecEfectivoEmpresa', 'CAJA'), ('TDA_ConsultaEfectivoEmpresa', 'CAJA');
 
 -- Anticipos, Cobro de Facturas, Consolidación, Notas de Crédito (login F7, F8, Alt+F1, Alt+F3): a customer on credit

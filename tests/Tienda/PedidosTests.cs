@@ -302,6 +302,44 @@ namespace RallaTor.Tests.Tienda
             }
         }
 
+        // The certificate's voucher prints (document VALE, report XRVale on TICKET) after the invoice, with its number,
+        // amount and names.
+        [Fact]
+        public void F9_TheCertificateSold_PrintsItsVoucher_WithItsNumberAmountAndNames()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER"))), "out");
+            string[] antes = System.IO.Directory.GetFiles(dir, "TICKET-*.txt");
+            Exec("UPDATE WMS_SKUS SET LLEVA_INVENTARIO = 'N' WHERE SKU = 96405", "DELETE FROM REP_BASEDOCTOS WHERE IDREPORTE = 9640",
+                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS POS' AND RV_LOW_VALUE = 'VALE'", "INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('OBMP', '1')",
+                 "INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE) VALUES (9640, 'VALE', 'XRVale')",
+                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MPNC01, RV_MPNC02, RV_MPCC01) VALUES ('DOCUMENTOS POS', 'VALE', 1, 9640, 'TICKET')");
+            box.Answer = text => text.Contains("intentar de nuevo") ? DialogResult.Cancel : DialogResult.OK;
+            frmMainPOS pos = Pos();
+            try
+            {
+                Certificado(pos, 3000m);
+                decimal vale = pos.DsVale.DOC_VALES[0].VALE;
+                using (Timer t = Answer<frmPayments>(f =>
+                {
+                    ((RallaTor.Tienda.MainForms.Controls.ctlCash)typeof(frmPayments).GetField("csh", Any).GetValue(f)).AgregarPago(null, 3000m);
+                    f.btnFacturar_Click(null, null);
+                }))
+                    Key(pos, Keys.F12);
+                string impreso = null;
+                for (int i = 0; i < 100 && impreso == null; i++, System.Threading.Thread.Sleep(100))
+                    impreso = System.IO.Directory.GetFiles(dir, "TICKET-*.txt").Except(antes).Select(System.IO.File.ReadAllText).FirstOrDefault(x => x.Contains("Ana"));
+                Assert.NotNull(impreso);
+                string linea = string.Join(" ", impreso.Split(new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+                Assert.Contains(vale + " 3000.00 ", linea);
+                Assert.EndsWith(" Ana Luis", linea);
+            }
+            finally
+            {
+                pos.Dispose();
+                Exec("DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS POS' AND RV_LOW_VALUE = 'VALE'", "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'OBMP'");
+            }
+        }
+
         // F10 with the plan chosen, Aceptar; the figures it showed for it.
         static string Financiar(frmMainPOS pos, string plan)
         {
