@@ -468,6 +468,16 @@ SELECT v.VALE, v.ESTADO, CG_F_CODE_MEANING('ESTADO VALE', v.ESTADO) DESC_ESTADO,
        v.DE_PARTE_DE, v.BODEGA, b.NOMBRE TIENDA, v.SKU, k.SKU_ALTERNO, k.DESCRIPCION, k.DESCRIPCION_LARGA
 FROM DOC_VALES v LEFT JOIN WMS_SOCIOS s ON s.SOCIO = v.SOCIO LEFT JOIN WMS_BODEGAS b ON b.BODEGA = v.BODEGA
      LEFT JOIN WMS_SKUS k ON k.SKU = v.SKU;
+-- a voucher or gift certificate as it prints (report of document VALE)
+CREATE VIEW TDA_V_VALES AS
+SELECT v.VALE, v.TIPO, CG_F_CODE_MEANING('TIPO VALE', v.TIPO) DESC_TIPO, v.MONTO, v.VENCE_EL, v.SOCIO, s.NOMBRE,
+       v.A_NOMBRE_DE, v.DE_PARTE_DE
+FROM DOC_VALES v LEFT JOIN WMS_SOCIOS s ON s.SOCIO = v.SOCIO;
+-- the promissory note of an invoice in instalments (report of document PAGARE)
+CREATE VIEW TDA_V_REP_PREIMPRESOS AS
+SELECT d.DOCUMENTO, d.SERIE, d.NO_DOCUMENTO, d.FECHA_EMISION, s.NOMBRE, s.NIT, d.TOTAL, d.CANTIDAD_PAGOS, d.CUOTAS,
+       d.ULTIMA_CUOTA, d.FECHA_PRIMERA_CUOTA
+FROM WMS_DOCUMENTOS d LEFT JOIN WMS_SOCIOS s ON s.SOCIO = d.SOCIO;
 CREATE VIEW RET_V_DETALLE_PAGOS_X_JORNADA AS
 SELECT JORNADA, TIPO_PAGO, CG_F_CODE_MEANING('TIPO PAGO', TIPO_PAGO) DESCRIPCION, SISTEMA, MONTO, TASA_CAMBIO, MONTO_OM,
        CUENTA, REFERENCIA, EDITABLE, PAGADO, PAGADO_OM
@@ -1191,7 +1201,8 @@ DELIMITER ;
 DELIMITER //
 -- Financing or card surcharge (F10, plan of domain PLANES FINANCIAMIENTO): the sale lines lose any surcharge they
 -- had and, with a percentage, go up by it (their price before it kept in PRECIO_NEGOCIADO); the order keeps the
--- plan, its percentage, payments, the instalment (the cents left over on the last one) and the first due date.
+-- plan, its percentage, payments and, with more than one payment, the instalment (the cents left over on the last
+-- one) and the first due date.
 CREATE PROCEDURE WMS_P_APLICAR_FINANCIAMIENTO(p_documento NUMBER, p_plan NUMBER, p_pagos NUMBER, p_porcentaje NUMBER) AS
   v_total NUMBER;
 BEGIN
@@ -1205,8 +1216,8 @@ BEGIN
     FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = p_documento AND FECHA_ANULACION IS NULL;
   UPDATE WMS_DOCUMENTOS
      SET TOTAL = v_total, ESCENARIO_FINANCIERA = p_plan, PCT_RECARGO = p_porcentaje, PORCENTAJE_INTERES = p_porcentaje,
-         CANTIDAD_PAGOS = p_pagos, CUOTAS = ROUND(v_total / p_pagos, 2),
-         ULTIMA_CUOTA = v_total - ROUND(v_total / p_pagos, 2) * (p_pagos - 1),
+         CANTIDAD_PAGOS = p_pagos, CUOTAS = CASE WHEN p_pagos > 1 THEN ROUND(v_total / p_pagos, 2) END,
+         ULTIMA_CUOTA = CASE WHEN p_pagos > 1 THEN v_total - ROUND(v_total / p_pagos, 2) * (p_pagos - 1) END,
          FECHA_PRIMERA_CUOTA = CASE WHEN p_pagos > 1 THEN ADD_MONTHS(TRUNC(SYSDATE), 1) END
    WHERE DOCUMENTO = p_documento;
 END;

@@ -166,15 +166,15 @@ INSERT IGNORE INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, NOMBRE) VALU
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC01) VALUES
   ('DOCUMENTOS POS', 'ARQU', 'Arqueo de caja', 1, 120, 'ARQUEOS'), ('TIPO PAGO', '35', 'Tarjeta 3', NULL, NULL, NULL);
 
--- MediosPago: the payment types of the payment screen (4 cheque, 5 credit, 6 vouchers, 10 deposit, 12 exemption,
--- 15 advances, 25 transfer, 30 layaway); card issuers (EMISOR), banks (BANCOS), authorisation means, the
+-- MediosPago: the payment types of the payment screen (4 cheque, 5 credit, 6 vouchers, 8 prompt payment, 10 deposit,
+-- 12 exemption, 15 advances, 24 gift certificates, 25 transfer, 30 layaway); card issuers (EMISOR), banks (BANCOS), authorisation means, the
 -- till's card terminals; the card is charged through FrmEmisor (EMI 2); manual invoices dated up to 5 days
 -- back (DIFM), layaways due in 30 days (PLAP); María López pays by cheque and on credit (limit 50,000, 30
 -- days) and has an advance of 10,000.
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
-  ('TIPO PAGO', '4', 'Cheque'), ('TIPO PAGO', '5', 'Crédito'), ('TIPO PAGO', '6', 'Vales'),
+  ('TIPO PAGO', '4', 'Cheque'), ('TIPO PAGO', '5', 'Crédito'), ('TIPO PAGO', '6', 'Vales'), ('TIPO PAGO', '8', 'Pronto pago'),
   ('TIPO PAGO', '10', 'Depósito'), ('TIPO PAGO', '12', 'Exención'), ('TIPO PAGO', '15', 'Anticipo'),
-  ('TIPO PAGO', '25', 'Transferencia'), ('TIPO PAGO', '30', 'Apartado'),
+  ('TIPO PAGO', '24', 'Certificado de regalo'), ('TIPO PAGO', '25', 'Transferencia'), ('TIPO PAGO', '30', 'Apartado'),
   ('EMISOR', '1', 'Credomatic'), ('EMISOR', '2', 'Banco Nacional de Costa Rica'), ('EMISOR', '3', 'Banco de Costa Rica'),
   ('BANCOS', '1', 'Banco Nacional de Costa Rica'), ('BANCOS', '2', 'Banco de Costa Rica'),
   ('MEDIO AUTORIZACION', 'T', 'Teléfono'), ('MEDIO AUTORIZACION', 'W', 'Web');
@@ -229,7 +229,7 @@ INSERT INTO WMS_TASAS_CAMBIO (MONEDA, FECHA, FACTOR, CREADO_POR, CREADO_EL) VALU
   (2, TRUNC(SYSDATE) - INTERVAL '2' DAY, 505, 'SUPERVISOR', SYSDATE), (2, TRUNC(SYSDATE) - INTERVAL '1' DAY, 510, 'SUPERVISOR', SYSDATE);
 
 -- POS (3): the donation product (parameter SADO, no stock) and the Credi-E customer (parameter SCCE) an order can be
--- linked to; the cashier's donation module.
+-- linked to; the cashier's donation module and the beneficiary of the donated change.
 INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, UNIDAD_INVENTARIO, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE)
 VALUES (1095, 'DONA', 'Donación', 'UN', 'N', 1, 0);
 INSERT IGNORE INTO WMS_SOCIOS (SOCIO, SOCIO_ALTERNO, NIT, NOMBRE, CLIENTE, ACTIVO, EMPRESA, MONEDA)
@@ -237,6 +237,7 @@ VALUES (90, 'CREDIE', '3-101-999999', 'Cliente Credi-E', 'X', 'X', 1, 1);
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('SADO', 'DONA', 'Producto de las donaciones'), ('SCCE', '90', 'Socio Credi-E');
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Donacion', 'CAJA');
+INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('BENEFICIARIOS DONACION', '1', 'Hogar de Ancianos San José');
 -- A hammer bought a month ago (invoice H-1 of María López) with its warranty 1001 (serial MRT-0001), and what the
 -- warranties of hardware (classification 2) recognise of the price by the months gone.
 INSERT IGNORE INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, FECHA_EMISION, SOCIO, SITUACION, TOTAL, CREADO_EL)
@@ -280,6 +281,14 @@ INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPN
 -- Constancia de regalo (Alt+F4): the gift receipt (CREG) prints XRConstanciaRegalo, previewed first.
 INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, DESCRIPCION, NOMBRE) VALUES (102, 'CREG', 'XRConstanciaRegalo', 'Constancia de regalo', 'Constancia de regalo');
 INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC00) VALUES ('DOCUMENTOS POS', 'CREG', 'Constancia de regalo', 1, 102, 'X');
+-- Vales y pagarés (frmPayments after invoicing): a voucher or gift certificate (VALE) prints XRVale, the promissory note
+-- of an invoice in instalments (PAGARE, F10's plans of more than one payment) XRPagare, both on the printer TICKET; a
+-- voucher's print error is shown (OBMP 1; unset, the vouchers are not printed).
+INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES ('OBMP', '1', 'Mostrar los errores de impresión de vales');
+INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, DESCRIPCION, NOMBRE) VALUES
+  (103, 'VALE', 'XRVale', 'Vale o certificado de regalo', 'Vale'), (104, 'PAGARE', 'XRPagare', 'Pagaré', 'Pagaré');
+INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC01) VALUES
+  ('DOCUMENTOS POS', 'VALE', 'Vale', 1, 103, 'TICKET'), ('DOCUMENTOS POS', 'PAGARE', 'Pagaré', 1, 104, 'TICKET');
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_RecEfectivoEmpresa', 'CAJA'), ('TDA_ConsultaEfectivoEmpresa', 'CAJA');
 
 -- Anticipos, Cobro de Facturas, Consolidación, Notas de Crédito (login F7, F8, Alt+F1, Alt+F3): a customer on credit
@@ -333,10 +342,10 @@ INSERT IGNORE INTO WMS_SKUS_X_OFERTA_NX1 (OFERTA, SKU, CANTIDAD, PRECIO) VALUES 
 UPDATE CG_PARAMETERS SET VALUE = '1' WHERE PARAMETER = 'PAMP';
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('TMAP', 'Recuerde ofrecer los certificados de regalo de la tienda.', 'Mensaje antes del pago (PAMP = 1)');
--- Vouchers: the products of a voucher redeemed on an order (SPIV) and of a gift certificate sold (SPIC); a store
--- voucher of 5,000 to redeem (number 5001) and one already used (5002).
-INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, UNIDAD_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES
-  (1090, 'CANJEVALE', 'Canje de vale o certificado', 'UN', 1, 0), (1091, 'CERTREGALO', 'Certificado de regalo', 'UN', 1, 0);
+-- Vouchers: the products of a voucher redeemed on an order (SPIV) and of a gift certificate sold (SPIC), no stock items;
+-- a store voucher of 5,000 to redeem (number 5001) and one already used (5002).
+INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, UNIDAD_INVENTARIO, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES
+  (1090, 'CANJEVALE', 'Canje de vale o certificado', 'UN', 'N', 1, 0), (1091, 'CERTREGALO', 'Certificado de regalo', 'UN', 'N', 1, 0);
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
   ('SPIV', '1090', 'Producto del canje de vales'), ('SPIC', '1091', 'Producto del certificado de regalo');
 INSERT IGNORE INTO DOC_VALES (VALE, ESTADO, TIPO, SOCIO, MONTO, VENCE_EL, CREADO_POR, CREADO_EL) VALUES
