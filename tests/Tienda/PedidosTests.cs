@@ -337,6 +337,7 @@ namespace RallaTor.Tests.Tienda
             {
                 pos.Dispose();
                 Exec("DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS POS' AND RV_LOW_VALUE = 'VALE'", "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'OBMP'");
+                frmPayments.mostrar = 0;
             }
         }
 
