@@ -1115,7 +1115,7 @@ END;
 //
 DELIMITER ;
 
--- Pedidos (frmMainPOS issue 14): saved orders are WMS_DOCUMENTOS.ESTADO G; a split order's parts keep the order
+-- Pedidos (frmMainPOS's orders): saved orders are WMS_DOCUMENTOS.ESTADO G; a split order's parts keep the order
 -- it came from in DOCUMENTO_PADRE2. An offer "n for 1" (WMS_SKUS_X_OFERTA_NX1): every CANTIDAD units of the SKU
 -- on the order go for PRECIO while the offer is valid; the lines it applies to carry it in TIPO_BONIFICACION.
 DELIMITER //

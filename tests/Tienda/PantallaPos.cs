@@ -9,7 +9,7 @@ using RallaTor.Tienda.MainForms;
 
 namespace RallaTor.Tests.Tienda
 {
-    // Helpers of the sale screen's tests of issue 15 (DatosCliente, Linea, Facturas, Pedido): the screen as the login's
+    // Helpers of the sale screen's tests (DatosCliente, Linea, Facturas, Pedido): the screen as the login's
     // Facturación opens it, a product typed, a key pressed, the dialogs answered while the code waits on them.
     static class PantallaPos
     {

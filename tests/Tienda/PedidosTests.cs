@@ -14,7 +14,7 @@ using Xunit;
 
 namespace RallaTor.Tests.Tienda
 {
-    // The POS keys of issue 14 through frmMainPOS as the login opens it: save (F11) and recall (Alt+F11) an order,
+    // The sale screen's order keys through frmMainPOS as the login opens it: save (F11) and recall (Alt+F11) an order,
     // split it (Alt+F10), its offers (F6, Alt+F6), the message before payment (PAMP), redeeming a voucher (F8),
     // selling a gift certificate (F9), financing (F10). Its own cashier, products and offer.
     public class PedidosTests : ScreenTest

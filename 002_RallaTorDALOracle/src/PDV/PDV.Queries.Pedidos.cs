@@ -3,7 +3,7 @@ namespace RallaTor.DAL.Oracle.PDV
     public partial class PDV
     {
         /// <summary>
-        /// Pedidos: the POS keys of issue 14 on the order: save it for later (F11, ESTADO G = grabado) and recall it
+        /// Pedidos: the sale screen's keys on the order: save it for later (F11, ESTADO G = grabado) and recall it
         /// (Alt+F11, frmSavedOrders), split it (Alt+F10), its "n for 1" offers (F6, removed with Alt+F6), financing and
         /// card surcharge (F10, frmFinanciamiento), redeeming a voucher on it (F8, dlgCoupon) and selling a gift
         /// certificate (F9, FrmOpciones).
