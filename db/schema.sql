@@ -753,7 +753,8 @@ CREATE PACKAGE WMS_P_DOCUMENTOS AS
 END;
 //
 -- Processing an invoice: the next number of its till's book (unless entered by hand), its balance (total less
--- its receipts) and date of payment; its order's lines invoiced and the order invoiced (SITUACION 4); the stock
+-- its receipts) and date of payment; its order's lines invoiced and the order invoiced (SITUACION 4); the
+-- warranties its lines recognise (the product SKU_GARANTIA of invoice DOCUMENTO_PADRE4) applied (ESTADO A); the stock
 -- of its products out of each line's warehouse (the order line's when the invoice's has none).
 CREATE PACKAGE BODY WMS_P_DOCUMENTOS AS
   PROCEDURE PROCESAR_FACTURAS_IN(p_documento NUMBER) AS
@@ -772,6 +773,8 @@ CREATE PACKAGE BODY WMS_P_DOCUMENTOS AS
        SET FACTURADO = (SELECT SUM(f.CANTIDAD) FROM WMS_SKUS_X_DOCUMENTO f WHERE f.DOCUMENTO = p_documento AND f.LINEA = o.LINEA)
      WHERE DOCUMENTO = v_pedido AND LINEA IN (SELECT LINEA FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = p_documento);
     UPDATE WMS_DOCUMENTOS SET SITUACION = 4 WHERE DOCUMENTO = v_pedido;
+    UPDATE WMS_GARANTIAS g SET ESTADO = 'A'
+     WHERE EXISTS (SELECT 1 FROM WMS_SKUS_X_DOCUMENTO f WHERE f.DOCUMENTO = p_documento AND f.DOCUMENTO_PADRE4 = g.DOCUMENTO AND f.SKU_GARANTIA = g.SKU);
     FOR l IN (SELECT f.SKU, f.CANTIDAD, NVL(f.BODEGA, o.BODEGA) BODEGA
                 FROM WMS_SKUS_X_DOCUMENTO f JOIN WMS_SKUS k ON k.SKU = f.SKU AND NVL(k.LLEVA_INVENTARIO, 'S') = 'S'
                 LEFT JOIN WMS_SKUS_X_DOCUMENTO o ON o.DOCUMENTO = v_pedido AND o.LINEA = f.LINEA

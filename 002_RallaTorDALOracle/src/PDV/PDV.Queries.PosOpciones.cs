@@ -20,16 +20,16 @@ namespace RallaTor.DAL.Oracle.PDV
             base.QueryMap.Add("GarantiaPorAplicar", @"
 			SELECT GARANTIA, SKU, NVL(MONTO_RECONOCIMIENTO, 0) MONTO_RECONOCIMIENTO FROM TDA_V_CONSULTA_GARANTIAS
 			WHERE  NO_GARANTIA || '' = '&&NO_GARANTIA&&' AND NVL(ESTADO, ' ') <> 'A'");
-            // The line's discount becomes what the warranty recognises (up to the line's amount); the warranty is
-            // applied (ESTADO A) to that line's product.
+            // The line's discount becomes what the warranty recognises (up to the line's amount); the line keeps the
+            // warranty (its product and invoice), which is applied (ESTADO A) when the order is invoiced.
             base.QueryMap.Add("AplicarGarantia", @"
 			BEGIN
 			  UPDATE WMS_SKUS_X_DOCUMENTO l
 			  SET    SKU_GARANTIA = (SELECT SKU FROM WMS_GARANTIAS WHERE GARANTIA = &&GARANTIA&&),
+			         DOCUMENTO_PADRE4 = (SELECT DOCUMENTO FROM WMS_GARANTIAS WHERE GARANTIA = &&GARANTIA&&),
 			         DESCUENTO = LEAST(l.CANTIDAD * l.PRECIO_UNITARIO,
 			                           (SELECT NVL(MONTO_RECONOCIMIENTO, 0) FROM TDA_V_CONSULTA_GARANTIAS WHERE GARANTIA = &&GARANTIA&&))
 			  WHERE  DOCUMENTO = &&DOCUMENTO&& AND LINEA = &&LINEA&&;
-			  UPDATE WMS_GARANTIAS SET ESTADO = 'A' WHERE GARANTIA = &&GARANTIA&&;
 			END;");
             base.QueryMap.Add("ConsultaGarantias", @"
 			SELECT NO_GARANTIA, FECHA_EMISION, SERIE_DOCUMENTO, NO_DOCUMENTO, NIT, NOMBRE, SKU_ALTERNO, DESCRIPCION, SERIE, PLACA,

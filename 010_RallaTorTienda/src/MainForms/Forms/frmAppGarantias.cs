@@ -10,7 +10,8 @@ namespace RallaTor.Tienda.MainForms.Forms
     /// <summary>
     /// Aplicar Garantía (POS Alt+G): a customer's warranty (its number) applied to the focused line of the order
     /// (Init: SKU, LINEA). What the warranty recognises by now (TDA_V_CONSULTA_GARANTIAS: its classification's
-    /// percentage for the months gone, of the price paid) becomes the line's discount, and the warranty is applied.
+    /// percentage for the months gone, of the price paid) becomes the line's discount; the warranty is applied when the
+    /// order is invoiced.
     /// </summary>
     public class frmAppGarantias : frmBase
     {
