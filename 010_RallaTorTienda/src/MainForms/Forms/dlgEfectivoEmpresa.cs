@@ -18,10 +18,12 @@ namespace RallaTor.Tienda.MainForms.Forms
         public LabelControl lbCaption = new LabelControl { Location = new Point(12, 12) };
         private readonly MemoEdit txtObservacion = new MemoEdit { Bounds = new Rectangle(12, 36, 376, 90) };
 
+        private Func<bool> aceptar;
+
         public dlgEfectivoEmpresa()
         {
             Name = "dlgEfectivoEmpresa";
-            Dialogos.Preparar(this, "Efectivo Empresa", 400, 130, null);
+            Dialogos.Preparar(this, "Efectivo Empresa", 400, 130, () => aceptar == null || aceptar());
             Controls.Add(lbCaption);
         }
 
@@ -85,19 +87,19 @@ namespace RallaTor.Tienda.MainForms.Forms
             Controls.Add(new LabelControl { Text = "Monto:", Location = new Point(12, 43) });
             Controls.Add(txtMonto);
             ActiveControl = txtMonto;
-            ((SimpleButton)AcceptButton).Click += delegate
+            aceptar = delegate
             {
                 decimal monto = Convert.ToDecimal(txtMonto.EditValue);
                 if (monto <= 0)
                 {
                     CApp.ShowMessage("Digite el monto", lbCaption.Text, true);
-                    DialogResult = DialogResult.None;
-                    return;
+                    return false;
                 }
                 QueryParams qp = new QueryParams();
                 qp.AddReplaceParam("DOCUMENTO", Program.FrmMainPos.Order.ToString());
                 qp.AddReplaceParam("MONTO", monto.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 CApp.bll.ExecuteSql("RecibirEfectivoEmpresa", qp, "PDV");
+                return true;
             };
         }
 
