@@ -119,22 +119,29 @@ namespace RallaTor.Tests.Tienda
         }
 
         [Fact]
-        public void AltF8_CompanyCashReceivedOnTheOrder_AltF12ShowsIt_ANilAmountIsRefused()
+        public void AltF8_CompanyCashReceivedOnTheOrder_AltF12ShowsIt_ANilAmountIsRefusedAndTheDialogStaysOpen()
         {
             using (frmMainPOS pos = OpenPos())
             {
                 Type(pos, "O1MART");
-                foreach (decimal monto in new[] { 0m, 1500m })
-                    using (Timer t = OnModal<dlgEfectivoEmpresa>(d =>
+                // the nil amount, then 1500 in the same dialog, still open after the message
+                decimal[] montos = { 0m, 1500m };
+                int n = 0;
+                using (Timer t = new Timer { Interval = 100 })
+                {
+                    t.Tick += delegate
                     {
-                        d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single(c => !(c is DevExpress.XtraEditors.MemoEdit)).EditValue = monto;
+                        dlgEfectivoEmpresa d = Application.OpenForms.OfType<dlgEfectivoEmpresa>().FirstOrDefault(f => f.Modal && f.Visible);
+                        if (d == null || n == montos.Length) return;
+                        t.Stop();
+                        d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single(c => !(c is DevExpress.XtraEditors.MemoEdit)).EditValue = montos[n++];
                         ((Button)d.AcceptButton).PerformClick();
-                        if (d.Visible && d.DialogResult == DialogResult.None) d.DialogResult = DialogResult.Cancel;
-                    }))
-                    {
-                        Key(pos, Keys.Alt | Keys.F8);
-                        Check();
-                    }
+                        t.Start();
+                    };
+                    t.Start();
+                    Key(pos, Keys.Alt | Keys.F8);
+                }
+                Assert.Equal(2, n);
                 Assert.Equal(new[] { "Digite el monto" }, box.Shown);
                 string visto = null;
                 using (Timer t = OnModal<dlgConsultaEfectivoEmpresa>(d => { visto = d.lblEfectivo.Text; d.DialogResult = DialogResult.OK; }))
@@ -143,8 +150,22 @@ namespace RallaTor.Tests.Tienda
             }
         }
 
+        static void Garantia(frmMainPOS pos, string numero)
+        {
+            using (Timer t = OnModal<frmAppGarantias>(d =>
+            {
+                d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single().EditValue = numero;
+                d.AcceptButton.PerformClick();
+                if (d.DialogResult != DialogResult.OK) d.DialogResult = DialogResult.Cancel;
+            }))
+            {
+                Key(pos, Keys.Alt | Keys.G);
+                Check();
+            }
+        }
+
         [Fact]
-        public void AltG_Warranty_ItsRecognisedAmountDiscountsTheLine_OnceOnly_AltBFindsItByInvoice()
+        public void AltG_Warranty_ItsRecognisedAmountDiscountsTheLine_AVoidedOrderLeavesItFree_AltBFindsItByInvoice()
         {
             using (frmMainPOS pos = OpenPos())
             {
@@ -154,20 +175,16 @@ namespace RallaTor.Tests.Tienda
                 Type(pos, "O1MART");
                 Type(pos, "O1MART");
                 pos.pos.ctlDetail1.bgvDetail.FocusedRowHandle = 1;
-                foreach (string numero in new[] { "9850101", "9850101" })
-                    using (Timer t = OnModal<frmAppGarantias>(d =>
-                    {
-                        d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single().EditValue = numero;
-                        d.AcceptButton.PerformClick();
-                        if (d.DialogResult != DialogResult.OK) d.DialogResult = DialogResult.Cancel;
-                    }))
-                    {
-                        Key(pos, Keys.Alt | Keys.G);
-                        Check();
-                    }
+                Garantia(pos, "9850101");
                 Assert.Equal(new[] { "O1MART:1:4500", "O1MART:1:2700" }, Lines(pos));
-                Assert.Equal("A", Scalar("SELECT ESTADO FROM WMS_GARANTIAS WHERE GARANTIA = 96501"));
-                Assert.Equal("La garantía no existe o ya fue aplicada", box.Shown.Last());
+                decimal pedido = pos.Order;
+                Key(pos, Keys.Escape);  // Sí: the order is voided; Facturación again starts a new one
+                Assert.Equal(11m, Convert.ToDecimal(Scalar("SELECT SITUACION FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pedido)));
+                PantallaPos.Call(pos, "newOrder");
+                Type(pos, "O1MART");
+                Garantia(pos, "9850101");
+                Assert.Equal(new[] { "O1MART:1:2700" }, Lines(pos));
+                Assert.Equal(2, box.Shown.Count);  // the empty order's and the void's question
 
                 string[] halladas = null;
                 using (Timer t = OnModal<frmFindWarranty>(d =>
@@ -180,7 +197,7 @@ namespace RallaTor.Tests.Tienda
                 }))
                     Key(pos, Keys.Alt | Keys.B);
                 Check();
-                Assert.Equal(new[] { "77:9850101:A" }, halladas);
+                Assert.Equal(new[] { "77:9850101:" }, halladas);
             }
         }
 
