@@ -369,8 +369,7 @@ namespace RallaTor.DAL.Oracle {
                         ITableMapping tabMap = myAdp.TableMappings.GetByDataSetTable(pTableName);
                         return myAdp;
                     }
-                    catch(Exception e) {
-                        Console.WriteLine(e.Message);
+                    catch(Exception) {
                         continue;
                     }
                 }
@@ -392,8 +391,7 @@ namespace RallaTor.DAL.Oracle {
                     try {
                         ITableMapping tabMap = myAdp.TableMappings.GetByDataSetTable(pTableName);
                         return myAdp.SelectCommand.CommandText;
-                    } catch (Exception e) {
-                        Console.WriteLine(e.Message);
+                    } catch (Exception) {
                         continue;
                     }
                 }
