@@ -31,19 +31,23 @@ namespace RallaTor.Tests.Tienda
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID = 'P1CAJERO'",
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'P1CAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'P1CAJERO'",
-                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98301 AND 98302",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 98301 AND 98303",
+                 "DELETE FROM DOC_VALES WHERE VALE = 98301 OR VALE_PADRE = 98301",
                  "DELETE FROM WMS_INVENTARIOS WHERE SKU BETWEEN 98301 AND 98302",
                  "DELETE FROM WMS_TALONARIOS WHERE CAJA = 96",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('MDSE', 'UMDG')",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('P1CAJERO', 'Cajero', 'P1', 'p1', 'X')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('P1CAJERO', 'P1CAJA')",
-                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'P1CAJA'), ('TDA_Payments', 'P1CAJA')",
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'P1CAJA'), ('TDA_Payments', 'P1CAJA'), ('TDA_Coupon', 'P1CAJA')",
+                 // a voucher of 10,000 to redeem with F8 (its line is the product of SPIV)
+                 "INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, MONTO, VENCE_EL) VALUES (98301, 'E', 'D', 10000, ADDDATE(TRUNC(SYSDATE), 30))",
+                 "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'SPIV', '98303' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'SPIV')",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('MDSE', 'NO'), ('UMDG', 'X')",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE) SELECT 1, 'CF', 'Consumidor Final', 'X' FROM DUAL " +
                  "WHERE NOT EXISTS (SELECT 1 FROM WMS_SOCIOS WHERE SOCIO = 1)",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES " +
-                 "(98301, 'P1MART', 'Martillo P1', 'S', 1, 4500), (98302, 'P1FOCO', 'Foco P1', 'S', 1, 1250)",
+                 "(98301, 'P1MART', 'Martillo P1', 'S', 1, 4500), (98302, 'P1FOCO', 'Foco P1', 'S', 1, 1250), (98303, 'P1VALE', 'Canje de vale P1', 'N', 1, 0)",
                  // the hammer is in store 2 too, with less stock: the sale takes it from store 1
                  "INSERT INTO WMS_INVENTARIOS (BODEGA, SKU, EXISTENCIA) VALUES (1, 98301, 20), (2, 98301, 5), (1, 98302, 50)",
                  "INSERT INTO WMS_TALONARIOS (CAJA, SERIE, NUMERO_DESDE, NUMERO_HASTA, ULTIMO_NUMERO, AVISO) VALUES (96, 'P1', 1, 100, 97, 1)");
@@ -143,6 +147,42 @@ namespace RallaTor.Tests.Tienda
                 // the screen is ready for the next sale; the same order cannot be invoiced again
                 Assert.Equal(0, pos.DsPedido.WMS_DOCUMENTOS.Count);
                 Assert.Equal(1, Convert.ToInt32(CApp.bll.GetSingleValue("DocumentoProcesado", Params("DOCUMENTO", pedido.ToString()), "PDV")));
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        [Fact]
+        public void F12_AVoucherCoveringTheOrderInvoicesIt_TheNextOrderIsPaidOnThePaymentScreen()
+        {
+            CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "P1CAJERO", "MONTO", "0", "CAJA", Program.Caja.ToString()), "PDV");
+            Program.FOVC = "D";  // vouchers redeemed with F8
+            frmMainPOS pos = PantallaPos.Pos();
+            try
+            {
+                PantallaPos.Type(pos, "P1MART");
+                decimal primero = pos.Order;
+                // F8 with the voucher; the balance dialog accepted; F12 on the total of zero invoices it at once
+                using (Timer g = PantallaPos.Answer<RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard>(d => d.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.DialogResult == DialogResult.None).PerformClick()))
+                using (Timer c = PantallaPos.Answer<dlgCoupon>(d =>
+                {
+                    d.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single().EditValue = "98301";
+                    d.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.DialogResult == DialogResult.None).PerformClick();
+                }))
+                    Key(pos, Keys.F8);
+                Key(pos, Keys.F12);
+                PantallaPos.Type(pos, "P1FOCO");
+                decimal segundo = pos.Order;
+                using (Timer t = OnPayments(f =>
+                {
+                    ((ctlCash)typeof(frmPayments).GetField("csh", Any).GetValue(f)).AgregarPago(null, 1250m);
+                    f.btnFacturar_Click(null, null);
+                }))
+                    Key(pos, Keys.F12);
+                Assert.Equal("0|1250", Row("SELECT (SELECT TOTAL FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + primero + "), " +
+                                           "(SELECT TOTAL FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + segundo + ") FROM DUAL"));
             }
             finally
             {

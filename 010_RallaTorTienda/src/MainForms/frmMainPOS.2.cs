@@ -450,12 +450,12 @@ namespace RallaTor.Tienda.MainForms
                                         CApp.ShowMessage("La factura o devolución debe ser por un monto mayor a cero", "Cobrar / Liquidar", true);
                                     else
                                     {
-                                        if (pmt == null) pmt = new frmPayments();
+                                        if (pmt == null || pmt.IsDisposed) pmt = new frmPayments();
                                         // GiftCard is copied onto the reused payments form on
                                         // every checkout, so the gift card of this order (F9; newOrder clears it) goes with it.
                                         pmt.GiftCard = GiftCard;
                                         pmt.Init(null);
-                                        pmt.ShowDialog(this);
+                                        if (!pmt.IsDisposed) pmt.ShowDialog(this);
                                         if (DsPedido != null && DsPedido.TDA_DATOS_DOCUMENTO.Rows.Count > 0)
                                         {
                                             pos.ctlAddSkus1.Total = (string)DsPedido.TDA_DATOS_DOCUMENTO.Rows[0].ItemArray[7].ToString();
@@ -477,10 +477,10 @@ namespace RallaTor.Tienda.MainForms
                                     CApp.ShowMessage("La factura o devolución debe ser por un monto mayor a cero", "Cobrar / Liquidar", true);
                                 else
                                 {
-                                        if (pmt == null) pmt = new frmPayments();
+                                        if (pmt == null || pmt.IsDisposed) pmt = new frmPayments();
                                         pmt.GiftCard = GiftCard;
                                         pmt.Init(null);
-                                    pmt.ShowDialog(this);
+                                    if (!pmt.IsDisposed) pmt.ShowDialog(this);
 
                                     if (DsPedido != null && DsPedido.TDA_DATOS_DOCUMENTO.Rows.Count > 0)
                                     {
