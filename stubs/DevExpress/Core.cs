@@ -274,6 +274,7 @@ namespace DevExpress.XtraEditors
             props = CreateRepositoryItem();
             props.Changed += PropsChanged;
             Size = new Size(100, 20);
+            DataBindings.CollectionChanged += (s, e) => FollowItems();
         }
         protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
         public RepositoryItem Properties { get { return props; } }
@@ -294,6 +295,24 @@ namespace DevExpress.XtraEditors
         void PropsChanged(object s, EventArgs e) { ApplyProperties(); }
         protected virtual void ApplyProperties() { }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyProperties(); }
+
+        // The bound value follows a change of the current item (BindingSource.ResetItem, ListChanged ItemChanged) as
+        // under .NET's CurrencyManager; Mono's pushes it only on a reset or a move.
+        protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); FollowItems(); }
+        void FollowItems()
+        {
+            foreach (Binding b in DataBindings)
+            {
+                var cm = b.BindingManagerBase as CurrencyManager;
+                if (cm != null) { cm.ListChanged -= ItemChanged; cm.ListChanged += ItemChanged; }
+            }
+        }
+        void ItemChanged(object s, ListChangedEventArgs e)
+        {
+            var cm = (CurrencyManager)s;
+            if (e.ListChangedType != ListChangedType.ItemChanged || e.NewIndex != cm.Position) return;
+            foreach (Binding b in DataBindings) if (b.BindingManagerBase == cm) b.ReadValue();
+        }
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;

@@ -26,6 +26,8 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM WMS_SOCIOS_X_CLASIFICACION WHERE SOCIO BETWEEN 97501 AND 97509 OR CLASIFICACION BETWEEN 97510 AND 97512",
                  "DELETE FROM WMS_CLASIFICACIONES WHERE CLASIFICACION BETWEEN 97510 AND 97512",
                  "DELETE FROM WMS_SKUS WHERE SKU = 97501",
+                 "DELETE FROM WMS_DOCUMENTOS WHERE DOCUMENTO = 97509",
+                 "DELETE FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = 97509",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'CSS1'",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('CSS1', '97510')",
                  "INSERT INTO WMS_CLASIFICACIONES (CLASIFICACION, PADRE, DESCRIPCION) VALUES (97510, NULL, 'Listas C1'), (97511, 97510, 'Detalle C1'), (97512, 97510, 'Mayoreo C1')",
@@ -34,6 +36,10 @@ namespace RallaTor.Tests.Tienda
                  "SELECT SETVAL(WMS_S_SOCIO, 99000)",  // new customers numbered after the tests' own
                  "INSERT INTO WMS_SOCIOS (SOCIO, SOCIO_ALTERNO, NIT, NOMBRE, CLIENTE) VALUES (97501, 'C1MAY', 'C1-0002', 'Cliente Mayoreo C1', 'X')",
                  "INSERT INTO WMS_SOCIOS_X_CLASIFICACION (SOCIO, CLASIFICACION) VALUES (97501, 97512)",
+                 // a customer found with F2, with an invoice of two hammers
+                 "INSERT INTO WMS_SOCIOS (SOCIO, SOCIO_ALTERNO, NIT, NOMBRE, CLIENTE) VALUES (97502, 'C1BUS', 'C1-0003', 'Cliente Buscado C1', 'X')",
+                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SITUACION, SOCIO, SERIE, NO_DOCUMENTO, FECHA_EMISION) VALUES (97509, 'F', 3, 97502, 'C1', 9, SYSDATE)",
+                 "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD) VALUES (97509, 1, 97501, 2)",
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (97501, 'C1MART', 'Martillo C1', 1, 4500)",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('Q5CAJERO', 'Cajero', 'C1', 'c1', 'X')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('Q5CAJERO', 'Q5CAJA')",
@@ -96,7 +102,7 @@ namespace RallaTor.Tests.Tienda
                 {
                     DevExpress.XtraEditors.TextEdit txtNit = (DevExpress.XtraEditors.TextEdit)Field(f, "txtNit");
                     txtNit.Text = n;
-                    Call(f, "Buscar");
+                    Call(f, "Buscar", true);
                     ((DevExpress.XtraEditors.TextEdit)Field(f, "txtNombre")).Text = "Registro C1";
                     ((DevExpress.XtraEditors.TextEdit)Field(f, "txtTelefono")).Text = telefono;
                     Aceptar(f);
@@ -110,6 +116,60 @@ namespace RallaTor.Tests.Tienda
                 Assert.Equal("Registro C1:8888:Q5CAJERO:1", Scalar("SELECT NOMBRE || ':' || TELEFONOS || ':' || MODIFICADO_POR || ':' || COUNT(1) FROM WMS_SOCIOS WHERE NIT = '555-19' GROUP BY NOMBRE, TELEFONOS, MODIFICADO_POR"));
             }
             finally { Program.regexNit = nit; pos.Dispose(); }
+        }
+
+        [Fact]
+        public void F3_ShowsTheCustomerLoadedByNitAndByF2_F9ListsItsInvoices_F12PutsItOnTheOrder()
+        {
+            frmMainPOS pos = Pos();
+            try
+            {
+                Type(pos, "C1MART");
+                List<string> vistos = new List<string>();
+                Func<FrmDatosProducto, string> campos = d => ((Control)Field(d, "nitButtonEdit")).Text + "|" + ((Control)Field(d, "clienteButtonEdit")).Text + "|" + ((Control)Field(d, "codigoTextEdit")).Text;
+                using (Timer h = Answer<frmHistoricoFactSocio>(f => { vistos.Add(((DataGridView)Field(f, "grid")).Rows.Count + " líneas"); f.Close(); }))
+                using (Timer b = Answer<RallaTor.Tienda.MainForms.Finders.frmFindCustomer>(f =>
+                {
+                    ((Control)Field(f, "txtBuscar")).Text = "buscado c1";
+                    Call(f, "Buscar");
+                    typeof(RallaTor.Tienda.MainForms.Finders.frmBuscar).GetMethod("Elegir", Any).Invoke(f, null);
+                    f.DialogResult = DialogResult.OK;
+                }))
+                using (Timer t = Answer<FrmDatosProducto>(d =>
+                {
+                    Nit(d, "C1-0002");
+                    vistos.Add(campos(d));
+                    Call(d, "FrmDatosProducto_KeyDown", d, new KeyEventArgs(Keys.F2));
+                    vistos.Add(campos(d));
+                    Call(d, "FrmDatosProducto_KeyDown", d, new KeyEventArgs(Keys.F9));
+                    Call(d, "FrmDatosProducto_KeyDown", d, new KeyEventArgs(Keys.F12));
+                }))
+                    Key(pos, Keys.F3);
+                Assert.Equal(new[] { "C1-0002|Cliente Mayoreo C1|C1MAY", "C1-0003|Cliente Buscado C1|C1BUS", "1 líneas" }, vistos);
+                Assert.Empty(box.Shown);
+                Assert.Equal(97502m, Convert.ToDecimal(Scalar("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pos.Order)));
+            }
+            finally { pos.Dispose(); }
+        }
+
+        [Fact]
+        public void AltF9_TheNitTypedWithoutEnter_SavesTheTypedNameAndPhone()
+        {
+            frmMainPOS pos = Pos();
+            Exec("DELETE FROM WMS_SOCIOS WHERE NIT = '555-20'");
+            try
+            {
+                using (Timer t = Answer<FrmRegCliente>(f =>
+                {
+                    ((DevExpress.XtraEditors.TextEdit)Field(f, "txtNit")).Text = "555-20";
+                    ((DevExpress.XtraEditors.TextEdit)Field(f, "txtNombre")).Text = "Diego Mora C1";
+                    ((DevExpress.XtraEditors.TextEdit)Field(f, "txtTelefono")).Text = "2555-1212";
+                    Aceptar(f);
+                }))
+                    Key(pos, Keys.Alt | Keys.F9);
+                Assert.Equal("Diego Mora C1:2555-1212", Scalar("SELECT NOMBRE || ':' || TELEFONOS FROM WMS_SOCIOS WHERE NIT = '555-20'"));
+            }
+            finally { pos.Dispose(); }
         }
     }
 }

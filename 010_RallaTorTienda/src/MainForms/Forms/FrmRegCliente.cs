@@ -54,8 +54,8 @@ namespace RallaTor.Tienda.MainForms.Forms
             e.Properties.Mask.EditMask = regex;
         }
 
-        /// <summary>The customer of the NIT typed, or a new one with that NIT.</summary>
-        private void Buscar()
+        /// <summary>The customer of the NIT typed, or a new one with that NIT; shown in the boxes unless the typed data is kept.</summary>
+        private void Buscar(bool mostrar = true)
         {
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("NIT", txtNit.Text.Trim().Replace("'", "''"));
@@ -71,6 +71,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 n.CREADO_POR = CApp.usuario;
                 ds.WMS_SOCIOS.AddWMS_SOCIOSRow(n);
             }
+            if (!mostrar) return;
             DsPDV.WMS_SOCIOSRow s = ds.WMS_SOCIOS[0];
             txtNombre.EditValue = s["NOMBRE"];
             txtTelefono.EditValue = s["TELEFONOS"];
@@ -93,7 +94,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 CApp.ShowMessage("Ingrese el nombre del cliente", Text, true);
                 return false;
             }
-            if (ds.WMS_SOCIOS.Count == 0 || ds.WMS_SOCIOS[0].NIT != txtNit.Text.Trim()) Buscar();
+            if (ds.WMS_SOCIOS.Count == 0 || ds.WMS_SOCIOS[0].NIT != txtNit.Text.Trim()) Buscar(false);
             DsPDV.WMS_SOCIOSRow s = ds.WMS_SOCIOS[0];
             s.NOMBRE = txtNombre.Text.Trim();
             s["TELEFONOS"] = txtTelefono.Text.Trim();
