@@ -156,18 +156,18 @@ namespace RallaTor.Tests.Tienda
         public void AltF9_TheNitTypedWithoutEnter_SavesTheTypedNameAndPhone()
         {
             frmMainPOS pos = Pos();
-            Exec("DELETE FROM WMS_SOCIOS WHERE NIT = '555-20'");
+            Exec("DELETE FROM WMS_SOCIOS WHERE NIT = '55520-1'");
             try
             {
                 using (Timer t = Answer<FrmRegCliente>(f =>
                 {
-                    ((DevExpress.XtraEditors.TextEdit)Field(f, "txtNit")).Text = "555-20";
+                    ((DevExpress.XtraEditors.TextEdit)Field(f, "txtNit")).Text = "55520-1";
                     ((DevExpress.XtraEditors.TextEdit)Field(f, "txtNombre")).Text = "Diego Mora C1";
                     ((DevExpress.XtraEditors.TextEdit)Field(f, "txtTelefono")).Text = "2555-1212";
                     Aceptar(f);
                 }))
                     Key(pos, Keys.Alt | Keys.F9);
-                Assert.Equal("Diego Mora C1:2555-1212", Scalar("SELECT NOMBRE || ':' || TELEFONOS FROM WMS_SOCIOS WHERE NIT = '555-20'"));
+                Assert.Equal("Diego Mora C1:2555-1212", Scalar("SELECT NOMBRE || ':' || TELEFONOS FROM WMS_SOCIOS WHERE NIT = '55520-1'"));
             }
             finally { pos.Dispose(); }
         }
