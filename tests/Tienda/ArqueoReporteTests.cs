@@ -84,7 +84,7 @@ namespace RallaTor.Tests.Tienda
                     reporte = Directory.GetFiles(dir, "ARQUEOS-*.txt").Except(antes).Select(File.ReadAllText).FirstOrDefault(x => x.Trim() != "");
                 Assert.NotNull(reporte);
                 string arqueo = Scalar("SELECT MAX(ARQUEO) FROM WMS_ARQUEOS WHERE JORNADA = " + jornada).ToString();
-                string[] lineas = reporte.Split('\r', '\n').Select(l => string.Join(" ", l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))).Where(l => l != "").ToArray();
+                string[] lineas = TicketTests.Lines(reporte);
                 Assert.Equal("Arqueo " + arqueo + " Usuario A1CAJERO Estado Cerrado", lineas[0]);
                 Assert.Contains("10000 3 30,000.00", lineas);
                 Assert.Contains("5000 2 10,000.00", lineas);

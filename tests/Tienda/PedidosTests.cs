@@ -307,8 +307,7 @@ namespace RallaTor.Tests.Tienda
         [Fact]
         public void F9_TheCertificateSold_PrintsItsVoucher_WithItsNumberAmountAndNames()
         {
-            string dir = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER"))), "out");
-            string[] antes = System.IO.Directory.GetFiles(dir, "TICKET-*.txt");
+            string[] antes = System.IO.Directory.GetFiles(TicketTests.PrintedDir, "TICKET-*.txt");
             Exec("UPDATE WMS_SKUS SET LLEVA_INVENTARIO = 'N' WHERE SKU = 96405", "DELETE FROM REP_BASEDOCTOS WHERE IDREPORTE = 9640",
                  "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS POS' AND RV_LOW_VALUE = 'VALE'", "INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('OBMP', '1')",
                  "INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE) VALUES (9640, 'VALE', 'XRVale')",
@@ -325,11 +324,9 @@ namespace RallaTor.Tests.Tienda
                     f.btnFacturar_Click(null, null);
                 }))
                     Key(pos, Keys.F12);
-                string impreso = null;
-                for (int i = 0; i < 100 && impreso == null; i++, System.Threading.Thread.Sleep(100))
-                    impreso = System.IO.Directory.GetFiles(dir, "TICKET-*.txt").Except(antes).Select(System.IO.File.ReadAllText).FirstOrDefault(x => x.Contains("Ana"));
+                string[] impreso = TicketTests.Printed(antes, "Ana");
                 Assert.NotNull(impreso);
-                string linea = string.Join(" ", impreso.Split(new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+                string linea = string.Join(" ", impreso);
                 Assert.Contains(vale + " 3000.00 ", linea);
                 Assert.EndsWith(" Ana Luis", linea);
             }

@@ -78,7 +78,13 @@ namespace RallaTor.Tests.Tienda
             string ticket = null;
             for (int i = 0; i < 100 && ticket == null; i++, System.Threading.Thread.Sleep(100))
                 ticket = Directory.GetFiles(PrintedDir, "TICKET-*.txt").Except(antes).Select(File.ReadAllText).FirstOrDefault(x => x.Contains(texto));
-            return ticket == null ? null : ticket.Split('\r', '\n').Select(l => string.Join(" ", l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))).Where(l => l != "").ToArray();
+            return ticket == null ? null : Lines(ticket);
+        }
+
+        // A printed file's lines, spaces folded, blank ones left out.
+        internal static string[] Lines(string printed)
+        {
+            return printed.Split('\r', '\n').Select(l => string.Join(" ", l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))).Where(l => l != "").ToArray();
         }
 
         // Sells the hammer and two bulbs, pays 25,000 in cash and invoices, with the invoice printed on the printer
