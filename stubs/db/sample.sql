@@ -229,13 +229,14 @@ INSERT INTO WMS_TASAS_CAMBIO (MONEDA, FECHA, FACTOR, CREADO_POR, CREADO_EL) VALU
   (2, TRUNC(SYSDATE) - INTERVAL '2' DAY, 505, 'SUPERVISOR', SYSDATE), (2, TRUNC(SYSDATE) - INTERVAL '1' DAY, 510, 'SUPERVISOR', SYSDATE);
 
 -- POS (3): the donation product (parameter SADO, no stock) and the Credi-E customer (parameter SCCE) an order can be
--- linked to; the cashier's donation module and the beneficiary of the donated change.
+-- linked to; the cashier's donation module, the payment screen's "Donar vuelto" (MODV) and the beneficiary of the
+-- donated change.
 INSERT IGNORE INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, UNIDAD_INVENTARIO, LLEVA_INVENTARIO, MONEDA_PRECIO_BASE, PRECIO_BASE)
 VALUES (1095, 'DONA', 'Donación', 'UN', 'N', 1, 0);
 INSERT IGNORE INTO WMS_SOCIOS (SOCIO, SOCIO_ALTERNO, NIT, NOMBRE, CLIENTE, ACTIVO, EMPRESA, MONEDA)
 VALUES (90, 'CREDIE', '3-101-999999', 'Cliente Credi-E', 'X', 'X', 1, 1);
 INSERT IGNORE INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
-  ('SADO', 'DONA', 'Producto de las donaciones'), ('SCCE', '90', 'Socio Credi-E');
+  ('SADO', 'DONA', 'Producto de las donaciones'), ('SCCE', '90', 'Socio Credi-E'), ('MODV', 'X', 'Donar el vuelto');
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Donacion', 'CAJA');
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('BENEFICIARIOS DONACION', '1', 'Hogar de Ancianos San José');
 -- A hammer bought a month ago (invoice H-1 of María López) with its warranty 1001 (serial MRT-0001), and what the
