@@ -25,7 +25,8 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM WMS_SOCIOS WHERE SOCIO BETWEEN 97501 AND 97509",
                  "DELETE FROM WMS_SOCIOS_X_CLASIFICACION WHERE SOCIO BETWEEN 97501 AND 97509 OR CLASIFICACION BETWEEN 97510 AND 97512",
                  "DELETE FROM WMS_CLASIFICACIONES WHERE CLASIFICACION BETWEEN 97510 AND 97512",
-                 "DELETE FROM WMS_SKUS WHERE SKU = 97501",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 97501 AND 97502",
+                 "DELETE FROM WMS_SKUS_X_CLASIFICACION WHERE CLASIFICACION BETWEEN 97510 AND 97512",
                  "DELETE FROM WMS_DOCUMENTOS WHERE DOCUMENTO = 97509",
                  "DELETE FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = 97509",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER = 'CSS1'",
@@ -40,7 +41,9 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_SOCIOS (SOCIO, SOCIO_ALTERNO, NIT, NOMBRE, CLIENTE) VALUES (97502, 'C1BUS', 'C1-0003', 'Cliente Buscado C1', 'X')",
                  "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SITUACION, SOCIO, SERIE, NO_DOCUMENTO, FECHA_EMISION) VALUES (97509, 'F', 3, 97502, 'C1', 9, SYSDATE)",
                  "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD) VALUES (97509, 1, 97501, 2)",
-                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (97501, 'C1MART', 'Martillo C1', 1, 4500)",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (97501, 'C1MART', 'Martillo C1', 1, 4500), (97502, 'C1FOCO', 'Foco C1', 1, 1250)",
+                 // the wholesale list has its own price for the hammer only
+                 "INSERT INTO WMS_SKUS_X_CLASIFICACION (SKU, CLASIFICACION, PRECIO, MONEDA_PRECIO) VALUES (97501, 97512, 4050, 1)",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('Q5CAJERO', 'Cajero', 'C1', 'c1', 'X')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('Q5CAJERO', 'Q5CAJA')",
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'Q5CAJA'), ('TDA_Payments', 'Q5CAJA'), ('TDA_Customer', 'Q5CAJA'), ('TDA_NewCustomer', 'Q5CAJA'), ('TDA_AlterCustomer', 'Q5CAJA')");
@@ -148,6 +151,22 @@ namespace RallaTor.Tests.Tienda
                 Assert.Equal(new[] { "C1-0002|Cliente Mayoreo C1|C1MAY", "C1-0003|Cliente Buscado C1|C1BUS", "1 líneas" }, vistos);
                 Assert.Empty(box.Shown);
                 Assert.Equal(97502m, Convert.ToDecimal(Scalar("SELECT SOCIO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + pos.Order)));
+            }
+            finally { pos.Dispose(); }
+        }
+
+        [Fact]
+        public void F3_ACustomerWithAPriceList_TheLinesAddedTakeItsPrices_TheBasePriceWhereItHasNone()
+        {
+            frmMainPOS pos = Pos();
+            try
+            {
+                using (Timer t = Answer<FrmDatosProducto>(d => { Nit(d, "C1-0002"); Call(d, "FrmDatosProducto_KeyDown", d, new KeyEventArgs(Keys.F12)); }))
+                    Key(pos, Keys.F3);
+                Type(pos, "C1MART");
+                Type(pos, "C1FOCO");
+                Assert.Equal(new[] { "C1MART:4050", "C1FOCO:1250" }, pos.DsPedido.TDA_DETALLE_PEDIDO.Cast<DsPDV.TDA_DETALLE_PEDIDORow>()
+                    .Select(r => r.SKU_ALTERNO + ":" + r.PRECIO_UNITARIO.ToString("0")));
             }
             finally { pos.Dispose(); }
         }

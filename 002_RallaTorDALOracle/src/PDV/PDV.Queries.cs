@@ -46,13 +46,19 @@ namespace RallaTor.DAL.Oracle.PDV
             LoadMonederoQueries();
             LoadVouchersQueries();
             //******* Consola de precios (frmPricesConsole) ***********
-            // Producto por código o código de barras, con su precio en moneda base y alterna.
+            // Producto por código o código de barras, con su precio en moneda base y alterna: el de la lista de precios
+            // del cliente (catálogo CSS1), o su precio base donde la lista no tiene.
             base.QueryMap.Add("GetSkus", @"
 			SELECT SKU, SKU_ALTERNO, DESCRIPCION, DESCRIPCION_LARGA, PRECIO_BASE,
 			       ROUND(wms_f_equivalencia('M', wms_f_moneda_base, wms_f_moneda_alterna, PRECIO_BASE), 2) PRECIO_BASE_ALTERNA
 			FROM  (SELECT SKU, SKU_ALTERNO, DESCRIPCION, DESCRIPCION_LARGA,
-			              wms_f_precio_moneda_base(PRECIO_BASE, MONEDA_PRECIO_BASE) PRECIO_BASE
-			       FROM   WMS_SKUS
+			              NVL((SELECT wms_f_precio_moneda_base(x.PRECIO, NVL(x.MONEDA_PRECIO, k.MONEDA_PRECIO_BASE))
+			                   FROM   WMS_SKUS_X_CLASIFICACION x
+			                   WHERE  x.SKU = k.SKU
+			                   AND    x.CLASIFICACION = (SELECT MIN(CLASIFICACION) FROM WMS_SOCIOS_X_CLASIFICACION c
+			                                             WHERE c.SOCIO = &&SOCIO&& AND c.CATALOGO = TO_NUMBER(CG_F_PARAMETER_VALUE('CSS1')))),
+			                  wms_f_precio_moneda_base(PRECIO_BASE, MONEDA_PRECIO_BASE)) PRECIO_BASE
+			       FROM   WMS_SKUS k
 			       WHERE  SKU_ALTERNO = '&&SKU_ALTERNO&&' OR CODIGO_BARRAS = '&&SKU_ALTERNO&&') s");
 
             base.QueryMap.Add("DsPDV.EXISTENCIA_TIENDAS", @"
