@@ -33,9 +33,16 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM WMS_SOCIOS WHERE SOCIO = 99211",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD) VALUES ('W1CAJERO', 'Cajero', 'W1', 'w1')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('W1CAJERO', 'W1CAJA')",
-                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_Payments', 'W1CAJA'), ('TDA_PagosAnticipados', 'W1CAJA'), " +
+                 "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'W1CAJA'), ('TDA_Payments', 'W1CAJA'), ('TDA_PagosAnticipados', 'W1CAJA'), " +
                  "('TDA_CobroFacturas', 'W1CAJA'), ('TDA_Consolidacion', 'W1CAJA'), ('TDA_NotasdeCredito', 'W1CAJA')",
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE, CREDITO, DESCUENTO_PRONTO_PAGO) VALUES (99211, 'W1-NIT', 'Cliente W1', 'X', 'S', 2)",
+                 // a drill whose classification issues a warranty
+                 "DELETE FROM WMS_SKUS WHERE SKU = 99211",
+                 "DELETE FROM WMS_SKUS_X_CLASIFICACION WHERE SKU = 99211",
+                 "DELETE FROM WMS_GARANTIAS_X_CLASIFICACION WHERE CLASIFICACION = 99211",
+                 "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE) VALUES (99211, 'W1TALADRO', 'Taladro W1', 1, 25000)",
+                 "INSERT INTO WMS_SKUS_X_CLASIFICACION (SKU, CLASIFICACION) VALUES (99211, 99211)",
+                 "INSERT INTO WMS_GARANTIAS_X_CLASIFICACION (CLASIFICACION, TIPO_IMPRESION, IMPRESORA) VALUES (99211, '0', 'Ticket')",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MOBA', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MOBA')",
                  "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN IN ('TIPO NOTA CREDITO', 'DOCUMENTOS TIENDA') AND RV_LOW_VALUE IN ('91', 'NC')",
                  "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES " +
@@ -167,6 +174,38 @@ namespace RallaTor.Tests.Tienda
                 pga.Init(Socio);
                 Assert.Equal(anticipo["DOCUMENTO"], typeof(ctlPagosAnticipados).GetField("rowANTICIPO", Any).GetValue(pga) is DevExpress.XtraVerticalGrid.Rows.EditorRow r ? r.Properties.Value : null);
             }
+        }
+
+        [Fact]
+        public void F7_AfterTheSaleScreenVoidedItsOrder_TheAdvanceIssuesNoWarrantyForIt()
+        {
+            frmMainPOS pos = PantallaPos.Pos();
+            Program.FrmLogin = new frmLogin();
+            try
+            {
+                PantallaPos.Type(pos, "W1TALADRO");
+                decimal pedido = pos.Order;
+                PantallaPos.Key(pos, Keys.Escape);  // "Sí": the order is voided
+                bool garantias = false;
+                var pasos = new Dictionary<Type, Action<Form>>
+                {
+                    [typeof(frmPagosAnticipados)] = f =>
+                    {
+                        frmPagosAnticipados a = (frmPagosAnticipados)f;
+                        a.Cliente(Socio, "Cliente W1");
+                        a.txtMonto.EditValue = 15000m;
+                        a.Cobrar();
+                        a.DialogResult = DialogResult.Cancel;
+                    },
+                    [typeof(frmPayments)] = PagarEnEfectivo,
+                    [typeof(frmGarantias)] = f => { garantias = true; ((IButtonControl)f.AcceptButton).PerformClick(); },
+                };
+                using (new OnModal(pasos))
+                    Modulo("PagosAnticipados");
+                Assert.False(garantias);
+                Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT COUNT(1) FROM WMS_GARANTIAS WHERE DOCUMENTO = " + pedido)));
+            }
+            finally { Program.FrmLogin.Dispose(); pos.Dispose(); }
         }
 
         [Fact]

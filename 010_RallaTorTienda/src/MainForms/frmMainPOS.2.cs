@@ -218,7 +218,7 @@ namespace RallaTor.Tienda.MainForms
                 {
                     // Coupons are removed first. Then the document is set to situation 11, its
                     // vouchers are voided and the cancellation warranty is issued, all keyed on
-                    // the same document.
+                    // the same document; the voided order is then no longer this screen's.
                     QueryParams qc = new QueryParams();
                     qc.AddReplaceParam("pDocumento", Order.ToString());
                     CApp.bll.ExecuteSql("ElimCupon", qc, "PDV");
@@ -230,6 +230,7 @@ namespace RallaTor.Tienda.MainForms
 
                     CApp.bll.ExecuteSql("AnularValesxPedido", qp, "PDV");
                     CApp.bll.ExecuteSql("EmitirGarantiaXAnulacion", qp, "PDV");
+                    DsPedido.Clear();
 
                     pos.ctlAddSkus1.Total = string.Empty;
 
