@@ -90,7 +90,8 @@ namespace Impresion.DsFormatosTableAdapters
     {
         const string Documento = " FROM WMS_DOCUMENTOS d WHERE d.DOCUMENTO = :DOCUMENTO";
         const string Socio = " FROM WMS_DOCUMENTOS d, WMS_SOCIOS s WHERE d.DOCUMENTO = :DOCUMENTO AND s.SOCIO = d.SOCIO";
-        const string Padre = " FROM WMS_DOCUMENTOS d, WMS_DOCUMENTOS f WHERE d.DOCUMENTO = :DOCUMENTO AND f.DOCUMENTO = d.DOCUMENTO_PADRE";
+        // The invoice of a credit note: a refund's note names it as second parent (its first is the return order).
+        const string Padre = " FROM WMS_DOCUMENTOS d, WMS_DOCUMENTOS f WHERE d.DOCUMENTO = :DOCUMENTO AND f.DOCUMENTO = NVL(d.DOCUMENTO_PADRE2, d.DOCUMENTO_PADRE)";
         const string Talonario = " FROM WMS_DOCUMENTOS d, WMS_TALONARIOS t WHERE d.DOCUMENTO = :DOCUMENTO AND t.CAJA = d.CAJA";
         const string Lineas = " FROM WMS_SKUS_X_DOCUMENTO l, WMS_SKUS k WHERE l.DOCUMENTO = :DOCUMENTO AND k.SKU = l.SKU";
         const string Linea = Lineas + " AND l.LINEA = :LINEA";
@@ -249,7 +250,8 @@ namespace Impresion.DsFormatosTableAdapters
             return Doc(dt, "u.NOMBRES || ' ' || u.APELLIDOS COLUMNA1", " FROM WMS_DOCUMENTOS d, WMS_JORNADAS j, WMS_USUARIOS u" +
                 " WHERE d.DOCUMENTO = :DOCUMENTO AND j.JORNADA = d.JORNADA AND u.USUARIO = j.USUARIO", llave1);
         }
-        public int FillTipoDevolucion(T dt, long llave1) { return Doc(dt, "CG_F_CODE_MEANING('MOTIVO DEVOLUCION', d.MOTIVO_DEVOLUCION) COLUMNA1", Documento, llave1); }
+        // The reason of a credit note: a refund's (D) is a return's reason, an Alt+F3 note's (N) a credit note's.
+        public int FillTipoDevolucion(T dt, long llave1) { return Doc(dt, "CG_F_CODE_MEANING(DECODE(d.TIPO_DOCUMENTO, 'N', 'TIPO NOTA CREDITO', 'MOTIVO DEVOLUCION POS'), d.MOTIVO_DEVOLUCION) COLUMNA1", Documento, llave1); }
         // The invoice a credit note returns, and its date.
         public int FillFacturaNotaCredito(T dt, long llave1) { return Doc(dt, "f.SERIE || '-' || f.NO_DOCUMENTO COLUMNA1", Padre, llave1); }
         public int FillFechaFacturaNC(T dt, long llave1) { return Doc(dt, "TO_CHAR(f.FECHA_EMISION, 'DD/MM/YYYY') COLUMNA1", Padre, llave1); }

@@ -15,7 +15,7 @@ using static RallaTor.Tests.Data.Database;
 namespace RallaTor.Tests.Tienda
 {
     // Returns (POS F7, then the product: dlgRefundInvoice) of goods sold and invoiced through frmPayments, settled
-    // with F12 (dlgRefundType): in cash, with a voucher (frmCoupons, printed in its
+    // with F12 (dlgRefundType): in cash (its credit note printed in format 985), with a voucher (frmCoupons, printed in its
     // voucher format 984), as credit to an invoice on credit (98410); and the mistakes the return dialog refuses.
     // Its own cashier, product, till book and shift.
     public class DevolucionTests : ScreenTest
@@ -29,8 +29,8 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM WMS_INVENTARIOS WHERE SKU BETWEEN 98401 AND 98402",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('DVFD', 'PVCF')",
                  "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'VA'",
-                 "DELETE FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 984",
-                 "DELETE FROM PAR_COLUMNAS_FORMATO WHERE IMPRESION = 984",
+                 "DELETE FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION IN (984, 985)",
+                 "DELETE FROM PAR_COLUMNAS_FORMATO WHERE IMPRESION IN (984, 985)",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD, VENDEDOR) VALUES ('R1CAJERO', 'Cajero', 'R1', 'r1', 'X')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('R1CAJERO', 'R1CAJA')",
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'R1CAJA'), ('TDA_Payments', 'R1CAJA'), " +
@@ -45,6 +45,13 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO, TAMAÑO, TIPO_LETRA, ALINEACIONE, ANCHOE, TAMAÑOE, TIPO_LETRAE) " +
                  "SELECT 984, SECUENCIA, 1, 1, 200, CASE VARIABLE WHEN 30 THEN 'Vale No. ' WHEN 31 THEN 'A nombre de: ' WHEN 34 THEN 'Monto: ' END, 8, " +
                  "'Courier New', 1, 200, 8, 'Courier New' FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 984",
+                 // the credit note: the invoice it refunds and the return's reason (one the dialog offers)
+                 "INSERT INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ALINEACION) VALUES " +
+                 "(985, 1, 1, 'NOTA R1', 'Courier New', 8, 3), (985, 2, 829, NULL, 'Courier New', 8, 3), (985, 3, 824, NULL, 'Courier New', 8, 3)",
+                 "INSERT INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO, TAMAÑO, TIPO_LETRA, ALINEACIONE, ANCHOE, TAMAÑOE, TIPO_LETRAE) " +
+                 "SELECT 985, SECUENCIA, 1, 1, 200, CASE VARIABLE WHEN 829 THEN 'Factura: ' WHEN 824 THEN 'Motivo: ' END, 8, " +
+                 "'Courier New', 1, 200, 8, 'Courier New' FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 985",
+                 "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES ('MOTIVO DEVOLUCION POS', '84', 'No era lo que buscaba R1')",
                  // returns within 30 days; vouchers also for the final consumer
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('DVFD', '30'), ('PVCF', 'S')",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT p, v FROM (SELECT 'MOBA' p, '1' v UNION ALL SELECT 'MDSE', 'NO' UNION ALL SELECT 'UMDG', 'X') t " +
@@ -169,6 +176,35 @@ namespace RallaTor.Tests.Tienda
             }
             finally
             {
+                pos.Dispose();
+            }
+        }
+
+        [Fact]
+        public void F12_Cash_TheCreditNotePrintsTheInvoiceItRefundsAndTheReasonChosen()
+        {
+            Exec("DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'NC'",
+                 "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES " +
+                 "('DOCUMENTOS TIENDA', 'NC', 'Nota de crédito', 1, 2, 'Ticket', '985')");
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            try
+            {
+                string factura = Vender(pos, "R1FOCO", 1);
+                Assert.True(Devolver(pos, "R1FOCO", d =>
+                {
+                    Factura(d, factura);
+                    ((DevExpress.XtraVerticalGrid.Rows.EditorRow)typeof(dlgRefundInvoice).GetField("rowMotivo", Any).GetValue(d)).Properties.Value = "84";
+                    Call(d, "btnAceptar_Click", null, null);
+                }));
+                string[] impresos = System.IO.Directory.GetFiles(TicketTests.PrintedDir, "TICKET-*.txt");
+                using (On<dlgRefundType>(d => Call(d, "dlgRefundType_KeyDown", d, new KeyEventArgs(Keys.F10))))
+                    Key(pos, Keys.F12);
+
+                Assert.Equal(new[] { "NOTA R1", "Factura: " + factura.Replace('|', '-'), "Motivo: No era lo que buscaba R1" }, TicketTests.Printed(impresos, "NOTA R1"));
+            }
+            finally
+            {
+                Exec("DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'NC'");
                 pos.Dispose();
             }
         }
