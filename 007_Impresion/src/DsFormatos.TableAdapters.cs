@@ -224,7 +224,7 @@ namespace Impresion.DsFormatosTableAdapters
         }
         public int FillTotalFactura(T dt, long llave1) { return FillTotalCuenta(dt, llave1); }
         public int FillNoOrden(T dt, long llave1) { return Doc(dt, "d.DOCUMENTO_PADRE COLUMNA1", Documento, llave1); }
-        public int FillPagadoRecibo(T dt, long llave1) { return Doc(dt, "ROUND(SUM(NVL(p.PAGADO, p.VALOR)), 2) COLUMNA1", PagosRecibo, llave1); }
+        public int FillPagadoRecibo(T dt, long llave1) { return Doc(dt, "ROUND(SUM(NVL(p.PAGADO, p.VALOR)), 2) COLUMNA1", PagosRecibo + " HAVING COUNT(1) > 0", llave1); }
         public int FillFechaDocumento(T dt, long llave1) { return Doc(dt, "TO_CHAR(d.FECHA_EMISION, 'DD/MM/YYYY HH24:MI') COLUMNA1", Documento, llave1); }
         public int FillSubtotalFac(T dt, long llave1) { return FillSubtotal(dt, llave1); }
         public int FillDescuentoFac(T dt, long llave1) { return FillDescuento(dt, llave1); }
@@ -234,10 +234,11 @@ namespace Impresion.DsFormatosTableAdapters
             return Doc(dt, "ROUND(SUM(NVL(l.DESCUENTO, 0)) / (1 + NVL(MAX(d.PCT_IMPUESTO), 0) / 100), 2) COLUMNA1",
                 " FROM WMS_DOCUMENTOS d, WMS_SKUS_X_DOCUMENTO l WHERE d.DOCUMENTO = :DOCUMENTO AND l.DOCUMENTO = d.DOCUMENTO", llave1);
         }
-        public int FillFactura(T dt, long llave1) { return Doc(dt, "d.SERIE || '-' || d.NO_DOCUMENTO COLUMNA1", Documento, llave1); }
+        // The document's series and number (a receipt without them: its document).
+        public int FillFactura(T dt, long llave1) { return Doc(dt, "TRIM(LEADING '-' FROM d.SERIE || '-' || NVL(d.NO_DOCUMENTO, d.DOCUMENTO)) COLUMNA1", Documento, llave1); }
         public int FillDetallePago(T dt, long llave1) { return Fill(dt, Pago + PagosFactura + " ORDER BY p.DOCUMENTO, p.LINEA", "DOCUMENTO", llave1); }
         public int FillDetallePagoRecibo(T dt, long llave1) { return Fill(dt, Pago + PagosRecibo + " ORDER BY p.LINEA", "DOCUMENTO", llave1); }
-        public int FillVueltoRecibo(T dt, long llave1) { return Fill(dt, Vuelto + PagosRecibo, "DOCUMENTO", llave1); }
+        public int FillVueltoRecibo(T dt, long llave1) { return Fill(dt, Vuelto + PagosRecibo + " HAVING COUNT(1) > 0", "DOCUMENTO", llave1); }
         public int FillMensajeDonacion(T dt, long llave1) { return Fill(dt, Donacion + PagosFactura + " HAVING SUM(p.DONADO) > 0", "DOCUMENTO", llave1); }
         public int FillMensajeDonacionRecibo(T dt, long llave1) { return Fill(dt, Donacion + PagosRecibo + " HAVING SUM(p.DONADO) > 0", "DOCUMENTO", llave1); }
         // The customer's loyalty points.

@@ -119,9 +119,9 @@ INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
 -- ALINEACION 1 label and value side by side, 2 a table under its headers (ATRIBUTOS Ch), 3 label and value in one
 -- column; each line's columns PAR_COLUMNAS_FORMATO: alignment 1 left 2 centre 3 right, widths in the unit Mono's
 -- System.Drawing lays the page out in (points: libgdiplus leaves out the code's millimetre page unit); a line with
--- LINEA_PADRE prints under each row of that line): 1 the invoice ticket, 2 the voucher, 3 the credit note given
--- to the customer. The voucher (CPN) prints as a ticket on the printer Ticket; the till's invoice book carries its
--- authorization.
+-- LINEA_PADRE prints under each row of that line): 1 the invoice ticket (with the change donated), 2 the voucher, 3 the
+-- credit note given to the customer, 5 the receipt (the invoices it pays, its payments, paid, change, change donated).
+-- The voucher (CPN) prints as a ticket on the printer Ticket; the till's invoice book carries its authorization.
 INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, ALINEACION, ATRIBUTOS, LINEA_PADRE) VALUES
   (1, 10, 1, 'Comercial de Ejemplo S.A.', 3, NULL, NULL), (1, 20, 1, 'Avenida Central 100', 3, NULL, NULL),
   (1, 25, 1, 'Tel. 2222-0000', 3, NULL, NULL),
@@ -130,7 +130,7 @@ INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALO
   (1, 90, 804, NULL, 3, NULL, NULL), (1, 100, 803, NULL, 3, NULL, NULL), (1, 110, 9, NULL, 3, NULL, NULL),
   (1, 120, 810, NULL, 2, 'Ch', NULL), (1, 125, 817, NULL, 3, NULL, 120), (1, 130, 9, NULL, 3, NULL, NULL),
   (1, 140, 807, NULL, 3, NULL, NULL), (1, 150, 808, NULL, 3, NULL, NULL), (1, 160, 809, NULL, 3, NULL, NULL),
-  (1, 170, 814, NULL, 2, NULL, NULL), (1, 180, 2, NULL, 3, NULL, NULL), (1, 190, 10, NULL, 3, NULL, NULL),
+  (1, 170, 814, NULL, 2, NULL, NULL), (1, 180, 2, NULL, 3, NULL, NULL), (1, 185, 820, NULL, 3, NULL, NULL), (1, 190, 10, NULL, 3, NULL, NULL),
   (1, 200, 1, '¡Gracias por su compra!', 3, NULL, NULL),
   (2, 10, 1, 'Comercial de Ejemplo S.A.', 3, NULL, NULL), (2, 20, 1, 'VALE', 3, NULL, NULL), (2, 30, 30, NULL, 3, NULL, NULL),
   (2, 40, 33, NULL, 3, NULL, NULL), (2, 50, 31, NULL, 3, NULL, NULL), (2, 60, 34, NULL, 3, NULL, NULL),
@@ -138,25 +138,32 @@ INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALO
   (3, 10, 1, 'Comercial de Ejemplo S.A.', 3, NULL, NULL), (3, 20, 1, 'NOTA DE CRÉDITO', 3, NULL, NULL), (3, 30, 813, NULL, 3, NULL, NULL),
   (3, 40, 829, NULL, 3, NULL, NULL), (3, 50, 802, NULL, 3, NULL, NULL), (3, 60, 804, NULL, 3, NULL, NULL),
   (3, 70, 824, NULL, 3, NULL, NULL), (3, 80, 9, NULL, 3, NULL, NULL), (3, 90, 810, NULL, 2, 'Ch', NULL),
-  (3, 100, 9, NULL, 3, NULL, NULL), (3, 110, 809, NULL, 3, NULL, NULL), (3, 120, 846, NULL, 3, NULL, NULL);
+  (3, 100, 9, NULL, 3, NULL, NULL), (3, 110, 809, NULL, 3, NULL, NULL), (3, 120, 846, NULL, 3, NULL, NULL),
+  (5, 10, 1, 'Comercial de Ejemplo S.A.', 3, NULL, NULL), (5, 20, 1, 'RECIBO', 3, NULL, NULL), (5, 30, 813, NULL, 3, NULL, NULL),
+  (5, 40, 802, NULL, 3, NULL, NULL), (5, 50, 819, NULL, 3, NULL, NULL), (5, 60, 804, NULL, 3, NULL, NULL), (5, 70, 803, NULL, 3, NULL, NULL),
+  (5, 80, 9, NULL, 3, NULL, NULL), (5, 90, 835, NULL, 2, 'Ch', NULL), (5, 100, 809, NULL, 3, NULL, NULL), (5, 110, 825, NULL, 2, NULL, NULL),
+  (5, 120, 826, NULL, 3, NULL, NULL), (5, 130, 827, NULL, 3, NULL, NULL), (5, 140, 828, NULL, 3, NULL, NULL);
 -- One column 200 points wide (70 mm; the label in ENCABEZADO), then the tables' columns: quantity, product, price, amount;
--- payment type and amount.
+-- payment type and amount; the invoices a receipt pays, and what it pays of each.
 INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO)
-SELECT IMPRESION, SECUENCIA, 1, CASE WHEN VARIABLE IN (1, 801, 847) THEN 2 WHEN VARIABLE IN (2, 807, 808, 809, 811) THEN 3 ELSE 1 END, 200,
-       CASE VARIABLE WHEN 801 THEN 'Autorización: ' WHEN 811 THEN 'Del ' WHEN 813 THEN CASE IMPRESION WHEN 3 THEN 'Nota de crédito: ' ELSE 'Factura: ' END
+SELECT IMPRESION, SECUENCIA, 1, CASE WHEN VARIABLE IN (1, 801, 847) THEN 2 WHEN VARIABLE IN (2, 807, 808, 809, 811, 820, 826, 827, 828) THEN 3 ELSE 1 END, 200,
+       CASE VARIABLE WHEN 801 THEN 'Autorización: ' WHEN 811 THEN 'Del '
+         WHEN 813 THEN CASE IMPRESION WHEN 3 THEN 'Nota de crédito: ' WHEN 5 THEN 'Recibo: ' ELSE 'Factura: ' END
          WHEN 802 THEN 'Fecha: ' WHEN 819 THEN 'Cajero: ' WHEN 804 THEN 'Cliente: ' WHEN 803 THEN 'Cédula: '
          WHEN 817 THEN '      Descuento: -' WHEN 807 THEN 'Subtotal: ' WHEN 808 THEN 'Descuentos: ' WHEN 809 THEN 'TOTAL: '
          WHEN 2 THEN 'Vuelto: ' WHEN 30 THEN 'Vale No. ' WHEN 33 THEN 'Emitido: ' WHEN 31 THEN 'A nombre de: ' WHEN 34 THEN 'Monto: '
-         WHEN 32 THEN 'Vence: ' WHEN 829 THEN 'Factura: ' WHEN 824 THEN 'Motivo: ' END
-  FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION IN (1, 2, 3) AND VARIABLE NOT IN (810, 814);
+         WHEN 32 THEN 'Vence: ' WHEN 829 THEN 'Factura: ' WHEN 824 THEN 'Motivo: ' WHEN 826 THEN 'Pagado: ' WHEN 827 THEN 'Vuelto: '
+         WHEN 820 THEN 'Vuelto donado: ' WHEN 828 THEN 'Vuelto donado: ' END
+  FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION IN (1, 2, 3, 5) AND VARIABLE NOT IN (810, 814, 825, 835);
 INSERT IGNORE INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO) VALUES
   (1, 40, 2, 1, 100, ' al '), (1, 120, 1, 1, 32, 'Cant'), (1, 120, 2, 1, 66, 'Producto'), (1, 120, 3, 3, 51, 'Precio'),
   (1, 120, 4, 3, 51, 'Importe'), (1, 170, 1, 1, 110, NULL), (1, 170, 2, 3, 90, NULL),
-  (3, 90, 1, 1, 32, 'Cant'), (3, 90, 2, 1, 66, 'Producto'), (3, 90, 3, 3, 51, 'Precio'), (3, 90, 4, 3, 51, 'Importe');
+  (3, 90, 1, 1, 32, 'Cant'), (3, 90, 2, 1, 66, 'Producto'), (3, 90, 3, 3, 51, 'Precio'), (3, 90, 4, 3, 51, 'Importe'),
+  (5, 90, 1, 1, 110, 'Factura'), (5, 90, 2, 3, 90, 'Abono'), (5, 110, 1, 1, 110, NULL), (5, 110, 2, 3, 90, NULL);
 UPDATE PAR_COLUMNAS_FORMATO SET ANCHO = 100 WHERE IMPRESION = 1 AND SECUENCIA = 40 AND COLUMNA = 1;
-UPDATE PAR_FORMATO_IMPRESIONES SET TIPO_LETRA = 'Courier New', TAMAÑO = 8 WHERE IMPRESION IN (1, 2, 3);
+UPDATE PAR_FORMATO_IMPRESIONES SET TIPO_LETRA = 'Courier New', TAMAÑO = 8 WHERE IMPRESION IN (1, 2, 3, 5);
 UPDATE PAR_COLUMNAS_FORMATO SET ALINEACIONE = ALINEACION, ANCHOE = ANCHO, TIPO_LETRA = 'Courier New', TAMAÑO = 8,
-       TIPO_LETRAE = 'Courier New', TAMAÑOE = 8 WHERE IMPRESION IN (1, 2, 3);
+       TIPO_LETRAE = 'Courier New', TAMAÑOE = 8 WHERE IMPRESION IN (1, 2, 3, 5);
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES
   ('DOCUMENTOS TIENDA', 'CPN', 'Vale', 1, 2, 'Ticket', '2');
 UPDATE WMS_TALONARIOS SET RESOLUCION = 'DGT-R-033-2019', FECHA_RESOLUCION = TO_DATE('01/07/2019', 'DD/MM/YYYY') WHERE CAJA = 1;
@@ -292,7 +299,7 @@ INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPN
 INSERT IGNORE INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_RecEfectivoEmpresa', 'CAJA'), ('TDA_ConsultaEfectivoEmpresa', 'CAJA');
 
 -- Anticipos, Cobro de Facturas, Consolidación, Notas de Crédito (login F7, F8, Alt+F1, Alt+F3): a customer on credit
--- with two open invoices of the till's book; receipts printed as tickets (RP); the reasons of a credit note.
+-- with two open invoices of the till's book; receipts printed as tickets in their format 5 (RP); the reasons of a credit note.
 INSERT IGNORE INTO WMS_SOCIOS (SOCIO, SOCIO_ALTERNO, NIT, NOMBRE, CLIENTE, CREDITO, LIMITE_CREDITO, DESCUENTO_PRONTO_PAGO,
                                ACTIVO, EMPRESA, MONEDA) VALUES
   (21, 'C0021', '3-101-212121', 'Ferretería El Clavo', 'X', 'S', 500000, 2, 'X', 1, 1);
@@ -308,7 +315,7 @@ SELECT DOCUMENTO, 1, CASE NO_DOCUMENTO WHEN '9001' THEN 1004 ELSE 1008 END, CASE
 FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND SERIE = 'A' AND NO_DOCUMENTO IN ('9001', '9002');
 UPDATE WMS_INVENTARIOS SET EXISTENCIA = EXISTENCIA - CASE SKU WHEN 1004 THEN 4 ELSE 12 END WHERE BODEGA = 1 AND SKU IN (1004, 1008);
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES
-  ('DOCUMENTOS TIENDA', 'RP', 'Recibo', 1, 2, 'Ticket', '1'), ('DOCUMENTOS TIENDA', 'NC', 'Nota de crédito', 1, 2, 'Ticket', '3'),
+  ('DOCUMENTOS TIENDA', 'RP', 'Recibo', 1, 2, 'Ticket', '5'), ('DOCUMENTOS TIENDA', 'NC', 'Nota de crédito', 1, 2, 'Ticket', '3'),
   ('TIPO NOTA CREDITO', '1', 'Precio mal cobrado', NULL, NULL, NULL, NULL), ('TIPO NOTA CREDITO', '2', 'Descuento posterior', NULL, NULL, NULL, NULL),
   ('TIPO NOTA CREDITO', '3', 'Producto dañado', NULL, NULL, NULL, NULL);
 

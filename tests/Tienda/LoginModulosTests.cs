@@ -19,7 +19,7 @@ namespace RallaTor.Tests.Tienda
     // The login's modules F7 Pagos Anticipados, F8 Cobro de Facturas, Alt+F1 Consolidación and Alt+F3 Notas de Crédito,
     // each opened through frmLogin's dispatch (checkSecurity → Action) by a cashier with an open shift, and worked
     // on as the cashier does while it is shown modally. Its own cashier, customer and invoices on credit; the credit note
-    // printed on the ticket printer in its format 921.
+    // printed on the ticket printer in its format 921, the advance's receipt in its format 922.
     public class LoginModulosTests : ScreenTest
     {
         const decimal Socio = 99211;
@@ -48,6 +48,14 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO, TAMAÑO, TIPO_LETRA, ALINEACIONE, ANCHOE, TAMAÑOE, TIPO_LETRAE) " +
                  "SELECT 921, SECUENCIA, 1, 1, 200, CASE VARIABLE WHEN 813 THEN 'Nota de credito: ' WHEN 829 THEN 'Factura: ' WHEN 809 THEN 'TOTAL: ' END, 8, " +
                  "'Courier New', 1, 200, 8, 'Courier New' FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 921",
+                 "DELETE FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 922",
+                 "DELETE FROM PAR_COLUMNAS_FORMATO WHERE IMPRESION = 922",
+                 "INSERT INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, TIPO_LETRA, TAMAÑO, ALINEACION) VALUES " +
+                 "(922, 1, 1, 'RECIBO W1', 'Courier New', 8, 3), (922, 2, 813, NULL, 'Courier New', 8, 3), (922, 3, 802, NULL, 'Courier New', 8, 3), " +
+                 "(922, 4, 804, NULL, 'Courier New', 8, 3), (922, 5, 809, NULL, 'Courier New', 8, 3)",
+                 "INSERT INTO PAR_COLUMNAS_FORMATO (IMPRESION, SECUENCIA, COLUMNA, ALINEACION, ANCHO, ENCABEZADO, TAMAÑO, TIPO_LETRA, ALINEACIONE, ANCHOE, TAMAÑOE, TIPO_LETRAE) " +
+                 "SELECT 922, SECUENCIA, 1, 1, 200, CASE VARIABLE WHEN 813 THEN 'Recibo: ' WHEN 802 THEN 'Fecha: ' WHEN 804 THEN 'Cliente: ' WHEN 809 THEN 'TOTAL: ' END, 8, " +
+                 "'Courier New', 1, 200, 8, 'Courier New' FROM PAR_FORMATO_IMPRESIONES WHERE IMPRESION = 922",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT 'MDSE', 'NO' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = 'MDSE')");
             File.WriteAllText(Database.Dir + "Conexiones.xml", "<Conexiones><Conexion><Nombre>" + Database.Conn
                 + "</Nombre><Descripcion>Pruebas</Descripcion></Conexion><ConexionDefault><Default>" + Database.Conn
@@ -72,6 +80,7 @@ namespace RallaTor.Tests.Tienda
 
         public override void Dispose()
         {
+            Exec("DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'RP'");
             CApp.EventLog = (RallaTor.Controls.LLEventLog)savedApp[0]; CApp.SolutionModule = (string)savedApp[1]; CApp.CreateModules = (bool)savedApp[2];
             base.Dispose();
         }
@@ -167,6 +176,35 @@ namespace RallaTor.Tests.Tienda
                 pga.Init(Socio);
                 Assert.Equal(anticipo["DOCUMENTO"], typeof(ctlPagosAnticipados).GetField("rowANTICIPO", Any).GetValue(pga) is DevExpress.XtraVerticalGrid.Rows.EditorRow r ? r.Properties.Value : null);
             }
+        }
+
+        // The advance's receipt, printed as the store's receipts (RP): what it is, its number and date, the customer, the total.
+        [Fact]
+        public void F7_TheAdvancesReceiptIsPrintedWithItsNumberAndDate()
+        {
+            Exec("INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES " +
+                 "('DOCUMENTOS TIENDA', 'RP', 'Recibo', 1, 2, 'Ticket', '922')");
+            string[] antes = Directory.GetFiles(TicketTests.PrintedDir, "TICKET-*.txt");
+            var pasos = new Dictionary<Type, Action<Form>>
+            {
+                [typeof(frmPagosAnticipados)] = f =>
+                {
+                    frmPagosAnticipados a = (frmPagosAnticipados)f;
+                    a.Cliente(Socio, "Cliente W1");
+                    a.txtMonto.EditValue = 15000m;
+                    a.Cobrar();
+                    a.DialogResult = DialogResult.Cancel;
+                },
+                [typeof(frmPayments)] = PagarEnEfectivo,
+            };
+            using (new OnModal(pasos))
+                Modulo("PagosAnticipados");
+
+            object recibo = Scalar("SELECT DOCUMENTO FROM WMS_DOCUMENTOS WHERE SOCIO = 99211");
+            string fecha = Convert.ToString(Scalar("SELECT TO_CHAR(FECHA_EMISION, 'DD/MM/YYYY HH24:MI') FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + recibo));
+            Assert.StartsWith(DateTime.Today.ToString("dd/MM/yyyy"), fecha);
+            Assert.Equal(new[] { "RECIBO W1", "Recibo: " + recibo, "Fecha: " + fecha, "Cliente: Cliente W1", "TOTAL: 15000.00" },
+                TicketTests.Printed(antes, "RECIBO W1"));
         }
 
         [Fact]

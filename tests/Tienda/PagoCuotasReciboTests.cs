@@ -87,11 +87,11 @@ namespace RallaTor.Tests.Tienda
                 pos = PosOpcionesTests.OpenPos();
             using (pos)
             {
-                Assert.Equal(new[] { "RECIBO HG", "Recibo: -HGEK-1", "TOTAL: 15000.00", "Efectivo 15000.00" },
+                Assert.Equal(new[] { "RECIBO HG", "Recibo: HGEK-1", "TOTAL: 15000.00", "Efectivo 15000.00" },
                     Recibo<FrmPagoCuots>(() => PosOpcionesTests.Key(pos, Keys.Alt | Keys.Q), "1-0234-0567", "HGEK-1", 15000m));
-                Assert.Equal(new[] { "RECIBO HG", "Recibo: -HGIC-2", "TOTAL: 8000.50", "Efectivo 8000.50" },
+                Assert.Equal(new[] { "RECIBO HG", "Recibo: HGIC-2", "TOTAL: 8000.50", "Efectivo 8000.50" },
                     Recibo<RallaTor.Tienda.MainForms.Forms.Instacredit.FrmPagoCuotsI>(() => PosOpcionesTests.Key(pos, Keys.Alt | Keys.I), "1-0987-0654", "HGIC-2", 8000.5m));
-                Assert.Equal(new[] { "RECIBO HG", "Recibo: -HGMC-3", "TOTAL: 2500.00", "Efectivo 2500.00" },
+                Assert.Equal(new[] { "RECIBO HG", "Recibo: HGMC-3", "TOTAL: 2500.00", "Efectivo 2500.00" },
                     Recibo<RallaTor.Tienda.MainForms.Forms.MultiCredits.FrmPagoCuotsM>(() => PosOpcionesTests.Key(pos, Keys.Alt | Keys.M), "1-0555-0444", "HGMC-3", 2500m));
             }
         }
@@ -104,7 +104,7 @@ namespace RallaTor.Tests.Tienda
                 pos = PosOpcionesTests.OpenPos();
             using (pos)
                 // the button's handler, as Alt+V runs it where BEBF shows the button
-                Assert.Equal(new[] { "RECIBO HG", "Recibo: -HGFB-4", "TOTAL: 3200.00" }, Recibo<frmDevolFONABE>(
+                Assert.Equal(new[] { "RECIBO HG", "Recibo: HGFB-4", "TOTAL: 3200.00" }, Recibo<frmDevolFONABE>(
                     () => typeof(frmMainPOS).GetMethod("sbtnDevolFONABE_Click", Any).Invoke(pos, new object[] { null, null }), "1-1111-1111", "HGFB-4", 3200m));
         }
     }

@@ -12,8 +12,8 @@ using Xunit;
 namespace RallaTor.Tests.Tienda
 {
     // Service payments (POS Alt+R, frmPagoServicios): airtime through Alo Prepago, QCarga and the local payment service
-    // (their stand-ins in stubs/Servicios, on port DB_PORT + 1000 as tests/run starts them), the receipt printed through
-    // the store's ticket (format 95 on the printer Ticket), the shift's report, reprint and cash count, and Claro Nicaragua
+    // (their stand-ins in stubs/Servicios, on port DB_PORT + 1000 as tests/run starts them), the receipt printed as the
+    // store's receipts (RP, format 95 on the printer Ticket), the shift's report, reprint and cash count, and Claro Nicaragua
     // top-ups. Its own cashier HCCAJERO and provider settings (ICE 500 to 50,000; Claro through QCarga 1000 or 2000).
     public class RecargasTests : ScreenTest
     {
@@ -60,15 +60,15 @@ namespace RallaTor.Tests.Tienda
         public RecargasTests() : base("HCCAJERO")
         {
             Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'HCCAJERO'",
-                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FA'",
+                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'RP'",
                  "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES " +
-                 "('DOCUMENTOS TIENDA', 'FA', 'Factura', 1, 2, 'Ticket', '95')");
+                 "('DOCUMENTOS TIENDA', 'RP', 'Recibo', 1, 2, 'Ticket', '95')");
         }
 
         public override void Dispose()
         {
             Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'HCCAJERO'",
-                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'FA'");
+                 "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'RP'");
             base.Dispose();
         }
 

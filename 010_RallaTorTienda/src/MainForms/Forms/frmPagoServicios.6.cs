@@ -139,10 +139,10 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
         }
 
-        /// <summary>Prints the receipt of a document in the store's default format.</summary>
+        /// <summary>Prints the receipt of a document as the store's receipts (RP) are printed.</summary>
         private void printInvoice(long documento)
         {
-            frmPayments.printInvoice(documento, null);
+            frmPayments.printReceipt(documento);
         }
 
         /// <summary>Left-pads a number with zeros to the given length: Formato("42", 6) is "000042".</summary>

@@ -342,20 +342,20 @@ namespace RallaTor.Tienda.MainForms.Forms
 			}
 			else
 				DrNew.SALDO = pValue;
-			// The receipt's emission date is set only from the grid. With no grid or a blank date,
-			// it stays null.
+			// The receipt's emission date is taken from the grid. With no grid or a blank date,
+			// the receipt is dated now, as the invoice is.
 			if (df != null)
 			{
 				df.Vgc.PostEditor();
 				df.Vgc.UpdateFocusedRecord();
 				df.Vgc.FocusFirst();
 				if (df.rowEmision.Properties.Value.ObjToStr().Trim() == string.Empty)
-					DrNew.SetFECHA_EMISIONNull();
+					DrNew.FECHA_EMISION = DateTime.Now;
 				else
 					DrNew.FECHA_EMISION = Convert.ToDateTime(df.rowEmision.Properties.Value);
 			}
 			else
-				DrNew.SetFECHA_EMISIONNull();
+				DrNew.FECHA_EMISION = DateTime.Now;
 			DrNew.USUARIO1 = strUserAtendio;
 			DrNew.CREADO_POR = strUserCreo;
 			if (decCaja.HasValue) DrNew.CAJA = decCaja.Value;
