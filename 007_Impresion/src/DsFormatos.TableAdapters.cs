@@ -90,7 +90,8 @@ namespace Impresion.DsFormatosTableAdapters
     {
         const string Documento = " FROM WMS_DOCUMENTOS d WHERE d.DOCUMENTO = :DOCUMENTO";
         const string Socio = " FROM WMS_DOCUMENTOS d, WMS_SOCIOS s WHERE d.DOCUMENTO = :DOCUMENTO AND s.SOCIO = d.SOCIO";
-        const string Padre = " FROM WMS_DOCUMENTOS d, WMS_DOCUMENTOS f WHERE d.DOCUMENTO = :DOCUMENTO AND f.DOCUMENTO = d.DOCUMENTO_PADRE";
+        // The invoice of a credit note: a refund's note names it as second parent (its first is the return order).
+        const string Padre = " FROM WMS_DOCUMENTOS d, WMS_DOCUMENTOS f WHERE d.DOCUMENTO = :DOCUMENTO AND f.DOCUMENTO = NVL(d.DOCUMENTO_PADRE2, d.DOCUMENTO_PADRE)";
         const string Talonario = " FROM WMS_DOCUMENTOS d, WMS_TALONARIOS t WHERE d.DOCUMENTO = :DOCUMENTO AND t.CAJA = d.CAJA";
         const string Lineas = " FROM WMS_SKUS_X_DOCUMENTO l, WMS_SKUS k WHERE l.DOCUMENTO = :DOCUMENTO AND k.SKU = l.SKU";
         const string Linea = Lineas + " AND l.LINEA = :LINEA";
@@ -223,7 +224,7 @@ namespace Impresion.DsFormatosTableAdapters
         }
         public int FillTotalFactura(T dt, long llave1) { return FillTotalCuenta(dt, llave1); }
         public int FillNoOrden(T dt, long llave1) { return Doc(dt, "d.DOCUMENTO_PADRE COLUMNA1", Documento, llave1); }
-        public int FillPagadoRecibo(T dt, long llave1) { return Doc(dt, "ROUND(SUM(NVL(p.PAGADO, p.VALOR)), 2) COLUMNA1", PagosRecibo, llave1); }
+        public int FillPagadoRecibo(T dt, long llave1) { return Doc(dt, "ROUND(SUM(NVL(p.PAGADO, p.VALOR)), 2) COLUMNA1", PagosRecibo + " HAVING COUNT(1) > 0", llave1); }
         public int FillFechaDocumento(T dt, long llave1) { return Doc(dt, "TO_CHAR(d.FECHA_EMISION, 'DD/MM/YYYY HH24:MI') COLUMNA1", Documento, llave1); }
         public int FillSubtotalFac(T dt, long llave1) { return FillSubtotal(dt, llave1); }
         public int FillDescuentoFac(T dt, long llave1) { return FillDescuento(dt, llave1); }
@@ -233,10 +234,11 @@ namespace Impresion.DsFormatosTableAdapters
             return Doc(dt, "ROUND(SUM(NVL(l.DESCUENTO, 0)) / (1 + NVL(MAX(d.PCT_IMPUESTO), 0) / 100), 2) COLUMNA1",
                 " FROM WMS_DOCUMENTOS d, WMS_SKUS_X_DOCUMENTO l WHERE d.DOCUMENTO = :DOCUMENTO AND l.DOCUMENTO = d.DOCUMENTO", llave1);
         }
-        public int FillFactura(T dt, long llave1) { return Doc(dt, "d.SERIE || '-' || d.NO_DOCUMENTO COLUMNA1", Documento, llave1); }
+        // The document's series and number (a receipt without them: its document).
+        public int FillFactura(T dt, long llave1) { return Doc(dt, "TRIM(LEADING '-' FROM d.SERIE || '-' || NVL(d.NO_DOCUMENTO, d.DOCUMENTO)) COLUMNA1", Documento, llave1); }
         public int FillDetallePago(T dt, long llave1) { return Fill(dt, Pago + PagosFactura + " ORDER BY p.DOCUMENTO, p.LINEA", "DOCUMENTO", llave1); }
         public int FillDetallePagoRecibo(T dt, long llave1) { return Fill(dt, Pago + PagosRecibo + " ORDER BY p.LINEA", "DOCUMENTO", llave1); }
-        public int FillVueltoRecibo(T dt, long llave1) { return Fill(dt, Vuelto + PagosRecibo, "DOCUMENTO", llave1); }
+        public int FillVueltoRecibo(T dt, long llave1) { return Fill(dt, Vuelto + PagosRecibo + " HAVING COUNT(1) > 0", "DOCUMENTO", llave1); }
         public int FillMensajeDonacion(T dt, long llave1) { return Fill(dt, Donacion + PagosFactura + " HAVING SUM(p.DONADO) > 0", "DOCUMENTO", llave1); }
         public int FillMensajeDonacionRecibo(T dt, long llave1) { return Fill(dt, Donacion + PagosRecibo + " HAVING SUM(p.DONADO) > 0", "DOCUMENTO", llave1); }
         // The customer's loyalty points.
@@ -249,7 +251,8 @@ namespace Impresion.DsFormatosTableAdapters
             return Doc(dt, "u.NOMBRES || ' ' || u.APELLIDOS COLUMNA1", " FROM WMS_DOCUMENTOS d, WMS_JORNADAS j, WMS_USUARIOS u" +
                 " WHERE d.DOCUMENTO = :DOCUMENTO AND j.JORNADA = d.JORNADA AND u.USUARIO = j.USUARIO", llave1);
         }
-        public int FillTipoDevolucion(T dt, long llave1) { return Doc(dt, "CG_F_CODE_MEANING('MOTIVO DEVOLUCION', d.MOTIVO_DEVOLUCION) COLUMNA1", Documento, llave1); }
+        // The reason of a credit note: a refund's (D) is a return's reason, an Alt+F3 note's (N) a credit note's.
+        public int FillTipoDevolucion(T dt, long llave1) { return Doc(dt, "CG_F_CODE_MEANING(DECODE(d.TIPO_DOCUMENTO, 'N', 'TIPO NOTA CREDITO', 'MOTIVO DEVOLUCION POS'), d.MOTIVO_DEVOLUCION) COLUMNA1", Documento, llave1); }
         // The invoice a credit note returns, and its date.
         public int FillFacturaNotaCredito(T dt, long llave1) { return Doc(dt, "f.SERIE || '-' || f.NO_DOCUMENTO COLUMNA1", Padre, llave1); }
         public int FillFechaFacturaNC(T dt, long llave1) { return Doc(dt, "TO_CHAR(f.FECHA_EMISION, 'DD/MM/YYYY') COLUMNA1", Padre, llave1); }
