@@ -84,17 +84,20 @@ namespace DevExpress.XtraReports.UI
 
         void PrintPage(object sender, PrintPageEventArgs e)
         {
+            // the margins are in hundredths of an inch, as the preview draws; Mono's printer graphics draws in points
+            float k = ((PrintDocument)sender).PrintController.IsPreview ? 1f : 0.72f;
+            var page = new RectangleF(e.MarginBounds.X * k, e.MarginBounds.Y * k, e.MarginBounds.Width * k, e.MarginBounds.Height * k);
             using (var font = new Font(FontFamily.GenericMonospace, 9f))
             {
-                float y = e.MarginBounds.Top, h = font.GetHeight(e.Graphics);
-                while (nextLine < lines.Count && y + h <= e.MarginBounds.Bottom)
+                float y = page.Top, h = font.GetHeight(e.Graphics);
+                while (nextLine < lines.Count && y + h <= page.Bottom)
                 {
                     // a line wider than the page goes on in the next, cut between its values
                     string line = lines[nextLine];
                     int cut = line.Length, space;
-                    while (e.Graphics.MeasureString(line.Substring(0, cut), font).Width > e.MarginBounds.Width && (space = line.LastIndexOf(' ', cut - 1)) > 0) cut = space;
+                    while (e.Graphics.MeasureString(line.Substring(0, cut), font).Width > page.Width && (space = line.LastIndexOf(' ', cut - 1)) > 0) cut = space;
                     if (cut < line.Length) lines[nextLine] = line.Substring(cut).TrimStart(); else nextLine++;
-                    e.Graphics.DrawString(line.Substring(0, cut), font, Brushes.Black, e.MarginBounds.Left, y);
+                    e.Graphics.DrawString(line.Substring(0, cut), font, Brushes.Black, page.Left, y);
                     y += h;
                 }
             }
