@@ -76,7 +76,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new KeyGrid
             {
                 Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 AllowUserToResizeRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
@@ -306,11 +306,30 @@ namespace DevExpress.XtraGrid
 
         internal BaseEdit ActiveEditor { get { return editor; } }
 
+        // The form has the function keys first (KeyPreview), as with the real grid, the row being edited posted as a click
+        // on the form's buttons posts it; Mono's DataGridView keeps from the form the keys its cell's editor takes.
+        sealed class KeyGrid : DataGridView
+        {
+            protected override bool ProcessKeyPreview(ref Message m)
+            {
+                return FunctionKey(m) ? ((GridControl)Parent).ProcessKeyPreview(ref m) : base.ProcessKeyPreview(ref m);
+            }
+        }
+
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            if (FunctionKey(m) && View != null) View.UpdateCurrentRow();
+            return base.ProcessKeyPreview(ref m);
+        }
+
+        static bool FunctionKey(Message m) { Keys key = (Keys)(int)m.WParam; return m.Msg == 0x100 && key >= Keys.F1 && key <= Keys.F24; }
+
         internal void CloseEditor(bool post)
         {
             var ed = editor;
             if (ed == null) return;
             editor = null;
+            if (ed.ContainsFocus) Grid.Focus();  // as the real grid, the focus stays on the grid
             if (post && ed.DoValidate() && !Equals(View.GetRowCellValue(editorRow, editorColumn), ed.EditValue) && View.ValidateEditor(ed))
                 try { View.SetRowCellValue(editorRow, editorColumn, ed.EditValue); } catch (Exception x) when (x is ArgumentException || x is FormatException || x is InvalidCastException) { }
             Grid.Controls.Remove(ed);

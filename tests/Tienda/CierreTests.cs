@@ -157,6 +157,30 @@ namespace RallaTor.Tests.Tienda
             }
         }
 
+        // F12 pressed in the grid while the cash's Monto is being typed: the form has the key (KeyPreview) and saves what was typed.
+        [Fact]
+        public void F12_FromTheGrid_SavesTheAmountBeingTyped()
+        {
+            decimal jornada = ShiftWithASale();
+            using (frmCierreJornada f = new frmCierreJornada())  // as the login's F10
+            {
+                f.Init(null);
+                f.Show();
+                DevExpress.XtraGrid.Views.Grid.GridView v = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1");
+                DataGridView grid = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("Grid", Any).GetValue(Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1"));
+                grid.CurrentCell = grid.Rows[Enumerable.Range(0, v.RowCount).Single(i => Convert.ToDecimal(v.GetRowCellValue(i, "TIPO_PAGO")) == 3)].Cells["colMONTO"];
+                grid.BeginEdit(true);
+                Application.DoEvents();
+                Control monto = ((DevExpress.XtraEditors.TextEdit)v.ActiveEditor).MaskBox;
+                monto.Text = "35000";
+                // F12 as the message loop hands it to the focused control
+                Message m = Message.Create(monto.Handle, 0x100, (IntPtr)Keys.F12, IntPtr.Zero);
+                if (monto.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+                    typeof(Control).GetMethod("WndProc", Any).Invoke(monto, new object[] { m });
+                Assert.Equal(35000m, Convert.ToDecimal(Scalar("SELECT MONTO FROM WMS_PAGOS_X_JORNADA WHERE TIPO_PAGO = 3 AND JORNADA = " + jornada)));
+            }
+        }
+
         [Fact]
         public void ActualizarJornada_OneRowPerType_KeepsTheCount_SystemLeavesOutVoidedAndOtherShifts()
         {
