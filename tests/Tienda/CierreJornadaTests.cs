@@ -135,6 +135,20 @@ namespace RallaTor.Tests.Tienda
         }
 
         [Fact]
+        public void F10_Resumen_TheRowsOfTopUpsAndServicesAndOfFonabeShowTheShiftsAmounts()
+        {
+            decimal doc = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO"));
+            // an airtime top-up of 1,000 (Alt+R) and a FONABE return of 3,200 (Alt+V), as the sale screen records them
+            Exec("INSERT INTO WMS_MOVIMIENTOS_CAJA (TIPO, JORNADA, MONTO) VALUES ('RECARGAS', " + jornada + ", 1000)",
+                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SUBTIPO_DOCUMENTO, JORNADA, CAJA, TOTAL, SITUACION) VALUES (" + doc + ", 'D', 'FB', " + jornada + ", " + Program.Caja + ", 3200, 3)");
+            using (frmCierreJornada f = Cierre())
+            {
+                Assert.Equal(1000m, Convert.ToDecimal(((DevExpress.XtraVerticalGrid.Rows.EditorRow)Field(f, "rowRecargasSerP")).Properties.Value));
+                Assert.Equal(3200m, Convert.ToDecimal(((DevExpress.XtraVerticalGrid.Rows.EditorRow)Field(f, "rowFONABE")).Properties.Value));
+            }
+        }
+
+        [Fact]
         public void Arqueo_TheFocusedTypesDocumentsOfTheShift_AReceiptAsTheInvoiceItPays_VoidedLeftOut()
         {
             decimal anulado = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO"));

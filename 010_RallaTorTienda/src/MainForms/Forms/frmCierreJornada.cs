@@ -446,6 +446,8 @@ namespace RallaTor.Tienda.MainForms.Forms
             // Same expression as the line above, shown in the vertical grid. Both must be kept in
             // step or the saved total and the displayed total will differ.
             rowTotalS.Properties.Value = (EfectivoC - DevEfectivo - FONABE - TotalCH + MontoTarjetas - ApartadosAnu + TotalGft + TotalRecargas + TotalPCredix + TotalCCuota + TotalPCredi);
+            rowFONABE.Properties.Value = FONABE;
+            rowRecargasSerP.Properties.Value = TotalRecargas;
 
             dsArqueos1.JORNADASE.Rows[0]["CrediCuotas"] = TotalCCuota;
             dsArqueos1.JORNADASE.Rows[0]["PagosCredito"] = TotalPCredi;
