@@ -697,11 +697,12 @@ CREATE TABLE WMS_DOCS_MANUALES (
 CREATE VIEW WMS_V_PAGOS_JORNADA AS
 SELECT d.JORNADA, d.CAJA, p.TIPO_PAGO, p.VALOR, d.TIPO_DOCUMENTO, d.SUBTIPO_DOCUMENTO
 FROM WMS_PAGO_DOCUMENTOS p, WMS_DOCUMENTOS d WHERE d.DOCUMENTO = p.DOCUMENTO AND NVL(d.SITUACION, 1) <> 11;
--- the cash taken, less the outside credits' instalments (receipts R of EK, IC, MC: the close counts them apart)
+-- the cash taken, less the outside credits' instalments (receipts R of EK, IC, MC: the close counts them apart);
+-- a row for each shift, 0 for one without payments
 CREATE VIEW WMS_V_EFECTIVO_CAJA AS
-SELECT JORNADA, CAJA, SUM(CASE WHEN TIPO_PAGO = 3 AND NOT (TIPO_DOCUMENTO = 'R' AND NVL(SUBTIPO_DOCUMENTO, ' ') IN ('EK', 'IC', 'MC'))
-                               THEN VALOR ELSE 0 END) EFECTIVO
-FROM WMS_V_PAGOS_JORNADA GROUP BY JORNADA, CAJA;
+SELECT j.JORNADA, j.CAJA, SUM(CASE WHEN TIPO_PAGO = 3 AND NOT (TIPO_DOCUMENTO = 'R' AND NVL(SUBTIPO_DOCUMENTO, ' ') IN ('EK', 'IC', 'MC'))
+                                   THEN VALOR ELSE 0 END) EFECTIVO
+FROM WMS_JORNADAS j LEFT JOIN WMS_V_PAGOS_JORNADA p ON p.JORNADA = j.JORNADA AND p.CAJA = j.CAJA GROUP BY j.JORNADA, j.CAJA;
 DELIMITER //
 -- one row per payment type (domain TIPO PAGO) for the shift, SISTEMA what its documents were paid with
 CREATE PROCEDURE WMS_P_ACTUALIZAR_JORNADA(p_jornada NUMBER) AS

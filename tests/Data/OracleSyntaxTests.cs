@@ -36,6 +36,7 @@ namespace RallaTor.Tests.Data
                 "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_HIGH_VALUE, RV_MEANING, RV_MPNC01) VALUES " +
                 "('TIPO PAGO CIERRE', '1', '1', 'Tarjeta', 1), ('TIPO PAGO CIERRE', '2', '1', 'Tarjeta 2', 2), ('TIPO PAGO CIERRE', '35', '1', 'Tarjeta 3', 3)",
                 "INSERT INTO WMS_PAGOS_X_JORNADA (JORNADA, TIPO_PAGO, MONTO) VALUES (9701, 1, 1000), (9701, 2, 0), (9701, 35, 0)",
+                "INSERT IGNORE INTO WMS_JORNADAS (JORNADA, CAJA) VALUES (9701, 97)",
                 // a sale paid in cash; cash refunds (D/D) to a customer and to nobody; a voided one
                 "INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SUBTIPO_DOCUMENTO, JORNADA, CAJA, SOCIO, TOTAL, SITUACION) VALUES " +
                 "(9701, 'R', NULL, 9701, 97, 1, 5000, 3), (9702, 'D', 'D', 9701, 97, 1, 200, 3), (9703, 'D', 'D', 9701, 97, NULL, 300, 3), " +

@@ -334,7 +334,7 @@ namespace RallaTor.Tests.Tienda
                     PosOpcionesTests.Check();
                 }
                 Assert.Equal(3200m, Convert.ToDecimal(CApp.bll.GetSingleValue("WMS_F_FONABE", Params("JORNADA", jornada.ToString()), "PDV")));
-                Assert.Null(Scalar("SELECT EFECTIVO FROM WMS_V_EFECTIVO_CAJA WHERE JORNADA = " + jornada));
+                Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT EFECTIVO FROM WMS_V_EFECTIVO_CAJA WHERE JORNADA = " + jornada)));
             }
         }
     }
