@@ -17,11 +17,14 @@ namespace RallaTor.Reports.BaseReports
 
 		public XRArqueo() {
 			DataSource = dsArqueos1;
-			// What was counted: the count's cash and what the cashier declared (withdrawals, cards ...); the
-			// difference is that less what the system expects.
+			// What was counted: the count's cash (its lines in colones, every currency at its rate, the shift's one
+			// row taking them all) and what the cashier declared (withdrawals, cards ...); the difference is that
+			// less what the system expects.
 			DataTable jornada = dsArqueos1.JORNADASE;
-			jornada.Columns.Add( "EFECTIVOMB", typeof( decimal ) );
-			jornada.Columns.Add( "CONTADO", typeof( decimal ), "ISNULL(EFECTIVOMB, 0) + ISNULL(CONVERT(TOTAL_USUARIO, 'System.Decimal'), 0)" );
+			jornada.Columns.Add( "CONTEO", typeof( int ), "1" );
+			dsArqueos1.WMS_DETALLE_ARQUEOS.Columns.Add( "CONTEO", typeof( int ), "1" );
+			dsArqueos1.Relations.Add( "CONTEO", jornada.Columns[ "CONTEO" ], dsArqueos1.WMS_DETALLE_ARQUEOS.Columns[ "CONTEO" ], false );
+			jornada.Columns.Add( "CONTADO", typeof( decimal ), "ISNULL(Sum(Child(CONTEO).TOTAL_MB), 0) + ISNULL(CONVERT(TOTAL_USUARIO, 'System.Decimal'), 0)" );
 			jornada.Columns.Add( "DIFERENCIA", typeof( decimal ), "CONTADO - ISNULL(TOTAL_SISTEMA, 0)" );
 			lblTienda = Label( "WMS_V_DATOS_TIENDA.NOMBRE", "{0}", "WMS_V_DATOS_TIENDA.DIRECCION", "{0}", "WMS_V_DATOS_TIENDA.TELEFONOS", "{0}" );
 			lblArqueo = Label( "WMS_ARQUEOS.ARQUEO", "Arqueo {0}", "WMS_ARQUEOS.CREADO_POR", "Usuario {0}", "WMS_ARQUEOS.DESCRIPCION_ESTADO", "Estado {0}" );

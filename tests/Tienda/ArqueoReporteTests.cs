@@ -29,9 +29,10 @@ namespace RallaTor.Tests.Tienda
                  "INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_HIGH_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02) VALUES " +
                  "('TIPO PAGO', '3', NULL, 'Efectivo', NULL, NULL), ('MONEDA', '1', NULL, 'Colones', NULL, NULL), " +
                  "('DENOMINACIONES ARQUEO', '1', NULL, '10000', 1, 10000), ('DENOMINACIONES ARQUEO', '2', NULL, '5000', 1, 5000), " +
-                 "('DENOMINACIONES ARQUEO', '3', NULL, '1000', 1, 1000), ('ESTADO ARQUEO', 'C', NULL, 'Cerrado', NULL, NULL), " +
+                 "('DENOMINACIONES ARQUEO', '3', NULL, '1000', 1, 1000), ('DENOMINACIONES ARQUEO', '6', NULL, '$20', 2, 20), ('ESTADO ARQUEO', 'C', NULL, 'Cerrado', NULL, NULL), " +
                  // the close's three card types, as the store has them
                  "('TIPO PAGO CIERRE', '1', '1', 'Tarjeta', 1, NULL), ('TIPO PAGO CIERRE', '2', '1', 'Tarjeta 2', 2, NULL), ('TIPO PAGO CIERRE', '35', '1', 'Tarjeta 3', 3, NULL)",
+                 "INSERT IGNORE INTO PAR_EQUIVALENCIAS (TIPO_UNIDAD, UNIDAD_ORIGEN, UNIDAD_DESTINO, FACTOR) VALUES ('M', '2', '1', 510)",
                  "INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE) VALUES (981, 'ARQU', 'XRArqueo')",
                  "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC01, RV_MPNC02, RV_MPCC01) VALUES ('DOCUMENTOS POS', 'ARQU', 'Arqueo', 1, 981, 'ARQUEOS')");
         }
@@ -52,15 +53,16 @@ namespace RallaTor.Tests.Tienda
             typeof(frmCierreJornada).GetMethod(handler, Any).Invoke(f, new object[] { null, EventArgs.Empty });
         }
 
-        [Fact]
-        public void ArqueosTab_Reporte_PrintsTheClosedCountWithItsDenominations_CountedExpectedAndTheDifference()
+        // A new shift with the card types' rows and the sale's cash, if any; its count of the given quantities (by
+        // denomination) saved and closed, then the Arqueos tab's Reporte: the printed lines.
+        static string[] Reporte(decimal venta, Func<decimal, decimal> cantidad)
         {
             CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "A1CAJERO", "MONTO", "10000", "CAJA", Program.Caja.ToString()), "PDV");
             decimal jornada = Program.Jornada.Value, doc = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO"));
-            // a sale of 54,550 in cash; the shift's rows of the card types
-            Exec("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, JORNADA, CAJA, TOTAL, SITUACION) VALUES (" + doc + ", 'F', " + jornada + ", " + Program.Caja + ", 54550, 1)",
-                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR) VALUES (" + doc + ", 1, 3, 54550)",
-                 "INSERT INTO WMS_PAGOS_X_JORNADA (JORNADA, TIPO_PAGO) VALUES (" + jornada + ", 1), (" + jornada + ", 2), (" + jornada + ", 35)");
+            Exec("INSERT INTO WMS_PAGOS_X_JORNADA (JORNADA, TIPO_PAGO) VALUES (" + jornada + ", 1), (" + jornada + ", 2), (" + jornada + ", 35)");
+            if (venta > 0)
+                Exec("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, JORNADA, CAJA, TOTAL, SITUACION) VALUES (" + doc + ", 'F', " + jornada + ", " + Program.Caja + ", " + venta + ", 1)",
+                     "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR) VALUES (" + doc + ", 1, 3, " + venta + ")");
             string dir = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Environment.GetEnvironmentVariable("CUPS_SERVER"))), "out");
             string[] antes = Directory.GetFiles(dir, "ARQUEOS-*.txt");
             frmCierreJornada f = new frmCierreJornada();  // as the login's F10
@@ -71,9 +73,8 @@ namespace RallaTor.Tests.Tienda
                 T Field<T>(string name) { return (T)typeof(frmCierreJornada).GetField(name, Any).GetValue(f); }
                 Field<DevExpress.XtraTab.XtraTabControl>("tabJornadas").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>("tpArqueos");
                 Call(f, "btnNuevoArq_Click");
-                dsArqueos arq = Field<dsArqueos>("dsArqueos1");
-                foreach (DataRow r in arq.WMS_DETALLE_ARQUEOS.Rows)
-                    r["CANTIDAD"] = Convert.ToDecimal(r["SUBTIPO_PAGO"]) == 1m ? 3m : Convert.ToDecimal(r["SUBTIPO_PAGO"]) == 2m ? 2m : 0m;
+                foreach (DataRow r in Field<dsArqueos>("dsArqueos1").WMS_DETALLE_ARQUEOS.Rows)
+                    r["CANTIDAD"] = cantidad(Convert.ToDecimal(r["SUBTIPO_PAGO"]));
                 Call(f, "btnGuardarArq_Click");
                 Call(f, "btnCerrarArq_Click");
 
@@ -83,18 +84,32 @@ namespace RallaTor.Tests.Tienda
                 for (int i = 0; i < 100 && reporte == null; i++, System.Threading.Thread.Sleep(100))
                     reporte = Directory.GetFiles(dir, "ARQUEOS-*.txt").Except(antes).Select(File.ReadAllText).FirstOrDefault(x => x.Trim() != "");
                 Assert.NotNull(reporte);
-                string arqueo = Scalar("SELECT MAX(ARQUEO) FROM WMS_ARQUEOS WHERE JORNADA = " + jornada).ToString();
-                string[] lineas = TicketTests.Lines(reporte);
-                Assert.Equal("Arqueo " + arqueo + " Usuario A1CAJERO Estado Cerrado", lineas[0]);
-                Assert.Contains("10000 3 30,000.00", lineas);
-                Assert.Contains("5000 2 10,000.00", lineas);
-                // counted 40,000 less the 54,550 expected
-                Assert.Equal("Contado 40,000.00 Esperado 54,550.00 Diferencia -14,550.00", lineas.Last());
+                return TicketTests.Lines(reporte);
             }
             finally
             {
                 f.Dispose();
             }
+        }
+
+        [Fact]
+        public void ArqueosTab_Reporte_PrintsTheClosedCountWithItsDenominations_CountedWithTheDollarsInColones_ExpectedAndTheDifference()
+        {
+            // a sale of 54,550 in cash; counted 3 x 10,000, 2 x 5,000 and $20 at 510
+            string[] lineas = Reporte(54550m, s => s == 1m ? 3m : s == 2m ? 2m : s == 6m ? 1m : 0m);
+            string arqueo = Scalar("SELECT MAX(ARQUEO) FROM WMS_ARQUEOS WHERE JORNADA = " + Program.Jornada).ToString();
+            Assert.Equal("Arqueo " + arqueo + " Usuario A1CAJERO Estado Cerrado", lineas[0]);
+            Assert.Contains("10000 3 30,000.00", lineas);
+            Assert.Contains("5000 2 10,000.00", lineas);
+            // counted 40,000 and 10,200 less the 54,550 expected
+            Assert.Equal("Contado 50,200.00 Esperado 54,550.00 Diferencia -4,350.00", lineas.Last());
+        }
+
+        [Fact]
+        public void ArqueosTab_Reporte_AShiftWithoutPayments_PrintsItsTotals()
+        {
+            string[] lineas = Reporte(0m, s => s == 2m ? 1m : s == 3m ? 2m : 0m);
+            Assert.Equal("Contado 7,000.00 Esperado 0.00 Diferencia 7,000.00", lineas.Last());
         }
     }
 }
