@@ -1082,7 +1082,7 @@ END;
 -- lowers the invoice's balance, what exceeds it left in the customer's favour) with the lines in returned units; the
 -- stock back into each line's warehouse (the invoice line's when it has none); the order's lines invoiced and the
 -- order invoiced (SITUACION 4); a payment row of minus the amount by p_tipo: T cheque (4), D cash (3), C credit note
--- (24), V voucher (6), the voucher (DOC_VALES type D, issued: E) made for the amount.
+-- (24), V voucher (6), the voucher (DOC_VALES type D, issued: E) made for the amount, due in a year.
 CREATE PROCEDURE TDA_P_PROCESAR_PEDIDO(p_documento NUMBER, p_tipo VARCHAR2) AS
   v_dev NUMBER; v_monto NUMBER; v_factura NUMBER; v_vale NUMBER; v_abono NUMBER;
 BEGIN
@@ -1121,8 +1121,8 @@ BEGIN
   UPDATE WMS_DOCUMENTOS SET SITUACION = 4 WHERE DOCUMENTO = p_documento;
   IF p_tipo = 'V' THEN
     SELECT NVL(MAX(VALE), 0) + 1 INTO v_vale FROM DOC_VALES;
-    INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, SOCIO, MONTO, CREADO_POR, CREADO_EL, JORNADA, DEVOLUCION)
-    SELECT v_vale, 'E', 'D', SOCIO, v_monto, CREADO_POR, SYSDATE, JORNADA, DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = v_dev;
+    INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, SOCIO, MONTO, VENCE_EL, CREADO_POR, CREADO_EL, JORNADA, DEVOLUCION)
+    SELECT v_vale, 'E', 'D', SOCIO, v_monto, ADD_MONTHS(TRUNC(SYSDATE), 12), CREADO_POR, SYSDATE, JORNADA, DOCUMENTO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = v_dev;
   END IF;
   INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR, PAGADO, VALOR_MONEDA, MONEDA, TASA_CAMBIO, FECHA,
                                    DEVOLUCION, VALE, CREADO_POR, CREADO_EL)

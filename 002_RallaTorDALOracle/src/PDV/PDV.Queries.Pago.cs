@@ -197,8 +197,8 @@ namespace RallaTor.DAL.Oracle.PDV
 			AND    (SELECT TOTAL FROM WMS_DOCUMENTOS WHERE DOCUMENTO = l.DOCUMENTO) > 0");
 
             // Raffle: an invoice wins when the store's invoices reach a multiple of RIFA (unset: no raffle). The winning
-            // invoice's BONIFICACION: 0 while its prize is pending, then the prize voucher (DOC_VALES type R, amount MRIF);
-            // a prize not given is kept as a voided voucher with the till and the cashier.
+            // invoice's BONIFICACION: 0 while its prize is pending, then the prize voucher (DOC_VALES type R, amount MRIF, due in
+            // a year); a prize not given is kept as a voided voucher with the till and the cashier.
             base.QueryMap.Add("GanarRifa", @"
 			SELECT CASE WHEN NVL(TO_NUMBER(CG_F_PARAMETER_VALUE('RIFA')), 0) > 0
 			            AND MOD(COUNT(1), TO_NUMBER(CG_F_PARAMETER_VALUE('RIFA'))) = 0 THEN 1 ELSE 0 END
@@ -208,8 +208,8 @@ namespace RallaTor.DAL.Oracle.PDV
             base.QueryMap.Add("NextVale", "SELECT NVL(MAX(VALE), 0) + 1 FROM DOC_VALES");
             base.QueryMap.Add("CrearValeRifa", @"
 			BEGIN
-			  INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, SOCIO, MONTO, CREADO_POR, CREADO_EL, JORNADA, FACTURA_COBRO)
-			  SELECT &&NUMVALE&&, 'E', 'R', SOCIO, TO_NUMBER(CG_F_PARAMETER_VALUE('MRIF')), CREADO_POR, SYSDATE, JORNADA, DOCUMENTO
+			  INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, SOCIO, MONTO, VENCE_EL, CREADO_POR, CREADO_EL, JORNADA, FACTURA_COBRO)
+			  SELECT &&NUMVALE&&, 'E', 'R', SOCIO, TO_NUMBER(CG_F_PARAMETER_VALUE('MRIF')), ADD_MONTHS(TRUNC(SYSDATE), 12), CREADO_POR, SYSDATE, JORNADA, DOCUMENTO
 			  FROM   WMS_DOCUMENTOS WHERE DOCUMENTO = &&DOCUMENTO&&;
 			  UPDATE WMS_DOCUMENTOS SET BONIFICACION = &&NUMVALE&& WHERE DOCUMENTO = &&DOCUMENTO&&;
 			END;");

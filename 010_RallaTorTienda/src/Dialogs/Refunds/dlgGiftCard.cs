@@ -56,6 +56,7 @@ namespace RallaTor.Tienda.Dialogs.Refunds
             row.TIPO = tipoVale;
             row.ESTADO = "E";
             row.MONTO = saldo;
+            row.VENCE_EL = DateTime.Today.AddYears(1);
             decimal padre;
             if (decimal.TryParse(vale, out padre)) row.VALE_PADRE = padre;
             row.JORNADA = Program.Jornada.Value;
