@@ -321,6 +321,7 @@ namespace RallaTor.Tienda.MainForms.Controls
                    owner.DsRecibo.WMS_PAGO_DOCUMENTOS.Select("vale = " + numeroVale.ToString(CultureInfo.InvariantCulture)).Length > 0)
                 {
                     CApp.ShowMessage("El vale ya fue canjeado", "Vales y Certificados de Regalo",true);
+                    owner.DsVale.DOC_VALES.Clear();
                     return;
                 }
 
@@ -328,6 +329,7 @@ namespace RallaTor.Tienda.MainForms.Controls
                 if (row.VENCE_EL < DateTime.Today)
                 {
                     CApp.ShowMessage(CApp.TraducirPalabra("La fecha de vencimiento del vale/certificado de regalo fue el ") + row.VENCE_EL.ToShortDateString(), CApp.TraducirPalabra("Vales y Certificados de Regalo"), false);
+                    owner.DsVale.DOC_VALES.Clear();
                     return;
                 }
 
@@ -355,6 +357,7 @@ namespace RallaTor.Tienda.MainForms.Controls
                     else
                     {
                         CApp.ShowMessage("El producto del certificado de regalo no existe dentro del pedido", "Vales y Certificados de Regalo", true);
+                        owner.DsVale.DOC_VALES.Clear();
                         return;
                     }
                 }
