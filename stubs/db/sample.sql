@@ -205,7 +205,7 @@ INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING) VALUES
   ('TIPO ANULACION', '1', 'Error en la factura'), ('TIPO ANULACION', '2', 'El cliente desiste de la compra'),
   ('TIPO ANULACION', '3', 'Cambio de forma de pago'),
   ('ESTADO VALE', 'E', 'Emitido'), ('ESTADO VALE', 'C', 'Canjeado'), ('ESTADO VALE', 'A', 'Anulado'),
-  ('TIPO VALE', 'D', 'Vale por devolución'), ('TIPO VALE', 'R', 'Certificado de regalo');
+  ('TIPO VALE', 'D', 'Vale por devolución'), ('TIPO VALE', 'A', 'Certificado de regalo'), ('TIPO VALE', 'R', 'Premio de rifa');
 INSERT IGNORE INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_MPNC02, RV_MPNC03, RV_MPCC00, RV_MPCC02) VALUES
   ('DOCUMENTOS TIENDA', 'CPN', 'Vale', 1, 2, 'Ticket', '2');
 INSERT IGNORE INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, VENDEDOR) VALUES ('VENDEDOR2', 'Carlos', 'Rojas', 'X');
