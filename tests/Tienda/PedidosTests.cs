@@ -9,6 +9,7 @@ using RallaTor.Model.PDV;
 using static RallaTor.Tests.Data.Database;
 using RallaTor.Tienda;
 using RallaTor.Tienda.MainForms;
+using RallaTor.Tienda.MainForms.Controls;
 using RallaTor.Tienda.MainForms.Forms;
 using Xunit;
 
@@ -25,7 +26,7 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'K1CAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'K1CAJERO'",
                  "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 96401 AND 96405",
-                 "DELETE FROM DOC_VALES WHERE VALE BETWEEN 96401 AND 96405",
+                 "DELETE FROM DOC_VALES WHERE VALE BETWEEN 96401 AND 96406",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('SPIV', 'SPIC')",
                  "DELETE FROM WMS_SKUS_X_OFERTA_NX1 WHERE OFERTA IN (9841, 9842)",
                  "DELETE FROM WMS_OFERTAS_NX1 WHERE OFERTA IN (9841, 9842)",
@@ -46,9 +47,10 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) VALUES ('SPIV', '96404'), ('SPIC', '96405')",
                  "INSERT INTO CG_PARAMETERS (PARAMETER, VALUE) SELECT p, v FROM (SELECT 'MDSE' p, 'NO' v UNION ALL SELECT 'UMDG', 'X') t " +
                  "WHERE NOT EXISTS (SELECT 1 FROM CG_PARAMETERS WHERE PARAMETER = t.p)",
-                 // vouchers: 5,000 issued; voided; used; expired yesterday
+                 // vouchers: 5,000 issued; voided; used; expired yesterday; 1,000 issued; another 5,000 issued
                  "INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, MONTO, VENCE_EL) VALUES (96401, 'E', 'D', 5000, ADDDATE(TRUNC(SYSDATE), 30)), " +
-                 "(96402, 'A', 'D', 100, NULL), (96403, 'C', 'D', 100, NULL), (96404, 'E', 'D', 100, ADDDATE(TRUNC(SYSDATE), -1)), (96405, 'E', 'D', 1000, NULL)",
+                 "(96402, 'A', 'D', 100, NULL), (96403, 'C', 'D', 100, NULL), (96404, 'E', 'D', 100, ADDDATE(TRUNC(SYSDATE), -1)), (96405, 'E', 'D', 1000, NULL), " +
+                 "(96406, 'E', 'D', 5000, ADDDATE(TRUNC(SYSDATE), 30))",
                  // three bulbs for the price of two, valid today; an offer on the hammer that ended yesterday
                  "INSERT INTO WMS_OFERTAS_NX1 (OFERTA, TIPO, DESCRIPCION, VALIDA_DESDE, VALIDA_HASTA) VALUES " +
                  "(9841, 'NX1', '3 focos por 2', ADDDATE(TRUNC(SYSDATE), -1), ADDDATE(TRUNC(SYSDATE), 30)), (9842, 'NX1', 'Martillos', ADDDATE(TRUNC(SYSDATE), -9), ADDDATE(TRUNC(SYSDATE), -1))",
@@ -250,6 +252,41 @@ namespace RallaTor.Tests.Tienda
                 // the same voucher again, or another with nothing left to pay
                 Assert.Equal(new[] { "El vale o certificado 96401 ya fue canjeado" }, Canje(pos, "96401"));
                 Assert.Equal(new[] { "El pedido no tiene saldo por pagar" }, Canje(pos, "96405"));
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        // The voucher issued for the balance pays the next order on the payment screen (F12, F8 Vales); an expired one
+        // looked up after it is refused and left out of the payment screen's vouchers, which invoicing prints.
+        [Fact]
+        public void F8_TheBalanceVoucher_PaysTheNextOrderOnThePaymentScreen_ARefusedVoucherIsNotKept()
+        {
+            box.Answer = text => text.Contains("intentar de nuevo") ? DialogResult.Cancel : DialogResult.OK;
+            frmMainPOS pos = Pos("K1FOCO");
+            try
+            {
+                using (Timer g = Answer<RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard>(d => d.Controls.OfType<SimpleButton>().First(b => b.DialogResult == DialogResult.None).PerformClick()))
+                    Canje(pos, "96406");
+                decimal saldo = pos.DsVale.DOC_VALES.Cast<DsPDV.DOC_VALESRow>().Single(v => !v.IsVALE_PADRENull()).VALE;
+                Key(pos, Keys.F12);
+                Type(pos, "K1MART");
+                using (Timer t = Answer<frmPayments>(f =>
+                {
+                    Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.F8));
+                    ctlValesyCR vtr = (ctlValesyCR)Field(f, "vtr");
+                    Call(vtr, "buscarVale", saldo.ToString());
+                    vtr.AgregarPago(vtr.rowMONTO.Properties.Value);
+                    Call(vtr, "buscarVale", "96404");
+                    Assert.Empty(f.DsVale.DOC_VALES);
+                    Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.F3));
+                    ((ctlCash)Field(f, "csh")).AgregarPago(null, 750m);
+                    f.btnFacturar_Click(null, null);
+                }))
+                    Key(pos, Keys.F12);
+                Assert.Equal("C|3750", Scalar("SELECT ESTADO || '|' || ROUND(MONTO) FROM DOC_VALES WHERE VALE = " + saldo));
             }
             finally
             {
