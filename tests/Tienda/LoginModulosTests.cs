@@ -145,6 +145,16 @@ namespace RallaTor.Tests.Tienda
             p.btnFacturar_Click(null, null);
         }
 
+        // In F7 Pagos Anticipados: an advance of 15,000 for the customer, paid through the payment screen.
+        static void Anticipo(Form f)
+        {
+            frmPagosAnticipados a = (frmPagosAnticipados)f;
+            a.Cliente(Socio, "Cliente W1");
+            a.txtMonto.EditValue = 15000m;
+            a.Cobrar();
+            a.DialogResult = DialogResult.Cancel;
+        }
+
         static decimal Saldo(decimal documento)
         {
             return Convert.ToDecimal(Scalar("SELECT SALDO FROM WMS_DOCUMENTOS WHERE DOCUMENTO = " + documento));
@@ -194,14 +204,7 @@ namespace RallaTor.Tests.Tienda
             string[] antes = Directory.GetFiles(TicketTests.PrintedDir, "TICKET-*.txt");
             var pasos = new Dictionary<Type, Action<Form>>
             {
-                [typeof(frmPagosAnticipados)] = f =>
-                {
-                    frmPagosAnticipados a = (frmPagosAnticipados)f;
-                    a.Cliente(Socio, "Cliente W1");
-                    a.txtMonto.EditValue = 15000m;
-                    a.Cobrar();
-                    a.DialogResult = DialogResult.Cancel;
-                },
+                [typeof(frmPagosAnticipados)] = Anticipo,
                 [typeof(frmPayments)] = PagarEnEfectivo,
             };
             using (new OnModal(pasos))
@@ -227,14 +230,7 @@ namespace RallaTor.Tests.Tienda
                 bool garantias = false;
                 var pasos = new Dictionary<Type, Action<Form>>
                 {
-                    [typeof(frmPagosAnticipados)] = f =>
-                    {
-                        frmPagosAnticipados a = (frmPagosAnticipados)f;
-                        a.Cliente(Socio, "Cliente W1");
-                        a.txtMonto.EditValue = 15000m;
-                        a.Cobrar();
-                        a.DialogResult = DialogResult.Cancel;
-                    },
+                    [typeof(frmPagosAnticipados)] = Anticipo,
                     [typeof(frmPayments)] = PagarEnEfectivo,
                     [typeof(frmGarantias)] = f => { garantias = true; ((IButtonControl)f.AcceptButton).PerformClick(); },
                 };
