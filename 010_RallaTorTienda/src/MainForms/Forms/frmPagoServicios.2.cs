@@ -31,7 +31,9 @@ namespace RallaTor.Tienda.MainForms.Forms
         {
             InitializeComponent();
             // The Western Union page works only once opened (sBtnEnvio_Click): a browser without an engine (Mono) fails
-            // whenever the screen is disabled behind a message.
+            // whenever the screen is disabled behind a message. That engine's shutdown, which the collector runs for a screen
+            // left undisposed, ends it for every browser, the one being made included: the browser is not finalized.
+            GC.SuppressFinalize(webBrwsr);
             ((Control)webBrwsr).Enabled = false;
         }
 
