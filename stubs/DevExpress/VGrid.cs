@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -242,7 +243,7 @@ namespace DevExpress.XtraVerticalGrid
         bool initializing, silent, laying;
         BaseRow focusedRow; int focusedCell;
         object dataSource; string dataMember = "";
-        CurrencyManager cm; BindingContext ownContext;
+        CurrencyManager cm; BindingContext ownContext; DataTable table;
 
         public VGridControlBase()
         {
@@ -366,13 +367,17 @@ namespace DevExpress.XtraVerticalGrid
             var bc = BindingContext ?? (ownContext ?? (ownContext = new BindingContext()));
             try { cm = bc[dataSource, dataMember] as CurrencyManager; } catch (ArgumentException) { return null; }
             if (cm != null) { cm.CurrentChanged += BindingChanged; cm.ItemChanged += BindingChanged; cm.ListChanged += BindingChanged; }
+            // a value set on a row in edit (a row value written through the grid opens one) raises no list change
+            table = (cm?.List as DataView)?.Table;
+            if (table != null) table.ColumnChanged += BindingChanged;
             return cm;
         }
         void Unbind()
         {
             if (cm == null) return;
             cm.CurrentChanged -= BindingChanged; cm.ItemChanged -= BindingChanged; cm.ListChanged -= BindingChanged;
-            cm = null;
+            if (table != null) table.ColumnChanged -= BindingChanged;
+            cm = null; table = null;
         }
         void BindingChanged(object s, EventArgs e) { RefreshValues(); }
         PropertyDescriptor Field(RowProperties p, out object current)
