@@ -268,9 +268,13 @@ namespace RallaTor.Tests.Tienda
         }
 
         [Fact]
-        public void AltF5_AVoucherByNumber_WithWhatWasUsedAndItsBalance_AndAnUnknownNumber()
+        public void AltF5_AVoucherByNumber_WithWhatWasUsedAndItsBalance_NotTheRefundThatIssuedIt_AndAnUnknownNumber()
         {
             Invoice("96");
+            // 97201 was issued by a refund: the refund's own payment line carries it, negative
+            decimal devolucion = Convert.ToDecimal(CApp.GetSecuence("WMS_S_DOCUMENTO"));
+            Exec("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SITUACION, JORNADA, CAJA, TOTAL) VALUES (" + devolucion + ", 'D', 3, " + jornada + ", " + Program.Caja + ", 5000)",
+                 "INSERT INTO WMS_PAGO_DOCUMENTOS (DOCUMENTO, LINEA, TIPO_PAGO, VALOR, VALE) VALUES (" + devolucion + ", 1, 6, -5000, 97201)");
             List<string> opened = Open("Consulta de Vales", f =>
             {
                 FrmVales v = (FrmVales)f;
