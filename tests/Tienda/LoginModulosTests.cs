@@ -34,7 +34,7 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, APELLIDOS, PASSWORD) VALUES ('W1CAJERO', 'Cajero', 'W1', 'w1')",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('W1CAJERO', 'W1CAJA')",
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'W1CAJA'), ('TDA_Payments', 'W1CAJA'), ('TDA_PagosAnticipados', 'W1CAJA'), " +
-                 "('TDA_CobroFacturas', 'W1CAJA'), ('TDA_Consolidacion', 'W1CAJA'), ('TDA_NotasdeCredito', 'W1CAJA')",
+                 "('TDA_CobroFacturas', 'W1CAJA'), ('TDA_Consolidacion', 'W1CAJA'), ('TDA_NotasdeCredito', 'W1CAJA'), ('TDA_ReImpresiones', 'W1CAJA')",
                  "INSERT INTO WMS_SOCIOS (SOCIO, NIT, NOMBRE, CLIENTE, CREDITO, DESCUENTO_PRONTO_PAGO) VALUES (99211, 'W1-NIT', 'Cliente W1', 'X', 'S', 2)",
                  // a drill whose classification issues a warranty
                  "DELETE FROM WMS_SKUS WHERE SKU = 99211",
@@ -326,6 +326,37 @@ namespace RallaTor.Tests.Tienda
             DataRow nota = notas.Rows.Cast<DataRow>().Single();
             Assert.Equal("W1-3:12000:12000:Precio mal cobrado W1", nota["FACTURA"] + ":" + Convert.ToDecimal(nota["TOTAL"]).ToString("0") + ":" +
                 Convert.ToDecimal(nota["ABONO"]).ToString("0") + ":" + nota["MOTIVO"]);
+        }
+
+        // Alt+F2 ReImpresiones, Nota de crédito: a refund's note (D of its return order, numbered from the NC book) is
+        // listed with the Alt+F3 notes and printed again in the notes' format.
+        [Fact]
+        public void AltF2_NotaDeCredito_ListsARefundsNote_AndPrintsItAgain()
+        {
+            Factura(992151, "W1-9", 6900, 0);
+            Exec("INSERT INTO WMS_DOCUMENTOS (DOCUMENTO, TIPO_DOCUMENTO, SERIE, NO_DOCUMENTO, DOCUMENTO_PADRE, DOCUMENTO_PADRE2, FECHA_EMISION, SITUACION, SOCIO, TOTAL) " +
+                 "VALUES (992153, 'D', 'W1N', '77', 992152, 992151, SYSDATE, 3, 99211, 6900)");
+            string[] antes = Directory.GetFiles(TicketTests.PrintedDir, "TICKET-*.txt");
+            DataTable notas = null;
+            var pasos = new Dictionary<Type, Action<Form>>
+            {
+                [typeof(frmRePrinting)] = f =>
+                {
+                    frmRePrinting r = (frmRePrinting)f;
+                    ((DevExpress.XtraEditors.RadioGroup)typeof(frmRePrinting).GetField("rgTipo", Any).GetValue(r)).EditValue = "N";
+                    ((DevExpress.XtraEditors.TextEdit)typeof(frmRePrinting).GetField("txtNumero", Any).GetValue(r)).EditValue = "W1N-77";
+                    r.Buscar();
+                    notas = r.Documentos;
+                    r.Reimprimir();
+                    r.DialogResult = DialogResult.Cancel;
+                },
+            };
+            using (new OnModal(pasos))
+                Modulo("ReImpresiones");
+
+            Assert.Equal(992153m, Convert.ToDecimal(notas.Rows.Cast<DataRow>().Single()["DOCUMENTO"]));
+            Assert.Equal(new[] { "NOTA W1", "Nota de credito: W1N-77", "Factura: W1-W1-9", "TOTAL: 6900.00" }, TicketTests.Printed(antes, "W1N-77"));
+            Assert.Empty(box.Shown);
         }
 
         [Fact]

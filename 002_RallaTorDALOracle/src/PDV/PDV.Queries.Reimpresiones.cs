@@ -3,8 +3,8 @@ namespace RallaTor.DAL.Oracle.PDV
     public partial class PDV
     {
         /// <summary>
-        /// ReImpresiones (frmRePrinting, login Alt+F2): the printed documents of a kind (F invoices, N credit notes,
-        /// V vouchers, ARQ closed cash counts, by their number or their shift's) with the number given, or the last
+        /// ReImpresiones (frmRePrinting, login Alt+F2): the printed documents of a kind (F invoices, N credit notes and
+        /// refunds' notes (D of a return order), V vouchers, ARQ closed cash counts, by their number or their shift's) with the number given, or the last
         /// month's when none is given; VOUCHERS_BCR the BCR card sales that paid the document.
         /// </summary>
         private void LoadReimpresionesQueries()
@@ -14,7 +14,8 @@ namespace RallaTor.DAL.Oracle.PDV
 			       (SELECT COUNT(1) FROM WMS_LOG_TARJETAS l WHERE l.EMISOR = 3 AND l.TIPO = 'Venta' AND l.ESTADO = 'Aprobada'
 			        AND l.DOCUMENTO IN (d.DOCUMENTO, d.DOCUMENTO_PADRE)) VOUCHERS_BCR
 			FROM   WMS_DOCUMENTOS d LEFT JOIN WMS_SOCIOS s ON s.SOCIO = d.SOCIO
-			WHERE  d.TIPO_DOCUMENTO = '&&TIPO&&' AND d.NO_DOCUMENTO IS NOT NULL
+			WHERE  (d.TIPO_DOCUMENTO = '&&TIPO&&' OR '&&TIPO&&' = 'N' AND d.TIPO_DOCUMENTO = 'D' AND d.DOCUMENTO_PADRE IS NOT NULL)
+			AND    d.NO_DOCUMENTO IS NOT NULL
 			AND    (d.NO_DOCUMENTO = '&&NUMERO&&' OR d.SERIE || '-' || d.NO_DOCUMENTO = '&&NUMERO&&'
 			        OR '&&NUMERO&&' IS NULL AND d.FECHA_EMISION >= TRUNC(SYSDATE) - INTERVAL '30' DAY)
 			UNION ALL
