@@ -120,7 +120,8 @@ INSERT INTO CG_PARAMETERS (PARAMETER, VALUE, DESCRIPTION) VALUES
 -- column; each line's columns PAR_COLUMNAS_FORMATO: alignment 1 left 2 centre 3 right, widths in the unit Mono's
 -- System.Drawing lays the page out in (points: libgdiplus leaves out the code's millimetre page unit); a line with
 -- LINEA_PADRE prints under each row of that line): 1 the invoice ticket (with the change donated), 2 the voucher, 3 the
--- credit note given to the customer, 5 the receipt (the invoices it pays, its payments, paid, change, change donated).
+-- credit note given to the customer, 5 the receipt (its observations, the invoices it pays, its payments, paid, change,
+-- change donated).
 -- The voucher (CPN) prints as a ticket on the printer Ticket; the till's invoice book carries its authorization.
 INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALOR, ALINEACION, ATRIBUTOS, LINEA_PADRE) VALUES
   (1, 10, 1, 'Comercial de Ejemplo S.A.', 3, NULL, NULL), (1, 20, 1, 'Avenida Central 100', 3, NULL, NULL),
@@ -141,7 +142,7 @@ INSERT IGNORE INTO PAR_FORMATO_IMPRESIONES (IMPRESION, SECUENCIA, VARIABLE, VALO
   (3, 100, 9, NULL, 3, NULL, NULL), (3, 110, 809, NULL, 3, NULL, NULL), (3, 120, 846, NULL, 3, NULL, NULL),
   (5, 10, 1, 'Comercial de Ejemplo S.A.', 3, NULL, NULL), (5, 20, 1, 'RECIBO', 3, NULL, NULL), (5, 30, 813, NULL, 3, NULL, NULL),
   (5, 40, 802, NULL, 3, NULL, NULL), (5, 50, 819, NULL, 3, NULL, NULL), (5, 60, 804, NULL, 3, NULL, NULL), (5, 70, 803, NULL, 3, NULL, NULL),
-  (5, 80, 9, NULL, 3, NULL, NULL), (5, 90, 835, NULL, 2, 'Ch', NULL), (5, 100, 809, NULL, 3, NULL, NULL), (5, 110, 825, NULL, 2, NULL, NULL),
+  (5, 75, 848, NULL, 3, NULL, NULL), (5, 80, 9, NULL, 3, NULL, NULL), (5, 90, 835, NULL, 2, 'Ch', NULL), (5, 100, 809, NULL, 3, NULL, NULL), (5, 110, 825, NULL, 2, NULL, NULL),
   (5, 120, 826, NULL, 3, NULL, NULL), (5, 130, 827, NULL, 3, NULL, NULL), (5, 140, 828, NULL, 3, NULL, NULL);
 -- One column 200 points wide (70 mm; the label in ENCABEZADO), then the tables' columns: quantity, product, price, amount;
 -- payment type and amount; the invoices a receipt pays, and what it pays of each.
