@@ -286,7 +286,7 @@ namespace Impresion.DsFormatosTableAdapters
         }
         public int FillLetrasDocto(T dt, long llave1) { return Doc(dt, "WMS_F_NUMERO_LETRAS(d.TOTAL) COLUMNA1", Documento, llave1); }
         public int FillOriginalCopia(T dt, long llave1) { return Doc(dt, "CASE WHEN NVL(d.IMPRESIONES, 0) = 0 THEN 'ORIGINAL' ELSE 'COPIA' END COLUMNA1", Documento, llave1); }
-        public int FillObservacionesNombreSocio(T dt, long llave1) { return Doc(dt, "d.OBSERVACIONES COLUMNA1, s.NOMBRE COLUMNA2", Socio, llave1); }
+        public int FillObservacionesNombreSocio(T dt, long llave1) { return Doc(dt, "d.OBSERVACIONES COLUMNA1, (SELECT s.NOMBRE FROM WMS_SOCIOS s WHERE s.SOCIO = d.SOCIO) COLUMNA2", Documento, llave1); }
         public int FillEsApartado(T dt, long llave1) { return Doc(dt, "'APARTADO' COLUMNA1", Documento + " AND d.APARTADO IS NOT NULL", llave1); }
     }
 }
