@@ -328,6 +328,7 @@ namespace DevExpress.XtraVerticalGrid
         protected override void OnResize(EventArgs e) { base.OnResize(e); if (!initializing) LayoutRows(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); LayoutRows(); }
         protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); Unbind(); RefreshValues(); }
+        protected override void Dispose(bool disposing) { base.Dispose(disposing); if (disposing) Unbind(); }
 
         bool Post(Cell c)
         {
