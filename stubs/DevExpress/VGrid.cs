@@ -367,9 +367,10 @@ namespace DevExpress.XtraVerticalGrid
             if (cm != null || dataSource == null) return cm;
             var bc = BindingContext ?? (ownContext ?? (ownContext = new BindingContext()));
             try { cm = bc[dataSource, dataMember] as CurrencyManager; } catch (ArgumentException) { return null; }
-            if (cm != null) { cm.CurrentChanged += BindingChanged; cm.ItemChanged += BindingChanged; cm.ListChanged += BindingChanged; }
+            if (cm == null) return null;
+            cm.CurrentChanged += BindingChanged; cm.ItemChanged += BindingChanged; cm.ListChanged += BindingChanged;
             // a value set on a row in edit (a row value written through the grid opens one) raises no list change
-            table = (cm?.List as DataView)?.Table;
+            table = (cm.List as DataView)?.Table;
             if (table != null) table.ColumnChanged += BindingChanged;
             return cm;
         }

@@ -16,7 +16,8 @@ using Xunit;
 
 namespace RallaTor.Tests.Tienda
 {
-    // The login's modules F7 Pagos Anticipados, F8 Cobro de Facturas, Alt+F1 Consolidación and Alt+F3 Notas de Crédito,
+    // The login's modules F7 Pagos Anticipados, F8 Cobro de Facturas, Alt+F1 Consolidación, Alt+F2 ReImpresiones (a
+    // refund's credit note) and Alt+F3 Notas de Crédito,
     // each opened through frmLogin's dispatch (checkSecurity → Action) by a cashier with an open shift, and worked
     // on as the cashier does while it is shown modally. Its own cashier, customer and invoices on credit; the credit note
     // printed on the ticket printer in its format 921, the advance's receipt in its format 922.
@@ -328,8 +329,8 @@ namespace RallaTor.Tests.Tienda
                 Convert.ToDecimal(nota["ABONO"]).ToString("0") + ":" + nota["MOTIVO"]);
         }
 
-        // Alt+F2 ReImpresiones, Nota de crédito: a refund's note (D of its return order, numbered from the NC book) is
-        // listed with the Alt+F3 notes and printed again in the notes' format.
+        // Alt+F2 ReImpresiones, Nota de crédito: a refund's note (D of its return order) is listed with the Alt+F3 notes
+        // and printed again in the notes' format.
         [Fact]
         public void AltF2_NotaDeCredito_ListsARefundsNote_AndPrintsItAgain()
         {

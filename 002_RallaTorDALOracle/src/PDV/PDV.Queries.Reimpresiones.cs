@@ -4,8 +4,9 @@ namespace RallaTor.DAL.Oracle.PDV
     {
         /// <summary>
         /// ReImpresiones (frmRePrinting, login Alt+F2): the printed documents of a kind (F invoices, N credit notes and
-        /// refunds' notes (D of a return order), V vouchers, ARQ closed cash counts, by their number or their shift's) with the number given, or the last
-        /// month's when none is given; VOUCHERS_BCR the BCR card sales that paid the document.
+        /// refunds' notes (D of a return order), V vouchers, ARQ closed cash counts, by their number or their shift's)
+        /// with the number given, or the last month's when none is given; VOUCHERS_BCR the BCR card sales that paid the
+        /// document.
         /// </summary>
         private void LoadReimpresionesQueries()
         {
