@@ -281,12 +281,19 @@ namespace RallaTor.Tests.Tienda
                 Field<DevExpress.XtraEditors.TextEdit>(v, "txtVale").EditValue = "97201";
                 v.Buscar();
                 DataRow vale = v.Vales.Rows.Cast<DataRow>().Single();
-                Assert.Equal("5000|3000|2000", string.Join("|", new[] { "MONTO", "USADO", "SALDO" }.Select(c => Convert.ToDecimal(vale[c]).ToString("0"))));
+                Assert.Equal("5000|3000|0|L20-96", string.Join("|", new[] { "MONTO", "USADO", "SALDO" }.Select(c => Convert.ToDecimal(vale[c]).ToString("0"))) + "|" + vale["FACTURA_PAGO"]);
                 Field<DevExpress.XtraEditors.TextEdit>(v, "txtVale").EditValue = "97209";
                 v.Buscar();
             });
             Assert.Equal(new[] { "FrmVales" }, opened);
             Assert.Equal(new[] { "El vale 97209 no existe" }, box.Shown);
+        }
+
+        [Fact]
+        public void AltF5_WithNoShiftOpen_OpensTheVoucherList()
+        {
+            Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'L20CAJERO'");
+            Assert.Equal(new[] { "FrmVales" }, Open("Consulta de Vales", f => { }));
         }
     }
 }

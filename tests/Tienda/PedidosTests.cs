@@ -26,7 +26,7 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'K1CAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO = 'K1CAJERO'",
                  "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 96401 AND 96405",
-                 "DELETE FROM DOC_VALES WHERE VALE BETWEEN 96401 AND 96406",
+                 "DELETE FROM DOC_VALES WHERE VALE BETWEEN 96401 AND 96407",
                  "DELETE FROM CG_PARAMETERS WHERE PARAMETER IN ('SPIV', 'SPIC')",
                  "DELETE FROM WMS_SKUS_X_OFERTA_NX1 WHERE OFERTA IN (9841, 9842)",
                  "DELETE FROM WMS_OFERTAS_NX1 WHERE OFERTA IN (9841, 9842)",
@@ -51,6 +51,7 @@ namespace RallaTor.Tests.Tienda
                  "INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, MONTO, VENCE_EL) VALUES (96401, 'E', 'D', 5000, ADDDATE(TRUNC(SYSDATE), 30)), " +
                  "(96402, 'A', 'D', 100, NULL), (96403, 'C', 'D', 100, NULL), (96404, 'E', 'D', 100, ADDDATE(TRUNC(SYSDATE), -1)), (96405, 'E', 'D', 1000, NULL), " +
                  "(96406, 'E', 'D', 5000, ADDDATE(TRUNC(SYSDATE), 30))",
+                 "INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, SOCIO, MONTO, VENCE_EL) VALUES (96407, 'E', 'D', 1, 5000, ADDDATE(TRUNC(SYSDATE), 30))",
                  // three bulbs for the price of two, valid today; an offer on the hammer that ended yesterday
                  "INSERT INTO WMS_OFERTAS_NX1 (OFERTA, TIPO, DESCRIPCION, VALIDA_DESDE, VALIDA_HASTA) VALUES " +
                  "(9841, 'NX1', '3 focos por 2', ADDDATE(TRUNC(SYSDATE), -1), ADDDATE(TRUNC(SYSDATE), 30)), (9842, 'NX1', 'Martillos', ADDDATE(TRUNC(SYSDATE), -9), ADDDATE(TRUNC(SYSDATE), -1))",
@@ -292,6 +293,51 @@ namespace RallaTor.Tests.Tienda
             {
                 pos.Dispose();
             }
+        }
+
+        // Alt+F5 (Consulta de Vales) after a voucher paid an order on it (F8) and its balance voucher paid part of the next
+        // on the payment screen: each voucher used shows what it paid, no balance and the invoice that used it; what is left
+        // is on the last balance voucher, with the first one's customer.
+        [Fact]
+        public void AltF5_AfterF8AndThePaymentScreen_AVoucherUsedShowsWhatItPaidAndItsInvoice_TheBalanceIsOnTheNewVoucher()
+        {
+            box.Answer = text => text.Contains("intentar de nuevo") ? DialogResult.Cancel : DialogResult.OK;
+            frmMainPOS pos = Pos("K1FOCO");
+            decimal pedido = pos.Order, pedido2, saldo;
+            try
+            {
+                using (Timer g = Answer<RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard>(d => d.Controls.OfType<SimpleButton>().First(b => b.DialogResult == DialogResult.None).PerformClick()))
+                {
+                    Canje(pos, "96407");
+                    saldo = pos.DsVale.DOC_VALES.Cast<DsPDV.DOC_VALESRow>().Single(v => !v.IsVALE_PADRENull()).VALE;
+                    Key(pos, Keys.F12);
+                    Type(pos, "K1FOCO");
+                    pedido2 = pos.Order;
+                    using (Timer t = Answer<frmPayments>(f =>
+                    {
+                        Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.F8));
+                        ctlValesyCR vtr = (ctlValesyCR)Field(f, "vtr");
+                        Call(vtr, "buscarVale", saldo.ToString());
+                        vtr.AgregarPago(vtr.rowMONTO.Properties.Value);
+                        f.btnFacturar_Click(null, null);
+                    }))
+                        Key(pos, Keys.F12);
+                }
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+            Func<decimal, string> consulta = vale =>
+            {
+                DataRow r = CApp.bll.getDataSet("PDV", "ConsultaVales", Params("VALE", vale.ToString(), "CLIENTE", "", "ESTADO", "")).Tables[0].Rows[0];
+                return string.Join("|", r["ESTADO"], Convert.ToDecimal(r["MONTO"]).ToString("0"), Convert.ToDecimal(r["USADO"]).ToString("0"),
+                                   Convert.ToDecimal(r["SALDO"]).ToString("0"), r["FACTURA_COBRO"], r["FACTURA_PAGO"], r["NOMBRE"]);
+            };
+            Func<decimal, object> factura = p => Scalar("SELECT SERIE || '-' || NO_DOCUMENTO FROM WMS_DOCUMENTOS WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + p);
+            Assert.Equal("C|5000|1250|0||" + factura(pedido) + "|Consumidor Final", consulta(96407));
+            Assert.Equal("C|3750|1250|0||" + factura(pedido2) + "|Consumidor Final", consulta(saldo));
+            Assert.Equal("E|2500|0|2500|||Consumidor Final", consulta(Convert.ToDecimal(Scalar("SELECT VALE FROM DOC_VALES WHERE VALE_PADRE = " + saldo))));
         }
 
         // F9 with the amount typed, to Ana from Luis, Aceptar.

@@ -140,13 +140,15 @@ namespace RallaTor.DAL.Oracle.PDV
             // Vouchers sold on the invoice's lines are issued (E) and collected by it.
             base.QueryMap.Add("ActualizarVales", @"
 			UPDATE DOC_VALES SET ESTADO = 'E', FACTURA_COBRO = &&DOCUMENTO&&, MODIFICADO_EL = SYSDATE
-			WHERE  VALE IN (SELECT VALE FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = &&DOCUMENTO&& AND VALE IS NOT NULL)");
+			WHERE  VALE IN (SELECT VALE FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = &&DOCUMENTO&& AND VALE IS NOT NULL AND PRECIO_UNITARIO > 0)");
 
-            // Vouchers given in payment of the invoice (its receipts' payment lines) are used (C) by it.
+            // Vouchers given in payment of the invoice (its receipts' payment lines, or its lines that redeem one: F8) are
+            // used (C) by it.
             base.QueryMap.Add("CobrarValePorPagos", @"
 			UPDATE DOC_VALES SET ESTADO = 'C', FACTURA_PAGO = &&DOCUMENTO&&, MODIFICADO_EL = SYSDATE
 			WHERE  VALE IN (SELECT p.VALE FROM WMS_PAGO_DOCUMENTOS p, DOC_ABONO_DOCUMENTOS a
-			                WHERE a.DOCUMENTO = &&DOCUMENTO&& AND p.DOCUMENTO = a.RECIBO AND p.VALE IS NOT NULL)");
+			                WHERE a.DOCUMENTO = &&DOCUMENTO&& AND p.DOCUMENTO = a.RECIBO AND p.VALE IS NOT NULL)
+			OR     VALE IN (SELECT VALE FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = &&DOCUMENTO&& AND VALE IS NOT NULL AND PRECIO_UNITARIO < 0)");
 
             // The serial numbers entered on the order go with the invoice's lines (same line numbers).
             base.QueryMap.Add("GuardarSeries", @"

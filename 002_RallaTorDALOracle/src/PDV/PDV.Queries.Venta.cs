@@ -107,7 +107,8 @@ namespace RallaTor.DAL.Oracle.PDV
 			SET    USUARIO_ANULO = '&&USUARIO_ANULO&&', TIPO_ANULACION = &&TIPO_ANULACION&&, FECHA_ANULACION = SYSDATE
 			WHERE  DOCUMENTO = &&DOCUMENTO&& AND (LINEA = &&LINEA&& OR LINEA_PADRE = &&LINEA&&) AND FECHA_ANULACION IS NULL");
 
-            base.QueryMap.Add("AnulaVale", "UPDATE DOC_VALES SET ESTADO = 'A', MODIFICADO_EL = SYSDATE WHERE VALE = &&VALE&&");
+            // A voucher issued before the order (the one its F8 line redeems) stays issued.
+            base.QueryMap.Add("AnulaVale", "UPDATE DOC_VALES SET ESTADO = 'A', MODIFICADO_EL = SYSDATE WHERE VALE = &&VALE&& AND ESTADO <> 'E'");
 
             // Coupons (vouchers of type C) the order earned.
             base.QueryMap.Add("ElimCupon", "DELETE FROM DOC_VALES WHERE TIPO = 'C' AND FACTURA_COBRO = &&pDocumento&&");

@@ -2069,6 +2069,10 @@ namespace RallaTor.Tienda.MainForms
                         base.ShowInTaskbar = true;
                     }
                     break;
+                case "Consulta de Vales":
+                    Forms.FrmVales frmvales = new Forms.FrmVales();
+                    frmvales.ShowDialog();
+                    break;
             }
         }
 

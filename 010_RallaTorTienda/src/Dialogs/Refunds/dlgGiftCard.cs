@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -11,7 +12,7 @@ namespace RallaTor.Tienda.Dialogs.Refunds
 {
     /// <summary>
     /// Issues a new voucher for the balance left on a redeemed voucher: on Aceptar a DOC_VALES row
-    /// (next number from "NextVale", same type, parent = redeemed voucher) is added to the main
+    /// (next number from "NextVale", same type and customer, parent = redeemed voucher) is added to the main
     /// screen's vouchers, which billing saves and prints.
     /// </summary>
     public class dlgGiftCard : frmBase
@@ -58,7 +59,15 @@ namespace RallaTor.Tienda.Dialogs.Refunds
             row.MONTO = saldo;
             row.VENCE_EL = DateTime.Today.AddYears(1);
             decimal padre;
-            if (decimal.TryParse(vale, out padre)) row.VALE_PADRE = padre;
+            if (decimal.TryParse(vale, out padre))
+            {
+                row.VALE_PADRE = padre;
+                // The balance stays with the customer of the voucher it comes from.
+                QueryParams qp = new QueryParams();
+                qp.AddReplaceParam("VALE", padre.ToString());
+                DataTable origen = CApp.bll.getTypedDataSet(typeof(DsPDV), vales.TableName, qp, "FillByVale").Tables[vales.TableName];
+                if (origen.Rows.Count > 0) row["SOCIO"] = origen.Rows[0]["SOCIO"];
+            }
             row.JORNADA = Program.Jornada.Value;
             row.CREADO_POR = CApp.usuario;
             row.CREADO_EL = DateTime.Now;

@@ -13,7 +13,8 @@ namespace RallaTor.Tienda.MainForms.Forms
     /// <summary>
     /// "Canje de Vale / Certificado de Regalo" (F8, when FOVC is D): the voucher (DOC_VALES) typed is checked
     /// (it exists, is not voided, used nor expired, and is not on the order yet) and its amount, up to what is left
-    /// to pay, goes on the order as a line of the voucher product (parameter SPIV) at that negative price. A
+    /// to pay, goes on the order as a line of the voucher product (parameter SPIV) at that negative price, tied to the
+    /// voucher (invoicing marks the voucher used by the invoice; deleting the line gives it back). A
     /// balance left on it becomes a new voucher (dlgGiftCard). The voucher is kept used (C) in the POS's vouchers,
     /// which invoicing saves.
     /// </summary>
@@ -104,6 +105,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             pos.pos.ctlAddSkus1.txtSku.Text = Helpers.ObjToStr(CApp.bll.GetSingleValue("SkuAlterno", sku, "PDV"));
             pos.pos.ctlAddSkus1.txtCantidad.EditValue = 1m;
             pos.pos.ctlAddSkus1.PrecioUnitario = -monto;
+            pos.pos.ctlAddSkus1.Vale = numero;
             pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs((char)Keys.Return));
             return true;
         }
