@@ -1807,7 +1807,7 @@ namespace RallaTor.BLL
 		{
 			if (defaultConnName != null)
 			{
-				return getConnTypedDataSet(dsType, tableName, defaultConnName, (Utils.QueryParams)null, (string)null);
+				return getConnTypedDataSet(dsType, tableName, connName, (Utils.QueryParams)null, (string)null);
 			}
 			else
 				throw new Exception("No hay conexión por default");
@@ -2064,7 +2064,7 @@ namespace RallaTor.BLL
 		{
 			if (defaultConnName != null)
 			{
-				return getConnTypedDataSet(dsType, tableName, defaultConnName, (Utils.QueryParams)null, pQueryName);
+				return getConnTypedDataSet(dsType, tableName, connName, (Utils.QueryParams)null, pQueryName);
 			}
 			else
 				throw new Exception("No hay conexión por default");
