@@ -1706,10 +1706,10 @@ namespace RallaTor.DAL.Oracle.General
 			FROM   WMS_INVENTARIOS
 			WHERE  UNIDAD_MOVIL IN (
 				SELECT UNIDAD_MOVIL
-				FROM   WMS_UBICACIONES
+				FROM   WMS_UNIDADES_MOVILES
 				WHERE  UBICACION IN (
 	   				SELECT UBICACION
-					FROM   WMS_BODEGAS
+					FROM   WMS_UBICACIONES
 					WHERE BODEGA = &&BODEGA&&)) ");
 
             base.QueryMap.Add("dsGeneralRep.DatosGenerales", "\r\n\t\t\t\tSELECT '&&USUARIO&&',TO_DATE('&&FECHA&&','DD/MM/YYYY') FROM DUAL ");
