@@ -790,7 +790,7 @@ namespace RallaTor.DAL.Oracle.Reports {
             ");				
 				QueryMap.Add("dsArqueos.WMS_V_DATOS_TIENDA", "SELECT * FROM WMS_V_DATOS_TIENDA");
 				QueryMap.Add("MaxArqueo", @"
-                SELECT MAX(ARQUEO) FROM WMS_ARQUEOS WHERE JORNADA =&&JORNADA&& AND ESTADO = 'C' ORDER BY ARQUEO DESC");
+                SELECT MAX(ARQUEO) FROM WMS_ARQUEOS WHERE JORNADA =&&JORNADA&& AND ESTADO = 'C'");
 				QueryMap.Add("dsArqueos.WMS_DETALLE_ARQUEOS", @"
                 SELECT * FROM WMS_V_DETALLE_ARQUEOS WHERE ARQUEO = &&ARQUEO&& ORDER BY MONEDA,SUBTIPO_PAGO");
 				QueryMap.Add("dsArqueos.WMS_ARQUEOS", @"
@@ -913,7 +913,7 @@ namespace RallaTor.DAL.Oracle.Reports {
 						WHERE  fecha BETWEEN TO_DATE('&&DESDE&&','DD/MM/YYYY')  
 						AND    TO_DATE('&&HASTA&&','DD/MM/YYYY') 
 						AND    bodega = &&BODEGA&& ),0) )  cnt_anulaciones 
-				,      ROUND(SUM(NVL(( 
+				,      ROUND(MAX(NVL(( 
 						SELECT SUM(NVL(ajustado,0)) 
 						FROM   cof_conteos_wms 
 						WHERE  fecha BETWEEN TO_DATE('&&DESDE&&','DD/MM/YYYY')  
