@@ -88,9 +88,9 @@ namespace RallaTor.DAL.Oracle {
             string dir;
             try {
                 Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine;
-                // The key is opened for writing, so missing write rights throw. A missing key
-                // gives null, and the next line then throws. Both cases are caught and return "".
-                rk = rk.OpenSubKey(@"Software\Telbefen", true);
+                // The key is opened read-only. A missing key
+                // gives null, and the next line then throws. That case is caught and returns "".
+                rk = rk.OpenSubKey(@"Software\Telbefen", false);
                 dir = rk.GetValue("DalPath", Application.StartupPath + @"\").ToString();
             } catch(Exception) {
                 dir = "";
@@ -154,7 +154,7 @@ namespace RallaTor.DAL.Oracle {
 		}
 		public void Rollback() {
 			OracleConnection ocnn;
-			transactionLevel--;
+			if(transactionLevel>0) transactionLevel--;
 			if(transactionLevel==0 && activeTrans!=null){
 				ocnn=activeTrans.Connection;
 				activeTrans.Rollback();
