@@ -397,7 +397,7 @@ namespace RallaTor.Utils
                             Flag = Convert.ToInt32(NumStr.Substring(Position - 5, 3)) > 0;
                         if (Flag)		// If there are intermediate blocks (>9999) then leave the (optional) wording "millones", etc.
                         {
-                            Deci += (Digit1 == 1) ? ForSingular[j / 2] : ForPlural[j / 2];
+                            Deci += (Digit1 == 1 && Digit2 == 0 && Digit3 == 0) ? ForSingular[j / 2] : ForPlural[j / 2];
                             Deci += " ";			// Millions, Billions, Trillions
                         }
                         break;
