@@ -477,6 +477,7 @@ namespace RallaTor.GUI
 		{
 			RegistryKey r = Registry.CurrentUser;
 			r= r.OpenSubKey(@"Software\Telbefen\POS Retail 8.0.0", true);
+			if (r == null) return "";
 			String lineasDoc= r.GetValue("LineasDocumento", "").ToString();
 			return lineasDoc;
 		}
