@@ -45,7 +45,10 @@ namespace RallaTor.GUI
 			CApp.EventLog.WriteLog(e);
 			if(e.Message.IndexOf("ORA-20000")>=0)
 			{
-				CApp.ShowMessage(e.Message.Substring(11,(e.Message.IndexOf("ORA-",11)-12)),"Advertencia",true);
+				int ini = Math.Min(e.Message.IndexOf("ORA-20000") + 11, e.Message.Length);
+				int fin = e.Message.IndexOf("ORA-", ini);
+				if (fin < 0) fin = e.Message.Length + 1;
+				CApp.ShowMessage(e.Message.Substring(ini, Math.Max(fin - 1 - ini, 0)),"Advertencia",true);
 				return DialogResult.OK;
 			}
 			else
