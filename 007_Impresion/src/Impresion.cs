@@ -182,7 +182,7 @@ namespace Impresion
                     //No encontro espacio, imprimir el resto del texto
                     if (espacio < 0 && p_texto.Length > 0)
                         espacio = p_texto.Length - 1;
-                    if (espacio > 0)
+                    if (espacio >= 0)
                     {
                         espacio++;
                         cadena = p_texto.Substring(0, espacio);
