@@ -179,6 +179,7 @@ namespace RallaTor.Controls
 
             dlg = new dlgAdvancedList();
             dlg.dataView = this.DataBindings["EditValue"].DataSource as DataView;
+            dlg.dataView.Table.Clear();
             dlg.llToolbar.SetDataBinding(dlg.dataView);
             dlg.Grid.DataSource = dlg.dataView;
             // Open runs with either the single-field equality condition or the handler's QPResult,
@@ -218,7 +219,10 @@ namespace RallaTor.Controls
                 case Keys.Enter:
                     {
                         // Enter runs the lookup directly, without the dialog.
-                        GetRow();
+                        if (Helpers.ObjToStr(this.EditValue) != "")
+                        {
+                            GetRow();
+                        }
                         break;
                     }
                 case Keys.F4:
