@@ -75,6 +75,7 @@ namespace RallaTor.Controls{
         #region publicMethods
         public void WriteLog(string errorType, string message){
             if (!loaded) LoadConfig();
+            if (!loaded) return;
             //OFF
             if (state.ToUpper() != "OFF"){
                 //ON or &ONLY_ERRORS
@@ -87,9 +88,9 @@ namespace RallaTor.Controls{
                             string oldLog = currentLog;
                             currentLog = "";
                             checkLogExistence();
+                            sw.Close();
                             if (OnLogEnded != null)
                                 OnLogEnded(oldLog);
-                            sw.Close();
                             sw = new StreamWriter(currentLog, true);
                         }
                         if (OnWriteLog != null){
