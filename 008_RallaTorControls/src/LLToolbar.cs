@@ -1063,6 +1063,7 @@ namespace RallaTor.Controls
 				if((dataSource != null) && (eh != null))
 				{
 					CManager.PositionChanged-= eh;
+					eh = null;
 				}
 			}
 		}
@@ -1515,7 +1516,7 @@ namespace RallaTor.Controls
                     mmFCondition.Text += " AND ";
                 }
                 string sValue = "";
-                if (isLikeOper(cbFOper.EditValue.ToString())||(!Helpers.IsQuoted(getDataColumnFromCaption(cbFColumns.EditValue.ToString()))))
+                if (!isLikeOper(cbFOper.EditValue.ToString()) && Helpers.IsQuoted(getDataColumnFromCaption(cbFColumns.EditValue.ToString())))
                 {
                     sValue = " '" + Helpers.ObjToStr(txtFValue.EditValue) + "'";
                 }
@@ -1708,7 +1709,7 @@ namespace RallaTor.Controls
             try
             {
                 recordCount = bllInstance.GetCount(dataSet.GetType(), dataSource.Table.TableName, joinQueryParams(), QueryName);
-                lastPage(Math.Max(1, recordCount - pageSize), recordCount);
+                lastPage(Math.Max(1, recordCount - pageSize + 1), recordCount);
             }
             finally
             {
