@@ -651,6 +651,7 @@ namespace RallaTor.Reports.BaseReports {
 					// here. Constraints are turned off so partial saved data loads without
 					// violations.
 					WriteToXml = false;
+					m_objRep.BeforePrint -= new System.Drawing.Printing.PrintEventHandler( this.report_BeforePrint );
 					DataSet Ds = (DataSet) m_objRep.DataSource;
 					if ( File.Exists( m_strDatos ) ) {
 						Ds.EnforceConstraints = false;
@@ -658,8 +659,9 @@ namespace RallaTor.Reports.BaseReports {
 					}
 				} else {
 					// Live data is loaded only from BeforePrint, so nothing is queried until the
-					// report builds its document. Each run adds another handler to the same report
-					// instance.
+					// report builds its document. The report instance holds at most one such
+					// handler.
+					m_objRep.BeforePrint -= new System.Drawing.Printing.PrintEventHandler( this.report_BeforePrint );
 					m_objRep.BeforePrint += new System.Drawing.Printing.PrintEventHandler( this.report_BeforePrint );
 				}
 
@@ -746,6 +748,7 @@ namespace RallaTor.Reports.BaseReports {
 		//-----------------------------------------------------------------------------
 		protected void ExecuteXRSubReport( XtraReport subReport ) {
 			// Sub-reports get the same data loading, and it fills the same bindings map.
+			subReport.BeforePrint -= new PrintEventHandler( this.report_BeforePrint );
 			subReport.BeforePrint += new PrintEventHandler( this.report_BeforePrint );
 		}
 		//-----------------------------------------------------------------------------
