@@ -113,8 +113,8 @@ namespace RallaTor.Tienda.Dialogs.Discounts
         /// </summary>
         private void checkMinimumPrice(decimal? linesUnderMinimumPrice, string SkusUnderMinimunPrice)
         {
-            // The minimum price message only resets the input to zero; the caller still goes on to
-            // compare the value against the authorized limit and update the grid.
+            // The minimum price message resets the input to zero; the caller then stops without
+            // comparing the value against the authorized limit or updating the grid.
             if (linesUnderMinimumPrice > 0 && linesUnderMinimumPrice != null)
             {
                 calcEdit1.EditValue = 0.00;
@@ -217,6 +217,7 @@ namespace RallaTor.Tienda.Dialogs.Discounts
                 }
 
                 checkMinimumPrice(linesUnderMinimumPrice, SkusUnderMinimunPrice);
+                if (linesUnderMinimumPrice > 0) return true;
 
                 // A 15 percent discount on a total of 200 gives 170, which is below a minPrice of
                 // 180, so a supervisor grant is requested.
@@ -247,6 +248,7 @@ namespace RallaTor.Tienda.Dialogs.Discounts
                     SkusUnderMinimunPrice = "";
                 }
                 checkMinimumPrice(linesUnderMinimumPrice, SkusUnderMinimunPrice);
+                if (linesUnderMinimumPrice > 0) return true;
 
                 newTotal = total - pValue;
                 if (newTotal < minPrice)
