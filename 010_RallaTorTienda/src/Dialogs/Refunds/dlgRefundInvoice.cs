@@ -388,7 +388,10 @@ namespace RallaTor.Tienda.Dialogs.Refunds
             int termino = Convert.ToInt32(CApp.bll.GetSingleValue("TiempodeEmitida", Parms, "PDV"));
             int topedias = Convert.ToInt32(CApp.GetParam("DVFD"));
             if (termino > topedias)
+            {
                 CApp.ShowMessage("La Fecha de la Factura " + sSerie + " " + sFactura + " sobre pasa el Tiempo para Devoluciones", "Devoluciones", false);
+                dsPDV1.TDA_V_DATOS_FACTURA.Clear();
+            }
             else
             {
                 // The local source is queried only if the consolidated lookup returned nothing or
