@@ -388,6 +388,7 @@ namespace RallaTor.Tienda
             // Year 1 is the default DateTime; fall back to today.
             if(Fecha.Year == 1)
                 Fecha = DateTime.Now;
+            mCalendario.SetDate(Fecha);
             RallaTor.Utils.QueryParams pars = new RallaTor.Utils.QueryParams();
             // The date goes as text in the current culture's format, time of day included.
             pars.AddReplaceParam("fecha", Fecha.ToString());
