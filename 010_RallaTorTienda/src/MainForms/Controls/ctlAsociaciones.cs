@@ -175,7 +175,7 @@ namespace RallaTor.Tienda.MainForms.Controls
                                 Helpers.Merge(
                                     CApp.bll.getTypedDataSet(dsModalidad.GetType(), dsModalidad.CG_REF_CODES.TableName, qParams),
                                     dsModalidad);
-                                DataRow[] drs = dsGeneral1.CG_REF_CODES.Select("RV_LOW_VALUE = " + this.Emisor);
+                                DataRow[] drs = dsGeneral1.CG_REF_CODES.Select("RV_LOW_VALUE = '" + this.Emisor.Replace("'", "''") + "'");
 
                                 // If several codes match the issuer, the last row's RV_MPCC02 is
                                 // kept.
@@ -293,7 +293,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
                 decimal montoD = Convert.ToDecimal(this.rowMONTO.Properties.Value);
                 // Revisa que el pago sea válido en la moneda especificada
-                if (montoD == 0)
+                if (montoD <= 0)
                 {
                     CApp.ShowMessage(CApp.TraducirPalabra("El monto a abonar debe ser mayor a cero"), this.catMain.Properties.Caption, false);
                     this.Vgc.FocusedRow = this.rowMONTO;
@@ -311,6 +311,8 @@ namespace RallaTor.Tienda.MainForms.Controls
                     // converted amount is used.
                     decimal valor = (this.OriginalValue ?? (montoD) * this.Rate) < (montoD) * this.Rate ? this.OriginalValue.Value : (montoD) * this.Rate;
                     string Boleta = Helpers.ObjToStr(rowBoleta.Properties.Value);
+                    frmPayments pagos = (frmPayments)this.FindForm();
+                    int filasPrevias = pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count;
                    
                     Asociaciones(valor, //POS/Sistema
                         AmountToPay,
@@ -321,7 +323,7 @@ namespace RallaTor.Tienda.MainForms.Controls
                         decimal.Parse(this.rowMONTO.Properties.Value.ToString()));
 
                     // Evento que notifica que el cobro con tarjeta fue completado exitosamente
-                    if (PayWithAsociaciones != null)
+                    if (PayWithAsociaciones != null && pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count > filasPrevias)
                         PayWithAsociaciones(null, null);
                 }
             }
@@ -412,6 +414,8 @@ namespace RallaTor.Tienda.MainForms.Controls
         {
             // Rate and currency are read from the selected currency's FACTOR and MONEDA columns.
             // The amount is then recomputed from OriginalValue.
+            if (((DevExpress.XtraEditors.LookUpEdit)sender).GetColumnValue("FACTOR") == null)
+                return;
             this.Rate = decimal.Parse(((DevExpress.XtraEditors.LookUpEdit)sender).GetColumnValue("FACTOR").ToString());
             this.Currency = decimal.Parse(((DevExpress.XtraEditors.LookUpEdit)sender).GetColumnValue("MONEDA").ToString());
 
