@@ -94,7 +94,9 @@ namespace RallaTor.Tienda.MainForms.Controls
         private void lueMoneda_EditValueChanged(object sender, EventArgs e)
         {
             // Rate and Currency come from the FACTOR and MONEDA columns of the selected currency
-            // row; with nothing selected the Parse calls throw.
+            // row; a cleared currency changes nothing.
+            if (((LookUpEdit) sender).GetColumnValue("FACTOR") == null)
+                return;
             Rate = decimal.Parse(((LookUpEdit) sender).GetColumnValue("FACTOR").ToString());
             Currency = decimal.Parse(((LookUpEdit) sender).GetColumnValue("MONEDA").ToString());
             RecalcularMonto();
@@ -118,8 +120,8 @@ namespace RallaTor.Tienda.MainForms.Controls
             if (e.KeyCode == Keys.Return)
             {
                 // Enter in the authorization field submits the payment; an empty editor value
-                // throws NullReferenceException.
-                AgregarPago(((TextEdit)sender).EditValue.ToString());
+                // is passed as an empty string.
+                AgregarPago(Convert.ToString(((TextEdit)sender).EditValue));
             }
         }
 
@@ -145,7 +147,7 @@ namespace RallaTor.Tienda.MainForms.Controls
                 {
                     // An empty amount converts to zero and is rejected below with a message.
                     decimal monto = Convert.ToDecimal(rowMONTO.Properties.Value);
-                    if (monto == 0)
+                    if (monto <= 0)
                     {
                         CApp.ShowMessage(RallaTor.GUI.CApp.TraducirPalabra("El monto a abonar debe ser mayor a cero"), categoryRow1.Properties.Caption.ToString(), false);
                         Vgc.FocusedRow = rowMONTO;
@@ -174,10 +176,12 @@ namespace RallaTor.Tienda.MainForms.Controls
                             else
                             {
                                 string strcuenta = rowCUENTA.Properties.Value.ToString();
+                                frmPayments pagos = (frmPayments)FindForm();
+                                int filasPrevias = pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count;
                                 Check(value, pay, strcuenta, decimal.Parse(strbanco), Rate, Currency, decimal.Parse(rowMONTO.Properties.Value.ToString()), pAutorizacion);
-                                // Raised after Check returns, even when Check stopped early on the
-                                // change warning or on beforePay.
-                                if (PayWithTransfer != null) PayWithTransfer(null, null);
+                                // Raised only when Check added a payment line, not when it stopped
+                                // on the change warning or on beforePay.
+                                if (PayWithTransfer != null && pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count > filasPrevias) PayWithTransfer(null, null);
                             }
                         }
                     }
