@@ -370,7 +370,9 @@ namespace RallaTor.Tienda.MainForms.Controls
         void lueMoneda_EditValueChanged(object sender, EventArgs e)
         {
             // FACTOR and MONEDA are read from the selected currency row and parsed as decimals; an
-            // empty selection or a non-numeric value throws here.
+            // empty selection changes nothing, and a non-numeric value throws here.
+            if (((LookUpEdit)sender).GetColumnValue("FACTOR") == null)
+                return;
             Rate = decimal.Parse(((LookUpEdit)sender).GetColumnValue("FACTOR").ToString());
             Currency = decimal.Parse(((LookUpEdit)sender).GetColumnValue("MONEDA").ToString());
             RecalcularMonto();
@@ -394,8 +396,8 @@ namespace RallaTor.Tienda.MainForms.Controls
             if (e.KeyCode == Keys.Return)
             {
                 // Pressing Enter in the authorization field submits the payment; an empty editor
-                // value here throws on ToString.
-                AgregarPago(((DevExpress.XtraEditors.TextEdit)sender).EditValue.ToString());
+                // value is passed as an empty string.
+                AgregarPago(Convert.ToString(((DevExpress.XtraEditors.TextEdit)sender).EditValue));
             }
         }
 
@@ -421,10 +423,9 @@ namespace RallaTor.Tienda.MainForms.Controls
                 return;
             }
 
-            // Only zero is rejected; a null cell converts to zero, and negative amounts pass
-            // through.
+            // Zero and negative amounts are rejected; a null cell converts to zero.
             decimal value = Convert.ToDecimal(rowMONTO.Properties.Value);
-            if (value == 0)
+            if (value <= 0)
             {
                 CApp.ShowMessage(CApp.TraducirPalabra("El monto a abonar debe ser mayor a cero"), categoryRow1.Properties.Caption.ToString());
                 Vgc.FocusedRow = rowMONTO;
@@ -468,10 +469,12 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             // Banco must parse as a decimal because lueBanco stores the RV_LOW_VALUE code, and the
             // raw amount in the chosen currency goes to VALOR_MONEDA.
+            frmPayments pagos = (frmPayments)FindForm();
+            int filasPrevias = pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count;
             Check(dValue, dPay, Cheque, decimal.Parse(Banco), Rate, Currency, decimal.Parse(rowMONTO.Properties.Value.ToString()), pAutorizacion, Helpers.ObjToStr(rowMAutorizacion.Properties.Value));
-            // Raised only after Check returns, so it fires even when Check returned early on the
+            // Raised only when Check added a payment line, not when it returned early on the
             // change prompt or beforePay.
-            if (PayWithCheck != null) PayWithCheck(null, null);
+            if (PayWithCheck != null && pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count > filasPrevias) PayWithCheck(null, null);
         }
 
         public void Check(decimal pValue, decimal pPay, string pCheque, decimal pBanco, decimal pRate, decimal? pCurrency, decimal pCurrencyValue, string pAutorizacion, string pMedioAutorizacion)
