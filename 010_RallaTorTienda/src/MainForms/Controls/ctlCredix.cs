@@ -59,7 +59,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             {
                 return;
             }
-            if (pCurrencyValue == 0M)
+            if (pCurrencyValue <= 0M)
             {
                 CApp.ShowMessage(CApp.TraducirPalabra("El monto a abonar debe ser mayor a cero"), this.catCredix.Properties.Caption.ToString(), false);
                 Vgc.FocusedRow = rowMONTO;
@@ -91,6 +91,8 @@ namespace RallaTor.Tienda.MainForms.Controls
                 var numeroDocumento = Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO;
                 Documento = numeroDocumento.ToString();
 
+                // The checks of beforePay run before the charge, so a payment they stop is not charged.
+                if (((frmPayments)this.FindForm()).beforePay(0) == -1) return;
                 FrmCredix f1 = new FrmCredix(_Monto, CodMoneda, Monto, Documento);
 
                 f1.ShowDialog();
@@ -121,7 +123,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             // Rounding first keeps the string at two decimal places at most, which the padding
             // below relies on.
             decimal pmonto2 = decimal.Round(pmonto, 2);
-            return FmtMonto(pmonto2.ToString());
+            return FmtMonto(pmonto2.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         /// <summary>
         /// Formatea el monto para enviar a Credix
