@@ -85,6 +85,8 @@ namespace RallaTor.Tienda.MainForms.Controls
         {
             // Rate and Currency come from the selected currency's row, then the amount is
             // recomputed at the new rate.
+            if ((sender as DevExpress.XtraEditors.LookUpEdit).GetColumnValue("FACTOR") == null)
+                return;
             Rate = decimal.Parse((sender as DevExpress.XtraEditors.LookUpEdit).GetColumnValue("FACTOR").ToString());
             Currency = decimal.Parse((sender as DevExpress.XtraEditors.LookUpEdit).GetColumnValue("MONEDA").ToString());
             RecalcularMonto();
@@ -107,7 +109,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             {
                 // Pressing Enter in the authorization field submits the payment, using that text
                 // as the authorization.
-                AgregarPago(((DevExpress.XtraEditors.TextEdit)sender).EditValue.ToString());
+                AgregarPago(Convert.ToString(((DevExpress.XtraEditors.TextEdit)sender).EditValue));
             }
         }
 
@@ -136,7 +138,7 @@ namespace RallaTor.Tienda.MainForms.Controls
                 // zero check below.
                 decimal Monto = Convert.ToDecimal(rowMONTO.Properties.Value);
 
-                if (Monto == 0)
+                if (Monto <= 0)
                 {
                     CApp.ShowMessage(CApp.TraducirPalabra( "El monto a abonar debe ser mayor a cero"), categoryRow1.Properties.Caption.ToString(), false);
                     Vgc.FocusedRow = rowMONTO;
@@ -169,13 +171,14 @@ namespace RallaTor.Tienda.MainForms.Controls
                     return;
                 }
                 string Cheque = rowCHEQUE.Properties.Value.ToString();
+                frmPayments pagos = (frmPayments)this.FindForm();
+                int filasPrevias = pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count;
 
                 Deposito(montoValor, montoPagado, Cheque, decimal.Parse(Banco), Rate, Currency,
                     decimal.Parse(rowMONTO.Properties.Value.ToString()), pAutorizacion, Helpers.ObjToStr(rowMAutorizacion.Properties.Value));
 
-                // Raised after Deposito returns, including when it returned early without adding a
-                // line.
-                if (PayWithDeposit != null) PayWithDeposit(null, null);
+                // Raised only when Deposito added a line, not when it returned early.
+                if (PayWithDeposit != null && pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count > filasPrevias) PayWithDeposit(null, null);
             }
         }
 
