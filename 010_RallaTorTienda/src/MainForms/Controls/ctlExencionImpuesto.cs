@@ -33,13 +33,13 @@ namespace RallaTor.Tienda.MainForms.Controls
         public event EventHandler PayWithExImp;
 
         /// <summary>
-        /// pConstancia must be non-empty text; the stored number is read from rowConstancia.
+        /// pConstancia must be non-empty text; it is the number that is stored.
         /// </summary>
         public void AgregarPago(object pConstancia)
         {
             decimal ivalue = Convert.ToDecimal(rowMONTO.Properties.Value);
-            // Zero amount is rejected. A null monto converts to zero and is rejected too.
-            if (ivalue == 0)
+            // Zero and negative amounts are rejected; a null monto converts to zero.
+            if (ivalue <= 0)
             {
                 RallaTor.GUI.CApp.ShowMessage("El monto a abonar debe ser mayor a cero", "Exención de Impuesto", true);
                 Vgc.FocusedRow = rowConstancia;
@@ -62,8 +62,10 @@ namespace RallaTor.Tienda.MainForms.Controls
             // 120 and PAGADO is 150.
             decimal dvalue = (OriginalValue.HasValue && OriginalValue.Value < (ivalue * Rate)) ? OriginalValue.Value : (ivalue * Rate);
             decimal dpayment = (ivalue * Rate);
-            Pagar(dvalue, dpayment, Rate, Currency, ivalue,rowConstancia.Properties.Value.ToString());
-            if (PayWithExImp != null)
+            frmPayments pagos = (frmPayments)this.FindForm();
+            int filasPrevias = pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count;
+            Pagar(dvalue, dpayment, Rate, Currency, ivalue,RallaTor.Utils.Helpers.ObjToStr(pConstancia));
+            if (PayWithExImp != null && pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count > filasPrevias)
                 PayWithExImp(dpayment, null);
         }
 
