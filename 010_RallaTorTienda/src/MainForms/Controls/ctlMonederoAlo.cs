@@ -71,6 +71,9 @@ namespace RallaTor.Tienda.MainForms.Controls
                 // The dialog gets the amount rounded to two decimals, while the stored
                 // VALOR_MONEDA keeps the amount as entered.
                 valorMoneda = decimal.Round(pCurrencyValue, 2);
+                // Validar si hay pagos por procesar antes de cobrar en el monedero
+                frmPayments frmPagosPrevio = (frmPayments)FindForm();
+                if (frmPagosPrevio.beforePay(0) == -1) return;
                 FrmMonedero frmMon = new FrmMonedero(Currency.ToString(), valorMoneda.ToString(), Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
                 frmMon.ShowDialog();
                 // The payment row is added only when the wallet dialog reports success; closing or
@@ -93,8 +96,7 @@ namespace RallaTor.Tienda.MainForms.Controls
         {
             // Validar si hay pagos por procesar 
             frmPayments frmPagos = (frmPayments)FindForm();
-            // A result of -1 from beforePay aborts before any row is created, even though the
-            // wallet charge has already run.
+            // A result of -1 from beforePay aborts before any row is created.
             if (frmPagos.beforePay(pValue) == -1) return;
 
             RallaTor.Model.PDV.DsPDV.WMS_PAGO_DOCUMENTOSRow rowPay = frmPagos.DsRecibo.WMS_PAGO_DOCUMENTOS.NewWMS_PAGO_DOCUMENTOSRow();
