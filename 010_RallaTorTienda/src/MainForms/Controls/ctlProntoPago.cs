@@ -27,6 +27,8 @@ namespace RallaTor.Tienda.MainForms.Controls
 
         public decimal? Currency;
 
+        private bool mPagoAgregado;
+
         protected override void Dispose( bool disposing )
         {
             if( disposing && (components != null) )
@@ -226,8 +228,8 @@ namespace RallaTor.Tienda.MainForms.Controls
         public void AgregarPago(object pMonto)
         {
             decimal lMonto = Convert.ToDecimal(pMonto);
-            // Only zero is rejected; negative amounts pass to the payment.
-            if (lMonto == 0)
+            // Zero and negative amounts are rejected.
+            if (lMonto <= 0)
             {
                 CApp.ShowMessage("El monto a abonar debe ser mayor a cero", "Descuento por Pronto Pago", true);
                 Vgc.FocusedRow = rowMONTO;
@@ -247,7 +249,7 @@ namespace RallaTor.Tienda.MainForms.Controls
                 decimal lValue = OriginalValue != null && OriginalValue < (lMonto * Rate) ? OriginalValue.Value : (lMonto * Rate);
                 decimal lPay = lMonto * Rate;
                 Pagar(lValue, lPay, Rate, Currency, lMonto);
-                if (PayWithPP != null)
+                if (mPagoAgregado && PayWithPP != null)
                     PayWithPP(lPay, null);
             }
         }
@@ -257,6 +259,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             // The direct cast throws if the control is not hosted in frmPayments, and FindForm
             // returns null before the control is placed on a form.
+            mPagoAgregado = false;
             Forms.frmPayments lParent = (Forms.frmPayments)FindForm();
 
             // A result of -1 from the parent form aborts the payment before any row is built.
@@ -290,6 +293,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             lParent.DsRecibo.WMS_PAGO_DOCUMENTOS.AddWMS_PAGO_DOCUMENTOSRow(lRow);
             lParent.prontoPagoEfectuado = true;
+            mPagoAgregado = true;
 
         }
 
