@@ -114,7 +114,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             if (e.KeyCode == Keys.Return)
             {
                 // Enter in the authorization field submits the payment with its text.
-                AgregarPago(((TextEdit)sender).EditValue.ToString());
+                AgregarPago(Convert.ToString(((TextEdit)sender).EditValue));
             }
         }
 
