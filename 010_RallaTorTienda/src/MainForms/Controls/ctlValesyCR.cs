@@ -382,7 +382,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
         public void AgregarPago(object pMonto)
         {
-            if (pMonto == null || pMonto == DBNull.Value || Helpers.ObjToStr(pMonto) == string.Empty)
+            if (pMonto == null || pMonto == DBNull.Value || Helpers.ObjToStr(pMonto) == string.Empty || valorOriginalVale == null)
             {
                 CApp.ShowMessage(CApp.TraducirPalabra("Ingrese número de vale"), this.categoryRow1.Properties.Caption.ToString(), false);
                 Vgc.FocusedRow = rowVALE;
@@ -390,8 +390,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             }
             
             // Compared before conversion, so the entered amount is limited in the voucher's own
-            // units. If no voucher was loaded, valorOriginalVale is null and the comparison is
-            // false.
+            // units. A voucher must have been loaded before this point.
             if (Convert.ToDecimal(pMonto) > valorOriginalVale)
             {
                 CApp.ShowMessage(CApp.TraducirPalabra("El monto a canjear no puede ser mayor al monto del vale"), this.categoryRow1.Properties.Caption.ToString(), false);
@@ -406,7 +405,7 @@ namespace RallaTor.Tienda.MainForms.Controls
                 return;
 
             decimal SentVal = Convert.ToDecimal(pMonto);
-            if (SentVal == 0)
+            if (SentVal <= 0)
             {
                 CApp.ShowMessage(CApp.TraducirPalabra("El monto a abonar debe ser mayor a cero"), this.categoryRow1.Properties.Caption.ToString(), false);
                 Vgc.FocusedRow = rowVALE;
@@ -421,15 +420,19 @@ namespace RallaTor.Tienda.MainForms.Controls
             // valorOriginalVale and rounded to two places; a positive value makes Pagar offer a
             // gift card for it.
             decimal Saldo = Math.Round(valorOriginalVale.Value - Value, 2);
+            frmPayments pagos = (frmPayments)this.FindForm();
+            int filasPrevias = pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count;
             Pagar(Value, Pay, Rate, Currency, SentVal, Helpers.ObjToStr(this.rowVALE.Properties.Value), Saldo);
-            if (PayWithNote != null) PayWithNote(Pay, null);
+            if (PayWithNote != null && pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count > filasPrevias) PayWithNote(Pay, null);
         }
 
         public void Pagar(decimal pValue, decimal pPay, decimal pRate, decimal? pCurrency, decimal pCurrencyValue, string pVale, decimal? pSaldo)
         {
             frmPayments frm = ((frmPayments)this.FindForm());
             // When a balance remains, the payment is recorded only if the gift-card dialog returns
-            // OK; cancelling it abandons the whole payment before beforePay runs.
+            // OK; cancelling it abandons the whole payment before beforePay runs. The checks of
+            // beforePay run first, so no gift card is made for a payment that they stop.
+            if (frm.beforePay(0) == -1) return;
             if(pSaldo > 0)
             {
                 dlgGiftCard dlg = new dlgGiftCard();
@@ -438,8 +441,6 @@ namespace RallaTor.Tienda.MainForms.Controls
                 if (dlg.DialogResult != DialogResult.OK) return;
                 frm.ValesGenerados.Add(dlg.ValeGenerado.Value);
             }
-            // A result of -1 from beforePay stops the payment after any gift card for the balance
-            // has already been added to ValesGenerados.
             if (frm.beforePay(pValue) == -1)
                 return;
 
