@@ -415,7 +415,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                     catch (Exception ex)
                     {
                         // A violation of SOCI_UK02 is shown as a duplicate card message. Any error
-                        // is only shown and the method then goes on with the steps below.
+                        // is shown and the save stops without closing the dialog.
                         if (ex.Message.IndexOf("SOCI_UK02") >= 0)
                         {
                             CApp.ShowMessage("La tarjeta ya ha sido ingresada a un registro de cliente", "Datos del Documento", true);
@@ -424,6 +424,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                         {
                             CApp.ShowMessage(ex.Message, "Datos del Documento", true);
                         }
+                        return false;
                     }
                     
                     // ClasificarClientes is run only for customers created in this save.
@@ -489,10 +490,10 @@ namespace RallaTor.Tienda.MainForms.Forms
                             }
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-
-                        
+                        CApp.ShowMessage(ex.Message, "Datos del Documento", true);
+                        return false;
                     }
                     
                     dsPDV1.AcceptChanges();
