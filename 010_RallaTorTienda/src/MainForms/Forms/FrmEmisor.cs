@@ -98,10 +98,10 @@ namespace RallaTor.Tienda.MainForms.Forms
 					// The card number, reference and authorization come back through ref into the
 					// public fields the caller reads after the dialog closes.
 					lector.GenerarTransaccion(merchant,terminalNumb ,merchantNumb , return_code,Monto ,   tax1, tax2,  tax3,  base_amount,ref NumTarj,ref isocode,ref approval, ref NumRef, ref NumAutoriz, ref total_amount);
-					// Success on this path sets only the log state; realizado is not set here,
-					// unlike the BCR path.
+					// Success on this path sets realizado and the log state, as the BCR path does.
 					if (approval)
 					{
+						this.realizado = true;
 					
 						Qps = new QueryParams();                        
 						Qps.AddReplaceParam("ID_TR_TARJ", Id_tr_tarj);
