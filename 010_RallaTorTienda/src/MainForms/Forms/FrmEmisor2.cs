@@ -42,8 +42,8 @@ namespace RallaTor.Tienda.MainForms.Forms
 
         /// <summary>
         /// Charges through the bank terminal library under issuer code 2, using this register's
-        /// terminal settings. The public realizado field is never set here, so callers cannot use
-        /// it to tell whether this path succeeded.
+        /// terminal settings. The public realizado field is set when the charge is approved, so
+        /// callers can use it to tell whether this path succeeded.
         /// </summary>
         private void RealizarTransaccion()
         {
@@ -126,6 +126,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                     if (exito)
                     {
+                        realizado = true;
                         // guarda los campos recibidos en el log como aprobada
                         RallaTor.Utils.QueryParams qpGuardarLogFin = new RallaTor.Utils.QueryParams();
                         qpGuardarLogFin.AddReplaceParam("ID_TR_TARJ", Id_tr_tarj);
