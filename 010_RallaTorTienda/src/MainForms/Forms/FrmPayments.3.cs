@@ -638,7 +638,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                             // Without a registry printer, the printer from RV_MPCC00 is used.
                             if (Impresora=="")
                                 Impresora = codigo.DOMAINS[0].RV_MPCC00;
-                            imprimirDocumentoPreimpresaDOS(documento, Impresora, codigo.DOMAINS[0].RV_MPCC03, codigo.DOMAINS[0].RV_MPCC02.ToString());
+                            imprimirDocumentoPreimpresaDOS(Convert.ToInt64(dr["DOCUMENTO"]), Impresora, codigo.DOMAINS[0].RV_MPCC03, codigo.DOMAINS[0].RV_MPCC02.ToString());
                             break;
                         // Type 2 and any unlisted value both print as a ticket.
                         case 2:                        
