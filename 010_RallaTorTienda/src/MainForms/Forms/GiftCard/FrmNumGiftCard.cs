@@ -41,7 +41,17 @@ namespace RallaTor.Tienda.MainForms.Forms.GiftCard
                 // when the text is all blanks, but the form still closes.
                 if (numTarjeta != "")
                 {
-                    saldo = Consultar_SALDO(tarj);
+                    try
+                    {
+                        saldo = Consultar_SALDO(tarj);
+                    }
+                    catch (WebException ex)
+                    {
+                        if (ex.Response != null) ex.Response.Close();
+                        BitacoraErrorWS(ex.Message, varUrlPts);
+                        CApp.ShowMessage("¡No se pudo consultar el saldo de la GiftCard!", "GiftCard", true);
+                        return;
+                    }
                     //Mensaje a mostrar
                     CApp.ShowMessage(" Saldo Disponible: " + saldo, "GiftCard", true);
                 }
