@@ -108,29 +108,29 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
 
                     // Each segment is read as "key=value" and only the part after the first '=' is
                     // kept, so a value that itself contains '=' is cut at that character.
-                    txtmnombre.Text = words[1].ToString().Split('=').GetValue(1).ToString();
-                    txtMApellido1.Text = words[2].ToString().Split('=').GetValue(1).ToString();
-                    txtMApellido2.Text = words[3].ToString().Split('=').GetValue(1).ToString();
-                    dTPMFecha.Text = words[4].ToString().Split('=').GetValue(1).ToString();
-                    txtMCorreo.Text = words[5].ToString().Split('=').GetValue(1).ToString();
+                    txtmnombre.Text = ValorCampo(words, 1);
+                    txtMApellido1.Text = ValorCampo(words, 2);
+                    txtMApellido2.Text = ValorCampo(words, 3);
+                    dTPMFecha.Text = ValorCampo(words, 4);
+                    txtMCorreo.Text = ValorCampo(words, 5);
                     // Mobile phone comes from segment 8 and home phone from segment 7, matching
                     // how ModifDatos sends them back (tel_movil_th from Telef1, tel_casa_th from
                     // Telef2).
-                    mTxtMTelef1.Text = words[8].ToString().Split('=').GetValue(1).ToString();
-                    mTxtMTelef2.Text = words[7].ToString().Split('=').GetValue(1).ToString();
-                    cBxMProvincia.Text = words[10].ToString().Split('=').GetValue(1).ToString();
-                    cBoxMCanton.Text = words[11].ToString().Split('=').GetValue(1).ToString();
+                    mTxtMTelef1.Text = ValorCampo(words, 8);
+                    mTxtMTelef2.Text = ValorCampo(words, 7);
+                    cBxMProvincia.Text = ValorCampo(words, 10);
+                    cBoxMCanton.Text = ValorCampo(words, 11);
                     // District is at segment 9, ahead of province and canton, so the three
                     // location boxes are filled out of positional order.
-                    cBoxMDistrito.Text = words[9].ToString().Split('=').GetValue(1).ToString();
-                    cbxMGenero.Text = words[12].ToString().Split('=').GetValue(1).ToString();
-                    txtMCed.Text = words[14].ToString().Split('=').GetValue(1).ToString();
+                    cBoxMDistrito.Text = ValorCampo(words, 9);
+                    cbxMGenero.Text = ValorCampo(words, 12);
+                    txtMCed.Text = ValorCampo(words, 14);
                     // The card box is overwritten with the number the service returns, which is
                     // the value later sent by ModifDatos.
-                    txtMTarjet.Text = words[16].ToString().Split('=').GetValue(1).ToString();
+                    txtMTarjet.Text = ValorCampo(words, 16);
 
                     //numero tarjeta en clientes credi especial
-                    txttarjCrediE.Text= words[16].ToString().Split('=').GetValue(1).ToString(); 
+                    txttarjCrediE.Text= ValorCampo(words, 16); 
                 }
             }
             else
@@ -173,22 +173,22 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
                 LimpiarM(true);
                 if (words.Length > 1)
                 {
-                    txtmnombre.Text = words[1].ToString().Split('=').GetValue(1).ToString();
-                    txtMApellido1.Text = words[2].ToString().Split('=').GetValue(1).ToString();
-                    txtMApellido2.Text = words[3].ToString().Split('=').GetValue(1).ToString();
-                    dTPMFecha.Text = words[4].ToString().Split('=').GetValue(1).ToString();
-                    txtMCorreo.Text = words[5].ToString().Split('=').GetValue(1).ToString();
-                    mTxtMTelef1.Text = words[8].ToString().Split('=').GetValue(1).ToString();
-                    mTxtMTelef2.Text = words[7].ToString().Split('=').GetValue(1).ToString();
-                    cBxMProvincia.Text = words[10].ToString().Split('=').GetValue(1).ToString();
-                    cBoxMCanton.Text = words[11].ToString().Split('=').GetValue(1).ToString();
-                    cBoxMDistrito.Text = words[9].ToString().Split('=').GetValue(1).ToString();
-                    cbxMGenero.Text = words[12].ToString().Split('=').GetValue(1).ToString();
-                    txtMCed.Text = words[14].ToString().Split('=').GetValue(1).ToString();
-                    txtMTarjet.Text = words[16].ToString().Split('=').GetValue(1).ToString();
+                    txtmnombre.Text = ValorCampo(words, 1);
+                    txtMApellido1.Text = ValorCampo(words, 2);
+                    txtMApellido2.Text = ValorCampo(words, 3);
+                    dTPMFecha.Text = ValorCampo(words, 4);
+                    txtMCorreo.Text = ValorCampo(words, 5);
+                    mTxtMTelef1.Text = ValorCampo(words, 8);
+                    mTxtMTelef2.Text = ValorCampo(words, 7);
+                    cBxMProvincia.Text = ValorCampo(words, 10);
+                    cBoxMCanton.Text = ValorCampo(words, 11);
+                    cBoxMDistrito.Text = ValorCampo(words, 9);
+                    cbxMGenero.Text = ValorCampo(words, 12);
+                    txtMCed.Text = ValorCampo(words, 14);
+                    txtMTarjet.Text = ValorCampo(words, 16);
 
                     //numero tarjeta en clientes credi especial
-                    txttarjCrediE.Text = words[16].ToString().Split('=').GetValue(1).ToString();
+                    txttarjCrediE.Text = ValorCampo(words, 16);
                 }
             }
             else
@@ -411,6 +411,14 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
                 BitacoraErrorWS("WS=" + varUrlPts + "reemplazo_tarjeta.php " + respuesta, data);
             }
         }
+        private string ValorCampo(string[] words, int indice)
+        {
+            if (indice >= words.Length)
+                return "";
+            string[] partes = words[indice].Split('=');
+            return partes.Length > 1 ? partes[1] : "";
+        }
+
         /// <summary>
         /// Sends PostData as a UTF-8 form body to URL and returns the whole reply text. Network or
         /// HTTP errors throw to the caller; only Afilicion catches them.
