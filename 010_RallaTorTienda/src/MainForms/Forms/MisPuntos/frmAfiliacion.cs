@@ -398,8 +398,8 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
 
         private void cbxProvincia_SelectedIndexChanged(object sender, EventArgs e)
         {
-            cBxCanton.Items.Clear();
-            cBoxMCanton.Items.Clear();
+            if (cBxCanton.DataSource == null) cBxCanton.Items.Clear();
+            if (cBoxMCanton.DataSource == null) cBoxMCanton.Items.Clear();
             QueryParams param = new QueryParams();
             // This handler filters cantons by cBxMProvincia's text, while the value-changed
             // handler uses cbxProvincia. Because the two boxes share a position, both normally
