@@ -321,6 +321,8 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
                 if (txtTarjet.Text == "" && txtcedula.Text != "")
                 {
                     string strresp = ConsDatosCed();
+                    if (string.IsNullOrEmpty(vartarj))
+                        return;
                     // txtTarjet is always empty on this path, so Consultar_Puntos falls back to
                     // vartarj. ConsDatosCed must therefore run first, because it is what sets
                     // vartarj.
