@@ -113,14 +113,20 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
                         // The real key has already been sent by this point. It is masked here so
                         // the request written out below carries asterisks, not the key.
                         tipoInfoSeguridad1.Clave = "********";
-                        XmlSerializer serializer4 = new XmlSerializer(typeof(ReversarServicio));
-                        StreamWriter writer4 = new StreamWriter(@"C://ReversarServicio1.xml");
-                        serializer4.Serialize(writer4, reversarServicio1);
-                        writer4.Close();
-                        XmlSerializer serializer5 = new XmlSerializer(typeof(ServicioReversadoOutput));
-                        StreamWriter writer5 = new StreamWriter(@"C://ReversarServicioOutput1.xml");
-                        serializer5.Serialize(writer5, output);
-                        writer5.Close();
+                        try
+                        {
+                            XmlSerializer serializer4 = new XmlSerializer(typeof(ReversarServicio));
+                            StreamWriter writer4 = new StreamWriter(@"C://ReversarServicio1.xml");
+                            serializer4.Serialize(writer4, reversarServicio1);
+                            writer4.Close();
+                            XmlSerializer serializer5 = new XmlSerializer(typeof(ServicioReversadoOutput));
+                            StreamWriter writer5 = new StreamWriter(@"C://ReversarServicioOutput1.xml");
+                            serializer5.Serialize(writer5, output);
+                            writer5.Close();
+                        }
+                        catch (Exception)
+                        {
+                        }
                         // "00" is the only code treated as success. Only then is the reversal
                         // recorded in the database. Any other code shows the provider's
                         // description and records nothing.
