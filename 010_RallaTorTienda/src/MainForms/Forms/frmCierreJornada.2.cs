@@ -340,7 +340,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             
             // Only a count in state "A" can be closed. For any other state the key press does
             // nothing.
-            if (gvArqueos.GetFocusedRowCellValue(colESTADO).ToString() == "A")
+            if (Convert.ToString(gvArqueos.GetFocusedRowCellValue(colESTADO)) == "A")
             {
                 QueryParams datos = new QueryParams();
                 datos.AddReplaceParam("ARQUEO", gvArqueos.GetFocusedRowCellValue(colARQUEO).ToString());
