@@ -499,6 +499,9 @@ namespace RallaTor.Tienda.MainForms.Forms
                     monto = Math.Round((Decimal)monto_om * (Decimal)tasa_de_cambio, 2);
                     gridView1.SetRowCellValue(e.RowHandle, colMONTO, monto);
                     break;
+                default:
+                    cell_change = false;
+                    break;
             }
                
         }
