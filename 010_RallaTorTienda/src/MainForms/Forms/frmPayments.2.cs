@@ -86,6 +86,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             this.exencionEfectuada = false;
             this.prontoPagoEfectuado = false;
             esPagoCredito = false;
+            esPagoAnticipado = false;
             observacion = "";
             documentoPreimpreso = 0;
             subTipoDocumentoPreimpreso = "";
