@@ -29,8 +29,8 @@ namespace RallaTor.Tienda.MainForms.Forms
 
             tableParams.Add("TDA_V_VALES", qp);
 
-            // Any failure while printing a form voucher is swallowed, so the caller continues as
-            // if printing succeeded and the cashier sees no message.
+            // Any failure while printing a form voucher is shown to the cashier, and the caller
+            // then continues.
             try
             {
                 XRInfo rptInfo = XRBase.SetInfo("VALE");
@@ -53,9 +53,9 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                 rpt.ExecuteReport(XRExecution.PRINT, false, tableParams);
             }
-            catch
+            catch (Exception ex)
             {
-
+                CApp.ShowMessage(ex.Message, "Impresion de Documentos", true);
             }
 
         }
