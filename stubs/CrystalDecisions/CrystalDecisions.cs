@@ -26,6 +26,9 @@ namespace CrystalDecisions.CrystalReports.Engine
         }
 
         public void Refresh() { }
+
+        // Frees what Load took; the stand-in holds nothing but the path and data.
+        public void Close() { }
     }
 
     public class ReportClass : ReportDocument

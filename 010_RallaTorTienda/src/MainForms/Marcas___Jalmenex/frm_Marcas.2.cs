@@ -143,23 +143,33 @@ namespace RallaTor.Tienda.MainForms.Marcas___Jalmenex
             string connectionString;
             connectionString = CApp.bll.ConnectionString;
 
-            OracleConnection con = new OracleConnection(connectionString);
-            con.Open();
-
-            OracleDataAdapter ada = new OracleDataAdapter(sql_query, con);
-            foreach (OracleParameter parametro in parametros)
-            {
-                ada.SelectCommand.Parameters.Add(parametro);
-            }
-
             Reports_Marcas.ds_reports rpt = new Reports_Marcas.ds_reports();
-            ada.Fill(rpt, source);
+            using (OracleConnection con = new OracleConnection(connectionString))
+            {
+                con.Open();
+
+                using (OracleDataAdapter ada = new OracleDataAdapter(sql_query, con))
+                {
+                    foreach (OracleParameter parametro in parametros)
+                    {
+                        ada.SelectCommand.Parameters.Add(parametro);
+                    }
+
+                    ada.Fill(rpt, source);
+                }
+            }
 
             CrystalDecisions.CrystalReports.Engine.ReportDocument rd = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
             // The report file path is CApp.ExeDir joined directly to the file name.
             rd.Load(CApp.ExeDir + cr_report);
             rd.SetDataSource(rpt.Tables[position]);
+            CrystalDecisions.CrystalReports.Engine.ReportDocument anterior = crystalReportViewer1.ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
             crystalReportViewer1.ReportSource = rd;
+            if (anterior != null)
+            {
+                anterior.Close();
+                anterior.Dispose();
+            }
             crystalReportViewer1.Refresh();
 
         }
