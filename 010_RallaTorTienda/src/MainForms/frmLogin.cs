@@ -926,10 +926,10 @@ namespace RallaTor.Tienda.MainForms
 			this.dsConexiones.ReadXml(CApp.ExeDir + "Conexiones.xml");
 			RegistryKey registryKey = Registry.CurrentUser;
 			registryKey = registryKey.OpenSubKey("Software\\Telbefen\\POS Retail 8.0.0", true);
-			// The StartupPath default makes the value non-empty when the name is absent, so the
-			// override runs unless an empty string is stored. If the key itself is missing,
+			// The empty default leaves the value empty when the name is absent, so the override
+			// runs only when a connection name is stored. If the key itself is missing,
 			// OpenSubKey returns null and GetValue throws; nothing in this method catches it.
-			string text = registryKey.GetValue("Conexion", Application.StartupPath + "\\").ToString();
+			string text = registryKey.GetValue("Conexion", "").ToString();
 			bool flag = text != null && text != string.Empty;
 			if (flag)
 			{
