@@ -174,6 +174,7 @@ namespace RallaTor.Tienda.MainForms
                 // When access is denied, the screen always falls back to sale appearance and
                 // positive entry.
                 refundEnabled = false;
+                Program.opcion = "P";
                 btnRefunds.ButtonStyle = BorderStyles.Default;
                 pos.ctlAddSkus1.SetPositive();
             }
@@ -257,17 +258,15 @@ namespace RallaTor.Tienda.MainForms
 
         private void btnPayments_Click(object sender, EventArgs e)
         {
-            // This runs before the empty-order check, so ELIDESCDON is sent even when no document
-            // row is loaded.
-            QueryParams QPQuitaDescDon = new QueryParams();
-            QPQuitaDescDon.AddReplaceParam("pDOCUMENTO", Order.ToString());
-            CApp.bll.ExecuteSql("ELIDESCDON", QPQuitaDescDon, "PDV");
             QueryParams qp = new QueryParams();
             string sMenError = "";
             int iConfirmaIngSerie;
 
             if (DsPedido.WMS_DOCUMENTOS.Count > 0)
             {
+                QueryParams QPQuitaDescDon = new QueryParams();
+                QPQuitaDescDon.AddReplaceParam("pDOCUMENTO", Order.ToString());
+                CApp.bll.ExecuteSql("ELIDESCDON", QPQuitaDescDon, "PDV");
                 qp.AddReplaceParam("DOCUMENTO", Order.ToString());
                 CApp.bll.ExecuteSql("ReubicAut", qp, "PDV");
                 qp = new QueryParams();
