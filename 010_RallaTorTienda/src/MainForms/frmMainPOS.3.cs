@@ -172,6 +172,11 @@ namespace RallaTor.Tienda.MainForms
         {
             if (CApp.ValidateAccess("ListaPrecio", "ListaPrecios"))
             {
+                if (DsPedido.WMS_DOCUMENTOS.Count == 0)
+                {
+                    CApp.ShowMessage("No ha creado ningún pedido", "ListaPrecios", true);
+                    return;
+                }
                 Helpers.pdocumento = DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString();
                 bool paseflujo = true;
                 var linea = new Decimal();
@@ -201,6 +206,13 @@ namespace RallaTor.Tienda.MainForms
                 // Exemption is blocked while returns mode is on.
                 if (!refundEnabled)
                 {
+                    if (Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS.Count == 0)
+                    {
+                        CApp.ShowMessage("No ha creado ningún pedido", "Exoneraciones", true);
+                        pos.ActiveControl = pos.ctlAddSkus1;
+                        pos.ctlAddSkus1.txtSku.Focus();
+                        return;
+                    }
                     var prms = new QueryParams();
                     string document = Program.FrmMainPos.DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString();
                     prms.Clear();
