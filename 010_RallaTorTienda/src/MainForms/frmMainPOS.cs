@@ -234,6 +234,7 @@ namespace RallaTor.Tienda.MainForms
 
             // The sellers table is loaded before the order so that it is present whatever GetOrder
             // finds. With null pArgs GetOrder loads nothing.
+            DsPedido.VENDEDORES.Clear();
             Helpers.Merge(CApp.bll.getTypedDataSet(DsPedido.GetType(), DsPedido.VENDEDORES.TableName), DsPedido);
             GetOrder(pArgs);
 
@@ -281,7 +282,9 @@ namespace RallaTor.Tienda.MainForms
                 qp.AddReplaceParam("DOCUMENTO", pArgs[0].ToString());
                 DsVale.Clear();
                 DsVale.AcceptChanges();
+                var vendedores = DsPedido.VENDEDORES.Copy();
                 DsPedido.Clear();
+                DsPedido.VENDEDORES.Merge(vendedores);
                 // The header row must be in WMS_DOCUMENTOS before RefreshData, because RefreshData
                 // reads Order from it.
                 Helpers.Merge(CApp.bll.getTypedDataSet(DsPedido.GetType(), DsPedido.WMS_DOCUMENTOS.TableName, qp, "FillByOrder"), DsPedido);
@@ -308,7 +311,9 @@ namespace RallaTor.Tienda.MainForms
                 Show();
 
                 wdf.Close();
+                var vendedores = DsPedido.VENDEDORES.Copy();
                 DsPedido.Clear();
+                DsPedido.VENDEDORES.Merge(vendedores);
                 DsPedido.AcceptChanges();
                 DsVale.Clear();
                 DsVale.AcceptChanges();
