@@ -341,10 +341,10 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             catch (System.Web.Services.Protocols.SoapException E)
             {
-                // Reads the first child node of the SOAP fault detail. This expects the service to
-                // put its message there.
-                BitacoraErroresBN("", Req.nNumComprobante.ToString(), "Error al reversar " + Convert.ToString(E.Detail.FirstChild.Value), AccionBNServ.ToString(), Program.Jornada.ToString(), sAutoriza);
-                CApp.ShowMessage("Error al reversar " + Convert.ToString(E.Detail.FirstChild.Value), "ERROR", false);
+                // Reads the first child node of the SOAP fault detail, or the fault's message when
+                // it has no detail.
+                BitacoraErroresBN("", Req.nNumComprobante.ToString(), "Error al reversar " + (E.Detail != null && E.Detail.FirstChild != null ? Convert.ToString(E.Detail.FirstChild.Value) : E.Message), AccionBNServ.ToString(), Program.Jornada.ToString(), sAutoriza);
+                CApp.ShowMessage("Error al reversar " + (E.Detail != null && E.Detail.FirstChild != null ? Convert.ToString(E.Detail.FirstChild.Value) : E.Message), "ERROR", false);
             }
             catch (Exception ex) //Manejo de errores para reversiones
             {
