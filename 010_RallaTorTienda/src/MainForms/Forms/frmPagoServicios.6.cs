@@ -74,8 +74,8 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             catch (System.Web.Services.Protocols.SoapException ex)
             {
-                CApp.ShowMessage(Convert.ToString(ex.Detail.FirstChild.Value), "ERROR", true);
-                BitacoraIntentosE(id, "Soap:" + Convert.ToString(ex.Detail.FirstChild.Value));
+                CApp.ShowMessage(ex.Detail != null && ex.Detail.FirstChild != null ? Convert.ToString(ex.Detail.FirstChild.Value) : ex.Message, "ERROR", true);
+                BitacoraIntentosE(id, "Soap:" + (ex.Detail != null && ex.Detail.FirstChild != null ? Convert.ToString(ex.Detail.FirstChild.Value) : ex.Message));
             }
             catch (Exception ex)
             {
