@@ -51,7 +51,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             catch (System.Web.Services.Protocols.SoapException E)
             {
-                CApp.ShowMessage(Convert.ToString(E.Detail.FirstChild.Value), "ERROR", true);
+                CApp.ShowMessage(E.Detail != null && E.Detail.FirstChild != null ? Convert.ToString(E.Detail.FirstChild.Value) : E.Message, "ERROR", true);
             }
             catch (Exception ex)
             {
@@ -158,7 +158,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             catch (System.Web.Services.Protocols.SoapException E)
             {
-                CApp.ShowMessage(Convert.ToString(E.Detail.FirstChild.Value), "ERROR", true);
+                CApp.ShowMessage(E.Detail != null && E.Detail.FirstChild != null ? Convert.ToString(E.Detail.FirstChild.Value) : E.Message, "ERROR", true);
             }
             catch (Exception ex)
             {
@@ -245,8 +245,8 @@ namespace RallaTor.Tienda.MainForms.Forms
                 }
                 catch (System.Web.Services.Protocols.SoapException E)
                 {
-                    BitacoraErroresBN("", req.nNumComprobante.ToString(), "Error al pagar " + Convert.ToString(E.Detail.FirstChild.Value), emAccion.I.ToString(), Program.Jornada.ToString(), CApp.usuario);
-                    CApp.ShowMessage(Convert.ToString(E.Detail.FirstChild.Value), "ERROR", true);
+                    BitacoraErroresBN("", req.nNumComprobante.ToString(), "Error al pagar " + (E.Detail != null && E.Detail.FirstChild != null ? Convert.ToString(E.Detail.FirstChild.Value) : E.Message), emAccion.I.ToString(), Program.Jornada.ToString(), CApp.usuario);
+                    CApp.ShowMessage(E.Detail != null && E.Detail.FirstChild != null ? Convert.ToString(E.Detail.FirstChild.Value) : E.Message, "ERROR", true);
                 }
                 catch (Exception ex)
                 {
