@@ -287,8 +287,8 @@ namespace RallaTor.Tienda.MainForms.Controls
             
             if (ec.Cancel) return;
 
-            // Only zero is refused here; a negative amount continues to the payment line.
-            if (pCurrencyValue == 0)
+            // Zero and negative amounts are refused here.
+            if (pCurrencyValue <= 0)
             {
                 CApp.ShowMessage(CApp.TraducirPalabra(  "El monto a abonar debe ser mayor a cero"),
                                  catCash.Properties.Caption.ToString(), false);
@@ -305,9 +305,11 @@ namespace RallaTor.Tienda.MainForms.Controls
 
 
             decimal Payment = pCurrencyValue*Rate;
+            frmPayments pagos = (frmPayments) FindForm();
+            int filasPrevias = pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count;
             Cash(localCurrencyValue, Payment, Rate, Currency, pCurrencyValue);
-            // Raised only after Cash returns, including when beforePay refused the payment.
-            if (PayWithCash != null) PayWithCash.Invoke(sender, null);
+            // Raised only when Cash added a payment line, not when beforePay refused the payment.
+            if (PayWithCash != null && pagos.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count > filasPrevias) PayWithCash.Invoke(sender, null);
         }
         #endregion
 
