@@ -60,8 +60,8 @@ namespace RallaTor.Tienda.MainForms.Controls
                 BeforePayWithCredicuotasEk(sender, e);
             if (e.Cancel)
                 return;
-            // A zero amount is rejected, and focus goes back to the amount row.
-            if (pCurrencyValue == 0)
+            // A zero or negative amount is rejected, and focus goes back to the amount row.
+            if (pCurrencyValue <= 0)
             {
                 CApp.ShowMessage(CApp.TraducirPalabra("El monto a abonar debe ser mayor a cero"), this.catCrediCuotasEk.Properties.Caption.ToString(), false);
                 this.Vgc.FocusedRow = rowMONTO;
@@ -90,6 +90,8 @@ namespace RallaTor.Tienda.MainForms.Controls
                     ssDocument = strDocument.ToString();
                 }
                
+                // The checks of beforePay run before the charge, so a payment they stop is not charged.
+                if (f.beforePay(0) == -1) return;
                 FrmCrediCuotsEk CrediCuotsEk = new FrmCrediCuotsEk(localCurrencyValue.ToString());
                 CrediCuotsEk.ShowDialog();
                 // The payment line is added only when the dialog reports success, and its
