@@ -210,16 +210,24 @@ namespace RallaTor.Tests.Tienda
         [Fact]
         public void F6_Cheque_ForACustomerWhoPaysByCheque_WritesTheChequeLine_Invoices()
         {
+            int negativo = -1;
             decimal pedido = Vender(98171, 1, f =>
             {
                 Key(f, "frmPayments_KeyDown", Keys.F6);
                 ctlCheck chk = Field<ctlCheck>(f, "chk");
                 Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(chk, "rowBANCO").Properties.Value = "1";
                 Field<DevExpress.XtraVerticalGrid.Rows.EditorRow>(chk, "rowCHEQUE").Properties.Value = "123456";
+                // a negative amount is refused, no line added
+                chk.rowMONTO.Properties.Value = -1000m;
+                chk.AgregarPago("");
+                negativo = f.DsRecibo.WMS_PAGO_DOCUMENTOS.Count;
+                chk.rowMONTO.Properties.Value = 5000m;
                 chk.AgregarPago("");
                 f.btnFacturar_Click(null, null);
+                if (f.Visible) f.Close();
             });
-            Assert.Empty(box.Shown);
+            Assert.Equal(0, negativo);
+            Assert.Equal(new[] { "El monto a abonar debe ser mayor a cero" }, box.Shown);
             Assert.EndsWith("|5000|0|98171", Factura(pedido));
             Assert.Equal(new[] { "4|5000|1|123456" }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR, p.BANCO, p.CHEQUE"));
         }
@@ -405,17 +413,27 @@ namespace RallaTor.Tests.Tienda
             decimal vale = 981700 + DateTime.Now.Second;
             Exec("DELETE FROM DOC_VALES WHERE VALE = " + vale + " OR VALE_PADRE = " + vale,
                  "INSERT INTO DOC_VALES (VALE, ESTADO, TIPO, MONTO, VENCE_EL) VALUES (" + vale + ", 'E', 'V', 8000, ADDDATE(SYSDATE, 30))");
+            Exception sinVale = null;
+            bool ofrecido = false;
             decimal pedido = Vender(1, 1, f =>
             {
                 Key(f, "frmPayments_KeyDown", Keys.F8);
                 ctlValesyCR vtr = Field<ctlValesyCR>(f, "vtr");
+                // an amount before any voucher is looked up is refused
+                sinVale = Record.Exception(() => vtr.AgregarPago(5000m));
                 typeof(ctlValesyCR).GetMethod("buscarVale", Any).Invoke(vtr, new object[] { vale.ToString() });
                 Assert.Equal(5000m, Convert.ToDecimal(vtr.rowMONTO.Properties.Value));
+                // a negative amount is refused, no larger balance voucher offered
+                using (On<RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard>(d => { ofrecido = true; d.DialogResult = DialogResult.Cancel; }))
+                    vtr.AgregarPago(-1000m);
                 using (On<RallaTor.Tienda.Dialogs.Refunds.dlgGiftCard>(Aceptar))
                     vtr.AgregarPago(vtr.rowMONTO.Properties.Value);
                 f.btnFacturar_Click(null, null);
+                if (f.Visible) f.Close();
             });
-            Assert.Empty(box.Shown);
+            Assert.Null(sinVale);
+            Assert.False(ofrecido);
+            Assert.Equal(new[] { "Ingrese número de vale", "El monto a abonar debe ser mayor a cero" }, box.Shown);
             string factura = Factura(pedido).Split('|')[0];
             Assert.Equal(new[] { "6|5000|" + vale }, Pagos(pedido, "p.TIPO_PAGO, p.VALOR, p.VALE"));
             Assert.Equal("C|" + factura + "|" + factura, Row("SELECT ESTADO, FACTURA_COBRO, FACTURA_PAGO FROM DOC_VALES WHERE VALE = " + vale));
