@@ -27,16 +27,16 @@ namespace RallaTor.Tests.Tienda
             Exec("DELETE FROM CG_USER_ROLES WHERE USER_ID IN ('D1CAJERO', 'D1SUPER')",
                  "DELETE FROM CG_MODULE_ROLES WHERE ROLE = 'D1CAJA'",
                  "DELETE FROM WMS_USUARIOS WHERE USUARIO IN ('D1CAJERO', 'D1SUPER', 'D1SINLIM')",
-                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 97301 AND 97304",
+                 "DELETE FROM WMS_SKUS WHERE SKU BETWEEN 97301 AND 97305",
                  "INSERT INTO WMS_USUARIOS (USUARIO, NOMBRES, PASSWORD, VENDEDOR, DESCUENTO_AUTORIZADO) VALUES " +
                  "('D1CAJERO', 'Cajero D1', 'd1caj', 'X', 10), ('D1SUPER', 'Supervisor D1', 'd1sup', NULL, 50), ('D1SINLIM', 'Sin limite', 'd1sin', NULL, NULL)",
                  "INSERT INTO CG_USER_ROLES (USER_ID, ROLE) VALUES ('D1CAJERO', 'D1CAJA')",
                  "INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_MainPOS', 'D1CAJA'), ('TDA_Payments', 'D1CAJA'), " +
                  "('TDA_DocumentDiscount', 'D1CAJA'), ('TDA_LineDiscount', 'D1CAJA')",
-                 // cost 2700 / minimum price 6000 / cost 100 / priced in currency 97, with a minimum of 2 of it
+                 // cost 2700 / minimum price 6000 / cost 100 / priced in currency 97, with a minimum of 2 of it / minimum price 960
                  "INSERT INTO WMS_SKUS (SKU, SKU_ALTERNO, DESCRIPCION, MONEDA_PRECIO_BASE, PRECIO_BASE, COSTO_PROMEDIO, PRECIO_MINIMO) VALUES " +
                  "(97301, 'D1MART', 'Martillo D1', 1, 4500, 2700, NULL), (97302, 'D1DEST', 'Destornilladores D1', 1, 6900, NULL, 6000), " +
-                 "(97303, 'D1FOCO', 'Foco D1', 1, 1250, 100, NULL), (97304, 'D1CAJA', 'Caja D1', 97, 10, NULL, 2)");
+                 "(97303, 'D1FOCO', 'Foco D1', 1, 1250, 100, NULL), (97304, 'D1CAJA', 'Caja D1', 97, 10, NULL, 2), (97305, 'D1TAZA', 'Taza D1', 1, 1000, NULL, 960)");
         }
 
         public DescuentosTests() : base("D1CAJERO")
@@ -135,6 +135,36 @@ namespace RallaTor.Tests.Tienda
                 Assert.Equal(new[] { "D1MART:10:4050.00", "D1FOCO:30:875.00" }, Lines(pos));
                 Assert.Equal(4925m, pos.DsPedido.WMS_DOCUMENTOS[0].TOTAL);
                 Assert.Equal("D1SUPER", Scalar("SELECT AUTORIZO_DESCUENTO FROM WMS_SKUS_X_DOCUMENTO WHERE LINEA = 2 AND DOCUMENTO = " + documento));
+            }
+            finally
+            {
+                pos.Dispose();
+            }
+        }
+
+        // F5, 5 % (within the cashier's limit) that takes a line below its minimum price: the message, F12 leaves the
+        // dialog open and no discount is saved.
+        [Fact]
+        public void F5_APercentBelowAMinimumPrice_TheCodesMessage_F12SavesNothing()
+        {
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            CApp.MainForm = pos;
+            try
+            {
+                pos.pos.ctlAddSkus1.txtSku.Text = "D1TAZA";
+                pos.pos.ctlAddSkus1.txtSku_KeyPress(null, new KeyPressEventArgs('\r'));
+                DialogResult tras = DialogResult.OK;
+                using (Timer t = Answer<dlgDocumentDiscount>(d =>
+                {
+                    ((DevExpress.XtraEditors.CalcEdit)Field(d, "calcEdit1")).Value = 5m;
+                    Call(d, "dlgDocumentDiscount_KeyDown", d, new KeyEventArgs(Keys.F12));
+                    tras = d.DialogResult;
+                    if (d.DialogResult == DialogResult.None) Call(d, "dlgDocumentDiscount_KeyDown", d, new KeyEventArgs(Keys.Escape));
+                }))
+                    Key(pos, Keys.F5);
+                Assert.Equal(DialogResult.None, tras);
+                Assert.Contains("El descuento no puede sobrepasar el costo o el precio mínimo de los productos del pedido: D1TAZA", box.Shown);
+                Assert.True(Scalar("SELECT MAX(DESCUENTO) FROM WMS_SKUS_X_DOCUMENTO WHERE DOCUMENTO = " + pos.Order) is DBNull);
             }
             finally
             {
