@@ -114,8 +114,9 @@ namespace RallaTor.Tests.Tienda
         }
 
         // One chair (10,000) to the final consumer; at the payment screen `tecla` (Alt+C, Alt+E or Alt+M) with the whole
-        // amount, `dialogo` answers the service's screen, and the invoice when it is paid; returns the order.
-        decimal Vender<T>(Keys tecla, Action<T> dialogo) where T : Form
+        // amount, `dialogo` answers the service's screen, and the invoice when it is paid; returns the order. `antes` works
+        // on the payment screen first.
+        decimal Vender<T>(Keys tecla, Action<T> dialogo, Action<frmPayments> antes = null) where T : Form
         {
             frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
             try
@@ -125,6 +126,7 @@ namespace RallaTor.Tests.Tienda
                 decimal pedido = pos.Order;
                 using (On<frmPayments>(f =>
                 {
+                    if (antes != null) antes(f);
                     Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.Alt | tecla));
                     string control = tecla == Keys.C ? "cCredix" : tecla == Keys.E ? "cCredCuotsEk" : "cMonederoAlo";
                     UserControl ctl = Field<UserControl>(f, control);
@@ -285,12 +287,30 @@ namespace RallaTor.Tests.Tienda
             Assert.Contains(box.Shown, m => m.EndsWith(" por 10000.00 para Rosa Quesada,favor ingresar el código de autorización"));
             string factura = Factura(pedido);
             Assert.Equal("33|10000", Pago(factura, 33));
+            // the receipt and its credit to the invoice at the amount paid
+            Assert.Equal("10000|10000", Row("SELECT r.TOTAL, a.VALOR FROM DOC_ABONO_DOCUMENTOS a, WMS_DOCUMENTOS r WHERE a.DOCUMENTO = " + factura + " AND r.DOCUMENTO = a.RECIBO"));
             Assert.Equal("ASO1|3-0505-0505|10000|7788|S", Row("SELECT COD_ASOCIACION, CLIENTE, MONTO, COD_AUTORIZACION, PAGADO FROM WMS_TRANS_MONEDEROALO WHERE DOCUMENTO = " + pedido));
             Assert.True(File.Exists("C:/PagarServicioOutput1.xml"));
 
             AnularEnF3(factura, f => { Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvVouchers").FocusedRowHandle = 0; Call(f, "sbtnAnular_Click", null, null); f.Close(); });
             Assert.Equal("HBCAJERO", Row("SELECT ANULADA_POR FROM WMS_TRANS_MONEDEROALO WHERE DOCUMENTO = " + pedido));
             Assert.Contains("Pago reversado", File.ReadAllText("C:/ReversarServicioOutput1.xml"));
+        }
+
+        // F10 with the invoice's number but not its date, then Alt+M: the manual invoice data's message, before the wallet's
+        // screen opens (where the wallet is charged).
+        [Fact]
+        public void AltM_Monedero_ManualInvoiceDataHalfFilled_RefusedBeforeTheWalletsScreen()
+        {
+            bool abierto = false;
+            decimal pedido = Vender<FrmMonedero>(Keys.M, m => { abierto = true; m.Close(); }, f =>
+            {
+                Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.F10));
+                Field<RallaTor.Tienda.MainForms.Controls.ctlDatosFactura>(f, "df").rowFactura.Properties.Value = "123";
+            });
+            Assert.False(abierto);
+            Assert.Contains("Ingrese la fecha de emisión de la factura", box.Shown);
+            Assert.Null(Factura(pedido));
         }
     }
 }
