@@ -114,6 +114,20 @@ namespace RallaTor.Tests.Tienda
         }
 
         [Fact]
+        public void NoLineEnteredYet_AltL_AltX_F12_SayThereIsNoOrder()
+        {
+            frmMainPOS pos = Pos();
+            try
+            {
+                Key(pos, Keys.Alt | Keys.L);
+                Key(pos, Keys.Alt | Keys.X);
+                Key(pos, Keys.F12);
+                Assert.Equal(new[] { "No ha creado ningún pedido", "No ha creado ningún pedido", "No se han ingresado productos" }, box.Shown);
+            }
+            finally { pos.Dispose(); }
+        }
+
+        [Fact]
         public void AltC_TheOrderBecomesAQuotation_PreviewedWithItsLinesTotalsAndComplements()
         {
             frmMainPOS pos = Pos();
