@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using RallaTor.GUI;
+using RallaTor.GUI.Dialogs.MessageBoxes;
 using RallaTor.Tienda;
 using RallaTor.Tienda.Dialogs.Refunds;
 using RallaTor.Tienda.MainForms;
@@ -309,6 +310,32 @@ namespace RallaTor.Tests.Tienda
             }
             finally
             {
+                pos.Dispose();
+            }
+        }
+
+        // A cashier without the refund right: F7 with the supervisor's OK turns refund mode on, F7 again cancelled
+        // at the password goes back to sale mode, Program.opcion too. (A module CG_MODULES lacks is open to all.)
+        [Fact]
+        public void WithoutTheRefundRight_F7AgainDenied_BackToSale()
+        {
+            Exec("DELETE FROM CG_MODULE_ROLES WHERE MODULE = 'TDA_RefundInvoice' AND ROLE = 'R1CAJA'",
+                 "INSERT IGNORE INTO CG_MODULES (MODULE) VALUES ('TDA_RefundInvoice')");
+            frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
+            try
+            {
+                using (On<frmPassword>(p => p.DialogResult = DialogResult.OK))
+                    Key(pos, Keys.F7);
+                Assert.Equal("D", Program.opcion);
+                using (On<frmPassword>(p => p.DialogResult = DialogResult.Cancel))
+                    Key(pos, Keys.F7);
+                Assert.False(pos.refundEnabled);
+                Assert.Equal("P", Program.opcion);
+            }
+            finally
+            {
+                Exec("INSERT INTO CG_MODULE_ROLES (MODULE, ROLE) VALUES ('TDA_RefundInvoice', 'R1CAJA')",
+                     "DELETE FROM CG_MODULES WHERE MODULE = 'TDA_RefundInvoice'");
                 pos.Dispose();
             }
         }
