@@ -93,6 +93,7 @@ namespace RallaTor.Tests.Tienda
 
                 // a cash count: a bill of 10,000, one of 1,000 and one of $20, saved, then closed; a second one only once the first is closed
                 Field<DevExpress.XtraTab.XtraTabControl>(f, "tabJornadas").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "tpArqueos");
+                Call(f, "btnCerrarArq_Click");  // F11 before any count: nothing to close
                 Call(f, "btnNuevoArq_Click");
                 dsArqueos arq = Field<dsArqueos>(f, "dsArqueos1");
                 Assert.Equal(1, arq.WMS_ARQUEOS.Count);
