@@ -23,6 +23,7 @@ namespace RallaTor.Tests.Tienda
                  "DELETE FROM WMS_SKUS WHERE SKU = 95700",
                  "DELETE FROM WMS_CLASIFICACIONES WHERE CLASIFICACION IN (95700, 95701)",
                  "DELETE FROM WMS_BODEGAS WHERE BODEGA = 95700",
+                 "DELETE FROM COF_CONTEOS_WMS WHERE BODEGA = 95700",
                  "DELETE FROM REP_BASEDOCTOS WHERE IDREPORTE IN (95700, 95701)",
                  "DELETE FROM CG_REF_CODES WHERE RV_DOMAIN = 'DOCUMENTOS POS' AND RV_LOW_VALUE IN ('HGIN', 'HGVC')" };
 
@@ -39,6 +40,8 @@ namespace RallaTor.Tests.Tienda
                  "(95703, 'F', 'HG3', TO_DATE('02/01/2001', 'DD/MM/YYYY'), 300, TO_DATE('03/01/2001', 'DD/MM/YYYY'))",
                  "INSERT INTO WMS_SKUS_X_DOCUMENTO (DOCUMENTO, LINEA, SKU, CANTIDAD, PRECIO_UNITARIO, DESCUENTO, IMPUESTO, BODEGA) VALUES " +
                  "(95701, 1, 95700, 2, 1000, 100, 200, 95700), (95702, 1, 95700, 1, 500, 0, 0, 95700), (95703, 1, 95700, 1, 300, 0, 0, 95700)",
+                 // an adjustment of 50 on Tuesday 2
+                 "INSERT INTO COF_CONTEOS_WMS (FECHA, BODEGA, SKU, AJUSTADO) VALUES (TO_DATE('02/01/2001', 'DD/MM/YYYY'), 95700, 95700, 50)",
                  "INSERT INTO REP_BASEDOCTOS (IDREPORTE, CODIGO, TIPO_REPORTE, NOMBRE) VALUES (95700, 'HGIN', 'XRIndicadores', 'HG Indicadores'), " +
                  "(95701, 'HGVC', 'XRVentaCategoria', 'HG Categorias')",
                  "INSERT INTO CG_REF_CODES (RV_DOMAIN, RV_LOW_VALUE, RV_MEANING, RV_HIGH_VALUE, RV_MPNC01, RV_MPNC02, RV_MPCC01) VALUES " +
@@ -115,8 +118,8 @@ namespace RallaTor.Tests.Tienda
             string[] lineas = Imprimir("HGIN", new object[] { new DateTime(2001, 1, 1), new DateTime(2001, 1, 31), 1 });
             Assert.Empty(box.Shown);
             Assert.Contains("HGVC", lista);  // not only the report just run
-            // gross 2,500 in 2 invoices, tax 200 in 1, net 2,200 in 2, discount 100 in 1, voided 300 in 1, no adjustments
-            Assert.Equal("2500 2 200 1 2200 2 100 1 300 1 0 0", string.Join(" ", lineas));
+            // gross 2,500 in 2 invoices, tax 200 in 1, net 2,200 in 2, discount 100 in 1, voided 300 in 1, adjustments 50 in 1 (once, not once per invoice)
+            Assert.Equal("2500 2 200 1 2200 2 100 1 300 1 50 1", string.Join(" ", lineas));
         }
 
         [Fact]
