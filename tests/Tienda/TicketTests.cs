@@ -156,5 +156,31 @@ namespace RallaTor.Tests.Tienda
                 Registry.CurrentUser.DeleteSubKeyTree(RegistryKeyPath + @"\Impresoras");
             }
         }
+
+        // A description wider than its column whose rest after the break begins with '.' goes on in the next lines. The
+        // printing once looped forever there, so the sale runs on a thread of its own and a hung one fails the test.
+        [Fact]
+        public void F12_Facturar_ADescriptionBrokenBeforeADot_GoesOnInTheNextLines()
+        {
+            Exec("UPDATE WMS_SKUS SET DESCRIPCION = 'TORNILLO DE .5 PULGADAS GALVANIZADO' WHERE SKU = 96602");
+            try
+            {
+                string[] antes = Directory.GetFiles(PrintedDir, "TICKET-*.txt");
+                string factura = null;
+                Exception error = null;
+                var venta = new System.Threading.Thread(() => { try { factura = Facturar("Ticket"); } catch (Exception e) { error = e; } }) { IsBackground = true };
+                venta.SetApartmentState(System.Threading.ApartmentState.STA);
+                venta.Start();
+                bool acabo = venta.Join(20000);
+                if (!acabo) venta.Abort();
+                Assert.True(acabo, "the ticket's printing did not end");
+                Assert.Null(error);
+                Assert.Equal(new[] { "2.00 TORNILLO DE 1250.00 2500.00", ".5 PULGADAS", "GALVANIZADO" }, Printed(antes, factura).Skip(4).Take(3));
+            }
+            finally
+            {
+                Exec("UPDATE WMS_SKUS SET DESCRIPCION = 'Foco T1' WHERE SKU = 96602");
+            }
+        }
     }
 }
