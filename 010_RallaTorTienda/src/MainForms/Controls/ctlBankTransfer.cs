@@ -246,6 +246,8 @@ namespace RallaTor.Tienda.MainForms.Controls
         {
             // Same recalculation as on value change, so leaving the editor reapplies the rate even
             // when the value did not change.
+            if (((LookUpEdit)sender).GetColumnValue("FACTOR") == null)
+                return;
             Rate = decimal.Parse(((LookUpEdit)sender).GetColumnValue("FACTOR").ToString());
             Currency = decimal.Parse(((LookUpEdit)sender).GetColumnValue("MONEDA").ToString());
             RecalcularMonto();

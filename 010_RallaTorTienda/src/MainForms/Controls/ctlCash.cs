@@ -428,6 +428,8 @@ namespace RallaTor.Tienda.MainForms.Controls
         {
             // The rate and currency are read only when the lookup loses focus, so choosing a
             // currency does not change Rate until the cashier leaves the editor.
+            if (((LookUpEdit)sender).GetColumnValue("FACTOR") == null)
+                return;
             Rate = decimal.Parse(((LookUpEdit)sender).GetColumnValue("FACTOR").ToString());
             Currency = decimal.Parse(((LookUpEdit)sender).GetColumnValue("MONEDA").ToString());
             RecalcularMonto();

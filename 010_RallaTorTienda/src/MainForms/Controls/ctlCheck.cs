@@ -536,6 +536,8 @@ namespace RallaTor.Tienda.MainForms.Controls
         {
             // Repeats the change handler on leave so Rate and Currency are refreshed even when the
             // value did not change.
+            if (((LookUpEdit)sender).GetColumnValue("FACTOR") == null)
+                return;
             Rate = decimal.Parse(((LookUpEdit)sender).GetColumnValue("FACTOR").ToString());
             Currency = decimal.Parse(((LookUpEdit)sender).GetColumnValue("MONEDA").ToString());
             RecalcularMonto();

@@ -168,6 +168,8 @@ namespace RallaTor.Tienda.MainForms.Controls
             
             // Rate and Currency must be read from the chosen row before RecalcularMonto, which
             // uses both.
+            if (((LookUpEdit)sender).GetColumnValue("FACTOR") == null)
+                return;
             this.Rate = decimal.Parse(((LookUpEdit)sender).GetColumnValue("FACTOR").ToString());
             this.Currency = decimal.Parse(((LookUpEdit)sender).GetColumnValue("MONEDA").ToString());
             RecalcularMonto();

@@ -223,6 +223,8 @@ namespace RallaTor.Tienda.MainForms.Controls
 
 		private void lueMoneda_Leave(object sender, System.EventArgs e)
 		{
+			if (((LookUpEdit)sender).GetColumnValue("FACTOR") == null)
+				return;
 			Rate = decimal.Parse(((LookUpEdit)sender).GetColumnValue("FACTOR").ToString());
 			Currency = decimal.Parse(((LookUpEdit)sender).GetColumnValue("MONEDA").ToString());
 			RecalcularMonto();

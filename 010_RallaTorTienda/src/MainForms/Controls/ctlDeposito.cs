@@ -243,6 +243,8 @@ namespace RallaTor.Tienda.MainForms.Controls
         {
             // Same as the change handler, so the amount is recomputed on leaving the field even if
             // the currency did not change.
+            if ((sender as DevExpress.XtraEditors.LookUpEdit).GetColumnValue("FACTOR") == null)
+                return;
             Rate = decimal.Parse((sender as DevExpress.XtraEditors.LookUpEdit).GetColumnValue("FACTOR").ToString());
             Currency = decimal.Parse((sender as DevExpress.XtraEditors.LookUpEdit).GetColumnValue("MONEDA").ToString());
             RecalcularMonto();

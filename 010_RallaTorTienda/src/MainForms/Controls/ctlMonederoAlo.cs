@@ -180,6 +180,8 @@ namespace RallaTor.Tienda.MainForms.Controls
         {
             // Rate and Currency change only when the currency editor loses focus. Until then
             // AgregarPago uses the previous pair, which starts as Rate 1 with no currency.
+            if (((DevExpress.XtraEditors.LookUpEdit)sender).GetColumnValue("FACTOR") == null)
+                return;
             Rate = decimal.Parse(((DevExpress.XtraEditors.LookUpEdit)sender).GetColumnValue("FACTOR").ToString());
             Currency = decimal.Parse(((DevExpress.XtraEditors.LookUpEdit)sender).GetColumnValue("MONEDA").ToString());
             RecalcularMonto();

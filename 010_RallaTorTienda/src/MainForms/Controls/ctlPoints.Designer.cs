@@ -396,6 +396,8 @@ namespace RallaTor.Tienda.MainForms.Controls
 
         private void lueMoneda_Leave(object sender, EventArgs e)
         {
+            if (((LookUpEdit)sender).GetColumnValue("FACTOR") == null)
+                return;
             Rate = decimal.Parse(((LookUpEdit)sender).GetColumnValue("FACTOR").ToString());
             Currency = decimal.Parse(((LookUpEdit)sender).GetColumnValue("MONEDA").ToString());
             this.RecalcularMonto();
