@@ -837,8 +837,7 @@ namespace RallaTor.Tienda.MainForms
 						string value = Program.fecha.ToShortDateString();
 						DateTime t = System.Convert.ToDateTime(Helpers.ObjToStr(CApp.bll.GetSingleValue("fecha", "General")));
 						string value2 = t.ToShortDateString();
-						bool flag = value == value2;
-						if (flag)
+						if (value == value2)
 						{
 							this.Action();
 						}
@@ -856,16 +855,14 @@ namespace RallaTor.Tienda.MainForms
 					// ORA-01017 is Oracle's invalid username/password error and ORA-12154 its
 					// unresolved connect identifier error. Any other error shows its raw message.
 					// All three paths log the exception.
-					bool flag2 = ex.Message.IndexOf("ORA-01017") != -1;
-					if (flag2)
+					if (ex.Message.IndexOf("ORA-01017") != -1)
 					{
 						CApp.EventLog.WriteLog(ex);
 						CApp.ShowMessage("Error de conexión al esquema de la base de datos, consulte con su administrador", "Telbefen Punto de Venta", true);
 					}
 					else
 					{
-						bool flag3 = ex.Message.IndexOf("ORA-12154") != -1;
-						if (flag3)
+						if (ex.Message.IndexOf("ORA-12154") != -1)
 						{
 							CApp.EventLog.WriteLog(ex);
 							CApp.ShowMessage("No se pudo establecer la conexión con la base de datos, consulte con su administrador", "Telbefen Punto de Venta", true);
@@ -896,8 +893,7 @@ namespace RallaTor.Tienda.MainForms
 			try
 			{
 				string text = Helpers.ObjToStr(CApp.bll.GetSingleValue("seguridad", queryParams, "General", true));
-				bool flag = text == string.Empty;
-				if (flag)
+				if (text == string.Empty)
 				{
 					CApp.EventLog.WriteLog("Usuario Invalido", "Error frmLogin, usuario de diccionario invalido(Observacion: Se debe de crear un usuario especial que solo tenga privilegios sobre las tablas de diccionarios)");
 				}
@@ -930,8 +926,7 @@ namespace RallaTor.Tienda.MainForms
 			// runs only when a connection name is stored. If the key itself is missing,
 			// OpenSubKey returns null and GetValue throws; nothing in this method catches it.
 			string text = registryKey.GetValue("Conexion", "").ToString();
-			bool flag = text != null && text != string.Empty;
-			if (flag)
+			if (text != null && text != string.Empty)
 			{
 				this.dsConexiones.ConexionDefault[0].Default = text;
 				this.dsConexiones.AcceptChanges();
@@ -939,8 +934,7 @@ namespace RallaTor.Tienda.MainForms
 			CApp.SkinName = ((DataTable)this.dsConexiones.DefaultSkin).Rows[0]["Skin"].ToString();
 			// These names are classic bar paint styles and go to the bar controller. Any other
 			// name is applied as a DevExpress skin.
-			bool flag2 = CApp.SkinName == "Default" || CApp.SkinName == "WindowsXP" || CApp.SkinName == "OfficeXP" || CApp.SkinName == "Office2000" || CApp.SkinName == "Office2003";
-			if (flag2)
+			if (CApp.SkinName == "Default" || CApp.SkinName == "WindowsXP" || CApp.SkinName == "OfficeXP" || CApp.SkinName == "Office2000" || CApp.SkinName == "Office2003")
 			{
 				this.barAndDockingController1.PaintStyleName = CApp.SkinName;
 			}
@@ -972,8 +966,7 @@ namespace RallaTor.Tienda.MainForms
 		/// </summary>
 		private void txtPassword_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			bool flag = e.KeyCode == Keys.Return;
-			if (flag)
+			if (e.KeyCode == Keys.Return)
 			{
 				this.checkSecurity();
 			}
@@ -1063,8 +1056,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "Anulaciones";
 			this.ToogleButton(this.btnAnulaciones);
-			bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-			if (flag)
+			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1074,8 +1066,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "Consultas";
 			this.ToogleButton(this.btnConsultas);
-			bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-			if (flag)
+			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1085,8 +1076,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "Precios";
 			this.ToogleButton(this.btnPrecios);
-			bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-			if (flag)
+			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1096,8 +1086,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "Facturacion";
 			this.ToogleButton(this.btnFacturacion);
-			bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-			if (flag)
+			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1108,8 +1097,7 @@ namespace RallaTor.Tienda.MainForms
 			// This text must stay "Tasas de Cambio", the case label used by both dispatch methods.
 			this.ButtonPressed = "Tasas de Cambio";
 			this.ToogleButton(this.btnGetOrders);
-			bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-			if (flag)
+			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1119,8 +1107,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "Configuracion";
 			this.ToogleButton(this.btnAvanzada);
-			bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-			if (flag)
+			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1143,8 +1130,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "ReImpresiones";
 			this.ToogleButton(this.btnReimpresiones);
-			bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-			if (flag)
+			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1198,14 +1184,12 @@ namespace RallaTor.Tienda.MainForms
 
 		private void Action()
 		{
-			bool flag = this.txtPassword.Text != null;
-			if (flag)
+			if (this.txtPassword.Text != null)
 			{
 				// DASO set to "X" logs off right after the module opens, so every module needs the
 				// password again. Any other value hides the password box and keeps the session
 				// until Log Off (F9).
-				bool flag2 = Helpers.ObjToStr(CApp.GetParam("DASO")) != "X";
-				if (flag2)
+				if (Helpers.ObjToStr(CApp.GetParam("DASO")) != "X")
 				{
 					this.isLogged = true;
 					this.btnLogOff.Visible = true;
@@ -1225,16 +1209,14 @@ namespace RallaTor.Tienda.MainForms
 			// Convert.ToInt16 turns a null result into 0, so no result lets the module open.
 			short num =0;
 			QueryParams queryParams = new QueryParams();
-			bool flag3 = Program.Jornada.HasValue;
-			if (flag3)
+			if (Program.Jornada.HasValue)
 			{
 				queryParams.AddReplaceParam("JORNADA", Program.Jornada.ToString());
 				num = System.Convert.ToInt16(CApp.bll.GetSingleValue("JornadasAbiertasDia", queryParams, "PDV"));
 			    // MMJF decides what a stale shift does. "SI" blocks the module and shows the
 			    // message. "VA" warns and then continues. Any other value, including a missing
 			    // parameter read as "NO", continues without a word.
-			    bool flag4 = num > 0 && Helpers.Nvl(CApp.GetParam("MMJF"), "NO").ToString() == "SI" ;
-				if (flag4)
+				if (num > 0 && Helpers.Nvl(CApp.GetParam("MMJF"), "NO").ToString() == "SI")
 				{
 					CApp.ShowMessage("La Jornada " + Program.Jornada + " No es del Dia de Hoy, Se debe Cerrar la Jornada antes de Seguir Facturando.", "Jornadas", false);
 				}
@@ -1254,21 +1236,18 @@ namespace RallaTor.Tienda.MainForms
 							// terminal is left with no visible window.
 							base.ShowInTaskbar = false;
 							base.Hide();
-							bool flag5 = !CApp.ValidateAccess("MainPOS", "Facturación");
-							if (flag5)
+							if (!CApp.ValidateAccess("MainPOS", "Facturación"))
 							{
 								base.Show();
 								base.ShowInTaskbar = true;
 							}
 							else
 							{
-								bool flag6 = CApp.MainForm == null;
-								if (flag6)
+								if (CApp.MainForm == null)
 								{
 									frmMainPOS frmMainPOS;
 									frmMainPOS = (CApp.CreateForm(typeof(frmMainPOS), false) as frmMainPOS);
-									bool flag7 = frmMainPOS != null && !frmMainPOS.IsDisposed;
-									if (flag7)
+									if (frmMainPOS != null && !frmMainPOS.IsDisposed)
 									{
 										// A new POS form is reset before it is cached. A reused
 										// one gets the same reset plus newOrder.
@@ -1290,15 +1269,13 @@ namespace RallaTor.Tienda.MainForms
 							}
 							break;
 						case "Configuracion":
-							bool flag8 = CApp.ValidateAccess("Advanced", "Configuración");
-							if (flag8)
+							if (CApp.ValidateAccess("Advanced", "Configuración"))
 							{
 								frmConfiguration frmConfiguration = new frmConfiguration();
 								frmConfiguration.ShowDialog();
-								bool flag9 = frmConfiguration.DialogResult == DialogResult.OK;
 								// On OK the schema picked in the configuration dialog becomes the
 								// selected connection, so the next login uses it.
-								if (flag9)
+								if (frmConfiguration.DialogResult == DialogResult.OK)
 								{
 									((DevExpress.XtraEditors.TextEdit)(object)this.cmbEsquemas).EditValue = ((DevExpress.XtraVerticalGrid.Rows.BaseRow)frmConfiguration.rowEsquema).Properties.Value;
 								}
@@ -1310,16 +1287,13 @@ namespace RallaTor.Tienda.MainForms
 							}
 							break;
 						case "CobroFacturas":
-							bool flag10 = CApp.ValidateAccess("CobroFacturas", "Cobro de Facturas");
-							if (flag10)
+							if (CApp.ValidateAccess("CobroFacturas", "Cobro de Facturas"))
 							{
-								bool flag11 = CApp.MainForm == null;
-								if (flag11)
+								if (CApp.MainForm == null)
 								{
 									frmPagoCredito frmPagoCredito;
 									frmPagoCredito = (CApp.CreateForm(typeof(frmPagoCredito), true) as frmPagoCredito);
-									bool flag12 = frmPagoCredito != null && !frmPagoCredito.IsDisposed;
-									if (flag12)
+									if (frmPagoCredito != null && !frmPagoCredito.IsDisposed)
 									{
 										this.htDesktops.Add(this.ButtonPressed, frmPagoCredito);
 										CApp.MainForm = frmPagoCredito;
@@ -1343,11 +1317,9 @@ namespace RallaTor.Tienda.MainForms
 							}
 							break;
 						case "Tasas de Cambio":
-							bool flag13 = CApp.ValidateAccess("ChangeRage", "Tasas de Cambio");
-							if (flag13)
+							if (CApp.ValidateAccess("ChangeRage", "Tasas de Cambio"))
 							{
-								bool flag14 = CApp.MainForm == null;
-								if (flag14)
+								if (CApp.MainForm == null)
 								{
 									dlgChangeRage dlgChangeRage;
 									// The exchange-rate dialog is neither cached nor kept in
@@ -1375,13 +1347,11 @@ namespace RallaTor.Tienda.MainForms
 								break;
 							}
 						case "Afiliacion":
-							bool flag15 = CApp.ValidateAccess("Afiliacion", "Integracion Pago de Servicios");
-							if (flag15)
+							if (CApp.ValidateAccess("Afiliacion", "Integracion Pago de Servicios"))
 							{
 								// DPTS set to "S" marks the points system out of service. A
 								// missing value is read as "N", which opens affiliation.
-								bool flag16 = Helpers.Nvl(CApp.GetParam("DPTS"), "N").ToString() != "S";
-								if (flag16)
+								if (Helpers.Nvl(CApp.GetParam("DPTS"), "N").ToString() != "S")
 								{
 									frmAfiliacion frmAfiliacion = new frmAfiliacion();
 									frmAfiliacion.ShowDialog();
@@ -1393,16 +1363,13 @@ namespace RallaTor.Tienda.MainForms
 							}
 							break;
 						case "Precios":
-							bool flag17 = CApp.ValidateAccess("PricesConsole", "Consulta de Productos");
-							if (flag17)
+							if (CApp.ValidateAccess("PricesConsole", "Consulta de Productos"))
 							{
-								bool flag18 = CApp.MainForm == null;
-								if (flag18)
+								if (CApp.MainForm == null)
 								{
 									frmPricesConsole frmPricesConsole;
 									frmPricesConsole = (CApp.CreateForm(typeof(frmPricesConsole), true) as frmPricesConsole);
-									bool flag19 = frmPricesConsole != null && !frmPricesConsole.IsDisposed;
-									if (flag19)
+									if (frmPricesConsole != null && !frmPricesConsole.IsDisposed)
 									{
 										this.htDesktops.Add(this.ButtonPressed, frmPricesConsole);
 										CApp.MainForm = frmPricesConsole;
@@ -1426,16 +1393,13 @@ namespace RallaTor.Tienda.MainForms
 							}
 							break;
 						case "Anulaciones":
-                            bool flag20 = CApp.ValidateAccess("CancelInvoice", "Anulaciones");
-                            if (flag20)
+                            if (CApp.ValidateAccess("CancelInvoice", "Anulaciones"))
                             {
-                                bool flag21 = CApp.MainForm == null;
-                                if (flag21)
+                                if (CApp.MainForm == null)
                                 {
                                     frmCancelInvoice frmCancelInvoice;
                                     frmCancelInvoice = (CApp.CreateForm(typeof(frmCancelInvoice), true) as frmCancelInvoice);
-                                    bool flag22 = frmCancelInvoice != null && !frmCancelInvoice.IsDisposed;
-                                    if (flag22)
+                                    if (frmCancelInvoice != null && !frmCancelInvoice.IsDisposed)
                                     {
                                         this.htDesktops.Add(this.ButtonPressed, frmCancelInvoice);
                                         CApp.MainForm = frmCancelInvoice;
@@ -1459,16 +1423,13 @@ namespace RallaTor.Tienda.MainForms
                             }
 							break;
 						case "PagosAnticipados":
-							bool flag23 = CApp.ValidateAccess("PagosAnticipados", "Pagos Anticipados");
-							if (flag23)
+							if (CApp.ValidateAccess("PagosAnticipados", "Pagos Anticipados"))
 							{
-								bool flag24 = CApp.MainForm == null;
-								if (flag24)
+								if (CApp.MainForm == null)
 								{
 									frmPagosAnticipados frmPagosAnticipados;
 									frmPagosAnticipados = (CApp.CreateForm(typeof(frmPagosAnticipados), true) as frmPagosAnticipados);
-									bool flag25 = frmPagosAnticipados != null && !frmPagosAnticipados.IsDisposed;
-									if (flag25)
+									if (frmPagosAnticipados != null && !frmPagosAnticipados.IsDisposed)
 									{
 										this.htDesktops.Add(this.ButtonPressed, frmPagosAnticipados);
 										CApp.MainForm = frmPagosAnticipados;
@@ -1494,13 +1455,11 @@ namespace RallaTor.Tienda.MainForms
 							}
 							break;
 						case "Parametros":
-							bool flag26 = CApp.MainForm == null;
-							if (flag26)
+							if (CApp.MainForm == null)
 							{
 								frmAdvanced frmAdvanced;
 								frmAdvanced = (CApp.CreateForm(typeof(frmAdvanced), true) as frmAdvanced);
-								bool flag27 = frmAdvanced != null && !frmAdvanced.IsDisposed;
-								if (flag27)
+								if (frmAdvanced != null && !frmAdvanced.IsDisposed)
 								{
 									this.htDesktops.Add(this.ButtonPressed, frmAdvanced);
 									CApp.MainForm = frmAdvanced;
@@ -1517,16 +1476,13 @@ namespace RallaTor.Tienda.MainForms
 							}
 							break;
 						case "Consultas":
-							bool flag28 = CApp.ValidateAccess("Consultas", "Ventas por Vendedor");
-							if (flag28)
+							if (CApp.ValidateAccess("Consultas", "Ventas por Vendedor"))
 							{
-								bool flag29 = CApp.MainForm == null;
-								if (flag29)
+								if (CApp.MainForm == null)
 								{
 									frmVendorSales frmVendorSales;
 									frmVendorSales = (CApp.CreateForm(typeof(frmVendorSales), true) as frmVendorSales);
-									bool flag30 = frmVendorSales != null && !frmVendorSales.IsDisposed;
-									if (flag30)
+									if (frmVendorSales != null && !frmVendorSales.IsDisposed)
 									{
 										this.htDesktops.Add(this.ButtonPressed, frmVendorSales);
 										CApp.MainForm = frmVendorSales;
@@ -1550,11 +1506,9 @@ namespace RallaTor.Tienda.MainForms
 							}
 							break;
 						case "CerrarJornada":
-							bool flag31 = CApp.ValidateAccess("ClosePOS", "Cerrar Jornada");
-							if (flag31)
+							if (CApp.ValidateAccess("ClosePOS", "Cerrar Jornada"))
 							{
-								bool flag32 = Program.Jornada.HasValue;
-								if (flag32)
+								if (Program.Jornada.HasValue)
 								{
 									frmCierreJornada frmCierreJornada = new frmCierreJornada();
 									frmCierreJornada.Init(null);
@@ -1574,11 +1528,9 @@ namespace RallaTor.Tienda.MainForms
 							}
 							break;
 						case "Consolidacion":
-							bool flag33 = CApp.ValidateAccess("Consolidacion", "Consolidacion de Facturas");
-							if (flag33)
+							if (CApp.ValidateAccess("Consolidacion", "Consolidacion de Facturas"))
 							{
-								bool flag34 = CApp.MainForm == null;
-								if (flag34)
+								if (CApp.MainForm == null)
 								{
 									frmConsolidacion frmConsolidacion;
 									frmConsolidacion = (CApp.CreateForm(typeof(frmConsolidacion), true) as frmConsolidacion);
@@ -1599,11 +1551,9 @@ namespace RallaTor.Tienda.MainForms
 							}
 							break;
 						case "ReImpresiones":
-							bool flag35 = CApp.ValidateAccess("ReImpresiones", "ReImpresiones");
-							if (flag35)
+							if (CApp.ValidateAccess("ReImpresiones", "ReImpresiones"))
 							{
-								bool flag36 = CApp.MainForm == null;
-								if (flag36)
+								if (CApp.MainForm == null)
 								{
 									frmRePrinting frmRePrinting;
 									frmRePrinting = (CApp.CreateForm(typeof(frmRePrinting), true) as frmRePrinting);
@@ -1623,16 +1573,13 @@ namespace RallaTor.Tienda.MainForms
 							}
 							break;
 						case "NotasdeCredito":
-							bool flag37 = CApp.ValidateAccess("NotasdeCredito", "Crear Notas de Crédito");
-							if (flag37)
+							if (CApp.ValidateAccess("NotasdeCredito", "Crear Notas de Crédito"))
 							{
-								bool flag38 = CApp.MainForm == null;
-								if (flag38)
+								if (CApp.MainForm == null)
 								{
                                     RallaTor.Tienda.MainForms.Forms.frmCrearNotaCredito frmCrearNotaCredito;
                                     frmCrearNotaCredito = (CApp.CreateForm(typeof(RallaTor.Tienda.MainForms.Forms.frmCrearNotaCredito), true) as RallaTor.Tienda.MainForms.Forms.frmCrearNotaCredito);
-									bool flag39 = frmCrearNotaCredito != null && !frmCrearNotaCredito.IsDisposed;
-									if (flag39)
+									if (frmCrearNotaCredito != null && !frmCrearNotaCredito.IsDisposed)
 									{
 										this.htDesktops.Add(this.ButtonPressed, frmCrearNotaCredito);
 										CApp.MainForm = frmCrearNotaCredito;
@@ -1685,21 +1632,18 @@ namespace RallaTor.Tienda.MainForms
                 case "Facturacion":
                     base.ShowInTaskbar = false;
                     base.Hide();
-                    bool flag5 = !CApp.ValidateAccess("MainPOS", "Facturación");
-                    if (flag5)
+                    if (!CApp.ValidateAccess("MainPOS", "Facturación"))
                     {
                         base.Show();
                         base.ShowInTaskbar = true;
                     }
                     else
                     {
-                        bool flag6 = CApp.MainForm == null;
-                        if (flag6)
+                        if (CApp.MainForm == null)
                         {
                             frmMainPOS frmMainPOS;
                             frmMainPOS = (CApp.CreateForm(typeof(frmMainPOS), false) as frmMainPOS);
-                            bool flag7 = frmMainPOS != null && !frmMainPOS.IsDisposed;
-                            if (flag7)
+                            if (frmMainPOS != null && !frmMainPOS.IsDisposed)
                             {
                                 this.htDesktops.Add(this.ButtonPressed, frmMainPOS);
                                 CApp.MainForm = frmMainPOS;
@@ -1717,13 +1661,11 @@ namespace RallaTor.Tienda.MainForms
                     }
                     break;
                 case "Configuracion":
-                    bool flag8 = CApp.ValidateAccess("Advanced", "Configuración");
-                    if (flag8)
+                    if (CApp.ValidateAccess("Advanced", "Configuración"))
                     {
                         frmConfiguration frmConfiguration = new frmConfiguration();
                         frmConfiguration.ShowDialog();
-                        bool flag9 = frmConfiguration.DialogResult == DialogResult.OK;
-                        if (flag9)
+                        if (frmConfiguration.DialogResult == DialogResult.OK)
                         {
                             ((DevExpress.XtraEditors.TextEdit)(object)this.cmbEsquemas).EditValue = ((DevExpress.XtraVerticalGrid.Rows.BaseRow)frmConfiguration.rowEsquema).Properties.Value;
                         }
@@ -1735,16 +1677,13 @@ namespace RallaTor.Tienda.MainForms
                     }
                     break;
                 case "CobroFacturas":
-                    bool flag10 = CApp.ValidateAccess("CobroFacturas", "Cobro de Facturas");
-                    if (flag10)
+                    if (CApp.ValidateAccess("CobroFacturas", "Cobro de Facturas"))
                     {
-                        bool flag11 = CApp.MainForm == null;
-                        if (flag11)
+                        if (CApp.MainForm == null)
                         {
                             frmPagoCredito frmPagoCredito;
                             frmPagoCredito = (CApp.CreateForm(typeof(frmPagoCredito), true) as frmPagoCredito);
-                            bool flag12 = frmPagoCredito != null && !frmPagoCredito.IsDisposed;
-                            if (flag12)
+                            if (frmPagoCredito != null && !frmPagoCredito.IsDisposed)
                             {
                                 this.htDesktops.Add(this.ButtonPressed, frmPagoCredito);
                                 CApp.MainForm = frmPagoCredito;
@@ -1768,11 +1707,9 @@ namespace RallaTor.Tienda.MainForms
                     }
                     break;
                 case "Tasas de Cambio":
-                    bool flag13 = CApp.ValidateAccess("ChangeRage", "Tasas de Cambio");
-                    if (flag13)
+                    if (CApp.ValidateAccess("ChangeRage", "Tasas de Cambio"))
                     {
-                        bool flag14 = CApp.MainForm == null;
-                        if (flag14)
+                        if (CApp.MainForm == null)
                         {
                             dlgChangeRage dlgChangeRage;
                             dlgChangeRage = (CApp.CreateForm(typeof(dlgChangeRage), true) as dlgChangeRage);
@@ -1797,24 +1734,20 @@ namespace RallaTor.Tienda.MainForms
                         break;
                     }
                 case "Afiliacion":
-                    bool flag15 = CApp.ValidateAccess("Afiliacion", "Integracion Pago de Servicios");
-                    if (flag15)
+                    if (CApp.ValidateAccess("Afiliacion", "Integracion Pago de Servicios"))
                     {
                         frmAfiliacion frmAfiliacion = new frmAfiliacion();
                         frmAfiliacion.ShowDialog();
                     }
                     break;
                 case "Precios":
-                    bool flag17 = CApp.ValidateAccess("PricesConsole", "Consulta de Productos");
-                    if (flag17)
+                    if (CApp.ValidateAccess("PricesConsole", "Consulta de Productos"))
                     {
-                        bool flag18 = CApp.MainForm == null;
-                        if (flag18)
+                        if (CApp.MainForm == null)
                         {
                             frmPricesConsole frmPricesConsole;
                             frmPricesConsole = (CApp.CreateForm(typeof(frmPricesConsole), true) as frmPricesConsole);
-                            bool flag19 = frmPricesConsole != null && !frmPricesConsole.IsDisposed;
-                            if (flag19)
+                            if (frmPricesConsole != null && !frmPricesConsole.IsDisposed)
                             {
                                 this.htDesktops.Add(this.ButtonPressed, frmPricesConsole);
                                 CApp.MainForm = frmPricesConsole;
@@ -1842,16 +1775,13 @@ namespace RallaTor.Tienda.MainForms
                     // set in between, voids end at the message below.
                     if (Program.Jornada.HasValue)
                     {
-                        bool flag20 = CApp.ValidateAccess("CancelInvoice", "Anulaciones");
-                        if (flag20)
+                        if (CApp.ValidateAccess("CancelInvoice", "Anulaciones"))
                         {
-                            bool flag21 = CApp.MainForm == null;
-                            if (flag21)
+                            if (CApp.MainForm == null)
                             {
                                 frmCancelInvoice frmCancelInvoice;
                                 frmCancelInvoice = (CApp.CreateForm(typeof(frmCancelInvoice), true) as frmCancelInvoice);
-                                bool flag22 = frmCancelInvoice != null && !frmCancelInvoice.IsDisposed;
-                                if (flag22)
+                                if (frmCancelInvoice != null && !frmCancelInvoice.IsDisposed)
                                 {
                                     this.htDesktops.Add(this.ButtonPressed, frmCancelInvoice);
                                     CApp.MainForm = frmCancelInvoice;
@@ -1880,16 +1810,13 @@ namespace RallaTor.Tienda.MainForms
                     }
                     break;
                 case "PagosAnticipados":
-                    bool flag23 = CApp.ValidateAccess("PagosAnticipados", "Pagos Anticipados");
-                    if (flag23)
+                    if (CApp.ValidateAccess("PagosAnticipados", "Pagos Anticipados"))
                     {
-                        bool flag24 = CApp.MainForm == null;
-                        if (flag24)
+                        if (CApp.MainForm == null)
                         {
                             frmPagosAnticipados frmPagosAnticipados;
                             frmPagosAnticipados = (CApp.CreateForm(typeof(frmPagosAnticipados), true) as frmPagosAnticipados);
-                            bool flag25 = frmPagosAnticipados != null && !frmPagosAnticipados.IsDisposed;
-                            if (flag25)
+                            if (frmPagosAnticipados != null && !frmPagosAnticipados.IsDisposed)
                             {
                                 this.htDesktops.Add(this.ButtonPressed, frmPagosAnticipados);
                                 CApp.MainForm = frmPagosAnticipados;
@@ -1913,13 +1840,11 @@ namespace RallaTor.Tienda.MainForms
                     }
                     break;
                 case "Parametros":
-                    bool flag26 = CApp.MainForm == null;
-                    if (flag26)
+                    if (CApp.MainForm == null)
                     {
                         frmAdvanced frmAdvanced;
                         frmAdvanced = (CApp.CreateForm(typeof(frmAdvanced), true) as frmAdvanced);
-                        bool flag27 = frmAdvanced != null && !frmAdvanced.IsDisposed;
-                        if (flag27)
+                        if (frmAdvanced != null && !frmAdvanced.IsDisposed)
                         {
                             this.htDesktops.Add(this.ButtonPressed, frmAdvanced);
                             CApp.MainForm = frmAdvanced;
@@ -1936,16 +1861,13 @@ namespace RallaTor.Tienda.MainForms
                     }
                     break;
                 case "Consultas":
-                    bool flag28 = CApp.ValidateAccess("Consultas", "Ventas por Vendedor");
-                    if (flag28)
+                    if (CApp.ValidateAccess("Consultas", "Ventas por Vendedor"))
                     {
-                        bool flag29 = CApp.MainForm == null;
-                        if (flag29)
+                        if (CApp.MainForm == null)
                         {
                             frmVendorSales frmVendorSales;
                             frmVendorSales = (CApp.CreateForm(typeof(frmVendorSales), true) as frmVendorSales);
-                            bool flag30 = frmVendorSales != null && !frmVendorSales.IsDisposed;
-                            if (flag30)
+                            if (frmVendorSales != null && !frmVendorSales.IsDisposed)
                             {
                                 this.htDesktops.Add(this.ButtonPressed, frmVendorSales);
                                 CApp.MainForm = frmVendorSales;
@@ -1969,11 +1891,9 @@ namespace RallaTor.Tienda.MainForms
                     }
                     break;
                 case "CerrarJornada":
-                    bool flag31 = CApp.ValidateAccess("ClosePOS", "Cerrar Jornada");
-                    if (flag31)
+                    if (CApp.ValidateAccess("ClosePOS", "Cerrar Jornada"))
                     {
-                        bool flag32 = Program.Jornada.HasValue;
-                        if (flag32)
+                        if (Program.Jornada.HasValue)
                         {
                             frmCierreJornada frmCierreJornada = new frmCierreJornada();
                             frmCierreJornada.Init(null);
@@ -1993,11 +1913,9 @@ namespace RallaTor.Tienda.MainForms
                     }
                     break;
                 case "Consolidacion":
-                    bool flag33 = CApp.ValidateAccess("Consolidacion", "Consolidacion de Facturas");
-                    if (flag33)
+                    if (CApp.ValidateAccess("Consolidacion", "Consolidacion de Facturas"))
                     {
-                        bool flag34 = CApp.MainForm == null;
-                        if (flag34)
+                        if (CApp.MainForm == null)
                         {
                             frmConsolidacion frmConsolidacion;
                             frmConsolidacion = (CApp.CreateForm(typeof(frmConsolidacion), true) as frmConsolidacion);
@@ -2015,11 +1933,9 @@ namespace RallaTor.Tienda.MainForms
                     }
                     break;
                 case "ReImpresiones":
-                    bool flag35 = CApp.ValidateAccess("ReImpresiones", "ReImpresiones");
-                    if (flag35)
+                    if (CApp.ValidateAccess("ReImpresiones", "ReImpresiones"))
                     {
-                        bool flag36 = CApp.MainForm == null;
-                        if (flag36)
+                        if (CApp.MainForm == null)
                         {
                             frmRePrinting frmRePrinting;
                             frmRePrinting = (CApp.CreateForm(typeof(frmRePrinting), true) as frmRePrinting);
@@ -2037,16 +1953,13 @@ namespace RallaTor.Tienda.MainForms
                     }
                     break;
                 case "NotasdeCredito":
-                    bool flag37 = CApp.ValidateAccess("NotasdeCredito", "Crear Notas de Crédito");
-                    if (flag37)
+                    if (CApp.ValidateAccess("NotasdeCredito", "Crear Notas de Crédito"))
                     {
-                        bool flag38 = CApp.MainForm == null;
-                        if (flag38)
+                        if (CApp.MainForm == null)
                         {
                             RallaTor.Tienda.MainForms.Forms.frmCrearNotaCredito frmCrearNotaCredito;
                             frmCrearNotaCredito = (CApp.CreateForm(typeof(RallaTor.Tienda.MainForms.Forms.frmCrearNotaCredito), true) as RallaTor.Tienda.MainForms.Forms.frmCrearNotaCredito);
-                            bool flag39 = frmCrearNotaCredito != null && !frmCrearNotaCredito.IsDisposed;
-                            if (flag39)
+                            if (frmCrearNotaCredito != null && !frmCrearNotaCredito.IsDisposed)
                             {
                                 this.htDesktops.Add(this.ButtonPressed, frmCrearNotaCredito);
                                 CApp.MainForm = frmCrearNotaCredito;
@@ -2080,8 +1993,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "CerrarJornada";
 			this.ToogleButton(this.btnCerrar);
-			bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-			if (flag)
+			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -2093,8 +2005,7 @@ namespace RallaTor.Tienda.MainForms
             // property.
             this.buttonPressed = "Afiliacion";
             this.ToogleButton(this.btnAfiliacPts);
-            bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-            if (flag)
+            if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
             {
                 this.checkSecurity();
             }
@@ -2104,8 +2015,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "CobroFacturas";
 			this.ToogleButton(this.btnCobroFacturas);
-			bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-			if (flag)
+			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -2122,8 +2032,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "PagosAnticipados";
 			this.ToogleButton(this.btnAnticipos);
-			bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-			if (flag)
+			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -2133,8 +2042,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "Consolidacion";
 			this.ToogleButton(this.btnConsolidacion);
-			bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-			if (flag)
+			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -2144,8 +2052,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "NotasdeCredito";
 			this.ToogleButton(this.btnNotaCredito);
-			bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-			if (flag)
+			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -2175,8 +2082,7 @@ namespace RallaTor.Tienda.MainForms
 			string text2 = Helpers.ObjToStr(CApp.GetParam("VPEP"));
 			string s2 = text2.Replace(".", "0");
 			int num2 = int.Parse(s2);
-			bool flag = num >= num2;
-			if (flag)
+			if (num >= num2)
 			{
 				this.pictureBox1.Visible = true;
 				this.labelControl1.Text = "Sistema Actualizado";
@@ -2184,8 +2090,7 @@ namespace RallaTor.Tienda.MainForms
 			}
 			else
 			{
-				bool flag2 = num < num2;
-				if (flag2)
+				if (num < num2)
 				{
 					this.pictureBox1.Visible = true;
 					this.labelControl1.Text = "Actualizaciones Pendientes";
@@ -2200,8 +2105,7 @@ namespace RallaTor.Tienda.MainForms
             // "Consulta de Vales" must match the case label in Action character for character.
             this.ButtonPressed = "Consulta de Vales";
             this.ToogleButton(this.sbtnConsultaVales);
-            bool flag = ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "";
-            if (flag)
+            if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
             {
                 this.checkSecurity();
             }
