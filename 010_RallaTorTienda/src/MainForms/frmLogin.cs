@@ -763,9 +763,9 @@ namespace RallaTor.Tienda.MainForms
 				// The connection is set before the query so that "seguridad" runs against the
 				// chosen schema. EditValue must not be null here, because this line is outside the
 				// try.
-				CApp.bll.DefaultConnName = ((DevExpress.XtraEditors.TextEdit)(object)this.cmbEsquemas).EditValue.ToString();
+				CApp.bll.DefaultConnName = this.cmbEsquemas.EditValue.ToString();
 				QueryParams queryParams = new QueryParams();
-				queryParams.AddReplaceParam("PASSWORD", Helpers.ObjToStr(((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue));
+				queryParams.AddReplaceParam("PASSWORD", Helpers.ObjToStr(this.txtPassword.EditValue));
 				try
 				{
 					string text = Helpers.ObjToStr(CApp.bll.GetSingleValue("seguridad", queryParams, "General", true));
@@ -778,7 +778,7 @@ namespace RallaTor.Tienda.MainForms
 					else
 					{
 						CApp.usuario = text;
-						CApp.conexion = Helpers.ObjToStr(((DevExpress.XtraEditors.TextEdit)(object)this.cmbEsquemas).EditValue);
+						CApp.conexion = Helpers.ObjToStr(this.cmbEsquemas.EditValue);
 						CApp.cnnDescription = Helpers.ObjToStr(((DevExpress.XtraEditors.LookUpEdit)this.cmbEsquemas).GetColumnValue("Descripcion"));
 						Program.MAFD = Helpers.ObjToStr(CApp.GetParam("MAFD"));
 						// FOVC and FOEI default to "D" when the parameter is missing. MAFD has no
@@ -1056,7 +1056,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "Anulaciones";
 			this.ToogleButton(this.btnAnulaciones);
-			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+			if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1066,7 +1066,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "Consultas";
 			this.ToogleButton(this.btnConsultas);
-			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+			if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1076,7 +1076,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "Precios";
 			this.ToogleButton(this.btnPrecios);
-			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+			if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1086,7 +1086,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "Facturacion";
 			this.ToogleButton(this.btnFacturacion);
-			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+			if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1097,7 +1097,7 @@ namespace RallaTor.Tienda.MainForms
 			// This text must stay "Tasas de Cambio", the case label used by both dispatch methods.
 			this.ButtonPressed = "Tasas de Cambio";
 			this.ToogleButton(this.btnGetOrders);
-			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+			if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1107,7 +1107,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "Configuracion";
 			this.ToogleButton(this.btnAvanzada);
-			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+			if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1130,7 +1130,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "ReImpresiones";
 			this.ToogleButton(this.btnReimpresiones);
-			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+			if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -1162,13 +1162,13 @@ namespace RallaTor.Tienda.MainForms
 		private void btnLogOff_Click(object sender, System.EventArgs e)
 		{
 			this.isLogged = false;
-			((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue = null;
+			this.txtPassword.EditValue = null;
 			this.btnLogOff.Visible = false;
 			this.btnLogOff.TabStop = false;
 			this.txtPassword.TabStop = true;
-			((System.Windows.Forms.Control)(object)this.txtPassword).Visible = true;
+			this.txtPassword.Visible = true;
 			this.label3.Visible = true;
-			((System.Windows.Forms.Control)(object)this.txtPassword).Focus();
+			this.txtPassword.Focus();
 		}
 
 		/// <summary>
@@ -1195,7 +1195,7 @@ namespace RallaTor.Tienda.MainForms
 					this.btnLogOff.Visible = true;
 					this.btnLogOff.TabStop = true;
 					this.txtPassword.TabStop = false;
-					((System.Windows.Forms.Control)(object)this.txtPassword).Visible = false;
+					this.txtPassword.Visible = false;
 					this.label3.Visible = false;
 					this.btnLogOff.Focus();
 				}
@@ -1263,8 +1263,8 @@ namespace RallaTor.Tienda.MainForms
 								}
 								else
 								{
-									((frmMainPOS)(object)CApp.MainForm).ReseteoCredie();
-									((frmMainPOS)(object)CApp.MainForm).newOrder();
+									((frmMainPOS)CApp.MainForm).ReseteoCredie();
+									((frmMainPOS)CApp.MainForm).newOrder();
 								}
 							}
 							break;
@@ -1277,7 +1277,7 @@ namespace RallaTor.Tienda.MainForms
 								// selected connection, so the next login uses it.
 								if (frmConfiguration.DialogResult == DialogResult.OK)
 								{
-									((DevExpress.XtraEditors.TextEdit)(object)this.cmbEsquemas).EditValue = ((DevExpress.XtraVerticalGrid.Rows.BaseRow)frmConfiguration.rowEsquema).Properties.Value;
+									this.cmbEsquemas.EditValue = ((DevExpress.XtraVerticalGrid.Rows.BaseRow)frmConfiguration.rowEsquema).Properties.Value;
 								}
 							}
 							else
@@ -1307,7 +1307,7 @@ namespace RallaTor.Tienda.MainForms
 								else
 								{
 									CApp.MainForm.Show();
-									((frmPagoCredito)(object)CApp.MainForm).Init(null);
+									((frmPagoCredito)CApp.MainForm).Init(null);
 								}
 							}
 							else
@@ -1382,7 +1382,7 @@ namespace RallaTor.Tienda.MainForms
 								}
 								else
 								{
-									((frmPricesConsole)(object)CApp.MainForm).Init(null);
+									((frmPricesConsole)CApp.MainForm).Init(null);
 									CApp.MainForm.Show();
 								}
 							}
@@ -1413,7 +1413,7 @@ namespace RallaTor.Tienda.MainForms
                                 else
                                 {
                                     CApp.MainForm.Show();
-                                    ((frmCancelInvoice)(object)CApp.MainForm).Clear();
+                                    ((frmCancelInvoice)CApp.MainForm).Clear();
                                 }
                             }
                             else
@@ -1442,7 +1442,7 @@ namespace RallaTor.Tienda.MainForms
 								}
 								else
 								{
-									((frmPagosAnticipados)(object)CApp.MainForm).Init(null);
+									((frmPagosAnticipados)CApp.MainForm).Init(null);
 									// A reused advance-payments form is shown modally, unlike the
 									// other reused modules.
 									CApp.MainForm.ShowDialog();
@@ -1495,7 +1495,7 @@ namespace RallaTor.Tienda.MainForms
 								}
 								else
 								{
-									((frmVendorSales)(object)CApp.MainForm).Init(null);
+									((frmVendorSales)CApp.MainForm).Init(null);
 									CApp.MainForm.Show();
 								}
 							}
@@ -1593,7 +1593,7 @@ namespace RallaTor.Tienda.MainForms
 								else
 								{
 									CApp.MainForm.Show();
-                                    ((RallaTor.Tienda.MainForms.Forms.frmCrearNotaCredito)(object)CApp.MainForm).Init(null);
+                                    ((RallaTor.Tienda.MainForms.Forms.frmCrearNotaCredito)CApp.MainForm).Init(null);
 								}
 							}
 							else
@@ -1656,7 +1656,7 @@ namespace RallaTor.Tienda.MainForms
                         }
                         else
                         {
-                            ((frmMainPOS)(object)CApp.MainForm).newOrder();
+                            ((frmMainPOS)CApp.MainForm).newOrder();
                         }
                     }
                     break;
@@ -1667,7 +1667,7 @@ namespace RallaTor.Tienda.MainForms
                         frmConfiguration.ShowDialog();
                         if (frmConfiguration.DialogResult == DialogResult.OK)
                         {
-                            ((DevExpress.XtraEditors.TextEdit)(object)this.cmbEsquemas).EditValue = ((DevExpress.XtraVerticalGrid.Rows.BaseRow)frmConfiguration.rowEsquema).Properties.Value;
+                            this.cmbEsquemas.EditValue = ((DevExpress.XtraVerticalGrid.Rows.BaseRow)frmConfiguration.rowEsquema).Properties.Value;
                         }
                     }
                     else
@@ -1697,7 +1697,7 @@ namespace RallaTor.Tienda.MainForms
                         else
                         {
                             CApp.MainForm.Show();
-                            ((frmPagoCredito)(object)CApp.MainForm).Init(null);
+                            ((frmPagoCredito)CApp.MainForm).Init(null);
                         }
                     }
                     else
@@ -1760,7 +1760,7 @@ namespace RallaTor.Tienda.MainForms
                         }
                         else
                         {
-                            ((frmPricesConsole)(object)CApp.MainForm).Init(null);
+                            ((frmPricesConsole)CApp.MainForm).Init(null);
                             CApp.MainForm.Show();
                         }
                     }
@@ -1795,7 +1795,7 @@ namespace RallaTor.Tienda.MainForms
                             else
                             {
                                 CApp.MainForm.Show();
-                                ((frmCancelInvoice)(object)CApp.MainForm).Clear();
+                                ((frmCancelInvoice)CApp.MainForm).Clear();
                             }
                         }
                         else
@@ -1829,7 +1829,7 @@ namespace RallaTor.Tienda.MainForms
                         }
                         else
                         {
-                            ((frmPagosAnticipados)(object)CApp.MainForm).Init(null);
+                            ((frmPagosAnticipados)CApp.MainForm).Init(null);
                             CApp.MainForm.ShowDialog();
                         }
                     }
@@ -1880,7 +1880,7 @@ namespace RallaTor.Tienda.MainForms
                         }
                         else
                         {
-                            ((frmVendorSales)(object)CApp.MainForm).Init(null);
+                            ((frmVendorSales)CApp.MainForm).Init(null);
                             CApp.MainForm.Show();
                         }
                     }
@@ -1973,7 +1973,7 @@ namespace RallaTor.Tienda.MainForms
                         else
                         {
                             CApp.MainForm.Show();
-                            ((RallaTor.Tienda.MainForms.Forms.frmCrearNotaCredito)(object)CApp.MainForm).Init(null);
+                            ((RallaTor.Tienda.MainForms.Forms.frmCrearNotaCredito)CApp.MainForm).Init(null);
                         }
                     }
                     else
@@ -1993,7 +1993,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "CerrarJornada";
 			this.ToogleButton(this.btnCerrar);
-			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+			if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -2005,7 +2005,7 @@ namespace RallaTor.Tienda.MainForms
             // property.
             this.buttonPressed = "Afiliacion";
             this.ToogleButton(this.btnAfiliacPts);
-            if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+            if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
             {
                 this.checkSecurity();
             }
@@ -2015,7 +2015,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "CobroFacturas";
 			this.ToogleButton(this.btnCobroFacturas);
-			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+			if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -2032,7 +2032,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "PagosAnticipados";
 			this.ToogleButton(this.btnAnticipos);
-			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+			if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -2042,7 +2042,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "Consolidacion";
 			this.ToogleButton(this.btnConsolidacion);
-			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+			if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -2052,7 +2052,7 @@ namespace RallaTor.Tienda.MainForms
 		{
 			this.ButtonPressed = "NotasdeCredito";
 			this.ToogleButton(this.btnNotaCredito);
-			if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+			if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
 			{
 				this.checkSecurity();
 			}
@@ -2105,7 +2105,7 @@ namespace RallaTor.Tienda.MainForms
             // "Consulta de Vales" must match the case label in Action character for character.
             this.ButtonPressed = "Consulta de Vales";
             this.ToogleButton(this.sbtnConsultaVales);
-            if (((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue != null && ((DevExpress.XtraEditors.TextEdit)(object)this.txtPassword).EditValue.ToString() != "")
+            if (this.txtPassword.EditValue != null && this.txtPassword.EditValue.ToString() != "")
             {
                 this.checkSecurity();
             }
