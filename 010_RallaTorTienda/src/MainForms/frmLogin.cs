@@ -2076,13 +2076,13 @@ namespace RallaTor.Tienda.MainForms
 		/// </summary>
 		private void check_updates()
 		{
-			string text = Application.ProductVersion;
-			string s = text.Replace(".", "0");
-			int num = int.Parse(s);
-			string text2 = Helpers.ObjToStr(CApp.GetParam("VPEP"));
-			string s2 = text2.Replace(".", "0");
-			int num2 = int.Parse(s2);
-			if (num >= num2)
+			string versionPrograma = Application.ProductVersion;
+			string digitosPrograma = versionPrograma.Replace(".", "0");
+			int numPrograma = int.Parse(digitosPrograma);
+			string versionDisponible = Helpers.ObjToStr(CApp.GetParam("VPEP"));
+			string digitosDisponible = versionDisponible.Replace(".", "0");
+			int numDisponible = int.Parse(digitosDisponible);
+			if (numPrograma >= numDisponible)
 			{
 				this.pictureBox1.Visible = true;
 				this.labelControl1.Text = "Sistema Actualizado";
@@ -2090,7 +2090,7 @@ namespace RallaTor.Tienda.MainForms
 			}
 			else
 			{
-				if (num < num2)
+				if (numPrograma < numDisponible)
 				{
 					this.pictureBox1.Visible = true;
 					this.labelControl1.Text = "Actualizaciones Pendientes";
