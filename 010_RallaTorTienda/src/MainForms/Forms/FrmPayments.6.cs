@@ -211,7 +211,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                     }
                 }
             }
-            //#3311 2008-11-12 se valida si el abonado es mayor o igual al total
+            //se valida si el abonado es mayor o igual al total
             if (Convert.ToDecimal(rowAbonado.Properties.Value) - Convert.ToDecimal(rowTotal.Properties.Value) >= 0)
             {
                 if (DsRecibo.WMS_DOCUMENTOS.Count > 0 || DsRecibo.PAGO_ANTICIPADO.Count > 0)

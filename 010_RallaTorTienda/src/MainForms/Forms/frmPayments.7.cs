@@ -412,7 +412,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 {
                     try
                     {
-                        printInvoice(lDocFactura, subtipodoc); // 20110527
+                        printInvoice(lDocFactura, subtipodoc);
                     }
                     catch (Exception ex)
                     {

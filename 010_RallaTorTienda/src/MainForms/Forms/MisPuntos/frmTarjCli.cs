@@ -457,17 +457,17 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
         /// </summary>
         private String RequestPOST(string URL, String PostData)
         {
-            //Step 1: Create HttpWebRequest object
+            //Create HttpWebRequest object
             WebRequest WReq = WebRequest.Create(URL);
             WReq.Method = "POST";
 
-            //Step 2: Convert the PostData into array of bytes
+            //Convert the PostData into array of bytes
             byte[] ByteArray = Encoding.UTF8.GetBytes(PostData);
 
-            //Step3: Set the content type for the WebRequest
+            //Set the content type for the WebRequest
             WReq.ContentType = "application/x-www-form-urlencoded";
 
-            //Step 4: Set the content length for WebRequest            
+            //Set the content length for WebRequest            
             WReq.ContentLength = ByteArray.Length;
 
             //We have to write the postdata to object of Stream
