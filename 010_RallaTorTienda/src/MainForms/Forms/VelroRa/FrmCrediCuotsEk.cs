@@ -98,9 +98,9 @@ namespace RallaTor.Tienda.MainForms.Forms.VelroRa
             txtsaldop.Text = "";
         }
 
-        private void Crear_Pago(string strit, string strvkrCompr)
+        private void Crear_Pago(string cedula, string monto)
         {
-            if (strit == string.Empty)
+            if (cedula == string.Empty)
             {
                 RallaTor.GUI.CApp.ShowMessage("Favor ingresar un Cliente", "Error Credi-E", false);
                 return;
@@ -123,7 +123,7 @@ namespace RallaTor.Tienda.MainForms.Forms.VelroRa
                 wsAccion_ = new RallaTor.Tienda.wsGenesis.Service();
 
                 System.Xml.XmlNode _XMLInfConsSaldo;
-                _XMLInfConsSaldo = wsAccion_.ConsultaSaldo(strit, strvkrCompr, varUSRG, varPWDG);
+                _XMLInfConsSaldo = wsAccion_.ConsultaSaldo(cedula, monto, varUSRG, varPWDG);
 
 
                 System.Xml.XmlNodeList nodes = _XMLInfConsSaldo.SelectNodes("/datos");
@@ -218,20 +218,20 @@ namespace RallaTor.Tienda.MainForms.Forms.VelroRa
                                 // leaves the reference of the last approved one in place, while
                                 // exito is set back to false.
                                 refer = ref_;
-                                RegistroBDCONSULTA(err_cod_est_str, err_descripcion_str, cod_estado_str, desc_estado_str, txtId.Text.Trim(), txtnombr.Text, txtsaldodisp.Text, txtsaldop.Text, txtcuottent.Text, ref_, strvkrCompr);
+                                RegistroBDCONSULTA(err_cod_est_str, err_descripcion_str, cod_estado_str, desc_estado_str, txtId.Text.Trim(), txtnombr.Text, txtsaldodisp.Text, txtsaldop.Text, txtcuottent.Text, ref_, monto);
                             }
                             else
                             {
                                 exito = false;
                                 RallaTor.GUI.CApp.ShowMessage(desc_estado_node.InnerText, "Error CrediE", false);
-                                RegistroBDCONSULTA(err_cod_est_str, err_descripcion_str, cod_estado_str, desc_estado_str, txtId.Text, txtnombr.Text, txtsaldodisp.Text, txtsaldop.Text, txtcuottent.Text, ref_, strvkrCompr);
+                                RegistroBDCONSULTA(err_cod_est_str, err_descripcion_str, cod_estado_str, desc_estado_str, txtId.Text, txtnombr.Text, txtsaldodisp.Text, txtsaldop.Text, txtcuottent.Text, ref_, monto);
                             }
                         }
                         else
                         {
                             exito = false;
                             RallaTor.GUI.CApp.ShowMessage(err_descripcion_node.InnerText, "Error CrediE", false);
-                            RegistroBDCONSULTA(err_cod_est_str, err_descripcion_str, cod_estado_str, desc_estado_str, txtId.Text, txtnombr.Text, txtsaldodisp.Text, txtsaldop.Text, txtcuottent.Text, ref_, strvkrCompr);
+                            RegistroBDCONSULTA(err_cod_est_str, err_descripcion_str, cod_estado_str, desc_estado_str, txtId.Text, txtnombr.Text, txtsaldodisp.Text, txtsaldop.Text, txtcuottent.Text, ref_, monto);
                         }
 
                     }
@@ -239,16 +239,16 @@ namespace RallaTor.Tienda.MainForms.Forms.VelroRa
                     {
                         exito = false;
                         RallaTor.GUI.CApp.ShowMessage("No se obtiene datos", "Error CrediE", false);
-                        RegistroBDERRORCONSULTA(ref_, txtId.Text, strvkrCompr, "No se obtiene datos en el XML");
+                        RegistroBDERRORCONSULTA(ref_, txtId.Text, monto, "No se obtiene datos en el XML");
                     }
                 }
 
             }
 
-            catch (Exception jklsd1)
+            catch (Exception ex)
             {
                 exito = false;
-                RegistroBDERRORCONSULTA(ref_, txtId.Text, strvkrCompr, jklsd1.Message);
+                RegistroBDERRORCONSULTA(ref_, txtId.Text, monto, ex.Message);
             }
 
         }
