@@ -192,11 +192,11 @@ namespace RallaTor.Tienda.MainForms.Forms
             // payment row used for the donation must already exist.
             if (beforePay(0) == -1) return;
 
-            decimal vTempomTemp = Convert.ToDecimal(rowVuelto.Properties.Value);
+            decimal vuelto = Convert.ToDecimal(rowVuelto.Properties.Value);
             // Donating change applies to the last payment row. The donated amount is paid minus
             // value, so paying 100 on a value of 93 donates 7. Cancelling the dialog leaves the
             // row unchanged.
-            if (chkDonarVuelto.Checked && vTempomTemp > 0)
+            if (chkDonarVuelto.Checked && vuelto > 0)
             {
                 DsPDV.WMS_PAGO_DOCUMENTOSRow newPay = DsRecibo.WMS_PAGO_DOCUMENTOS[DsRecibo.WMS_PAGO_DOCUMENTOS.Count - 1];
 
@@ -248,15 +248,15 @@ namespace RallaTor.Tienda.MainForms.Forms
                         // card services.
                         if (DsPedido.WMS_DOCUMENTOS.Count > 0 && ((DataTable)DsPedido.WMS_DOCUMENTOS).Rows.Count > 0 && DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO != null)
                         {
-                            QueryParams queryParams1 = new QueryParams();
+                            QueryParams qpDocumento = new QueryParams();
                             string resultExist = "";
                             switch (Helpers.ObjToStr(CApp.GetParam("VEPF")))
                             {
                                 //Venta->Despacho->Facturación Seriada(V)
                                 case "V":
-                                    queryParams1.AddReplaceParam("DOCUMENTO", DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
+                                    qpDocumento.AddReplaceParam("DOCUMENTO", DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
                                     //Valida existencia del producto en la bodega donde se factura
-                                    resultExist = CApp.bll.GetSingleValue("ValidarExistenciaFacturar", queryParams1, "PDV").ToString();
+                                    resultExist = CApp.bll.GetSingleValue("ValidarExistenciaFacturar", qpDocumento, "PDV").ToString();
                                     if (resultExist != "")
                                     {
                                         CApp.ShowMessage("No hay existencia suficiente para el producto " + resultExist, "Validación de Existencia", true);
@@ -266,9 +266,9 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                                 //Venta Producción(A)
                                 case "A":
-                                    queryParams1.AddReplaceParam("DOCUMENTO", DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
+                                    qpDocumento.AddReplaceParam("DOCUMENTO", DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
                                     //Valida existencia de insumos en la bodega donde se factura
-                                    resultExist = CApp.bll.GetSingleValue("ValidarExistInsumos", queryParams1, "PDV").ToString();
+                                    resultExist = CApp.bll.GetSingleValue("ValidarExistInsumos", qpDocumento, "PDV").ToString();
                                     if (resultExist != "")
                                     {
                                         CApp.ShowMessage("No hay existencia suficiente para el producto " + resultExist, "Validación de Existencia", true);
@@ -278,15 +278,15 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                                 //Venta Producción Facturación Seriada(AV)
                                 case "AV":
-                                    queryParams1.AddReplaceParam("DOCUMENTO", DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
+                                    qpDocumento.AddReplaceParam("DOCUMENTO", DsPedido.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
 
                                     //Valida existencia del producto en la bodega donde se factura
-                                    resultExist = CApp.bll.GetSingleValue("ValidarExistenciaFacturar", queryParams1, "PDV").ToString();
+                                    resultExist = CApp.bll.GetSingleValue("ValidarExistenciaFacturar", qpDocumento, "PDV").ToString();
                                     if (resultExist != "")
                                         CApp.ShowMessage("No hay existencia suficiente para el producto " + resultExist, "Validación de Existencia", true);
 
                                     //Valida existencia de insumos en la bodega donde se factura
-                                    resultExist = CApp.bll.GetSingleValue("ValidarExistInsumos", queryParams1, "PDV").ToString();
+                                    resultExist = CApp.bll.GetSingleValue("ValidarExistInsumos", qpDocumento, "PDV").ToString();
                                     if (resultExist != "")
                                         CApp.ShowMessage("No hay existencia suficiente para el producto " + resultExist, "Validación de Existencia", true);
                                     break;
@@ -584,11 +584,11 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                             #region Consumo puntos fidelidad por monto facturado
 
-                            QueryParams queryParams111 = new QueryParams();
-                            DataSet ds1113 = CApp.bll.getDataSet("PDV", "MinPts", queryParams111);
+                            QueryParams qpMinPts = new QueryParams();
+                            DataSet dsMinPts = CApp.bll.getDataSet("PDV", "MinPts", qpMinPts);
                             // Points are earned only when the invoice total reaches the minimum in
                             // the first row of MinPts. An empty result throws outside any catch.
-                            DataRow rowMinTS = ds1113.Tables[0].Rows[0];
+                            DataRow rowMinTS = dsMinPts.Tables[0].Rows[0];
                             if (DsFactura.WMS_DOCUMENTOS[0].TOTAL >= decimal.Parse(rowMinTS[0].ToString()))
                             {
                                 try
@@ -846,19 +846,19 @@ namespace RallaTor.Tienda.MainForms.Forms
                         if (varTarjeta != string.Empty)
                         {
                             string varTipoCatTemp = string.Empty;
-                            QueryParams queryParams211 = new QueryParams();
-                            queryParams211.AddReplaceParam("pTARJETA", varTarjeta.Trim());
+                            QueryParams qpTarjeta = new QueryParams();
+                            qpTarjeta.AddReplaceParam("pTARJETA", varTarjeta.Trim());
                             // The card's category is recalculated first. PTS_F_ACTTIPO returns -1
                             // when it did not change, so the dialog shows only for a real change.
-                            CApp.bll.ExecuteSql("PTS_P_SUBIR_CLI_CAT", queryParams211, "PDV");
+                            CApp.bll.ExecuteSql("PTS_P_SUBIR_CLI_CAT", qpTarjeta, "PDV");
                             //Usar esta consulta como O sino funciona al aplicar el procedimiento con el IF
-                            DataSet ds1113 = CApp.bll.getDataSet("PDV", "PTS_F_ACTTIPO", queryParams211);
-                            if (ds1113.Tables.Count > 0)
+                            DataSet dsTipoCat = CApp.bll.getDataSet("PDV", "PTS_F_ACTTIPO", qpTarjeta);
+                            if (dsTipoCat.Tables.Count > 0)
                             {
-                                if (ds1113.Tables[0].Rows.Count > 0)
+                                if (dsTipoCat.Tables[0].Rows.Count > 0)
                                 {
                                     object[] strIDTipo = new object[1];
-                                    strIDTipo = ds1113.Tables[0].Rows[0].ItemArray;
+                                    strIDTipo = dsTipoCat.Tables[0].Rows[0].ItemArray;
                                     varTipoCatTemp = strIDTipo[0].ToString();
                                     if (varTipoCatTemp != "-1")
                                     {
@@ -891,9 +891,9 @@ namespace RallaTor.Tienda.MainForms.Forms
                             // redeemed without the factor, and a failed response is shown but not
                             // logged.
                             long documentoPreimpreso = (long)(DsRecibo.WMS_DOCUMENTOS[0].DOCUMENTO);
-                            QueryParams queryParams111 = new QueryParams();
-                            queryParams111.AddReplaceParam("pDocumento", documentoPreimpreso.ToString());
-                            DataSet dsPagPts = CApp.bll.getDataSet("PDV", "PagosAPts", queryParams111);
+                            QueryParams qpPagPts = new QueryParams();
+                            qpPagPts.AddReplaceParam("pDocumento", documentoPreimpreso.ToString());
+                            DataSet dsPagPts = CApp.bll.getDataSet("PDV", "PagosAPts", qpPagPts);
                             foreach (DataRow drPagPts in dsPagPts.Tables[0].Rows)
                             {
                                 String paramsRed = "url_respuesta=" + varUrlPts + "prueba_respuesta.php" + "&tipo_respuesta=1" + "&cod_empresa=" + varCodemprPts + "&cod_sucursal=" + varCodsucPts + "&numero_tarjeta=" + Convert.ToString(drPagPts[1]) + "&tipo_transaccion=1";
