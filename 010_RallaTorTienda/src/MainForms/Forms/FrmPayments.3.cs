@@ -36,17 +36,17 @@ namespace RallaTor.Tienda.MainForms.Forms
             if (BatName == "")
                 BatName = "imprimir.bat";
             //Obtiene la ruta del ejecutable
-            String Aux = Application.StartupPath;
+            String ruta = Application.StartupPath;
             QueryParams lstParams = new QueryParams();
             // Without a startup path no batch can be located, so the method throws instead of
             // printing.
-            if (Aux != String.Empty)
+            if (ruta != String.Empty)
             {
                 //LLamado del ejecutable con sus respectivos parametros 
-                System.Diagnostics.ProcessStartInfo starta = new System.Diagnostics.ProcessStartInfo(Aux + @"/" + BatName);
+                System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(ruta + @"/" + BatName);
                 // The batch runs hidden so no console window covers the payment screen.
-                starta.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                String lParam1 = "";
+                startInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                String argumentos = "";
                 string ttxt = Helpers.ObjToStr(CApp.GetParam("TTXT"));
                 // With TTXT set to "U" the file is named after the user, for example prefix "F"
                 // and user 12 give "F12.txt ". Otherwise it is named after the document, so 1050
@@ -54,22 +54,22 @@ namespace RallaTor.Tienda.MainForms.Forms
                 if (ttxt == "U")
                 {
                     if (prefijo != "")
-                        lParam1 = prefijo + (RallaTor.GUI.CApp.usuario) + ".txt ";
+                        argumentos = prefijo + (RallaTor.GUI.CApp.usuario) + ".txt ";
                     else
-                        lParam1 = (RallaTor.GUI.CApp.usuario) + ".txt ";
+                        argumentos = (RallaTor.GUI.CApp.usuario) + ".txt ";
                 }
                 else
                 {
                     long doc = documento;
                     if (prefijo != "")
-                        lParam1 = prefijo+doc + ".txt ";
+                        argumentos = prefijo+doc + ".txt ";
                     else
-                        lParam1 = doc + ".txt ";
+                        argumentos = doc + ".txt ";
                 }
                 
                 // This argument is reused by every branch that does not reassign it before
                 // Process.Start.
-                starta.Arguments = lParam1;
+                startInfo.Arguments = argumentos;
                 try
                 {
                     lstParams.AddReplaceParam("DOCUMENTO", documento.ToString());
@@ -90,7 +90,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                         // The pause sits between generating the text and launching the batch.
                         // Every Sleep plus Process.Start pair below follows the same order.
                         Thread.Sleep(3000);
-                        Process.Start(starta);
+                        Process.Start(startInfo);
                     }
                     else if (lId_tr_tarj.Count == 1)
                     {
@@ -105,35 +105,35 @@ namespace RallaTor.Tienda.MainForms.Forms
                         CApp.bll.ExecuteSql("GENERAR_IMPRESION_POSV", lstParams, "PDV");
 
                         System.Threading.Thread.Sleep(2000);
-                        object valor2 = null;
-                        RegistryKey foo2 = Microsoft.Win32.Registry.CurrentUser;
-                        foo2 = foo2.OpenSubKey(@"Software\Telbefen\POS Retail 8.0.0", true);
-                        if (foo2 != null)
+                        object formatoRegistro = null;
+                        RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser;
+                        regKey = regKey.OpenSubKey(@"Software\Telbefen\POS Retail 8.0.0", true);
+                        if (regKey != null)
                         {
                             // A non-empty FormatoTipoImpresion value in the user's registry
                             // overrides the format from the reference codes. An empty string is
                             // treated as absent, so Nvl falls back to RV_MPCC02.
-                            if (Convert.ToString(foo2.GetValue("FormatoTipoImpresion", null)) != "")
+                            if (Convert.ToString(regKey.GetValue("FormatoTipoImpresion", null)) != "")
                             {
-                                valor2 = foo2.GetValue("FormatoTipoImpresion");
+                                formatoRegistro = regKey.GetValue("FormatoTipoImpresion");
                             }
                         }
-                        string Aux2 = ((Helpers.Nvl(CApp.GetParam("HCV"), "")).ToString());
+                        string hcv = ((Helpers.Nvl(CApp.GetParam("HCV"), "")).ToString());
                         // When HCV is "1", the voucher (VOO format, file named after the card
                         // transaction) prints first. The combined invoice (VOC format, file named
                         // after the document) prints after it. Any other HCV value makes a single
                         // GENERAR_IMPRESIONVOF call.
-                        if (Aux2 == "1")
+                        if (hcv == "1")
                         {
                             
                         // The voucher file is named after the card transaction id, for example
                         // 7781 gives "7781.txt ".
                         if (prefijo != "")
-                            lParam1 = prefijo + lId_tr_tarj[0].ToString() + ".txt ";
+                            argumentos = prefijo + lId_tr_tarj[0].ToString() + ".txt ";
                         else
-                            lParam1 = lId_tr_tarj[0].ToString() + ".txt ";
+                            argumentos = lId_tr_tarj[0].ToString() + ".txt ";
 
-                        starta.Arguments = lParam1;
+                        startInfo.Arguments = argumentos;
 
                         lstParams = new QueryParams();
                         lstParams.AddReplaceParam("RV_DOMAIN", @"DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'VOO");
@@ -142,7 +142,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                         // DOMAINS[0] must exist. If the reference code is missing, the indexer
                         // throws and the catch below reports it.
-                        String FormatoTipoImpresionCV = ((Helpers.Nvl(valor2, codigos.DOMAINS[0].RV_MPCC02)).ToString());
+                        String FormatoTipoImpresionCV = ((Helpers.Nvl(formatoRegistro, codigos.DOMAINS[0].RV_MPCC02)).ToString());
 
                         lstParams = new QueryParams();
                         lstParams.AddReplaceParam("ID_TR_TARJ", lId_tr_tarj[0].ToString());
@@ -151,23 +151,23 @@ namespace RallaTor.Tienda.MainForms.Forms
                         CApp.bll.ExecuteSql("WMS_P_GENERAR_IMPRVO", lstParams, "PDV");
                         
                         System.Threading.Thread.Sleep(3000);
-                        Process.Start(starta);
+                        Process.Start(startInfo);
 
                         // The name switches back to the document number for the combined invoice
                         // printed next.
                         if (prefijo != "")
-                            lParam1 = prefijo + documento.ToString() + ".txt ";
+                            argumentos = prefijo + documento.ToString() + ".txt ";
                         else
-                            lParam1 = documento.ToString() + ".txt ";
-                        starta.Arguments = lParam1;
-                        valor2 = null;
-                        foo2 = Microsoft.Win32.Registry.CurrentUser;
-                        foo2 = foo2.OpenSubKey(@"Software\Telbefen\POS Retail 8.0.0", true);
-                        if (foo2 != null)
+                            argumentos = documento.ToString() + ".txt ";
+                        startInfo.Arguments = argumentos;
+                        formatoRegistro = null;
+                        regKey = Microsoft.Win32.Registry.CurrentUser;
+                        regKey = regKey.OpenSubKey(@"Software\Telbefen\POS Retail 8.0.0", true);
+                        if (regKey != null)
                         {
-                            if (Convert.ToString(foo2.GetValue("FormatoTipoImpresion", null)) != "")
+                            if (Convert.ToString(regKey.GetValue("FormatoTipoImpresion", null)) != "")
                             {
-                                valor2 = foo2.GetValue("FormatoTipoImpresion");
+                                formatoRegistro = regKey.GetValue("FormatoTipoImpresion");
                             }
                         }
 
@@ -178,7 +178,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                         // lstParams still holds RV_DOMAIN from the lookup; the four keys added
                         // below go into the same list.
-                        FormatoTipoImpresionCV = ((Helpers.Nvl(valor2, codigos.DOMAINS[0].RV_MPCC02)).ToString());
+                        FormatoTipoImpresionCV = ((Helpers.Nvl(formatoRegistro, codigos.DOMAINS[0].RV_MPCC02)).ToString());
 
                         lstParams.AddReplaceParam("ID_TR_TARJ", lId_tr_tarj[0].ToString());
                         lstParams.AddReplaceParam("FORMATO", FormatoTipoImpresionCV.ToString());
@@ -187,14 +187,14 @@ namespace RallaTor.Tienda.MainForms.Forms
                         CApp.bll.ExecuteSql("GENERAR_IMPRESIONVOF", lstParams, "PDV");
 
                         System.Threading.Thread.Sleep(2000);
-                        Process.Start(starta);
+                        Process.Start(startInfo);
                         // The final pause keeps the second batch from being followed at once by
                         // later printing in printDocuments.
                         System.Threading.Thread.Sleep(2000);
                         }
                         else
                         {
-                            // valor2 here still carries the registry value read above. Arguments
+                            // formatoRegistro here still carries the registry value read above. Arguments
                             // keep the document or user file name set at the start.
                             lstParams = new QueryParams();
                         lstParams.AddReplaceParam("RV_DOMAIN", @"DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'VOO");
@@ -202,7 +202,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                         Helpers.Merge(CApp.bll.getTypedDataSet(codigos.GetType(), codigos.DOMAINS.TableName, lstParams), codigos);
 
                         // In this branch the VOO format is used even for the combined call.
-                        String FormatoTipoImpresionCV = ((Helpers.Nvl(valor2, codigos.DOMAINS[0].RV_MPCC02)).ToString());
+                        String FormatoTipoImpresionCV = ((Helpers.Nvl(formatoRegistro, codigos.DOMAINS[0].RV_MPCC02)).ToString());
 
                         lstParams = new QueryParams();
                         lstParams.AddReplaceParam("ID_TR_TARJ", lId_tr_tarj[0].ToString());
@@ -212,7 +212,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                         CApp.bll.ExecuteSql("GENERAR_IMPRESIONVOF", lstParams, "PDV");
 
                         System.Threading.Thread.Sleep(3000);
-                        Process.Start(starta);
+                        Process.Start(startInfo);
                         }
                     }
                     else if (lId_tr_tarj.Count > 1)
@@ -232,14 +232,14 @@ namespace RallaTor.Tienda.MainForms.Forms
                         for (int i = 0; i < lId_tr_tarj.Count; i++)
                         {
                             string FormatoTipoImpresionVOF;
-                            object valor2 = null;
-                            RegistryKey foo2 = Microsoft.Win32.Registry.CurrentUser;
-                            foo2 = foo2.OpenSubKey(@"Software\Telbefen\POS Retail 8.0.0", true);
-                            if (foo2 != null)
+                            object formatoRegistro = null;
+                            RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser;
+                            regKey = regKey.OpenSubKey(@"Software\Telbefen\POS Retail 8.0.0", true);
+                            if (regKey != null)
                             {
-                                if (Convert.ToString(foo2.GetValue("FormatoTipoImpresion", null)) != "")
+                                if (Convert.ToString(regKey.GetValue("FormatoTipoImpresion", null)) != "")
                                 {
-                                    valor2 = foo2.GetValue("FormatoTipoImpresion");
+                                    formatoRegistro = regKey.GetValue("FormatoTipoImpresion");
                                 }
                             }
 
@@ -248,22 +248,22 @@ namespace RallaTor.Tienda.MainForms.Forms
                             CgRefCodes codigos = new CgRefCodes();
                             Helpers.Merge(CApp.bll.getTypedDataSet(codigos.GetType(), codigos.DOMAINS.TableName, lstParams), codigos);
 
-                            FormatoTipoImpresionVOF = ((Helpers.Nvl(valor2, codigos.DOMAINS[0].RV_MPCC02)).ToString());
+                            FormatoTipoImpresionVOF = ((Helpers.Nvl(formatoRegistro, codigos.DOMAINS[0].RV_MPCC02)).ToString());
 
 
                             // HCV is read again on each pass, with the same meaning as in the
                             // single-card branch.
-                            string Aux2 = ((Helpers.Nvl(CApp.GetParam("HCV"), "")).ToString());
-                            if (Aux2 == "1")
+                            string hcv = ((Helpers.Nvl(CApp.GetParam("HCV"), "")).ToString());
+                            if (hcv == "1")
                             {
                             // Each voucher prints from its own file, named after its card
                             // transaction id.
                             if (prefijo != "")
-                                lParam1 = prefijo + lId_tr_tarj[i].ToString() + ".txt ";
+                                argumentos = prefijo + lId_tr_tarj[i].ToString() + ".txt ";
                             else
-                                lParam1 = lId_tr_tarj[i].ToString() + ".txt ";
+                                argumentos = lId_tr_tarj[i].ToString() + ".txt ";
 
-                            starta.Arguments = lParam1;
+                            startInfo.Arguments = argumentos;
                                 
                             lstParams.AddReplaceParam("ID_TR_TARJ", lId_tr_tarj[i].ToString());
                             lstParams.AddReplaceParam("FORMATO", FormatoTipoImpresionVOF.ToString());
@@ -272,7 +272,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
 
                             System.Threading.Thread.Sleep(3000);
-                            Process.Start(starta);
+                            Process.Start(startInfo);
                          
 
                             // Only the first card is combined with the invoice (VOC, document file
@@ -282,21 +282,21 @@ namespace RallaTor.Tienda.MainForms.Forms
                             {
 
                                 if (prefijo != "")
-                                    lParam1 = prefijo + documento.ToString() + ".txt ";
+                                    argumentos = prefijo + documento.ToString() + ".txt ";
                                 else
-                                    lParam1 = documento.ToString() + ".txt ";
+                                    argumentos = documento.ToString() + ".txt ";
                                 // The name switches back to the document number for the combined
                                 // invoice.
-                                starta.Arguments = lParam1;
+                                startInfo.Arguments = argumentos;
 
-                                valor2 = null;
-                                foo2 = Microsoft.Win32.Registry.CurrentUser;
-                                foo2 = foo2.OpenSubKey(@"Software\Telbefen\POS Retail 8.0.0", true);
-                                if (foo2 != null)
+                                formatoRegistro = null;
+                                regKey = Microsoft.Win32.Registry.CurrentUser;
+                                regKey = regKey.OpenSubKey(@"Software\Telbefen\POS Retail 8.0.0", true);
+                                if (regKey != null)
                                 {
-                                    if (Convert.ToString(foo2.GetValue("FormatoTipoImpresion", null)) != "")
+                                    if (Convert.ToString(regKey.GetValue("FormatoTipoImpresion", null)) != "")
                                     {
-                                        valor2 = foo2.GetValue("FormatoTipoImpresion");
+                                        formatoRegistro = regKey.GetValue("FormatoTipoImpresion");
                                     }
                                 }
 
@@ -306,7 +306,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                                 Helpers.Merge(CApp.bll.getTypedDataSet(codigos.GetType(), codigos.DOMAINS.TableName, lstParams), codigos);
 
 
-                                FormatoTipoImpresionVOF = ((Helpers.Nvl(valor2, codigos.DOMAINS[0].RV_MPCC02)).ToString());
+                                FormatoTipoImpresionVOF = ((Helpers.Nvl(formatoRegistro, codigos.DOMAINS[0].RV_MPCC02)).ToString());
                                 lstParams.AddReplaceParam("ID_TR_TARJ", lId_tr_tarj[i].ToString());
                                 lstParams.AddReplaceParam("FORMATO", FormatoTipoImpresionVOF.ToString());
                                 lstParams.AddReplaceParam("USUARIO", CApp.usuario.ToString());
@@ -315,25 +315,25 @@ namespace RallaTor.Tienda.MainForms.Forms
                                 CApp.bll.ExecuteSql("GENERAR_IMPRESIONVOF", lstParams, "PDV");
 
                                 System.Threading.Thread.Sleep(2000);
-                                Process.Start(starta);
+                                Process.Start(startInfo);
                             }
                             else
                             {
                                 if (prefijo != "")
-                                    lParam1 = prefijo + lId_tr_tarj[i].ToString() + ".txt ";
+                                    argumentos = prefijo + lId_tr_tarj[i].ToString() + ".txt ";
                                 else
-                                    lParam1 = lId_tr_tarj[i].ToString() + ".txt ";
+                                    argumentos = lId_tr_tarj[i].ToString() + ".txt ";
 
-                                starta.Arguments = lParam1;
+                                startInfo.Arguments = argumentos;
 
-                                valor2 = null;
-                                foo2 = Microsoft.Win32.Registry.CurrentUser;
-                                foo2 = foo2.OpenSubKey(@"Software\Telbefen\POS Retail 8.0.0", true);
-                                if (foo2 != null)
+                                formatoRegistro = null;
+                                regKey = Microsoft.Win32.Registry.CurrentUser;
+                                regKey = regKey.OpenSubKey(@"Software\Telbefen\POS Retail 8.0.0", true);
+                                if (regKey != null)
                                 {
-                                    if (Convert.ToString(foo2.GetValue("FormatoTipoImpresion", null)) != "")
+                                    if (Convert.ToString(regKey.GetValue("FormatoTipoImpresion", null)) != "")
                                     {
-                                        valor2 = foo2.GetValue("FormatoTipoImpresion");
+                                        formatoRegistro = regKey.GetValue("FormatoTipoImpresion");
                                     }
                                 }
 
@@ -342,7 +342,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                                 codigos = new CgRefCodes();
                                 Helpers.Merge(CApp.bll.getTypedDataSet(codigos.GetType(), codigos.DOMAINS.TableName, lstParams), codigos);
 
-                                FormatoTipoImpresionVOF = ((Helpers.Nvl(valor2, codigos.DOMAINS[0].RV_MPCC02)).ToString());
+                                FormatoTipoImpresionVOF = ((Helpers.Nvl(formatoRegistro, codigos.DOMAINS[0].RV_MPCC02)).ToString());
                                 lstParams.AddReplaceParam("ID_TR_TARJ", lId_tr_tarj[i].ToString());
                                 lstParams.AddReplaceParam("FORMATO", FormatoTipoImpresionVOF.ToString());
                                 lstParams.AddReplaceParam("USUARIO", CApp.usuario.ToString());
@@ -350,7 +350,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                                 CApp.bll.ExecuteSql("WMS_P_GENERAR_IMPRVO", lstParams, "PDV");
 
                                 System.Threading.Thread.Sleep(2000);
-                                Process.Start(starta); ;
+                                Process.Start(startInfo); ;
                             }
                             }
                             else
@@ -370,15 +370,15 @@ namespace RallaTor.Tienda.MainForms.Forms
                                 CApp.bll.ExecuteSql("GENERAR_IMPRESIONVOF", lstParams, "PDV");
 
                                 System.Threading.Thread.Sleep(3000);
-                                Process.Start(starta);
+                                Process.Start(startInfo);
                             }
                             else
                             {
                                 if (prefijo != "")
-                                    lParam1 = prefijo + lId_tr_tarj[i].ToString() + ".txt ";
+                                    argumentos = prefijo + lId_tr_tarj[i].ToString() + ".txt ";
                                 else
-                                    lParam1 = lId_tr_tarj[i].ToString() + ".txt ";
-                                starta.Arguments = lParam1;
+                                    argumentos = lId_tr_tarj[i].ToString() + ".txt ";
+                                startInfo.Arguments = argumentos;
 
                                 lstParams.AddReplaceParam("ID_TR_TARJ", lId_tr_tarj[i].ToString());
                                 lstParams.AddReplaceParam("FORMATO", FormatoTipoImpresionVOF.ToString());
@@ -387,7 +387,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                                 CApp.bll.ExecuteSql("WMS_P_GENERAR_IMPRVO", lstParams, "PDV");
 
                                 System.Threading.Thread.Sleep(2000);
-                                Process.Start(starta);
+                                Process.Start(startInfo);
                             }
                             }
                         }
