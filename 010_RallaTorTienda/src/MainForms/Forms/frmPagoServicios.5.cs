@@ -537,8 +537,8 @@ namespace RallaTor.Tienda.MainForms.Forms
                         prm.AddReplaceParam("pJornada", Program.Jornada.ToString());
 
                         CApp.bll.ExecuteSql("WU_P_DENVIOS", prm, "PDV");
-                        Int64 Aux = Int64.Parse(pdoc.ToString());
-                        ImpFactWesternUnion(Aux, 1);
+                        Int64 documento = Int64.Parse(pdoc.ToString());
+                        ImpFactWesternUnion(documento, 1);
                     }
                 }
                 else
@@ -575,8 +575,8 @@ namespace RallaTor.Tienda.MainForms.Forms
                         prm.AddReplaceParam("pJornada", Program.Jornada.ToString());
 
                         CApp.bll.ExecuteSql("WU_P_DPAGOS", prm, "PDV");
-                        Int64 Aux = Int64.Parse(pdoc.ToString());
-                        ImpFactWesternUnion(Aux, 2);
+                        Int64 documento = Int64.Parse(pdoc.ToString());
+                        ImpFactWesternUnion(documento, 2);
                     }
                 }
                 else
