@@ -1436,13 +1436,13 @@ namespace RallaTor.Tienda.Dialogs.Refunds
 
 
                 string argument = "";
-                string axlt = Utils.Helpers.ObjToStr(CApp.GetParam("TTXT"));
+                string ttxt = Utils.Helpers.ObjToStr(CApp.GetParam("TTXT"));
 
                 // With TTXT equal to "U", the file is named per user. For example, user "caja1"
                 // with no prefix gives "caja1.txt ". Otherwise the file is named per document, so
                 // document 1234 gives "1234.txt ". The trailing space is part of the argument
                 // string.
-                if (axlt == "U")
+                if (ttxt == "U")
                 {
                     if (prefijo != "")
                         argument = prefijo + CApp.usuario + ".txt ";
