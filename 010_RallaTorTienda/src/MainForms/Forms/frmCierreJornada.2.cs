@@ -544,7 +544,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             {
                 // The echo counts as passed only when BDW is set and EchoTest returns without
                 // throwing. An empty BDW reports failure without showing any error.
-                bool eche = false;
+                bool exito = false;
                 try
                 {
                     string BD = Helpers.Nvl(CApp.GetParam("BDW"), "").ToString();
@@ -552,14 +552,14 @@ namespace RallaTor.Tienda.MainForms.Forms
                     {
                         EVERTECEPS.EVERTECEPS lib = new EVERTECEPS.EVERTECEPS(BD);
                         string resultado = lib.EchoTest("EchoTest");
-                        eche = true;
+                        exito = true;
                     }
                 }
-                catch (Exception exep)
+                catch (Exception ex)
                 {
-                    CApp.ShowMessage(exep.Message, "Echo", true);
+                    CApp.ShowMessage(ex.Message, "Echo", true);
                 }
-                if (eche)
+                if (exito)
                     CApp.ShowMessage("¡Prueba exitosa!", "Echo", true);
                 else
                     CApp.ShowMessage("¡Prueba fallida!", "Echo", true);
