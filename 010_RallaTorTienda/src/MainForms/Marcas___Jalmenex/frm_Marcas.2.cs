@@ -63,10 +63,10 @@ namespace RallaTor.Tienda.MainForms.Marcas___Jalmenex
                 }
                 else if (comboBoxEdit5.Text == "Control HRS - Segmentado")
                 {
-                    String tmp;
-                    String tmp2 = "";
-                    tmp = "";
-                    tmp2 = "";
+                    String parametro;
+                    String listaTiendas = "";
+                    parametro = "";
+                    listaTiendas = "";
                     String count = "";
                     bool checkeado;
                     List<OracleParameter> parametros = new List<OracleParameter>();
@@ -74,17 +74,17 @@ namespace RallaTor.Tienda.MainForms.Marcas___Jalmenex
                     parametros.Add(fechaFin);
 
                     // Each checked store gets its own bind name built from its list index, so
-                    // names never clash. Example: with items 0 and 2 checked, tmp2 becomes
+                    // names never clash. Example: with items 0 and 2 checked, listaTiendas becomes
                     // ":tienda0,:tienda2," and one parameter is added per name.
                     for (int i = 0; i < checkedListBoxControl1.ItemCount; i++)
                     {
                         checkeado = Convert.ToBoolean(checkedListBoxControl1.GetItemCheckState(i));
                         if (checkeado == true)
                         {
-                            tmp = Convert.ToString(checkedListBoxControl1.GetItemValue(i));
-                            parametros.Add(new OracleParameter("tienda" + i, tmp));
-                            tmp = ":tienda" + i;
-                            tmp2 = tmp2 + tmp + ",";
+                            parametro = Convert.ToString(checkedListBoxControl1.GetItemValue(i));
+                            parametros.Add(new OracleParameter("tienda" + i, parametro));
+                            parametro = ":tienda" + i;
+                            listaTiendas = listaTiendas + parametro + ",";
                         }
                         else
                         {
@@ -92,15 +92,15 @@ namespace RallaTor.Tienda.MainForms.Marcas___Jalmenex
                         }
                     }
                     // With no store checked, no query runs and only the message is shown.
-                    if (tmp2 == "")
+                    if (listaTiendas == "")
                     {
                         CApp.ShowMessage("Debe de Seleccionar al menos una Tienda para Continuar!", "Error al Generar Reporte", true);
                     }
                     else
                     {
                         // Drops the trailing comma from the list built above. This runs only when
-                        // at least one store was checked, so tmp2 is never empty here.
-                        count = tmp2.Remove(tmp2.Length - 1, 1);
+                        // at least one store was checked, so listaTiendas is never empty here.
+                        count = listaTiendas.Remove(listaTiendas.Length - 1, 1);
                         consulta_rep = string.Format("SELECT * FROM BRATETO_CONSOLIDADO.V_REPORTE_X_TIENDA_C WHERE NVL(TRUNC(ENTRADA),TRUNC(ENTRADA_JEFE)) BETWEEN TRUNC(TO_DATE(:fecha_ini,'DD/MM/YYYY')) AND TRUNC(TO_DATE(:fecha_fin,'DD/MM/YYYY')) AND NOMBRE_TIENDA IN({0})ORDER BY NOMBRES, NVL(ENTRADA_JEFE,ENTRADA)", count);
                         carga_reporte(reporte_selected, consulta_rep, @"V_REPORTE_X_TIENDA_C", 1, parametros.ToArray());
                     }
@@ -228,7 +228,7 @@ namespace RallaTor.Tienda.MainForms.Marcas___Jalmenex
 
         private void comboBoxEdit6_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string tmp;
+            string nombreEmpleado;
 
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("Param1", comboBoxEdit6.Text);
@@ -237,9 +237,9 @@ namespace RallaTor.Tienda.MainForms.Marcas___Jalmenex
 
             // Convert.ToString turns a null result into an empty string, which clears the name
             // box.
-            tmp = Convert.ToString(CApp.bll.GetSingleValue("GET_EMP_NAME", qp, "PDV"));
+            nombreEmpleado = Convert.ToString(CApp.bll.GetSingleValue("GET_EMP_NAME", qp, "PDV"));
 
-            textEdit4.Text = tmp;
+            textEdit4.Text = nombreEmpleado;
         }
 
         private void checkedListBoxControl1_SelectedIndexChanged(object sender, EventArgs e)
