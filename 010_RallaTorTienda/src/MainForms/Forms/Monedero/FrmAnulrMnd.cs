@@ -207,15 +207,15 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
         {
             try
             {
-                object obj2 = null;
+                object formatoRegistro = null;
                 QueryParams parameters = new QueryParams();
                 parameters = new QueryParams();
                 parameters.AddReplaceParam("RV_DOMAIN", "DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'VMA");
-                CgRefCodes wdat = new CgRefCodes();
-                Helpers.Merge(CApp.bll.getTypedDataSet(wdat.GetType(), wdat.DOMAINS.TableName, parameters), wdat);
+                CgRefCodes codigos = new CgRefCodes();
+                Helpers.Merge(CApp.bll.getTypedDataSet(codigos.GetType(), codigos.DOMAINS.TableName, parameters), codigos);
                 // The format comes from RV_MPCC02 on the first matching row. If no row matches,
                 // the index throws and the catch below shows the message instead of printing.
-                string pFormato = Helpers.Nvl(obj2, wdat.DOMAINS[0].RV_MPCC02).ToString();
+                string pFormato = Helpers.Nvl(formatoRegistro, codigos.DOMAINS[0].RV_MPCC02).ToString();
                 // The reference must be numeric, because a non-numeric value fails in
                 // Convert.ToInt64 and is reported through the same catch.
                 this.imprimirVoucher(Convert.ToInt64(id), "", Convert.ToInt64(pFormato));
@@ -234,21 +234,21 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             {
                 ProcessStartInfo info = new ProcessStartInfo(pApp + @"/imprimir.bat");
                 info.WindowStyle = ProcessWindowStyle.Hidden;
-                string str2 = "";
-                string s = Helpers.ObjToStr(CApp.GetParam("TTXT"));
+                string argumentos = "";
+                string ttxt = Helpers.ObjToStr(CApp.GetParam("TTXT"));
                 // A TTXT value of "U" names the file after the current user. Otherwise it is named
                 // after the voucher id, so voucher 1234 gives "1234.txt ". The trailing space
                 // separates it from anything appended to the arguments.
-                if (s == "U")
+                if (ttxt == "U")
                 {
-                    str2 = CApp.usuario + ".txt ";
+                    argumentos = CApp.usuario + ".txt ";
                 }
                 else
                 {
                     long num = voucher;
-                    str2 = num.ToString() + ".txt ";
+                    argumentos = num.ToString() + ".txt ";
                 }
-                info.Arguments = str2;
+                info.Arguments = argumentos;
                 try
                 {
                     parameters.AddReplaceParam("ID_TR_TARJ", voucher.ToString());
@@ -258,10 +258,10 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
                     // Waits 2000 ms after the procedure runs before the print script is started.
                     Thread.Sleep(0x7d0);
                     Process.Start(info);
-                    string str3 = Helpers.Nvl(CApp.GetParam("HCV"), "").ToString();
+                    string hcv = Helpers.Nvl(CApp.GetParam("HCV"), "").ToString();
                     // When HCV is "1", the whole generate, wait and print sequence runs a second
                     // time to produce another copy.
-                    if (str3 == "1")
+                    if (hcv == "1")
                     {
                         parameters.AddReplaceParam("ID_TR_TARJ", voucher.ToString());
                         parameters.AddReplaceParam("FORMATO", formato.ToString());
