@@ -237,7 +237,7 @@ namespace RallaTor.Tienda.MainForms.Controls
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ctlCreditCard_Load(object sender, EventArgs e)
+        private void ctlAsociaciones_Load(object sender, EventArgs e)
         {
             // The caption is taken from the host form's credit card button text after its first 12
             // characters, so that text must be at least 12 characters long or Substring throws.
@@ -492,7 +492,7 @@ namespace RallaTor.Tienda.MainForms.Controls
         }
 
 
-        private void ctlCreditCard_Enter(object sender, EventArgs e)
+        private void ctlAsociaciones_Enter(object sender, EventArgs e)
         {
         }
 
@@ -855,8 +855,8 @@ namespace RallaTor.Tienda.MainForms.Controls
             this.Controls.Add(this.Vgc);
             this.Name = "ctlAsociaciones";
             this.Size = new System.Drawing.Size(558, 320);
-            this.Load += new System.EventHandler(this.ctlCreditCard_Load);
-            this.Enter += new System.EventHandler(this.ctlCreditCard_Enter);
+            this.Load += new System.EventHandler(this.ctlAsociaciones_Load);
+            this.Enter += new System.EventHandler(this.ctlAsociaciones_Enter);
             ((System.ComponentModel.ISupportInitialize)(this.Vgc)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.calcAutori)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtAutorizacion)).EndInit();

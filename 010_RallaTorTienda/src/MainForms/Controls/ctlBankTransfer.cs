@@ -81,7 +81,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             CApp.TraducirForm(this);
         }
 
-        private void ctlTransfer_Load(object sender, EventArgs e)
+        private void ctlBankTransfer_Load(object sender, EventArgs e)
         {
             // Focus starts on the amount so the cashier can type it straight away.
             this.Vgc.FocusedRow = this.rowMONTO;
@@ -488,7 +488,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             this.Controls.Add(this.Vgc);
             this.Name = "ctlBankTransfer";
             this.Size = new System.Drawing.Size(555, 333);
-            this.Load += new System.EventHandler(this.ctlTransfer_Load);
+            this.Load += new System.EventHandler(this.ctlBankTransfer_Load);
             ((System.ComponentModel.ISupportInitialize)(this.Vgc)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lueBanco)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsGeneral1)).EndInit();

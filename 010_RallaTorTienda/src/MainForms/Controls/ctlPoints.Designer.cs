@@ -235,8 +235,8 @@ namespace RallaTor.Tienda.MainForms.Controls
             this.Controls.Add(this.Vgc);
             this.Name = "ctlPoints";
             this.Size = new System.Drawing.Size(472, 286);
-            this.Load += new System.EventHandler(this.ctlCash_Load);
-            this.Enter += new System.EventHandler(this.ctlCash_Enter);
+            this.Load += new System.EventHandler(this.ctlPoints_Load);
+            this.Enter += new System.EventHandler(this.ctlPoints_Enter);
             ((System.ComponentModel.ISupportInitialize)(this.Vgc)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.calcCash)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lueMoneda)).EndInit();
@@ -247,7 +247,7 @@ namespace RallaTor.Tienda.MainForms.Controls
 
         #endregion
 
-        private void ctlCash_Load(object sender, EventArgs e)
+        private void ctlPoints_Load(object sender, EventArgs e)
         {
             Vgc.FocusedRow = rowMONTO;
         }
@@ -349,7 +349,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             Vgc.ShowEditor();
         }
 
-        private void ctlCash_Enter(object sender, EventArgs e)
+        private void ctlPoints_Enter(object sender, EventArgs e)
         {
 
         }

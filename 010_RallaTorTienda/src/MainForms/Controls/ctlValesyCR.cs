@@ -250,7 +250,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             this.Controls.Add(this.Vgc);
             this.Name = "ctlValesyCR";
             this.Size = new System.Drawing.Size(561, 342);
-            this.Load += new System.EventHandler(this.ctlValeTercero_Load);
+            this.Load += new System.EventHandler(this.ctlValesyCR_Load);
             ((System.ComponentModel.ISupportInitialize)(this.lueMoneda)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsTienda1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtVale)).EndInit();
@@ -276,7 +276,7 @@ namespace RallaTor.Tienda.MainForms.Controls
             CApp.TraducirForm(this);
         }
 
-        private void ctlValeTercero_Load(object sender, EventArgs e)
+        private void ctlValesyCR_Load(object sender, EventArgs e)
         {
             // Uses the owner form's voucher button text after its first 12 characters as the
             // section caption; this requires a frmPayments host whose button text is longer than
