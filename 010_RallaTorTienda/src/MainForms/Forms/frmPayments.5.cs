@@ -41,7 +41,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         /// FrmEmisor, any other value or a missing one uses FrmEmisor2. Both branches run the same
         /// steps. A change to one branch has to be copied to the other.
         /// </summary>
-        private void simpleButton2_Click(object sender, EventArgs e)
+        private void btnCreditCard_Click(object sender, EventArgs e)
         {
             // paymentType 2 marks card. Cash and transfer are handled elsewhere, and check sets 3.
             paymentType = 2;
@@ -352,7 +352,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         private void crd_PayWithCreditCard(object sender, EventArgs e)
         {
             updateData();
-            simpleButton2_Click(sender, e);
+            btnCreditCard_Click(sender, e);
         }
 
         /// <summary>

@@ -242,7 +242,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                             // because the total is already covered.
                             decimal total = calcTotal();
                             if (total > 0)
-                                simpleButton2_Click(null, null);
+                                btnCreditCard_Click(null, null);
                             else
                                 CApp.ShowMessage("No se pueden agregar más pagos porque el total a pagar ya ha sido abonado", "Cobros y Facturación", true);
                         }
@@ -277,7 +277,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                         break;
                     case Keys.F10:
                         if (btnFactManual.Visible)
-                            simpleButton1_Click(null, null);
+                            btnFactManual_Click(null, null);
                         break;
                     case Keys.F11:
                         btnAgregarPago_Click(null, null);

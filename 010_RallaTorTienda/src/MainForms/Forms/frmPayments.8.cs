@@ -38,13 +38,13 @@ namespace RallaTor.Tienda.MainForms.Forms
 					if (df.rowFactura.Properties.Value.ObjToStr().Trim() == string.Empty)
 					{
 						CApp.ShowMessage("Ingrese el número de la factura", "Datos de Factura", true);
-						simpleButton1_Click(null, null);
+						btnFactManual_Click(null, null);
 						return -1;
 					}
 					if (df.rowEmision.Properties.Value.ObjToStr().Trim() == string.Empty)
 					{
 						CApp.ShowMessage("Ingrese la fecha de emisión de la factura", "Datos de Factura", true);
-						simpleButton1_Click(null, null);
+						btnFactManual_Click(null, null);
 						return -1;
 					}
 				}
@@ -509,13 +509,13 @@ namespace RallaTor.Tienda.MainForms.Forms
 					if (df.rowFactura.Properties.Value.ObjToStr().Trim() == string.Empty)
 					{
 						CApp.ShowMessage("Ingrese el número de la factura", "Datos de Factura", true);
-						simpleButton1_Click(null, null);
+						btnFactManual_Click(null, null);
 						return -1;
 					}
 					if (df.rowEmision.Properties.Value.ObjToStr().Trim() == string.Empty)
 					{
 						CApp.ShowMessage("Ingrese la fecha de emisión de la factura", "Datos de Factura", true);
-						simpleButton1_Click(null, null);
+						btnFactManual_Click(null, null);
 						return -1;
 					}
 

@@ -494,7 +494,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 			btnDeposito_Click(sender, e);
 		}
 
-		private void simpleButton1_Click(object sender, EventArgs e)
+		private void btnFactManual_Click(object sender, EventArgs e)
 		{
 			paymentType = -1;
 			if (df == null)

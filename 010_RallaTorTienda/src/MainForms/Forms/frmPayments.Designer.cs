@@ -90,14 +90,14 @@ namespace RallaTor.Tienda.MainForms.Forms
             panel1 = new Panel { Dock = DockStyle.Bottom, Height = 196, Name = "panel1" };
             pnButtons = new PanelControl { Dock = DockStyle.Fill, Name = "pnButtons" };
             btnCash = Boton("btnCash", "[F3]", "Efectivo", btnCobrar_Click);
-            btnCreditCard = Boton("btnCreditCard", "[F2]", "Tarjeta", simpleButton2_Click);
+            btnCreditCard = Boton("btnCreditCard", "[F2]", "Tarjeta", btnCreditCard_Click);
             btnAnticipos = Boton("btnAnticipos", "[F4]", "Anticipos", btnAnticipos_Click);
             btnCredit = Boton("btnCredit", "[F5]", "Crédito", btnCredit_Click);
             btnCheck = Boton("btnCheck", "[F6]", "Cheque", btnCheck_Click);
             btnExencion = Boton("btnExencion", "[F7]", "Exención", btnExencion_Click);
             btnVale = Boton("btnVale", "[F8]", "Vales", btnValeTercero_Click);
             btnTasaCambio = Boton("btnTasaCambio", "[F9]", "Tasa de cambio", btnTasaCambio_Click);
-            btnFactManual = Boton("btnFactManual", "[F10]", "Factura manual", simpleButton1_Click);
+            btnFactManual = Boton("btnFactManual", "[F10]", "Factura manual", btnFactManual_Click);
             btnDepositos = Boton("btnDepositos", "[Alt+F6]", "Depósitos", btnDepositos_Click);
             btnEnganche = Boton("btnEnganche", "[Alt+F7]", "Enganche", btnEnganche_Click);
             btnProntoPago = Boton("btnProntoPago", "[Alt+F8]", "Pronto pago", btnProntoPago_Click);

@@ -40,7 +40,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 DsPedido.WMS_DOCUMENTOS[0].ENGANCHE = montoTotal;
 
                 updateData();
-                simpleButton2_Click(null, null);
+                btnCreditCard_Click(null, null);
             }
         }
 

@@ -96,7 +96,7 @@ namespace RallaTor.Tienda.MainForms.Forms.GiftCard
             this.btnSalir.TabIndex = 27;
             this.btnSalir.TabStop = false;
             this.btnSalir.Text = "Salir";
-            this.btnSalir.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.btnSalir.Click += new System.EventHandler(this.btnSalir_Click);
             // 
             // label32
             // 

@@ -166,7 +166,7 @@ namespace RallaTor.Tienda.MainForms.Forms.GiftCard
             CApp.bll.ExecuteSql("WMS_P_BITAC_E_AFIL", prmBitacora, "PDV");
         }
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btnSalir_Click(object sender, EventArgs e)
         {
             Close();
         }
