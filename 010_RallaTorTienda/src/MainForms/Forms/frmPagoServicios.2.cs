@@ -41,7 +41,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         {
             try
             {
-                Limpiar2();
+                LimpiarTodo();
                 txteNumTel.Focus();
                 LlenarParametros();
                 btnTelefonia.PerformClick();
@@ -422,7 +422,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
         }
 
-        private void CargarReporte2(string doc)
+        private void ImprimirRecibo(string doc)
         {
             printInvoice(long.Parse(doc));
             RallaTor.Utils.QueryParams qpParams = new RallaTor.Utils.QueryParams();

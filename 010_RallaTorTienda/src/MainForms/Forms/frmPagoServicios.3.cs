@@ -79,13 +79,13 @@ namespace RallaTor.Tienda.MainForms.Forms
                 switch (oper)
                 {
                     case "01":
-                        CargarReporte2(doc.ToString());
+                        ImprimirRecibo(doc.ToString());
                         break;
                     case "02":
-                        CargarReporte2(doc.ToString());
+                        ImprimirRecibo(doc.ToString());
                         break;
                     case "03":
-                        CargarReporte2(doc.ToString());
+                        ImprimirRecibo(doc.ToString());
                         break;
                 }
             }
@@ -120,7 +120,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                 CApp.bll.ExecuteSql("WMS_P_RECARGA_CELULAR", queryParams, "PDV");
 
-                CargarReporte2(doc.ToString());
+                ImprimirRecibo(doc.ToString());
             }
         }
         /// <summary>
@@ -152,7 +152,7 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                 CApp.bll.ExecuteSql("WMS_P_RECARGA_CELULAR", queryParams, "PDV");
 
-                CargarReporte2(doc.ToString());
+                ImprimirRecibo(doc.ToString());
             }
         }
         /// <summary>
@@ -197,13 +197,13 @@ namespace RallaTor.Tienda.MainForms.Forms
             switch (oper)
             {
                 case "01":
-                    CargarReporte2(doc.ToString());
+                    ImprimirRecibo(doc.ToString());
                     break;
                 case "02":
-                    CargarReporte2(doc.ToString());
+                    ImprimirRecibo(doc.ToString());
                     break;
                 case "03":
-                    CargarReporte2(doc.ToString());
+                    ImprimirRecibo(doc.ToString());
                     break;
             }
 
@@ -268,16 +268,16 @@ namespace RallaTor.Tienda.MainForms.Forms
                 switch (oper)
                 {
                     case "01":
-                        CargarReporte2(doc.ToString());
+                        ImprimirRecibo(doc.ToString());
                         break;
                     case "02":
-                        CargarReporte2(doc.ToString());
+                        ImprimirRecibo(doc.ToString());
                         break;
                     case "04":
-                        CargarReporte2(doc.ToString());
+                        ImprimirRecibo(doc.ToString());
                         break;
                     case "05":
-                        CargarReporte2(doc.ToString());
+                        ImprimirRecibo(doc.ToString());
                         break;
                 }
             }
@@ -317,7 +317,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 switch (oper)
                 {
                     case "01":
-                        CargarReporte2(doc.ToString());
+                        ImprimirRecibo(doc.ToString());
                         break;
                 }
             }

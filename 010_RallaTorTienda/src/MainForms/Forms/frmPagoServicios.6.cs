@@ -10,7 +10,7 @@ namespace RallaTor.Tienda.MainForms.Forms
     public partial class frmPagoServicios
     {
         /// <summary>Empties the entry fields of every panel.</summary>
-        private void Limpiar2()
+        private void LimpiarTodo()
         {
             Limpiar();
             LimpiartxtNic();
@@ -250,7 +250,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 return;
             }
             foreach (int fila in gridView1.GetSelectedRows())
-                CargarReporte2(Convert.ToString(gridView1.GetRowCellValue(fila, "DOCUMENTO")));
+                ImprimirRecibo(Convert.ToString(gridView1.GetRowCellValue(fila, "DOCUMENTO")));
         }
 
         // What a Claro Nicaragua top-up paid in colones allows (whole dollars at the HablaMas rate) and its change.
