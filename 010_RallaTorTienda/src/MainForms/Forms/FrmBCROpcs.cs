@@ -489,17 +489,17 @@ namespace RallaTor.Tienda.MainForms.Forms
                                         {
                                             qp = new QueryParams();
                                             qp.AddReplaceParam("ID_TR_TARJ", Convert.ToString(gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "ID")));
-                                            string term = ((object)Helpers.Nvl(CApp.bll.GetSingleValue("ObtTarj", qp, "PDV"), "")).ToString();
+                                            string term = Helpers.Nvl(CApp.bll.GetSingleValue("ObtTarj", qp, "PDV"), "").ToString();
 
                                             if (term != "")
                                             {
                                                 //// - Buscar Siguiente Id - ////
                                                 qp = new QueryParams();
-                                                id = ((object)CApp.bll.GetSingleValue("Sig_Id_tr_tarj", "PDV")).ToString();
+                                                id = CApp.bll.GetSingleValue("Sig_Id_tr_tarj", "PDV").ToString();
                                                 qp.AddReplaceParam("ID_TR_TARJ", id);
                                                 //// - Buscar Siguiente Id - ////        
-                                                if (((object)gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "DOCUMENTO")).ToString() == "") qp.AddReplaceParam("DOCUMENTO", "0");
-                                                else qp.AddReplaceParam("DOCUMENTO", ((object)gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "DOCUMENTO")).ToString());
+                                                if (gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "DOCUMENTO").ToString() == "") qp.AddReplaceParam("DOCUMENTO", "0");
+                                                else qp.AddReplaceParam("DOCUMENTO", gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "DOCUMENTO").ToString());
                                                 qp.AddReplaceParam("CAJA", Program.Caja.ToString());
                                                 qp.AddReplaceParam("TIPO", "Anulación");
                                                 if (user != null && user != "") qp.AddReplaceParam("USUARIO", user);
@@ -510,7 +510,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                                                 qp.AddReplaceParam("JORNADA", Program.Jornada.ToString());
                                                 CApp.bll.ExecuteSql("Ini_Log_Tarjetas_Anul", qp, "PDV");
 
-                                                FrmBCR BCR = new FrmBCR(monto, term, tarjeta, aut, rrn, id, ((object)gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "TARJETAHABIENTE")).ToString(), ((object)gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "SYSTEMTRACE")).ToString());
+                                                FrmBCR BCR = new FrmBCR(monto, term, tarjeta, aut, rrn, id, gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "TARJETAHABIENTE").ToString(), gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "SYSTEMTRACE").ToString());
                                                 BCR.ShowDialog();
                                                 bool result = BCR.exito;
                                                 if (result)
@@ -529,7 +529,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                                                     qp.AddReplaceParam("RV_DOMAIN", "DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'VOO");
                                                     CgRefCodes rf = new CgRefCodes();
                                                     Helpers.Merge(CApp.bll.getTypedDataSet(rf.GetType(), rf.DOMAINS.TableName, qp), rf);
-                                                    string formato = ((object)Helpers.Nvl(Format, rf.DOMAINS[0].RV_MPCC02)).ToString();
+                                                    string formato = Helpers.Nvl(Format, rf.DOMAINS[0].RV_MPCC02).ToString();
                                                     imprimirVoucher(Convert.ToInt64(id), "", Convert.ToInt64(formato));
                                                     LlenarGrid();
                                                 }
@@ -596,7 +596,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                     System.Threading.Thread.Sleep(2000);
                     System.Diagnostics.Process.Start(procStartInfo);
 
-                    string hcv = ((object)Helpers.Nvl(CApp.GetParam("HCV"), "")).ToString();
+                    string hcv = Helpers.Nvl(CApp.GetParam("HCV"), "").ToString();
                     if (hcv == "1")
                     {
                         Object FormatoImpresion = null;
@@ -616,7 +616,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                         qp.AddReplaceParam("RV_DOMAIN", "DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'VOC");
                         CgRefCodes rcod = new CgRefCodes();
                         Helpers.Merge(CApp.bll.getTypedDataSet(rcod.GetType(), rcod.DOMAINS.TableName, qp), rcod);
-                        string formatoC = ((object)Helpers.Nvl(FormatoImpresion, rcod.DOMAINS[0].RV_MPCC02)).ToString();
+                        string formatoC = Helpers.Nvl(FormatoImpresion, rcod.DOMAINS[0].RV_MPCC02).ToString();
 
                         qp.AddReplaceParam("ID_TR_TARJ", voucher.ToString());
                         qp.AddReplaceParam("FORMATO", formatoC.ToString());
@@ -685,16 +685,16 @@ namespace RallaTor.Tienda.MainForms.Forms
             try
             {
                 QueryParams qp = new QueryParams();
-                qp.AddReplaceParam("AUTORIZACION", ((object)gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "AUTORIZACION")).ToString());
-                qp.AddReplaceParam("REFERENCIA", ((object)gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "REFERENCIA")).ToString());
-                string voucher = ((object)Helpers.Nvl(CApp.bll.GetSingleValue("ObtAnul", qp, "PDV"), "")).ToString();
-                if (voucher == "") voucher = ((object)gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "ID")).ToString();
+                qp.AddReplaceParam("AUTORIZACION", gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "AUTORIZACION").ToString());
+                qp.AddReplaceParam("REFERENCIA", gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "REFERENCIA").ToString());
+                string voucher = Helpers.Nvl(CApp.bll.GetSingleValue("ObtAnul", qp, "PDV"), "").ToString();
+                if (voucher == "") voucher = gvVouchers.GetRowCellValue(gvVouchers.FocusedRowHandle, "ID").ToString();
                 Object Format = null;
                 qp = new QueryParams();
                 qp.AddReplaceParam("RV_DOMAIN", "DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'VOO");
                 CgRefCodes rf = new CgRefCodes();
                 Helpers.Merge(CApp.bll.getTypedDataSet(rf.GetType(), rf.DOMAINS.TableName, qp), rf);
-                string formato = ((object)Helpers.Nvl(Format, rf.DOMAINS[0].RV_MPCC02)).ToString();
+                string formato = Helpers.Nvl(Format, rf.DOMAINS[0].RV_MPCC02).ToString();
                 imprimirVoucher(Convert.ToInt64(voucher), "", Convert.ToInt64(formato));
             }
             catch (Exception ex)

@@ -63,8 +63,8 @@ namespace RallaTor.Tienda.MainForms.Forms
 
                         // A zero document or line from the dialog means there is no source
                         // invoice, so it is stored as null rather than 0.
-                        if (Dialog.Documento == ((decimal)0)) this.ctlAddSkus1.Documento = null; else this.ctlAddSkus1.Documento = Dialog.Documento;
-                        if (Dialog.Linea == ((decimal)0)) this.ctlAddSkus1.Linea = null; else this.ctlAddSkus1.Linea = Dialog.Linea;
+                        if (Dialog.Documento == 0) this.ctlAddSkus1.Documento = null; else this.ctlAddSkus1.Documento = Dialog.Documento;
+                        if (Dialog.Linea == 0) this.ctlAddSkus1.Linea = null; else this.ctlAddSkus1.Linea = Dialog.Linea;
                         this.ctlAddSkus1.PrecioUnitario = Dialog.PrecioUnitario;
                         this.ctlAddSkus1.Impuesto = Dialog.Impuesto;
                         this.ctlAddSkus1.Descuento = Dialog.Descuento;

@@ -288,18 +288,18 @@ namespace RallaTor.Tienda.MainForms.Forms
                     CApp.bll.RemoteExecute("PDV", "Facturacion", o);
                     p.Clear();
                     p.AddReplaceParam("DOCUMENTO", DsFactura.WMS_DOCUMENTOS[0].DOCUMENTO.ToString());
-                    string MDSE = ((object)CApp.GetParam("MDSE")).ToString();
+                    string MDSE = CApp.GetParam("MDSE").ToString();
                     // With MDSE set to "SI", an invoice for a customer the query reports as not
                     // exempt is marked. TieneExencionImpuestos returning "1" then triggers the tax
                     // update.
                     if (MDSE.ToUpper() == "SI")
                     {
                         p.AddReplaceParam("SOCIO", DsFactura.WMS_DOCUMENTOS[0].SOCIO.ToString());
-                        string exen = ((object)CApp.bll.GetSingleValue("SocioNoExcento", p, "PDV")).ToString();
+                        string exen = CApp.bll.GetSingleValue("SocioNoExcento", p, "PDV").ToString();
                         if (Convert.ToInt32(exen) > 0)
                             CApp.bll.ExecuteSql("MarcaFactura", p, "PDV");
                     }
-                    string noExen = ((object)CApp.bll.GetSingleValue("TieneExencionImpuestos", p, "PDV")).ToString();
+                    string noExen = CApp.bll.GetSingleValue("TieneExencionImpuestos", p, "PDV").ToString();
                     if (noExen == "1")
                     {
                         CApp.bll.ExecuteSql("UpdateImpuestos", p, "PDV");
@@ -387,7 +387,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 q.Clear();
                 string strDoc = Helpers.pdocumento.ToString();
                 q.AddReplaceParam("DOCUMENTO", strDoc.ToString());
-                string observaciones = ((object)CApp.bll.GetSingleValue("GetComments", q, "PDV")).ToString();
+                string observaciones = CApp.bll.GetSingleValue("GetComments", q, "PDV").ToString();
 
                 observacion = observaciones.ToString();
             }
