@@ -1062,7 +1062,7 @@ namespace RallaTor.BLL
 		/// <returns>Objeto Dataset</returns>
 		public DataSet getConnDataSet(string module, string queryName, string connName, long startRecord, long endRecord)
 		{
-			return getDataSet(module, queryName, startRecord, endRecord, (Utils.QueryParams)null);
+			return getDataSet(module, queryName, startRecord, endRecord, null);
 		}
 
 		/// <summary>
@@ -1113,7 +1113,7 @@ namespace RallaTor.BLL
 		/// <returns>Objeto Dataset</returns>
 		public DataSet getConnDataSet(string module, string queryName, string connName)
 		{
-			return getConnDataSet(module, queryName, connName, (Utils.QueryParams)null);
+			return getConnDataSet(module, queryName, connName, null);
 		}
 
 		/// <summary>
@@ -1635,7 +1635,7 @@ namespace RallaTor.BLL
 		/// <returns>Dataset tipado encontrado</returns>
 		public DataSet getTypedDataSet(Type dsType, string tableName, Model.FilterTypes rankType, Model.IntRange range, string rankField, Model.IntRange records, Utils.QueryParams pList)
 		{
-			return getConnTypedDataSet(dsType, tableName, DefaultConnName, rankType, range, rankField, records, pList, (string)null);
+			return getConnTypedDataSet(dsType, tableName, DefaultConnName, rankType, range, rankField, records, pList, null);
 		}
 
 		/// <summary>
@@ -1807,7 +1807,7 @@ namespace RallaTor.BLL
 		{
 			if (defaultConnName != null)
 			{
-				return getConnTypedDataSet(dsType, tableName, connName, (Utils.QueryParams)null, (string)null);
+				return getConnTypedDataSet(dsType, tableName, connName, null, null);
 			}
 			else
 				throw new Exception("No hay conexión por default");
@@ -2064,7 +2064,7 @@ namespace RallaTor.BLL
 		{
 			if (defaultConnName != null)
 			{
-				return getConnTypedDataSet(dsType, tableName, connName, (Utils.QueryParams)null, pQueryName);
+				return getConnTypedDataSet(dsType, tableName, connName, null, pQueryName);
 			}
 			else
 				throw new Exception("No hay conexión por default");
@@ -2643,7 +2643,7 @@ namespace RallaTor.BLL
 		{
 			if (defaultConnName != null)
 			{
-				return GetConnCount(dsType, tableName, connName, (Utils.QueryParams)null, (string)null);
+				return GetConnCount(dsType, tableName, connName, null, null);
 			}
 			else
 				throw new Exception("No hay conexión por default");
