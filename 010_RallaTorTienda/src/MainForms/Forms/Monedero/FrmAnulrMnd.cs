@@ -256,7 +256,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
                     parameters.AddReplaceParam("USUARIO", CApp.usuario.ToString());
                     CApp.bll.ExecuteSql("WMS_P_GENERAR_IMPRVO", parameters, "PDV");
                     // Waits 2000 ms after the procedure runs before the print script is started.
-                    Thread.Sleep(0x7d0);
+                    Thread.Sleep(2000);
                     Process.Start(info);
                     string hcv = Helpers.Nvl(CApp.GetParam("HCV"), "").ToString();
                     // When HCV is "1", the whole generate, wait and print sequence runs a second
@@ -267,7 +267,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
                         parameters.AddReplaceParam("FORMATO", formato.ToString());
                         parameters.AddReplaceParam("USUARIO", CApp.usuario.ToString());
                         CApp.bll.ExecuteSql("WMS_P_GENERAR_IMPRVO", parameters, "PDV");
-                        Thread.Sleep(0x7d0);
+                        Thread.Sleep(2000);
                         Process.Start(info);
                     }
                 }
@@ -321,13 +321,13 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             this.pnMain.Dock = DockStyle.Fill;
             this.pnMain.Location = new System.Drawing.Point(0, 0);
             this.pnMain.Name = "pnMain";
-            this.pnMain.Size = new Size(0x3c6, 0x1be);
+            this.pnMain.Size = new Size(966, 446);
             this.pnMain.TabIndex = 8;
             this.pnClientArea.Controls.Add(this.gcVouchers);
             this.pnClientArea.Dock = DockStyle.Fill;
-            this.pnClientArea.Location = new System.Drawing.Point(2, 0x2a);
+            this.pnClientArea.Location = new System.Drawing.Point(2, 42);
             this.pnClientArea.Name = "pnClientArea";
-            this.pnClientArea.Size = new Size(0x3c2, 0x14d);
+            this.pnClientArea.Size = new Size(962, 333);
             this.pnClientArea.TabIndex = 4;
             this.gcVouchers.DataMember = "WMS_V_TARJETAS_BCR";
             this.gcVouchers.Dock = DockStyle.Fill;
@@ -335,7 +335,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             this.gcVouchers.Location = new System.Drawing.Point(2, 2);
             this.gcVouchers.MainView = this.gvVouchers;
             this.gcVouchers.Name = "gcVouchers";
-            this.gcVouchers.Size = new Size(0x3be, 0x149);
+            this.gcVouchers.Size = new Size(958, 329);
             this.gcVouchers.TabIndex = 6;
             this.gcVouchers.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvVouchers });
             this.gvVouchers.Appearance.ColumnFilterButton.Font = new System.Drawing.Font("Arial", 14.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -424,7 +424,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             this.colNOMBRE.Name = "colNOMBRE";
             this.colNOMBRE.Visible = true;
             this.colNOMBRE.VisibleIndex = 3;
-            this.colNOMBRE.Width = 0x60;
+            this.colNOMBRE.Width = 96;
             this.colDOCUMENTO.Caption = "DOCUMENTO";
             this.colDOCUMENTO.FieldName = "DOCUMENTO";
             this.colDOCUMENTO.Name = "colDOCUMENTO";
@@ -433,25 +433,25 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             this.colFACTURA.Name = "colFACTURA";
             this.colFACTURA.Visible = true;
             this.colFACTURA.VisibleIndex = 5;
-            this.colFACTURA.Width = 0x9e;
+            this.colFACTURA.Width = 158;
             this.colFECHA.Caption = "FECHA";
             this.colFECHA.FieldName = "FECHA";
             this.colFECHA.Name = "colFECHA";
-            this.colFECHA.Width = 0x80;
+            this.colFECHA.Width = 128;
             this.pnCaption.Appearance.BackColor = SystemColors.InactiveCaption;
             this.pnCaption.Appearance.Options.UseBackColor = true;
             this.pnCaption.Controls.Add(this.lbCaption);
             this.pnCaption.Dock = DockStyle.Top;
             this.pnCaption.Location = new System.Drawing.Point(2, 2);
             this.pnCaption.Name = "pnCaption";
-            this.pnCaption.Size = new Size(0x3c2, 40);
+            this.pnCaption.Size = new Size(962, 40);
             this.pnCaption.TabIndex = 3;
             this.lbCaption.BackColor = Color.Transparent;
             this.lbCaption.Dock = DockStyle.Fill;
             this.lbCaption.Font = new System.Drawing.Font("Arial", 18f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lbCaption.Location = new System.Drawing.Point(2, 2);
             this.lbCaption.Name = "lbCaption";
-            this.lbCaption.Size = new Size(0x3be, 0x24);
+            this.lbCaption.Size = new Size(958, 36);
             this.lbCaption.TabIndex = 0;
             this.lbCaption.Text = "Pagos con Monedero Aló";
             this.lbCaption.TextAlign = ContentAlignment.MiddleCenter;
@@ -459,9 +459,9 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             this.pnButtons.Controls.Add(this.sbtnAnular);
             this.pnButtons.Controls.Add(this.btnCancelar);
             this.pnButtons.Dock = DockStyle.Bottom;
-            this.pnButtons.Location = new System.Drawing.Point(2, 0x177);
+            this.pnButtons.Location = new System.Drawing.Point(2, 375);
             this.pnButtons.Name = "pnButtons";
-            this.pnButtons.Size = new Size(0x3c2, 0x45);
+            this.pnButtons.Size = new Size(962, 69);
             this.pnButtons.TabIndex = 5;
             this.btnReimprimir.Appearance.Font = new System.Drawing.Font("Arial", 14.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnReimprimir.Appearance.Options.UseFont = true;
@@ -470,9 +470,9 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             this.btnReimprimir.Appearance.TextOptions.WordWrap = WordWrap.Wrap;
             this.btnReimprimir.Dock = DockStyle.Right;
             this.btnReimprimir.Image = Resources.ec0016_48;
-            this.btnReimprimir.Location = new System.Drawing.Point(0x1ef, 2);
+            this.btnReimprimir.Location = new System.Drawing.Point(495, 2);
             this.btnReimprimir.Name = "btnReimprimir";
-            this.btnReimprimir.Size = new Size(0x9b, 0x41);
+            this.btnReimprimir.Size = new Size(155, 65);
             this.btnReimprimir.TabIndex = 5;
             this.btnReimprimir.Text = "[F6]                                           Reimprimir";
             this.btnReimprimir.Visible = false;
@@ -486,7 +486,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             this.sbtnAnular.Image = Resources.ni0072_32;
             this.sbtnAnular.Location = new System.Drawing.Point(650, 2);
             this.sbtnAnular.Name = "sbtnAnular";
-            this.sbtnAnular.Size = new Size(0x9b, 0x41);
+            this.sbtnAnular.Size = new Size(155, 65);
             this.sbtnAnular.TabIndex = 4;
             this.sbtnAnular.Text = "[F5]                                                                         Anular";
             this.sbtnAnular.Visible = false;
@@ -499,15 +499,15 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             this.btnCancelar.DialogResult = DialogResult.Cancel;
             this.btnCancelar.Dock = DockStyle.Right;
             this.btnCancelar.Image = Resources.ni0019_32;
-            this.btnCancelar.Location = new System.Drawing.Point(0x325, 2);
+            this.btnCancelar.Location = new System.Drawing.Point(805, 2);
             this.btnCancelar.Name = "btnCancelar";
-            this.btnCancelar.Size = new Size(0x9b, 0x41);
+            this.btnCancelar.Size = new Size(155, 65);
             this.btnCancelar.TabIndex = 1;
             this.btnCancelar.Text = "[Esc]                                                          Salir";
             this.btnCancelar.Click += new EventHandler(this.btnCancelar_Click);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x3c6, 0x1be);
+            base.ClientSize = new Size(966, 446);
             base.ControlBox = false;
             base.Controls.Add(this.pnMain);
             base.KeyPreview = true;
