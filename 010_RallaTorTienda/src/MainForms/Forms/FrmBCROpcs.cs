@@ -424,8 +424,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         {
             QueryParams qp = new QueryParams();
             qp.AddReplaceParam("JORNADA", Program.Jornada.ToString());
-            DataSet ds = new DataSet();
-            ds = CApp.bll.getDataSet("PDV", "WMS_V_VOUCHERS_BCR", qp);
+            DataSet ds = CApp.bll.getDataSet("PDV", "WMS_V_VOUCHERS_BCR", qp);
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0) gcVouchers.DataSource = ds.Tables[0];
 
 

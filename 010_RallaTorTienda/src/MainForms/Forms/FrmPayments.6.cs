@@ -857,8 +857,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                             {
                                 if (dsTipoCat.Tables[0].Rows.Count > 0)
                                 {
-                                    object[] strIDTipo = new object[1];
-                                    strIDTipo = dsTipoCat.Tables[0].Rows[0].ItemArray;
+                                    object[] strIDTipo = dsTipoCat.Tables[0].Rows[0].ItemArray;
                                     varTipoCatTemp = strIDTipo[0].ToString();
                                     if (varTipoCatTemp != "-1")
                                     {

@@ -237,8 +237,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                 datos0.AddReplaceParam("JORNADA", Program.Jornada.ToString());
                 datos0.AddReplaceParam("USUARIO", CApp.usuario);
                 CApp.bll.ExecuteSql("REGISTRO_CAJERO", datos0, "PDV");
-                DataSet dsXRubro = new DataSet();
-                dsXRubro = CApp.bll.getDataSet("PDV", "ObtRegCaj", datos0);
+                DataSet dsXRubro = CApp.bll.getDataSet("PDV", "ObtRegCaj", datos0);
                 this.gcRubros.DataSource = dsXRubro;
                 this.gcRubros.DataMember = dsXRubro.Tables[0].ToString();
             }
@@ -633,8 +632,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         {
             QueryParams datos = new QueryParams();
             datos.AddReplaceParam("JORNADA", Program.Jornada.ToString());
-            DataSet dsDocsManual = new DataSet();
-            dsDocsManual = CApp.bll.getDataSet("PDV", "DocsManuales", datos);
+            DataSet dsDocsManual = CApp.bll.getDataSet("PDV", "DocsManuales", datos);
             this.gcDocumentos.DataSource = dsDocsManual;
             this.gcDocumentos.DataMember = dsDocsManual.Tables[0].ToString();
         }

@@ -335,8 +335,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             // REGISTRO_CAJERO prepares the cashier's register entries before ObtRegCaj reads them
             // back for the rubros grid.
             CApp.bll.ExecuteSql("REGISTRO_CAJERO", qp, "PDV");
-            DataSet dsRubros = new DataSet();
-            dsRubros = CApp.bll.getDataSet("PDV", "ObtRegCaj",qp);
+            DataSet dsRubros = CApp.bll.getDataSet("PDV", "ObtRegCaj",qp);
             this.gcRubros.DataSource = dsRubros;
             // Binds to the first table returned. This assumes ObtRegCaj returns at least one
             // table.

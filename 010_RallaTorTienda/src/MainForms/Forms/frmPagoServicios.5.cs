@@ -364,7 +364,6 @@ namespace RallaTor.Tienda.MainForms.Forms
         {
             Object domain = null;
             QueryParams prms = new QueryParams();
-            prms = new QueryParams();
             prms.AddReplaceParam("RV_DOMAIN", "DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'RHM");
             RallaTor.Model.General.CgRefCodes Dominios = new RallaTor.Model.General.CgRefCodes();
             Helpers.Merge(CApp.bll.getTypedDataSet(Dominios.GetType(), Dominios.DOMAINS.TableName, prms), Dominios);
@@ -591,7 +590,6 @@ namespace RallaTor.Tienda.MainForms.Forms
         {
             Object domain = null;
             QueryParams prms = new QueryParams();
-            prms = new QueryParams();
             prms.AddReplaceParam("RV_DOMAIN", "DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'RWU");
             RallaTor.Model.General.CgRefCodes Dominios = new RallaTor.Model.General.CgRefCodes();
             Helpers.Merge(CApp.bll.getTypedDataSet(Dominios.GetType(), Dominios.DOMAINS.TableName, prms), Dominios);

@@ -85,8 +85,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Credix
             gcVouchers.DataSource = null;
             var qp = new RallaTor.Utils.QueryParams();
             qp.AddReplaceParam("JORNADA", Program.Jornada.ToString());
-            var ds = new DataSet();
-            ds = RallaTor.GUI.CApp.bll.getDataSet("PDV", "WMS_V_TRANSCREDIX", qp);
+            var ds = RallaTor.GUI.CApp.bll.getDataSet("PDV", "WMS_V_TRANSCREDIX", qp);
             // With no rows for the shift, the grid keeps its null source and shows empty.
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 gcVouchers.DataSource = ds.Tables[0];
@@ -271,7 +270,6 @@ namespace RallaTor.Tienda.MainForms.Forms.Credix
             {
                 Object var = null;
                 var qp = new Utils.QueryParams();
-                qp = new Utils.QueryParams();
                 if (tarj)
                 {
                     // The domain value carries a second condition on RV_LOW_VALUE, so the format

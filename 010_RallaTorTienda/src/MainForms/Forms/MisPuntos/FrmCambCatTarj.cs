@@ -64,8 +64,7 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
 
                     if (qd.Tables[0].Rows.Count > 0)
                     {
-                        Object[] vals = new Object[1];
-                        vals = qd.Tables[0].Rows[0].ItemArray;
+                        Object[] vals = qd.Tables[0].Rows[0].ItemArray;
                         TipoTar = vals[0].ToString();
 
 

@@ -503,8 +503,7 @@ namespace RallaTor.Tienda.MainForms.Forms.MisPuntos
             // URL, the company code and the branch code.
             DataSet ds = RallaTor.GUI.CApp.bll.getDataSet("PDV", "C_PPTS", param);
 
-            object[] row1 = new object[3];
-            row1 = ds.Tables[0].Rows[0].ItemArray;
+            object[] row1 = ds.Tables[0].Rows[0].ItemArray;
             varUrlPts = row1[0].ToString();
             varCodemprPts = row1[1].ToString();
             varCodsucPts = row1[2].ToString();

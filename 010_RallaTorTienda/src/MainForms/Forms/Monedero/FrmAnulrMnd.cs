@@ -209,7 +209,6 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             {
                 object formatoRegistro = null;
                 QueryParams parameters = new QueryParams();
-                parameters = new QueryParams();
                 parameters.AddReplaceParam("RV_DOMAIN", "DOCUMENTOS TIENDA' AND RV_LOW_VALUE = 'VMA");
                 CgRefCodes codigos = new CgRefCodes();
                 Helpers.Merge(CApp.bll.getTypedDataSet(codigos.GetType(), codigos.DOMAINS.TableName, parameters), codigos);
@@ -532,8 +531,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             this.gcVouchers.DataSource = null;
             QueryParams parameters = new QueryParams();
             parameters.AddReplaceParam("JORNADA", Program.Jornada.ToString());
-            DataSet dataSet = new DataSet();
-            dataSet = CApp.bll.getDataSet("PDV", "WMS_V_TRANSMONEDEROALO", parameters);
+            DataSet dataSet = CApp.bll.getDataSet("PDV", "WMS_V_TRANSMONEDEROALO", parameters);
             // When no table or no rows come back, the grid stays without a data source rather than
             // binding an empty table.
             if ((dataSet.Tables.Count > 0) && (dataSet.Tables[0].Rows.Count > 0))

@@ -42,8 +42,7 @@ namespace RallaTor.Tienda.MainForms.Forms.VelroRa
             QueryParams q = new QueryParams();
             DataSet dsParams = RallaTor.GUI.CApp.bll.getDataSet("PDV", "C_PGEN", q);
 
-            object[] pgenRows = new object[2];
-            pgenRows = dsParams.Tables[0].Rows[0].ItemArray;
+            object[] pgenRows = dsParams.Tables[0].Rows[0].ItemArray;
 
             varUSRG = pgenRows[0].ToString();
             varPWDG = pgenRows[1].ToString();
@@ -468,8 +467,7 @@ namespace RallaTor.Tienda.MainForms.Forms.VelroRa
                     }
                     else
                     {
-                        object[] rows = new object[1];
-                        rows = ds.Tables[0].Rows[0].ItemArray;
+                        object[] rows = ds.Tables[0].Rows[0].ItemArray;
                         // The first column of the single row is taken as the customer ID.
                         txtId.Text = rows[0].ToString();
                     }
