@@ -468,7 +468,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                         #region Comsumo redencion tarjeta giftCard PTS
 
                         // The whole points and gift-card block is skipped when DPTS is "S".
-                        if (Convert.ToString(Helpers.Nvl(CApp.GetParam("DPTS"), "N")).ToString() != "S")
+                        if (Convert.ToString(Helpers.Nvl(CApp.GetParam("DPTS"), "N")) != "S")
                         {
                             // The card entered during billing takes precedence. If none was
                             // entered, the first card that successfully redeems points becomes the
@@ -861,7 +861,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                                     varTipoCatTemp = strIDTipo[0].ToString();
                                     if (varTipoCatTemp != "-1")
                                     {
-                                        if (Convert.ToString(Helpers.Nvl(CApp.GetParam("DPTS"), "N")).ToString() != "S")
+                                        if (Convert.ToString(Helpers.Nvl(CApp.GetParam("DPTS"), "N")) != "S")
                                         {
                                             FrmCambCatTarj MostrarCategoria = new FrmCambCatTarj(varTarjeta.Trim());
                                             MostrarCategoria.ShowDialog();

@@ -27,22 +27,22 @@ namespace RallaTor.Tienda.MainForms.Forms
             QueryParams MyParams = new QueryParams();
 
             if (EPServReq.nNumComprobante.ToString() == "")//NUMERO DE COMPROBANTE INTERNO
-            { MyParams.AddReplaceParam("pNNUMCOMPROBANTE", System.DBNull.Value.ToString().ToString()); }
+            { MyParams.AddReplaceParam("pNNUMCOMPROBANTE", System.DBNull.Value.ToString()); }
             else
             {
              
                 MyParams.AddReplaceParam("pNNUMCOMPROBANTE", EPServReq.nNumComprobante.ToString());
             }
             if (EPServReq.nCodBanco.ToString() == "")//CODIGO DEL BANCO
-            { MyParams.AddReplaceParam("pNCODBANCO", System.DBNull.Value.ToString().ToString()); }
+            { MyParams.AddReplaceParam("pNCODBANCO", System.DBNull.Value.ToString()); }
             else
             { MyParams.AddReplaceParam("pNCODBANCO", EPServReq.nCodBanco.ToString()); }
             if (EPServReq.nCodAgencia.ToString() == "")//CODIGO DE LA AGENCIA
-            { MyParams.AddReplaceParam("pNCODAGENCIA", System.DBNull.Value.ToString().ToString()); }
+            { MyParams.AddReplaceParam("pNCODAGENCIA", System.DBNull.Value.ToString()); }
             else
             { MyParams.AddReplaceParam("pNCODAGENCIA", EPServReq.nCodAgencia.ToString()); }
             if (EPServReq.strTipoCanal == "")//TIPO DE CANAL
-            { MyParams.AddReplaceParam("pSTRTIPOCANAL", System.DBNull.Value.ToString().ToString()); }
+            { MyParams.AddReplaceParam("pSTRTIPOCANAL", System.DBNull.Value.ToString()); }
             else
             { MyParams.AddReplaceParam("pSTRTIPOCANAL", EPServReq.strTipoCanal); }
             if (EPServReq.nCodEmpresa.ToString() == "")//CODIGO DE LA EMPRESA QUE DA EL SERVICIO
@@ -114,7 +114,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             else
             { MyParams.AddReplaceParam("pLLAVE", varLlave);}
             if (cliente == "")//CLIENTE
-            { MyParams.AddReplaceParam("pCLIENTE", System.DBNull.Value.ToString().ToString()); }
+            { MyParams.AddReplaceParam("pCLIENTE", System.DBNull.Value.ToString()); }
             else
             { MyParams.AddReplaceParam("pCLIENTE", cliente); }
             // The shift (jornada) is always sent, so requests can be grouped per shift.

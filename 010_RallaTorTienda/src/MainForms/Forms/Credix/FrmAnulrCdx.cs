@@ -187,7 +187,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Credix
             var qp = new RallaTor.Utils.QueryParams();
             if (resp == "")
             {
-                qp.AddReplaceParam("presp", DBNull.Value.ToString().ToString());
+                qp.AddReplaceParam("presp", DBNull.Value.ToString());
             }
             else
             {

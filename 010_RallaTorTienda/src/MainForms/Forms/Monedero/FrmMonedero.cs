@@ -334,7 +334,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
 
             if (ASOCIACION == "")
             {
-                qparams.AddReplaceParam("pASOCIACION", DBNull.Value.ToString().ToString());
+                qparams.AddReplaceParam("pASOCIACION", DBNull.Value.ToString());
             }
             else
             {
@@ -343,7 +343,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
 
             if (CODASOCIACION == "")
             {
-                qparams.AddReplaceParam("pCODASOCIACION", DBNull.Value.ToString().ToString());
+                qparams.AddReplaceParam("pCODASOCIACION", DBNull.Value.ToString());
             }
             else
             {
@@ -352,7 +352,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
 
             if (IDENTIFICACION == "")
             {
-                qparams.AddReplaceParam("pIDENTIFICACION", DBNull.Value.ToString().ToString());
+                qparams.AddReplaceParam("pIDENTIFICACION", DBNull.Value.ToString());
             }
             else
             {
@@ -361,7 +361,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
 
             if (MONTO == "")
             {
-                qparams.AddReplaceParam("pMONTO", DBNull.Value.ToString().ToString());
+                qparams.AddReplaceParam("pMONTO", DBNull.Value.ToString());
             }
             else
             {
@@ -370,7 +370,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
 
             if (REFERENCIA == "")
             {
-                qparams.AddReplaceParam("pREFERENCIA", DBNull.Value.ToString().ToString());
+                qparams.AddReplaceParam("pREFERENCIA", DBNull.Value.ToString());
             }
             else
             {
@@ -390,7 +390,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
 
             if (LLAVEPAGO == "")
             {
-                qparams.AddReplaceParam("pLLAVEPAGO", DBNull.Value.ToString().ToString());
+                qparams.AddReplaceParam("pLLAVEPAGO", DBNull.Value.ToString());
             }
             else
             {
@@ -399,7 +399,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
 
             if (NOMBRE == "")
             {
-                qparams.AddReplaceParam("pNOMBRE", DBNull.Value.ToString().ToString());
+                qparams.AddReplaceParam("pNOMBRE", DBNull.Value.ToString());
             }
             else
             {
@@ -408,7 +408,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
 
             if (REFERENCIA == "")
             {
-                qparams.AddReplaceParam("pREFERENCIA", DBNull.Value.ToString().ToString());
+                qparams.AddReplaceParam("pREFERENCIA", DBNull.Value.ToString());
             }
             else
             {
@@ -425,7 +425,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
 
             if (codauto == "")
             {
-                qparams.AddReplaceParam("pCODAUTORIZ", DBNull.Value.ToString().ToString());
+                qparams.AddReplaceParam("pCODAUTORIZ", DBNull.Value.ToString());
             }
             else
             {
@@ -434,7 +434,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
 
             if (REFERENCIA == "")
             {
-                qparams.AddReplaceParam("pREFERENCIA", DBNull.Value.ToString().ToString());
+                qparams.AddReplaceParam("pREFERENCIA", DBNull.Value.ToString());
             }
             else
             {
@@ -451,7 +451,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
 
             if (REFERENCIA == "")
             {
-                qparams.AddReplaceParam("pREFERENCIA", DBNull.Value.ToString().ToString());
+                qparams.AddReplaceParam("pREFERENCIA", DBNull.Value.ToString());
             }
             else
             {

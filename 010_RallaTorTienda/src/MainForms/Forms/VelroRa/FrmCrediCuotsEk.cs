@@ -369,7 +369,7 @@ namespace RallaTor.Tienda.MainForms.Forms.VelroRa
             QueryParams q = new QueryParams();
             if (pCEDULA == "")
             {
-                q.AddReplaceParam("pCEDULA", DBNull.Value.ToString().ToString());
+                q.AddReplaceParam("pCEDULA", DBNull.Value.ToString());
             }
             else
             {
@@ -377,7 +377,7 @@ namespace RallaTor.Tienda.MainForms.Forms.VelroRa
             }
             if (pMONTO == "")
             {
-                q.AddReplaceParam("pMONTO", DBNull.Value.ToString().ToString());
+                q.AddReplaceParam("pMONTO", DBNull.Value.ToString());
             }
             else
             {
@@ -385,7 +385,7 @@ namespace RallaTor.Tienda.MainForms.Forms.VelroRa
             }
             if (pERROR == "")
             {
-                q.AddReplaceParam("pERROR", DBNull.Value.ToString().ToString());
+                q.AddReplaceParam("pERROR", DBNull.Value.ToString());
             }
             else
             {
