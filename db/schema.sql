@@ -971,7 +971,7 @@ END;
 //
 DELIMITER ;
 
--- ---------------------------------------------------------------- PosOpciones (frmMainPOS.3.cs)
+-- ---------------------------------------------------------------- PosOpciones (frmMainPOS.MoreOptions.cs)
 -- An instalment of an outside credit (p_empresa: EK Crédito Ekono, IC Instacredit, MC Multicréditos) paid in cash
 -- at the till: a receipt (R) of the shift with the customer's identification and the credit's operation, and its
 -- cash payment, which the close of the shift counts.

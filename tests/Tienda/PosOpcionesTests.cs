@@ -12,7 +12,7 @@ using static RallaTor.Tests.Data.Database;
 
 namespace RallaTor.Tests.Tienda
 {
-    // The sale screen's other options (frmMainPOS.3.cs) through its own code, opened as the login's Facturación
+    // The sale screen's other options (frmMainPOS.MoreOptions.cs) through its own code, opened as the login's Facturación
     // does: the donation (Alt+O) and the order's Credi-E customer (Alt+W). Its own cashier (without Payments, so
     // no shift is asked for), products, donation product (SADO) and Credi-E customer (SCCE).
     public class PosOpcionesTests : ScreenTest

@@ -3,7 +3,7 @@ namespace RallaTor.DAL.Oracle.PDV
     public partial class PDV
     {
         /// <summary>
-        /// The sale screen's other options (frmMainPOS.2.cs, .3.cs): company cash (Alt+F8, Alt+F12), warranties (Alt+G, Alt+B), instalments of outside
+        /// The sale screen's other options (frmMainPOS.OrderButtons.cs, .MoreOptions.cs): company cash (Alt+F8, Alt+F12), warranties (Alt+G, Alt+B), instalments of outside
         /// credits (Alt+Q, Alt+I, Alt+M), FONABE returns (Alt+V), the order's Credi-E customer (Alt+W).
         /// </summary>
         private void LoadPosOpcionesQueries()

@@ -1,4 +1,4 @@
-// Designer code of FrmDatosProducto: creates the controls declared in FrmDatosProducto_2.cs; the editors are bound to cDatosDocumento.
+// Designer code of FrmDatosProducto: creates the controls declared in FrmDatosProducto.Fields.cs; the editors are bound to cDatosDocumento.
 using static RallaTor.Tienda.MainForms.Forms.DesignerLayout;
 namespace RallaTor.Tienda.MainForms.Forms
 {

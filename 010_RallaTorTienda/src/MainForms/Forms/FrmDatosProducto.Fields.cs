@@ -203,7 +203,7 @@ namespace RallaTor.Tienda.MainForms.Forms
         #region Campos
 
         /// <summary>
-        /// Per-instance state for the open dialog (doc, oldNit and oldVendor are in FrmDatosProducto.2.cs).
+        /// Per-instance state for the open dialog (doc, oldNit and oldVendor are in FrmDatosProducto.Customer.cs).
         /// </summary>
         bool verificaCliente;
         
