@@ -65,6 +65,15 @@ namespace RallaTor.Tienda
         }
 
         /// <summary>
+        /// The message of a SOAP fault: the first node of its detail, or the fault's own message when it
+        /// has no detail.
+        /// </summary>
+        internal static string MensajeSoap(System.Web.Services.Protocols.SoapException e)
+        {
+            return e.Detail != null && e.Detail.FirstChild != null ? Convert.ToString(e.Detail.FirstChild.Value) : e.Message;
+        }
+
+        /// <summary>
         /// Limpia los campos del vgrid
         /// </summary>
         /// <param name="vg">vgrid</param>

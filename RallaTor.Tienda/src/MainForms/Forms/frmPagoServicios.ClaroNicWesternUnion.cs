@@ -178,8 +178,8 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             catch (System.Web.Services.Protocols.SoapException soap)
             {
-                RallaTor.GUI.CApp.ShowMessage(soap.Detail != null && soap.Detail.FirstChild != null ? Convert.ToString(soap.Detail.FirstChild.Value) : soap.Message, "ERROR", true);
-                BitacoraIntentosENic(id, "Soap:" + (soap.Detail != null && soap.Detail.FirstChild != null ? Convert.ToString(soap.Detail.FirstChild.Value) : soap.Message));
+                RallaTor.GUI.CApp.ShowMessage(Program.MensajeSoap(soap), "ERROR", true);
+                BitacoraIntentosENic(id, "Soap:" + Program.MensajeSoap(soap));
             }
             catch (Exception err)
             {

@@ -51,7 +51,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             catch (System.Web.Services.Protocols.SoapException E)
             {
-                CApp.ShowMessage(E.Detail != null && E.Detail.FirstChild != null ? Convert.ToString(E.Detail.FirstChild.Value) : E.Message, "ERROR", true);
+                CApp.ShowMessage(Program.MensajeSoap(E), "ERROR", true);
             }
             catch (Exception ex)
             {
@@ -158,7 +158,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             catch (System.Web.Services.Protocols.SoapException E)
             {
-                CApp.ShowMessage(E.Detail != null && E.Detail.FirstChild != null ? Convert.ToString(E.Detail.FirstChild.Value) : E.Message, "ERROR", true);
+                CApp.ShowMessage(Program.MensajeSoap(E), "ERROR", true);
             }
             catch (Exception ex)
             {
@@ -245,8 +245,8 @@ namespace RallaTor.Tienda.MainForms.Forms
                 }
                 catch (System.Web.Services.Protocols.SoapException E)
                 {
-                    BitacoraErroresBN("", req.nNumComprobante.ToString(), "Error al pagar " + (E.Detail != null && E.Detail.FirstChild != null ? Convert.ToString(E.Detail.FirstChild.Value) : E.Message), emAccion.I.ToString(), Program.Jornada.ToString(), CApp.usuario);
-                    CApp.ShowMessage(E.Detail != null && E.Detail.FirstChild != null ? Convert.ToString(E.Detail.FirstChild.Value) : E.Message, "ERROR", true);
+                    BitacoraErroresBN("", req.nNumComprobante.ToString(), "Error al pagar " + Program.MensajeSoap(E), emAccion.I.ToString(), Program.Jornada.ToString(), CApp.usuario);
+                    CApp.ShowMessage(Program.MensajeSoap(E), "ERROR", true);
                 }
                 catch (Exception ex)
                 {

@@ -523,8 +523,8 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             catch (System.Web.Services.Protocols.SoapException ex)
             {
-                CApp.ShowMessage(ex.Detail != null && ex.Detail.FirstChild != null ? Convert.ToString(ex.Detail.FirstChild.Value) : ex.Message, "ERROR", true);
-                BitacoraIntentosE(id, "Soap:" + (ex.Detail != null && ex.Detail.FirstChild != null ? Convert.ToString(ex.Detail.FirstChild.Value) : ex.Message));
+                CApp.ShowMessage(Program.MensajeSoap(ex), "ERROR", true);
+                BitacoraIntentosE(id, "Soap:" + Program.MensajeSoap(ex));
             }
             catch (Exception ex)
             {

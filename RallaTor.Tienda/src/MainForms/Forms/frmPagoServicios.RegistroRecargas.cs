@@ -346,7 +346,7 @@ namespace RallaTor.Tienda.MainForms.Forms
             {
                 // A SOAP fault carries its text in the first child of Detail, which is shown as
                 // is.
-                CApp.ShowMessage(e.Detail != null && e.Detail.FirstChild != null ? Convert.ToString(e.Detail.FirstChild.Value) : e.Message, "ERROR", true);
+                CApp.ShowMessage(Program.MensajeSoap(e), "ERROR", true);
             }
             catch (Exception exception)
             {

@@ -343,8 +343,8 @@ namespace RallaTor.Tienda.MainForms.Forms
             {
                 // Reads the first child node of the SOAP fault detail, or the fault's message when
                 // it has no detail.
-                BitacoraErroresBN("", Req.nNumComprobante.ToString(), "Error al reversar " + (E.Detail != null && E.Detail.FirstChild != null ? Convert.ToString(E.Detail.FirstChild.Value) : E.Message), AccionBNServ.ToString(), Program.Jornada.ToString(), sAutoriza);
-                CApp.ShowMessage("Error al reversar " + (E.Detail != null && E.Detail.FirstChild != null ? Convert.ToString(E.Detail.FirstChild.Value) : E.Message), "ERROR", false);
+                BitacoraErroresBN("", Req.nNumComprobante.ToString(), "Error al reversar " + Program.MensajeSoap(E), AccionBNServ.ToString(), Program.Jornada.ToString(), sAutoriza);
+                CApp.ShowMessage("Error al reversar " + Program.MensajeSoap(E), "ERROR", false);
             }
             catch (Exception ex) //Manejo de errores para reversiones
             {

@@ -127,7 +127,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             }
             catch (System.Web.Services.Protocols.SoapException se)
             {
-                CApp.ShowMessage((se.Detail != null && se.Detail.FirstChild != null) ? Convert.ToString(se.Detail.FirstChild.Value) : se.Message, "ERROR", true);
+                CApp.ShowMessage(Program.MensajeSoap(se), "ERROR", true);
             }
             catch (Exception e)
             {
@@ -230,7 +230,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             }
             catch (System.Web.Services.Protocols.SoapException se)
             {
-                CApp.ShowMessage((se.Detail != null && se.Detail.FirstChild != null) ? Convert.ToString(se.Detail.FirstChild.Value) : se.Message, "ERROR", true);
+                CApp.ShowMessage(Program.MensajeSoap(se), "ERROR", true);
             }
             catch (Exception e)
             {
@@ -316,7 +316,7 @@ namespace RallaTor.Tienda.MainForms.Forms.Monedero
             }
             catch (System.Web.Services.Protocols.SoapException se)
             {
-                CApp.ShowMessage((se.Detail != null && se.Detail.FirstChild != null) ? Convert.ToString(se.Detail.FirstChild.Value) : se.Message, "ERROR", true);
+                CApp.ShowMessage(Program.MensajeSoap(se), "ERROR", true);
 
             }
             catch (Exception e)
