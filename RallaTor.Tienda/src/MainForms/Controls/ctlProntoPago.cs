@@ -27,8 +27,6 @@ namespace RallaTor.Tienda.MainForms.Controls
 
         public decimal? Currency;
 
-        private bool mPagoAgregado;
-
         protected override void Dispose( bool disposing )
         {
             if( disposing && (components != null) )
@@ -248,8 +246,10 @@ namespace RallaTor.Tienda.MainForms.Controls
                 // PAGADO 750. With no OriginalValue there is no cap.
                 decimal lValue = OriginalValue != null && OriginalValue < (lMonto * Rate) ? OriginalValue.Value : (lMonto * Rate);
                 decimal lPay = lMonto * Rate;
+                Forms.frmPayments lParent = (Forms.frmPayments)FindForm();
+                int filasPrevias = lParent.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count;
                 Pagar(lValue, lPay, Rate, Currency, lMonto);
-                if (mPagoAgregado && PayWithPP != null)
+                if (PayWithPP != null && lParent.DsRecibo.WMS_PAGO_DOCUMENTOS.Rows.Count > filasPrevias)
                     PayWithPP(lPay, null);
             }
         }
@@ -259,7 +259,6 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             // The direct cast throws if the control is not hosted in frmPayments, and FindForm
             // returns null before the control is placed on a form.
-            mPagoAgregado = false;
             Forms.frmPayments lParent = (Forms.frmPayments)FindForm();
 
             // A result of -1 from the parent form aborts the payment before any row is built.
@@ -293,7 +292,6 @@ namespace RallaTor.Tienda.MainForms.Controls
 
             lParent.DsRecibo.WMS_PAGO_DOCUMENTOS.AddWMS_PAGO_DOCUMENTOSRow(lRow);
             lParent.prontoPagoEfectuado = true;
-            mPagoAgregado = true;
 
         }
 
