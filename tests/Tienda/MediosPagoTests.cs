@@ -55,11 +55,14 @@ namespace RallaTor.Tests.Tienda
         }
 
         readonly bool crearModulos = CApp.CreateModules;
+        readonly string foei = Program.FOEI, fovc = Program.FOVC;
 
         public MediosPagoTests() : base("MPCAJERO")
         {
             // as the program runs: an access not granted asks for a supervisor
             CApp.CreateModules = true;
+            // the exemption (F7) and the vouchers (F8) taken at the payment screen
+            Program.FOEI = Program.FOVC = "P";
             box.Answer = text => text.Contains("intentar de nuevo") ? DialogResult.Cancel : DialogResult.OK;
             Exec("UPDATE WMS_JORNADAS SET FECHA_CIERRE = SYSDATE WHERE USUARIO = 'MPCAJERO'",
                  "INSERT IGNORE INTO WMS_TERMINALES_TARJETA (CAJA, EMISOR, MERCHANT, TERMINAL, MERCHANT_NUMBER) VALUES (" + Program.Caja + ", 2, 'M', 'T', 'N')");
@@ -68,6 +71,7 @@ namespace RallaTor.Tests.Tienda
         public override void Dispose()
         {
             CApp.CreateModules = crearModulos;
+            Program.FOEI = foei; Program.FOVC = fovc;
             base.Dispose();
         }
 
@@ -386,6 +390,23 @@ namespace RallaTor.Tests.Tienda
             });
             Program.regexCheque = regex;
             Assert.Equal(new[] { "25|300|Ana Mora|A-9" }, Pagos(pedido, "p.TIPO_PAGO, p.CUENTA_BANCARIA, p.NOMBRE_CUENTA, p.AUTORIZACION"));
+        }
+
+        // With the exemption and the vouchers taken in the sale (FOEI, FOVC D, the login's default), the payment screen
+        // offers neither.
+        [Fact]
+        public void F7_F8_TakenInTheSale_ThePaymentScreenOffersNeither()
+        {
+            Program.FOEI = Program.FOVC = "D";
+            bool ofrecidos = true;
+            Vender(1, 1, f =>
+            {
+                Key(f, "frmPayments_KeyDown", Keys.F7);
+                Key(f, "frmPayments_KeyDown", Keys.F8);
+                ofrecidos = f.btnExencion.Visible || f.btnVale.Visible || Field<object>(f, "exImp") != null || Field<object>(f, "vtr") != null;
+                f.Close();
+            });
+            Assert.False(ofrecidos);
         }
 
         [Fact]

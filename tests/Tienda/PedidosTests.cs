@@ -274,6 +274,7 @@ namespace RallaTor.Tests.Tienda
                 decimal saldo = pos.DsVale.DOC_VALES.Cast<DsPDV.DOC_VALESRow>().Single(v => !v.IsVALE_PADRENull()).VALE;
                 Key(pos, Keys.F12);
                 Type(pos, "K1MART");
+                Program.FOVC = "P";  // the payment screen offers F8 Vales
                 using (Timer t = Answer<frmPayments>(f =>
                 {
                     Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.F8));
@@ -313,6 +314,7 @@ namespace RallaTor.Tests.Tienda
                     Key(pos, Keys.F12);
                     Type(pos, "K1FOCO");
                     pedido2 = pos.Order;
+                    Program.FOVC = "P";  // the payment screen offers F8 Vales
                     using (Timer t = Answer<frmPayments>(f =>
                     {
                         Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.F8));

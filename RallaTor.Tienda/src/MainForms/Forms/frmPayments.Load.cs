@@ -575,9 +575,6 @@ namespace RallaTor.Tienda.MainForms.Forms
             }
             else
             {
-                //Deshabilitar o habilitar Botones según parámetros del sistema.
-                btnExencion.Visible = Program.FOEI == "P";
-                btnVale.Visible = Program.FOVC == "P";
                 deshabilitarBotonesCrediE(true);
                 //Saco todos los tipos de pago que tengo definidos para saber cuáles deshabilitar
                 Helpers.Merge(CApp.bll.getTypedDataSet(DsRecibo.GetType(), DsRecibo.TDA_V_TIPOS_PAGO.TableName), DsRecibo);
@@ -645,6 +642,9 @@ namespace RallaTor.Tienda.MainForms.Forms
                             break;
                     }
                 }
+                //Deshabilitar o habilitar Botones según parámetros del sistema.
+                if (Program.FOEI != "P") btnExencion.Visible = false;
+                if (Program.FOVC != "P") btnVale.Visible = false;
                 // An advance payment hides manual billing, credit, advances, down payment and
                 // layaway. These run after the payment-type loop, so they override it.
                 if (esPagoAnticipado)
