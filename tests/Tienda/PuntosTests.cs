@@ -83,8 +83,8 @@ namespace RallaTor.Tests.Tienda
         }
 
         // Two tables (10,000) to the final consumer; at the payment screen Alt+O (Mis Puntos) or Alt+G (gift card)
-        // with the card, `monto` paid with it, the rest in cash, and the invoice; returns the order.
-        decimal Vender(string tarjeta, decimal monto, bool regalo = false)
+        // with the card, `monto` paid with it, the rest in cash, and the invoice (or `facturar`); returns the order.
+        decimal Vender(string tarjeta, decimal monto, bool regalo = false, Action<frmPayments> facturar = null)
         {
             CApp.bll.ExecuteSql("OpenPOS", Params("USUARIO", "PTCAJERO", "MONTO", "5000", "CAJA", Program.Caja.ToString()), "PDV");
             frmMainPOS pos = (frmMainPOS)CApp.CreateForm(typeof(frmMainPOS), false);
@@ -106,7 +106,7 @@ namespace RallaTor.Tests.Tienda
                     Call(f, "btnAgregarPago_Click", null, null);
                     Call(f, "frmPayments_KeyDown", f, new KeyEventArgs(Keys.F3));
                     Field<ctlCash>(f, "csh").AgregarPago(null, 10000m - Convert.ToDecimal(f.rowAbonado.Properties.Value));
-                    f.btnFacturar_Click(null, null);
+                    if (facturar != null) facturar(f); else f.btnFacturar_Click(null, null);
                     if (f.Visible) f.Close();
                 }))
                     Call(pos, "frmMainPOS_KeyDown", pos, new KeyEventArgs(Keys.F12));
@@ -137,6 +137,28 @@ namespace RallaTor.Tests.Tienda
             // 500 redeemed, 100 earned by the 10,000 invoice (one per 100)
             Assert.Equal((decimal.Parse(antes[0]) + 100) + "|" + (decimal.Parse(antes[1]) + 500) + "|" + (decimal.Parse(antes[2]) - 400), Puntos(tarjeta));
             Assert.Equal("1|100", Row("SELECT COUNT(ID_MAESTRO), SUM(PUNTOS_GANADOS) FROM WMS_PUNTOS_X_DOCUMENTO WHERE DOCUMENTO = " + factura));
+        }
+
+        // The service stops answering (its port closed) after the card was read: the points, then the gift card, are not
+        // redeemed and the error is logged with the invoice, which is still printed and the screen closed.
+        [Fact]
+        public void Invoicing_TheServiceStopsAnsweringAfterTheCardWasRead_TheInvoiceIsFinishedAnyway()
+        {
+            Form principal = CApp.MainForm;
+            foreach (var venta in new[] { Tuple.Create("60000000000000000001", 500m, false), Tuple.Create("70000000000000000001", 3000m, true) })
+            {
+                CApp.MainForm = principal;  // the first sale's screen made itself the main form
+                bool abierta = true;
+                decimal pedido = Vender(venta.Item1, venta.Item2, venta.Item3, f =>
+                {
+                    f.GetType().GetField("varUrlPts", Any).SetValue(f, "http://127.0.0.1:9/");
+                    f.btnFacturar_Click(null, null);
+                    abierta = f.Visible;
+                });
+                Assert.False(abierta);
+                Assert.NotNull(Row("SELECT WSERV FROM WMS_BITACORA_ERRORES_WS WHERE WSERV = 'numero_factura: ' || (SELECT DOCUMENTO FROM WMS_DOCUMENTOS " +
+                                   "WHERE TIPO_DOCUMENTO = 'F' AND DOCUMENTO_PADRE = " + pedido + ")"));
+            }
         }
 
         [Fact]

@@ -553,7 +553,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                                 string Mensaje = errEx.Message.ToUpper();
                                 CApp.ShowMessage(Mensaje, "RedimirPuntos", true);
 
-                                //Verificar que no hay internet para no cancelar la factura
+                                //Verificar si no hay internet, para anotarlo así en la bitácora; la factura sigue en ambos casos
                                 if (Mensaje.Contains("TIEMPO DE ESP") || Mensaje.Contains("GATEWA") || Mensaje.Contains("UNDERLYING CONNECTION") || Mensaje.Contains("HAS TIMED OUT"))
                                 {
                                     if (Mensaje.Length > 50)
@@ -576,7 +576,6 @@ namespace RallaTor.Tienda.MainForms.Forms
                                     {
                                         BitacoraErrorWS(varUrlPts + "redimir_puntos.php" + Mensaje, "numero_factura: " + documentoPreimpreso.ToString());
                                     }
-                                    return;
                                 }
                             }
 
@@ -732,7 +731,7 @@ namespace RallaTor.Tienda.MainForms.Forms
                                 string Mensaje = "T:" + cardPay + "," + errEx.Message.ToUpper();
                                 CApp.ShowMessage(Mensaje, "RedimirPuntos", true);
 
-                                //Verificar que no hay internet para no cancelar la factura
+                                //Verificar si no hay internet, para anotarlo así en la bitácora; la factura sigue en ambos casos
                                 if (Mensaje.Contains("TIEMPO DE ESP") || Mensaje.Contains("GATEWA") || Mensaje.Contains("UNDERLYING CONNECTION") || Mensaje.Contains("HAS TIMED OUT"))
                                 {
                                     if (Mensaje.Length > 50)
@@ -755,7 +754,6 @@ namespace RallaTor.Tienda.MainForms.Forms
                                     {
                                         BitacoraErrorWS(varUrlPts + "redimir_monto_tarjeta_regalo_update.php" + Mensaje, "numero_factura: " + documentoPreimpreso.ToString());
                                     }
-                                    return;
                                 }
                             }
 
