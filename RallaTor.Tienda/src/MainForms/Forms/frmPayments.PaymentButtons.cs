@@ -221,10 +221,9 @@ namespace RallaTor.Tienda.MainForms.Forms
 				qp.AddReplaceParam("VALE", item.ToString());
 				CApp.bll.ExecuteSql("AnulaVale", qp, "PDV");
 
-				// Voided vouchers are also removed from the main POS form's voucher table; this
-				// assumes Program.FrmMainPos is set, unlike the document lookup above, which
-				// checks it for null.
-				DataRow[] rows = Program.FrmMainPos.DsVale.DOC_VALES.Select("VALE = " + item.ToString());
+				// Voided vouchers are also removed from the main POS form's voucher table, when
+				// there is one, as in the document lookup above.
+				DataRow[] rows = Program.FrmMainPos == null ? new DataRow[0] : Program.FrmMainPos.DsVale.DOC_VALES.Select("VALE = " + item.ToString());
 				foreach (DataRow dr in rows)
 				{
 					dr.Delete();
